@@ -1,0 +1,11 @@
+public enum BattleType
+{
+    LEVEL_BATTLE,
+    INFINITE,
+    PVP,
+    TREASURE,
+    /// <summary>
+    /// Implicit numbering from 0; add new members after SYNPVP (4).
+    /// </summary>
+    SYNPVP
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Handlers get only a uuid string, not the list itself.
+/// </summary>
+public delegate void FriendListChangeed(string uuid);

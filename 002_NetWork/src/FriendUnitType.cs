@@ -1,0 +1,9 @@
+/// <summary>
+/// No access modifier, so internal; LIST is 0.
+/// </summary>
+enum FriendUnitType
+{
+    LIST,
+    RANDOM,
+    ADD,
+}

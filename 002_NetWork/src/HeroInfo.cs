@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class HeroInfo : MonoBehaviour
+{
+	/// <summary>
+	/// 数据
+	/// </summary>
+	private DataRole _role;
+	
+	private HeroIcon _icon;
+	private UISlider _soulStoneBar;
+	private UILabel _soulStoneText;
+	private UILabel _textPower;
+	
+	void Awake()
+	{
+		Transform rootTransform = transform;
+		
+        _icon = rootTransform.Find("HeroIcon").gameObject.AddComponent<HeroIcon>();
+        _soulStoneBar = rootTransform.Find("SoulStone/SoulStoneBar").GetComponent<UISlider>();
+		_soulStoneText = _soulStoneBar.transform.Find("Foreground/Text").GetComponent<UILabel>();
+		_textPower = rootTransform.Find("Power/TextPower").GetComponent<UILabel>();
+	}
+	
+	public void SetInfo(DataRole role, GameEvent.HeroIconCallBack callback = null)
+	{
+		_role = role;
+		
+		_icon.SetInfo(_role, callback, true, true, true);
+		
+		// Soul stones are counted from the other bag by the stone id of the hero's category.
+		int curCount = GameData.BAG_DATA.OtherBag.GetCountById(GameConfig.hero_category[_role.Category].soul_stone);
+		
+		// The upgrade table key is the hero id minus category * 100, e.g. id 1203 in category 12
+		// gives 3.
+		_unit_of_hero_upgrade_star info = GameConfig.hero_upgrade_star[_role.Id - _role.Category * 100];
+		int needCount = info.soul_stone_cost;
+		
+		// A cost of zero means no further upgrade, so the bar shows full with "Max".
+		if(needCount != 0)
+		{
+			// The ratio is capped at 1; integer division only checks overflow, e.g. 30/20 gives 1
+			// so 1.5 shows, 50/20 gives 2 so it caps at 1.
+			_soulStoneBar.value = curCount / needCount <= 1? (float)curCount / (float)needCount : 1;
+			_soulStoneText.text = curCount + "/" + needCount;
+		}
+		else
+		{
+            _soulStoneBar.value = 1;
+            _soulStoneText.text = "Max";
+		}
+        _textPower.text = _role.Power.ToString();
+	}
+}

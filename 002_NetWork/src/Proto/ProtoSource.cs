@@ -1,0 +1,7 @@
+#if UNITY_IPHONE
+using ProtoBuf;
+#endif
+namespace Proto
+{
+}
+//EOF

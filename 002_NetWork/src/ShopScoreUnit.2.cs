@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//荣誉点商店每个Item对象
+public delegate void ShopScoreDelegate(ShopScoreUnit shopUnit);
+//EOF

@@ -1,0 +1,192 @@
+using UnityEngine;
+
+/// <summary>
+/// Summoned pet that fights nearby enemies and otherwise returns within range of its master.
+/// </summary>
+public class SummonAI : MonsterAI
+{
+    //召唤物的攻击和移动逻辑相对于普通的monster要简单，攻击某目标就好了
+    protected RoleBase _master;
+    //召唤物与主人在xz平面上的距离
+    protected float _min_range = 0;
+    /// <summary>
+    /// Replaced in SetMaster; 5 is only used before a master is assigned.
+    /// </summary>
+    protected float _max_range = 5;
+
+    public SummonAI(SummonRole role)
+        :base(role)
+    {
+        
+    }
+
+    public void SetMaster(RoleBase role)
+    {
+        _master = role;
+
+        // Follow range is the master's radius plus 3, so a master with radius 1 keeps the pet
+        // within 4.
+        _max_range = _master.Radius.Value + 3;
+    }
+
+    protected override void BeginState(int state)
+    {
+        switch (state)
+        {
+            case 0:	// wait
+                break;
+            case 3:	// movtowards
+                _target = null;
+                _targetVector = GetNextPatrolPoint();
+                break;
+            case 1:	// attack start
+                _targetVector = _target.GameView.transform.position;
+                break;
+            case 2:	// attack
+                break;
+            default:
+                break;
+        }
+    }
+    //召唤物永远跟着主人，主人死亡则原地不动
+    protected Vector3 GetNextPatrolPoint()
+    {
+        Vector3 v;
+
+        // If the master is dead or inactive, the pet holds its current position.
+        if (_master.isDeadOrInactive)
+        {
+            v = _role.GameView.transform.position;
+            return v;
+        }
+        
+        v = _master.GameView.transform.position;
+        return v;
+    }
+
+    protected override void UpdateState(int state)
+    {
+        //目标死掉或者即将隐身时丢失
+        if (_target != null && _target.isDeadOrHiding)
+        {
+            _target = null;
+            _targetVector = _role.GameView.transform.position;
+        }
+
+        int nextState;
+        float distance;
+        
+        // With no master view, distance is treated as 0.1 so the pet counts as already beside its
+        // master.
+        if (_master.GameView == null)
+        {
+            distance = 0.1f;
+        }
+        else
+        {
+            distance = VectorUtils.Distance2D(_role.GameView.transform.position, _master.GameView.transform.position);
+        }
+        
+        switch (state)
+        {
+            case 0:	// wait
+                // A target is re-picked every frame in wait and move, so a new enemy can take over
+                // from the current one.
+                _target = GetATarget();
+
+                if (_target != null)
+                {
+                    nextState = 1;
+                }
+                else if (distance > _max_range)
+                {
+                    nextState = 3;
+                }
+                else
+                {
+                    nextState = 0;
+                }
+                break;
+            case 3://wander   //检查是否回到主人身边，是的话停下
+                _target = GetATarget();
+
+                if (_target != null)
+                {
+                    nextState = 1;
+                }
+                else
+                {
+                    nextState = 3;
+                    if (distance < _max_range)
+                    {
+                        nextState = 0;
+                    }
+                    else
+                    {
+                        // The master moves, so the follow point is refreshed every frame until the
+                        // pet is in range.
+                        _targetVector = GetNextPatrolPoint();
+                    }
+                }
+                break;
+            case 1:	// attack start
+                if (_target != null)   //看不到目标则找下一个目标
+                {
+                    if (_target.isDeadOrInactiveOrHiding)
+                    {
+                        _target = null;
+                    }
+                } 
+                
+                if (_target == null)//再找一遍
+                {
+                    _target = GetATarget();
+
+                    if (_target != null)//找到目标
+                    {
+                        nextState = 1;
+                    }
+                    else//目标不合法或者丢失了
+                    {
+                        nextState = 3;
+                    }
+                }
+                else
+                {
+                    nextState = CalculateSkillState(1);
+                }
+                break;
+            case 2:	// attack  
+                if (_skillId != 0)
+                {
+                    nextState = CalculateSkillState(state);
+                }
+                else
+                {
+                    if (_skillOnGoing == 0)
+                    {
+                        if (_target != null)
+                        {
+                            nextState = 1;
+                        }
+                        else
+                        {
+                            nextState = 3;
+                        }
+                    }
+                    else
+                    {
+                        nextState = 2;
+                    }
+                }
+                break;
+            default:  
+                nextState = 0;
+                break;
+        }
+
+
+        if (nextState != state)
+            SetState(nextState);
+    }
+}

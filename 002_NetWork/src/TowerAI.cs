@@ -1,0 +1,172 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Tower AI. It prefers to strike whoever hurts an allied hero in range; otherwise it prefers
+/// monsters over other enemies.
+/// </summary>
+public class TowerAI : MonsterAI {
+	public TowerAI(Tower tower) : base (tower) {
+		_attackingSomeOneDamageHero = false;
+	}
+
+	private bool _attackingSomeOneDamageHero;
+	public void AddHeroDamageListener(RoleBase hero)
+	{
+		// Only same-camp heroes are watched; a hero from another camp is logged and ignored.
+		if (this._role.Camp != hero.Camp)
+		{
+			Debug.LogError("Diff Camps between Tower and Hero");
+			return;
+		}
+		hero.BeHitFunc += HeroBeHit;
+	}
+
+	protected void HeroBeHit(RoleBase attacker, ObjectBase target, float damage, AttackSpecial atkSp)
+	{
+		// The first attacker in range takes priority. Later hits are ignored until this target is
+		// dropped or the tower leaves the fight state.
+		if(!_attackingSomeOneDamageHero && _role.InAttackRange(attacker))
+		{
+			_attackingSomeOneDamageHero = true;
+			_target = attacker;
+		}
+	}
+	
+	protected override ObjectBase GetATarget()
+	{
+		List<ObjectBase> targetList = MyScene.GetInstance().NowBattleScene.GetEnemies(this._role);
+		ObjectBase anyOtherTarget = null;
+		foreach (ObjectBase target in targetList)
+		{
+			if (!this._role.InAttackRange(target))
+			{
+				// The loop stops at the first enemy out of range, so later enemies in the list are
+				// never checked, even ones in range.
+				break;
+			}
+			// A monster in range is returned at once. Otherwise the first other enemy in range is
+			// kept as a fallback.
+			if (target as MonsterRole != null)
+			{
+				return target;
+			}
+			else if (anyOtherTarget == null)
+			{
+				anyOtherTarget = target;
+			}
+		}
+		return anyOtherTarget;
+	}
+	
+	protected override void BeginState(int state)
+	{
+		base.BeginState(state);
+
+		// The hero-defence lock only lasts through the fight state; any other state clears it.
+		if (state != 1)
+		{
+			_attackingSomeOneDamageHero = false;
+		}
+	}
+	
+	protected override void UpdateState(int state)
+	{
+		if (this._target != null 
+		    && this._target.isDeadOrHiding)
+		{
+			this._target = null;
+			this._targetVector = this._role.GameView.transform.position;
+		}
+		
+		int newState;
+		switch (state)
+		{
+		case 0: //发呆
+			this._target = GetATarget();
+			if (this._target != null)
+			{
+				newState = 1;
+			}
+			else
+			{
+				newState = 0;
+			}
+			break;
+		// The tower never moves, so a run state just goes back to idle when no target exists.
+		case 3: //跑步
+			this._target = GetATarget();
+			if (this._target != null)
+			{
+				newState = 1;
+			}
+			else
+			{
+				newState = 0;
+			}
+			break;
+		case 1: //战斗
+			if (this._target != null)
+			{
+				// A target that leaves range is dropped, and the lock is cleared so a new attacker
+				// can claim the tower.
+				if (this._target.isDeadOrInactiveOrHiding
+				    || !this._role.InAttackRange(this._target))
+				{
+					this._target = null;
+					_attackingSomeOneDamageHero = false;
+				}
+			}
+			if (this._target == null)
+			{
+				this._target = GetATarget();
+				if (this._target != null)
+				{
+					newState = 1;
+				}
+				else
+				{
+					newState = 0;
+				}
+			}
+			else
+			{
+				newState = 1;
+			}
+			break;
+		case 2: //后摇
+			if (this._skillId != 0)
+			{
+				newState = CalculateSkillState(state);
+			}
+			else if (this._skillOnGoing == 0)
+			{
+				
+				if (this._target != null)
+				{
+					newState = 1; //战斗
+				}
+				else
+				{
+					newState = 3; //跑步
+				}
+			}
+			else
+			{
+				// During recovery the target is picked again each update, so the next attack can
+				// switch to a better enemy.
+				newState = 2; //后摇
+				this._target = GetATarget();
+			}
+			break;
+		default:
+			newState = 0;
+			break;
+		}
+		
+		if (newState != state)
+		{
+			SetState(newState);
+		}
+	}
+}

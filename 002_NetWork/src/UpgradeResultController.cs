@@ -1,0 +1,50 @@
+using UnityEngine;
+using network;
+
+public class UpgradeResultController : ControllerBase
+{
+	private string _www;
+	private hero_attribute_change _attributes;
+    public UpgradeResultController()
+    {
+        _windowPath = new string[]{"Windows/UpgradeResultWin.prefab"};
+	}
+
+    public override int Layer
+    {
+        get
+        {
+            return 3;
+        }
+    }
+	
+	protected override void Init()
+    {
+		base.Init();
+		_mono_object.AddComponent<UpgradeResultWin>().Controller = this;
+	}
+    public override void Dispose()
+    {
+        // Always starts login on close, before the _disposed guard, so repeated disposes repeat
+        // it.
+        LoginController lc = (LoginController)ControlerManager.GetControler("LoginWin");
+        lc.StartLoginProgress();
+        if (_disposed)
+            return;
+
+        base.Dispose();
+    }
+    public hero_attribute_change  Attributes
+    {
+        get { return _attributes; }
+    }
+
+    public override void SetParam(object[] param)
+    {
+        if (param != null && param.Length > 0)
+        {
+            // The window gets null if the first entry is not a hero_attribute_change.
+            _attributes = param[0] as hero_attribute_change;
+        }
+    }
+}
