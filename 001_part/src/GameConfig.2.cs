@@ -440,18 +440,6 @@ public partial class GameConfig{
 			return _effects;
 		}
 	}
-	public static Dictionary<object, _unit_of_equip_levelup_attr> equip_levelup_attr{
-		get{
-			if(_equip_levelup_attr == null){ init_equip_levelup_attr(); }
-			return _equip_levelup_attr;
-		}
-	}
-	public static Dictionary<object, _unit_of_equip_levelup_base> equip_levelup_base{
-		get{
-			if(_equip_levelup_base == null){ init_equip_levelup_base(); }
-			return _equip_levelup_base;
-		}
-	}
 	public static Dictionary<object, _unit_of_equipments_compound> equipments_compound{
 		get{
 			if(_equipments_compound == null){ init_equipments_compound(); }

@@ -21,201 +21,67 @@ public partial class GameConfig
     /// Pool of skill ids filled in the static constructor: 89 ids in ascending order with no
     /// repeats, so picking index Random(0, Length) gives each id the same chance.
     /// </summary>
-    public static int[] offline_pvp_random_skill;
     /// <summary>
     /// A second id pool of 92 ids, also ascending without repeats. It is not a superset of the
     /// first pool: 108, 109 and 110 appear only in the other pool, and 101 and 107 appear only
     /// here.
     /// </summary>
-    public static int[] offline_pvp_random_skill_for_the_top;
     /// <summary>
     /// Each `assets_*` array holds relative paths made of a folder prefix and a file extension.
     /// Prefabs, .mp3 sounds, a .TTF font and .unity scenes sit side by side in the same arrays.
     /// Entries keep exactly the order in which the constructor writes them.
     /// </summary>
-    public static string[] assets_battle;
-    public static string[] assets_campaign;
-    public static string[] assets_challenge;
     /// <summary>
     /// Holds one path, "Windows/MainScene2D.prefab", which is also entry 3 of `assets_preload`, so
     /// the same resource appears in both a preload list and this list.
     /// </summary>
-    public static string[] assets_dispose;
-    public static string[] assets_expedition;
     /// <summary>
     /// Shares most of its effect, window and atlas paths with `assets_battle` and
     /// `assets_first_selection`, but has its own slots too, such as "Sound/Role/boss.mp3" and
     /// "Effect/4012.prefab" at the end.
     /// </summary>
-    public static string[] assets_first_battle;
-    public static string[] assets_first_selection;
     /// <summary>
     /// Holds 21 paths. Almost all of them, such as the font, the icon atlases, "Level/Empty.unity"
     /// and "CSGo/WaitWin.prefab", also appear in `assets_preload`.
     /// </summary>
-    public static string[] assets_fixed;
     /// <summary>
     /// Ten window and effect paths. The array keeps the listed order, from "TextTips" at index 0 to
     /// "FightingInfoWin" at index 9.
     /// </summary>
-    public static string[] assets_in_order;
-    public static string[] assets_preload;
-    public static string[] assets_pvp;
-    public static string[] assets_tuitu;
     /// <summary>
     /// Created by the static constructor before the three init calls run, so it is non-null from
     /// the moment any static member becomes reachable.
     /// </summary>
-    public static skill skills;
     /// <summary>
     /// The static constructor sets this to -1, which no array index can equal. Without that line it
     /// would default to 0, a valid index.
     /// </summary>
-    internal static int _temporary_save_skill_index;
     /// <summary>
     /// Created right after `skills` and likewise before the init calls, so both objects exist
     /// whenever `init_monsters`, `init_items` or `init_heroes` run.
     /// </summary>
-    public static equipments_wear heroes_equipments;
     /// <summary>
     /// Set to -1 by the static constructor, mirroring `_temporary_save_skill_index`. The default
     /// for a static int would otherwise be 0.
     /// </summary>
-    internal static int _temporary_save_wear_index;
     /// <summary>
     /// These private dictionaries have no initializers and are not assigned directly by the static
     /// constructor. Until some code assigns one, reading it yields null and calling a member on it
     /// throws NullReferenceException.
     /// </summary>
-    private static Dictionary<int, string[]> _assets_skills;
-    private static Dictionary<int, int[]> _assets_skills_monsters;
-    private static Dictionary<int, string[]> _assets_skills_change;
     /// <summary>
     /// Game parameters split by value type: integer values live here and float values in the next
     /// dictionary. A name in one dictionary is a separate key from the same name in the other.
     /// </summary>
-    private static Dictionary<string, int> _game_param_int;
-    private static Dictionary<string, float> _game_param_float;
     /// <summary>
     /// Tables keyed by `object` compare keys with `Equals` and `GetHashCode` of the boxed value.
     /// Boxed int 5, boxed long 5L and the string "5" are three different keys, so a lookup must use
     /// the same key type as the insert, or `TryGetValue` returns false.
     /// </summary>
-    private static Dictionary<object, _unit_of__heroes_equipments> __heroes_equipments;
-    private static Dictionary<object, _unit_of__skills> __skills;
-    private static Dictionary<object, _unit_of_art_roles> _art_roles;
-    private static Dictionary<object, _unit_of_assets_first_battle_resources> _assets_first_battle_resources;
-    private static Dictionary<object, _unit_of_assets_interface> _assets_interface;
-    private static Dictionary<object, _unit_of_assets_switch> _assets_switch;
-    private static Dictionary<object, _unit_of_base_activity_daily> _base_activity_daily;
-    private static Dictionary<object, _unit_of_base_campaign> _base_campaign;
-    private static Dictionary<object, _unit_of_base_campaign_group> _base_campaign_group;
-    private static Dictionary<object, _unit_of_base_challenge> _base_challenge;
-    private static Dictionary<object, _unit_of_base_challenge_archive> _base_challenge_archive;
-    private static Dictionary<object, _unit_of_base_challenge_rank_reward_1> _base_challenge_rank_reward_1;
-    private static Dictionary<object, _unit_of_base_challenge_rank_reward_2> _base_challenge_rank_reward_2;
-    private static Dictionary<object, _unit_of_base_challenge_rank_reward_3> _base_challenge_rank_reward_3;
-    private static Dictionary<object, _unit_of_base_challenge_rank_reward_4> _base_challenge_rank_reward_4;
-    private static Dictionary<object, _unit_of_base_challenge_step> _base_challenge_step;
-    private static Dictionary<object, _unit_of_base_checkin_reward> _base_checkin_reward;
-    private static Dictionary<object, _unit_of_base_expedition> _base_expedition;
-    private static Dictionary<object, _unit_of_base_expedition_monster_config> _base_expedition_monster_config;
-    private static Dictionary<object, _unit_of_base_expedition_rank_reward> _base_expedition_rank_reward;
-    private static Dictionary<object, _unit_of_base_expedition_strength> _base_expedition_strength;
-    private static Dictionary<object, _unit_of_base_fair_begin_hero> _base_fair_begin_hero;
-    private static Dictionary<object, _unit_of_base_fair_pvp> _base_fair_pvp;
-    private static Dictionary<object, _unit_of_base_fair_pvp_reward_1> _base_fair_pvp_reward_1;
-    private static Dictionary<object, _unit_of_base_fair_pvp_reward_2> _base_fair_pvp_reward_2;
-    private static Dictionary<object, _unit_of_base_fair_pvp_reward_3> _base_fair_pvp_reward_3;
-    private static Dictionary<object, _unit_of_base_fair_pvp_reward_legend> _base_fair_pvp_reward_legend;
-    private static Dictionary<object, _unit_of_base_guild> _base_guild;
-    private static Dictionary<object, _unit_of_base_guild_battle_strongholds> _base_guild_battle_strongholds;
-    private static Dictionary<object, _unit_of_base_guild_job> _base_guild_job;
-    private static Dictionary<object, _unit_of_base_hero_metempsychosis> _base_hero_metempsychosis;
-    private static Dictionary<object, _unit_of_base_moba> _base_moba;
-    private static Dictionary<object, _unit_of_base_moba_mode_config> _base_moba_mode_config;
-    private static Dictionary<object, _unit_of_base_new_talent_upgrade> _base_new_talent_upgrade;
-    private static Dictionary<object, _unit_of_base_offline_pvp_achieve> _base_offline_pvp_achieve;
-    private static Dictionary<object, _unit_of_base_offline_pvp_rank_reward> _base_offline_pvp_rank_reward;
-    private static Dictionary<object, _unit_of_base_plot_dup_hero> _base_plot_dup_hero;
-    private static Dictionary<object, _unit_of_base_scene_assets> _base_scene_assets;
-    private static Dictionary<object, _unit_of_base_shop_soul> _base_shop_soul;
-    private static Dictionary<object, _unit_of_base_team_battle> _base_team_battle;
-    private static Dictionary<object, _unit_of_base_team_battle_times> _base_team_battle_times;
-    private static Dictionary<object, _unit_of_base_trial> _base_trial;
-    private static Dictionary<object, _unit_of_base_tuitu> _base_tuitu;
-    private static Dictionary<object, _unit_of_base_vip> _base_vip;
-    private static Dictionary<object, _unit_of_chapter> _chapter;
-    private static Dictionary<object, _unit_of_effects> _effects;
-    private static Dictionary<object, _unit_of_equip_levelup_attr> _equip_levelup_attr;
-    private static Dictionary<object, _unit_of_equip_levelup_base> _equip_levelup_base;
-    private static Dictionary<object, _unit_of_equipments_compound> _equipments_compound;
-    private static Dictionary<object, _unit_of_equipments_wear_cls> _equipments_wear_cls;
-    private static Dictionary<object, _unit_of_feature> _feature;
-    private static Dictionary<object, _unit_of_first_recharge> _first_recharge;
-    private static Dictionary<object, _unit_of_guide> _guide;
-    private static Dictionary<object, _unit_of_guild_battle> _guild_battle;
-    private static Dictionary<object, _unit_of_hero_category> _hero_category;
-    private static Dictionary<object, _unit_of_hero_level> _hero_level;
-    private static Dictionary<object, _unit_of_hero_star_strengthen_point> _hero_star_strengthen_point;
-    private static Dictionary<object, _unit_of_hero_strengthen> _hero_strengthen;
-    private static Dictionary<object, _unit_of_hero_upgrade_phase> _hero_upgrade_phase;
-    private static Dictionary<object, _unit_of_hero_upgrade_star> _hero_upgrade_star;
-    private static Dictionary<object, _unit_of_heroes> _heroes;
-    private static Dictionary<object, _unit_of_instance_chapter_star_rewards> _instance_chapter_star_rewards;
-    private static Dictionary<object, _unit_of_item_compound_opposite> _item_compound_opposite;
-    private static Dictionary<object, _unit_of_item_require_param> _item_require_param;
-    private static Dictionary<object, _unit_of_items> _items;
-    private static Dictionary<object, _unit_of_items_in_scenes> _items_in_scenes;
-    private static Dictionary<object, _unit_of_loading_tip> _loading_tip;
-    private static Dictionary<object, _unit_of_loading_tip_config> _loading_tip_config;
-    private static Dictionary<object, _unit_of_mine> _mine;
-    private static Dictionary<object, _unit_of_mine_open_up> _mine_open_up;
-    private static Dictionary<object, _unit_of_miraculous_compound> _miraculous_compound;
-    private static Dictionary<object, _unit_of_miraculous_shop> _miraculous_shop;
-    private static Dictionary<object, _unit_of_miraculous_strengthen> _miraculous_strengthen;
-    private static Dictionary<object, _unit_of_mission> _mission;
-    private static Dictionary<object, _unit_of_moba_buff> _moba_buff;
-    private static Dictionary<object, _unit_of_mobs_upgrade_star> _mobs_upgrade_star;
-    private static Dictionary<object, _unit_of_monsters> _monsters;
-    private static Dictionary<object, _unit_of_novice_card> _novice_card;
-    private static Dictionary<object, _unit_of_player_level_to_expedition_monster_config> _player_level_to_expedition_monster_config;
-    private static Dictionary<object, _unit_of_player_level_upgrade> _player_level_upgrade;
-    private static Dictionary<object, _unit_of_scene_road_signs> _scene_road_signs;
-    private static Dictionary<object, _unit_of_shop_items> _shop_items;
-    private static Dictionary<object, _unit_of_shop_pages> _shop_pages;
-    private static Dictionary<object, _unit_of_skill_camera> _skill_camera;
-    private static Dictionary<object, _unit_of_skill_upgrade> _skill_upgrade;
-    private static Dictionary<object, _unit_of_skill_upgrade_attribute> _skill_upgrade_attribute;
-    private static Dictionary<object, _unit_of_spirit_output> _spirit_output;
-    private static Dictionary<object, _unit_of_star_to_lv> _star_to_lv;
-    private static Dictionary<object, _unit_of_story> _story;
-    private static Dictionary<object, _unit_of_talent_params> _talent_params;
     /// <summary>
     /// All `_times_*` tables share the value type `times_unit`. Each one is a separate dictionary,
     /// so filling one leaves the others untouched.
     /// </summary>
-    private static Dictionary<object, times_unit> _times_challenge;
-    private static Dictionary<object, times_unit> _times_energy;
-    private static Dictionary<object, times_unit> _times_expedition;
-    private static Dictionary<object, times_unit> _times_gold;
-    private static Dictionary<object, times_unit> _times_offline_pvp;
-    private static Dictionary<object, times_unit> _times_offline_rob_protect;
-    private static Dictionary<object, times_unit> _times_shop_gongxun;
-    private static Dictionary<object, times_unit> _times_shop_guild;
-    private static Dictionary<object, times_unit> _times_shop_shengwang;
-    private static Dictionary<object, times_unit> _times_shop_shenmi;
-    private static Dictionary<object, times_unit> _times_shop_yewai;
-    private static Dictionary<object, times_unit> _times_shop_yunzhi;
-    private static Dictionary<object, times_unit> _times_shop_zhongli;
-    private static Dictionary<object, times_unit> _times_skill_point;
-    private static Dictionary<object, times_unit> _times_tuitu;
-    private static Dictionary<object, times_unit> _times_tuitu_elite;
-    private static Dictionary<object, times_unit> _times_tuitu_nightmare;
-    private static Dictionary<object, times_unit> _times_tuitu_sweep;
-    private static Dictionary<object, times_unit> _times_vigour;
-    private static Dictionary<object, _unit_of_title> _title;
-    private static Dictionary<object, _unit_of_tuitu_step> _tuitu_step;
 
     /// <summary>
     /// Runs at most once per application domain, before the first access to any static member. The

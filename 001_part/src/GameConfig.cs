@@ -138,8 +138,6 @@ public partial class GameConfig
 	private static Dictionary<object, _unit_of_base_vip> _base_vip;
 	private static Dictionary<object, _unit_of_chapter> _chapter;
 	private static Dictionary<object, _unit_of_effects> _effects;
-	private static Dictionary<object, _unit_of_equip_levelup_attr> _equip_levelup_attr;
-	private static Dictionary<object, _unit_of_equip_levelup_base> _equip_levelup_base;
 	private static Dictionary<object, _unit_of_equipments_compound> _equipments_compound;
 	private static Dictionary<object, _unit_of_equipments_wear_cls> _equipments_wear_cls;
 	private static Dictionary<object, _unit_of_feature> _feature;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Drives a role's Animation component and times attack hit points and special attack sounds from

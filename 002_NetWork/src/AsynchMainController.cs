@@ -1,7 +1,6 @@
 using ProtoBuf;
 using UnityEngine;
-using GameEvent;
-using GameUtil;
+using static GameEvent;
 using network;
 using NetWork;
 

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using GameEvent;
-using GameConfig;
+using static GameEvent;
+using static GameConfig;
 using NetWork;
-using DG.Tweening;
-using GarlaTia.Clip;
-using DataEvent;
+using static DataEvent;
 using network;
 
 /// <summary>

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Corgi;
-using GameConfig;
-using protocol.game;
-using protocol.pvp;
+using static GameConfig;
 
 /// <summary>
 /// The battle screen shows the lead hero's skills, portraits and health for up to three friendly

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Purchase confirmation that queues requests and opens them one after another as each closes.

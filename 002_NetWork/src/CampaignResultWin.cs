@@ -1,12 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameEvent;
-using DataEvent;
+using static GameEvent;
+using static DataEvent;
 using network;
-using GameConfigData;
-using GameConfig;
+using static GameConfig;
 
-using ControlerManager;
+using static ControlerManager;
 
 /// <summary>
 /// Result screen for a finished campaign battle. It shows win or lose, up to five rewards, battle

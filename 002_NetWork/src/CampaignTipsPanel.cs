@@ -1,10 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameEvent;
-using DataEvent;
+using static GameEvent;
+using static DataEvent;
 using network;
-using GameConfigData;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Popup with a campaign group's description and up to five of its possible rewards.

@@ -1,10 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using ControlerManager;
+using static ControlerManager;
 using network;
-using GameConfig;
-using GameConfigData;
+using static GameConfig;
 
 /// <summary>
 /// Lists the open campaigns whose group class matches the controller's Type.

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using network;
 using System.Collections.Generic;
-using DataEvent;
+using static DataEvent;
 
 /// <summary>
 /// Window that lists the monthly-card row, free-reward rows and daily-mission rows in one grid, and

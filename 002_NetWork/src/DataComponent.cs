@@ -2,7 +2,7 @@ using ProtoBuf;
 using network;
 using UnityEngine;
 using System.Collections.Generic;
-using DataEvent;
+using static DataEvent;
 
 /// <summary>
 /// Tree node holding a value plus children keyed by any object.

@@ -5,11 +5,6 @@ using System.Collections.Generic;
 using Object = UnityEngine.Object;
 
 
-public enum DownLoaderType
-{
-	RESOURCE,
-	URL
-}
 
 /// <summary>
 /// A DownLoader runs one load at a time. It counts as busy exactly while its GameObject is active.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GameUtils;
-using GameEvent;
+using static GameUtils;
+using static GameEvent;
 
 public class EffectColliderBase
 {

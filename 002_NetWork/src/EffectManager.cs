@@ -1,8 +1,8 @@
 using System;
-using GameEvent;
+using static GameEvent;
 using UnityEngine;
 using System.Collections.Generic;
-using GameUtils;
+using static GameUtils;
 
 /// <summary>
 /// 技能特效播放

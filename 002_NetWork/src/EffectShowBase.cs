@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 public class EffectShowBase
 {

@@ -4,7 +4,6 @@ using System;
 using System.Text;
 using ProtoBuf;
 using network;
-using table;
 
 /// <summary>
 /// Window for raising an equipment slot's enchant stars. The player picks a hero, then a slot, then

@@ -1,7 +1,7 @@
 using UnityEngine;
 using NetWork;
 using network;
-using GameEvent;
+using static GameEvent;
 
 public class EquipController : ControllerBase
 {

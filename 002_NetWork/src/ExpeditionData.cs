@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Client-side expedition run state: the entry level, the stage, the heroes on the field, per-hero

@@ -2,7 +2,6 @@ using ProtoBuf;
 using System;
 using network;
 using UnityEngine;
-using table;
 
 /// <summary>
 /// Window showing the holiday countdown and a reward that can be claimed once.

@@ -5,7 +5,7 @@ using UnityEngine;
 
 using network;
 
-using GameConfig;
+using static GameConfig;
 
 public class FightingWin : MonoBehaviour
 {

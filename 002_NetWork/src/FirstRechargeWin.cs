@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using network;
-using GameData;
+using static GameData;
 
 /// <summary>
 /// Window listing the player's top-up and reward events. Fixed ids mark the built-in entries: 0 is

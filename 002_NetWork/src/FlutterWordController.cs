@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using network;
-using GameConfig;
+using static GameConfig;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,6 @@
 using network;
-using GameEvent;
-using GameConfig;
+using static GameEvent;
+using static GameConfig;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Security.Cryptography;
-using GameEvent;
+using static GameEvent;
 using UnityEngine;
 
 /// <summary>

@@ -1,8 +1,8 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using GameConfig;
-using GameEvent;
+using static GameConfig;
+using static GameEvent;
 using System.Reflection;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using network;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Quick gold purchase window. It holds the exchange options from the latest server reply.

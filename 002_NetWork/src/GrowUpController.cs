@@ -1,7 +1,7 @@
 using UnityEngine;
 using network;
-using GameEvent;
-using GameConfig;
+using static GameEvent;
+using static GameConfig;
 
 /// <summary>
 /// Growth plan window in the popup layer. It handles buying the plan and claiming its rewards.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Game;
-using XEngineActor;
 
 /// <summary>
 /// 战斗(1.5倍)引导

@@ -1,5 +1,5 @@
 using network;
-using GameConfig;
+using static GameConfig;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Game;
-using XEngineActor;
 
 /// <summary>
 /// 远征引导

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Game;
-using XEngineActor;
 
 class GuideExperience : WindowGuide
 {

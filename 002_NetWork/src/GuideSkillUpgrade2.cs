@@ -1,4 +1,3 @@
-using Games.GlobeDefine;
 
 class GuideSkillUpgrade2 : WindowGuide
 {

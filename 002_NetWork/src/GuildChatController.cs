@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using GameConfig;
-using GameEvent;
+using static GameConfig;
+using static GameEvent;
 using network;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 using NetWork;
-using GameEvent;
+using static GameEvent;
 
 public class GuildController : ControllerBase
 {

@@ -1,5 +1,5 @@
-using GameConfig;
-using GameEvent;
+using static GameConfig;
+using static GameEvent;
 using network;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 using System;
-using GameConfig;
-using GameEvent;
+using static GameConfig;
+using static GameEvent;
 using network;
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-using GameEvent;
+using static GameEvent;
 using System.Collections.Generic;
 using NetWork;
 using network;

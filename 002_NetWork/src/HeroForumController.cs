@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Controller for a hero forum window; HeroCategory selects the hero discussed and a timer limits

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Shows a hero model under _target, rotated by drag and animated on click, and hangs the

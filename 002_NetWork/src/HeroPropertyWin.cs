@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GameConfig;
+using static GameConfig;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// 重生条件窗口

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// 英雄重生提示窗口

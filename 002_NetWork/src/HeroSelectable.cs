@@ -1,4 +1,3 @@
-using FastBuf;
 using UnityEngine;
 /// <summary>
 /// One hero entry in a picker. Clicking it passes its DataRole to the callback.

@@ -1,5 +1,4 @@
 using System;
-using game.main;
 
 using UnityEngine;
 
@@ -21,7 +20,7 @@ public class HidingBUFF : BUFFBase
         _target.Hiding = true;
         
         // For these roles the cast to PlayerRole is assumed to succeed.
-        if (MyScene.GetInstance().NowBattleScene is game.main.SyncPvpBattleScene && 
+        if (MyScene.GetInstance().NowBattleScene is SyncPvpBattleScene && 
             !SyncPvpData.IsOwnFightingHero(_target as PlayerRole))
         {
             _target.GameView.transform.gameObject.SetActive(false);
@@ -29,7 +28,7 @@ public class HidingBUFF : BUFFBase
             PlayerRole role = _target as PlayerRole;
             if (role.TalentEffect != null)
             {
-                (_target as game.main.SyncPvpRole).DestroyTalent();
+                (_target as SyncPvpRole).DestroyTalent();
             }
         }
         else
@@ -83,7 +82,7 @@ public class HidingBUFF : BUFFBase
             _target.BeHitFunc -= BeHitFunc;
         }
         
-        if (MyScene.GetInstance().NowBattleScene is game.main.SyncPvpBattleScene) {
+        if (MyScene.GetInstance().NowBattleScene is SyncPvpBattleScene) {
             if (!SyncPvpData.IsOwnFightingHero(_target as PlayerRole)) {
                 // The view was hidden while it moved, so it is snapped to the server position
                 // before being shown again.

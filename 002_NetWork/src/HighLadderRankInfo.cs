@@ -1,7 +1,6 @@
 using UnityEngine;
-using saga.player;
 using network;
-using DataEvent;
+using static DataEvent;
 
 /// <summary>
 /// One row of the current ranking board; instances are cloned by HighLadderWin and filled through

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using saga.player;
 
 /// <summary>
 /// Shop for spending ladder points; rows are rebuilt from GameData.SHOP_DATA on every InitInfo

@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using saga.player;
 using network;
-using DataEvent;
+using static DataEvent;
 
 /// <summary>
 /// Ranking board shared by the ladder and fair modes; SynchPvpWin.SynchPvpType picks which data set

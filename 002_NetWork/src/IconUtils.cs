@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameConfig;
+using static GameConfig;
 using System.Collections.Generic;
 
 public static class IconUtils

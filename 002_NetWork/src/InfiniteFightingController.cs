@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DataCenter;
 using network;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Controller for team setup before an endless challenge battle; it sends the chosen level and hero

@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using network;
-using GameConfig;
-using manager;
+using static GameConfig;
 
 /// <summary>
 /// Controller for the endless challenge main window; it decides the window opened before a battle

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Battle HUD for the endless mode: countdown, live star grade, buff panel, friend summon with

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using network;
-using GameEvent;
+using static GameEvent;
 
 public class InfiniteWinning : MonoBehaviour
 {

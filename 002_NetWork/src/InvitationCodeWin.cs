@@ -1,6 +1,6 @@
 using UnityEngine;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Shows the player's invitation code, lets another code be entered, and lists friend tasks and

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 
 /// <summary>

@@ -3,7 +3,7 @@ using System.Collections;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using GameConfig;
+using static GameConfig;
 using System.Threading;
 
 /// <summary>

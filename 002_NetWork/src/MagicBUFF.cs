@@ -1,5 +1,4 @@
 using System;
-using game.main;
 
 using UnityEngine;
 

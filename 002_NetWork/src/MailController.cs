@@ -1,6 +1,6 @@
 using UnityEngine;
 using network;
-using GameEvent;
+using static GameEvent;
 
 public class MailController : ControllerBase
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using GameEvent;
-using GameData;
+using static GameEvent;
+using static GameData;
 using UnityEngine;
 using network;
 using NetWork;

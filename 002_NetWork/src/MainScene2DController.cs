@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GameEvent;
-using GameData;
+using static GameEvent;
+using static GameData;
 using network;
 
 /// <summary>

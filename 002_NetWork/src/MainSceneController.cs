@@ -1,4 +1,4 @@
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// The main scene base window, placed on layer 1.

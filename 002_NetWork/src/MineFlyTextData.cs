@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 // 挖矿用，在飞行过程中，需要一些临时数据
 public class MineFlyTextData

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Mine window controller; Type chooses its mode and defaults to 1.

@@ -1,4 +1,4 @@
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Mine record popup on layer 3.

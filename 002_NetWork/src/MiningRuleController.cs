@@ -1,4 +1,4 @@
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Mine rules popup on layer 3.

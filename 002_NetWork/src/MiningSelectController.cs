@@ -1,4 +1,4 @@
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Mine selection popup; the caller passes the selection callback as the first parameter.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameEvent;
-using GameConfig;
+using static GameEvent;
+using static GameConfig;
 
 public class MiningStateWin : MonoBehaviour
 {

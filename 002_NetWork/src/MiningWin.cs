@@ -1,8 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameEvent;
+using static GameEvent;
 using network;
-using GameConfig;
+using static GameConfig;
 
 public class MiningWin : MonoBehaviour
 {

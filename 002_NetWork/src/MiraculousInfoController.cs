@@ -1,7 +1,7 @@
 using UnityEngine;
 using network; 
 using NetWork;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Controller for the special equipment detail window; it reads the selected hero from the already

@@ -1,9 +1,8 @@
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 using NetWork;
 using network;
-using DataCenter;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Controller for the special equipment shop window; it refreshes on shop data changes and shows

@@ -1,6 +1,6 @@
 using UnityEngine;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Controller for the strengthen result window, opened with the server result code and the

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System;
-using GameEvent;
+using static GameEvent;
 using NetWork;
 /// <summary>
 /// 任务系统数据类

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using CombatPlus.Skill;
-using GameConfig;
-using Utils;
+using static GameConfig;
 using network;
 using UnityEngine;
-using Res;
 
 /// <summary>
 /// Two-camp arena scene: camp 1 is the local side (_team, _playerList) and camp 2 the AI side

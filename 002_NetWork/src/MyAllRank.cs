@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 using NetWork;
-using GameConfig;
+using static GameConfig;
 using network;
-using DataEvent;
-using FellowTraining;
-using DG.Tweening;
-using GarlaTia.Training;
-using FellowProp;
-using GarlaTia.Clip;
+using static DataEvent;
 
 /// <summary>
 /// Client cache of six leaderboards, each keyed first by a flag and then by rank. A getter returns

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Client-side cache of the endless challenge state. It is filled only by server pushes registered

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameUtils;
+using static GameUtils;
 
 /// <summary>
 /// 虚拟摇杆

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DataEvent;
-using GameEvent;
+using static DataEvent;
+using static GameEvent;
 using network;
 using NetWork;
 

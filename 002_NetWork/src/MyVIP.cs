@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using network;
 using ProtoBuf;
-using DataEvent;
-using GameEvent;
-using GameConfigData;
+using static DataEvent;
+using static GameEvent;
 using UnityEngine;
 
 public class MyVIP 

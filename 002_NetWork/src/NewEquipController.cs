@@ -1,6 +1,5 @@
 using UnityEngine;
-using GameEvent;
-using DataCenter;
+using static GameEvent;
 using network;
 using NetWork;
 

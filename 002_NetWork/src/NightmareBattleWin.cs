@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameUtils;
+using static GameUtils;
 
 /// <summary>
 /// 噩梦本界面

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Base for anything on the battlefield with health: owns the view object, model, shadow, hit and

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// 玩家角色控制器。

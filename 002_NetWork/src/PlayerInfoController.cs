@@ -1,4 +1,4 @@
-using GameData;
+using static GameData;
 
 /// <summary>
 /// Player info popup on layer 3; refreshes name, VIP and titles from player data events.

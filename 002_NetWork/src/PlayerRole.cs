@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameConfig;
+using static GameConfig;
 using network;
 
 public class PlayerRole : RoleBase

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using GameData;
-using GameEvent;
+using static GameData;
+using static GameEvent;
 using UnityEngine;
 using network;
 using NetWork;

@@ -1,5 +1,5 @@
-using GameData;
-using GameEvent;
+using static GameData;
+using static GameEvent;
 using UnityEngine;
 using network;
 using NetWork;

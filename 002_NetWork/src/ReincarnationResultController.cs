@@ -1,4 +1,4 @@
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Result window after reincarnation; runs the close callbacks when it is disposed.

@@ -1,9 +1,7 @@
 using UnityEngine;
-using DataCenter;
 using network;
-using manager;
-using GameConfig;
-using GameEvent;
+using static GameConfig;
+using static GameEvent;
 
 /// <summary>
 /// Controller for the hero picking window; the caller sets CallBack to receive the chosen hero.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using network;
-using GameEvent; 
+using static GameEvent; 
 
 /// <summary>
 /// Controller for picking one special equipment from a list passed in at open, with the choice

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameData;
+using static GameData;
 
 public class ShopItem
 {

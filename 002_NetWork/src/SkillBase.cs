@@ -1,10 +1,7 @@
-using Code.Net;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Lang;
 using System.Collections;
-using MySelf.Model;
 
 /// <summary>
 ///  技能executor

@@ -1,4 +1,3 @@
-using Code.Net;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using MySelf.Model;
 using System.Collections.Generic;
 using UnityEngine;
 

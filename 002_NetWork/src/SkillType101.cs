@@ -1,4 +1,3 @@
-using Code.Net;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Code.Net;
 using System;
 using UnityEngine;
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Shows how to get an item: a crafting view when the item can be compounded, otherwise the list of

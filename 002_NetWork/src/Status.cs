@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using GameConfig;
-using game.main;
+using static GameConfig;
 
 /// <summary>
 /// Status names, the type groups used to classify them, and the factory that builds the buff object
@@ -110,7 +109,7 @@ public class Status
     public static BUFFBase ChangeStatus(StatusVO status)
     {
         // Synced PvP does not apply status effects locally, so callers must expect null.
-        if (MyScene.GetInstance().NowBattleScene is game.main.SyncPvpBattleScene)
+        if (MyScene.GetInstance().NowBattleScene is SyncPvpBattleScene)
             return null;
 
         // Without overlay, the matching buff is removed first, so a reapply refreshes rather than
@@ -304,7 +303,7 @@ public class Status
     public static BUFFBase ChangeStatusAll(Dictionary<string, BuffVO> status, RoleBase role, RoleBase target = null, SkillBase skill = null)
     {
         try {
-            if (MyScene.GetInstance().NowBattleScene is game.main.SyncPvpBattleScene)
+            if (MyScene.GetInstance().NowBattleScene is SyncPvpBattleScene)
                 return null;
 
             Dictionary<string, BuffVO> magicStatus = new Dictionary<string, BuffVO>();

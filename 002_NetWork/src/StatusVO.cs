@@ -1,6 +1,6 @@
 using System;
 
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Immutable description of one status application. Target falls back to Role when it is not given.

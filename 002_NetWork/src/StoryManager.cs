@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Games.GlobeDefine;
-using Games.Const;
-using Games.Data;
-using Games.UI;
 
 /// <summary>
 /// Singleton that tracks the last story played and the next one due.

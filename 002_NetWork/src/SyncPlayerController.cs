@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using GameEvent;
+using static GameEvent;
 using network;
 
 /// <summary>

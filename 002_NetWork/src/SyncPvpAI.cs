@@ -1,8 +1,5 @@
 using UnityEngine;
-using GameConfig;
-using Multiplayer;
-using LitJson;
-using com.ixlatec.bb.action;
+using static GameConfig;
 using System.Collections.Generic;
 
 /// <summary>

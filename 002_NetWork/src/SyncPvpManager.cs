@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using GameEvent;
-using GameConfig;
+using static GameEvent;
+using static GameConfig;
 using NetWork;
 using network;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Threading;
-using com.game;
 
 /// <summary>
 /// Dash skill: moves the caster through a precomputed zigzag of points, with a short-lived hit

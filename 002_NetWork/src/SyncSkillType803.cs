@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Threading;
-using com.game;
 
 /// <summary>
 /// Illusion skill: spawns count illusions around a spot ahead of the caster, then jumps to each one

@@ -1,6 +1,5 @@
 using UnityEngine;
-using DJ;
-using DataEvent;
+using static DataEvent;
 
 /// <summary>
 /// Banner that shows the controller's queued notices one at a time, 4 seconds each, then removes

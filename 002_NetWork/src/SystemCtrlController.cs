@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Sound, notice and control settings, loaded from and saved to the game's message attributes.

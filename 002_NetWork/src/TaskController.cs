@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using network;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Daily and free mission window; it also follows feat mission progress and feat reward draws.

@@ -1,6 +1,6 @@
 using network;
 using UnityEngine;
-using DataEvent;
+using static DataEvent;
 
 /// <summary>
 /// Row for a free reward. status 0 means not reached, 1 means claimable and 2 means already

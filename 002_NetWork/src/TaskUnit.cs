@@ -2,10 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using network;
 
-/// <summary>
-/// Callback from a row to its window, giving the mission id and the action the player chose.
-/// </summary>
-public delegate void MissionOpretor(ulong id, MissionState state);
 
 /// <summary>
 /// Base row. It looks up shared child widgets by fixed path names, so every row prefab needs the

@@ -2,7 +2,7 @@ using System;
 using network;
 using UnityEngine;
 using System.Collections.Generic;
-using DataEvent;
+using static DataEvent;
 
 /// <summary>
 /// Ordinary task list. It uses the same row type and sort as DailyWin, but has no free or monthly

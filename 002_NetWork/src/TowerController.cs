@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameEvent;
+using static GameEvent;
 
 /// <summary>
 /// Towers never turn, get pushed or jump, so those calls do nothing.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GameConfig;
+using static GameConfig;
 
 /// <summary>
 /// Book-crafting window: a paged hero list on the left, and on the right a book with its four
