@@ -1,0 +1,408 @@
+// Stand-in for the game server's player record (see Server.cs): one small in-memory player per
+// account, seeded from the config tables, with the shared helpers the handlers use to change it
+// and tell the client (currencies, exp, items, heroes, rewards, base info).
+using System;
+using System.Collections.Generic;
+using System.Text;
+using network;
+
+namespace GameServer
+{
+    public class Player
+    {
+        public const int EnergyRegainSeconds = 300;
+        public const int VigourRegainSeconds = 600;
+
+        // Account (HTTP account service); Openid and Token are what CS_LOGIN carries.
+        public string User;
+        public string Password;
+        public bool IsTemp;
+        public readonly string Openid;
+        public string Token;
+
+        // Link to the client: its current session, packet numbers both ways and keys.
+        public Session Session;
+        public int DlSn;
+        public int UlSn;
+        public byte[] ProtoKey;
+        public string ReconnectKey;
+
+        // State.
+        public readonly uint Id;
+        public readonly string Uuid;
+        public string Name;
+        public string Icon = "";
+        public int Level = 1;
+        public int Exp;
+        public int Vip;
+        public int VipExp;
+        public ulong Gold = 20000;
+        public ulong Diamond = 200;
+        public int Energy;
+        public int Vigour;
+        public long EnergyAt;
+        public long VigourAt;
+        public float SkillPoint = 10;
+        public uint GuildId;
+        public uint RequestGuildId;
+        /// <summary>New until the first battle is done: CS_LOGIN answers result 2 while set.</summary>
+        public bool IsNew = true;
+        public readonly List<hero> Heroes = new List<hero>();
+        /// <summary>Lineup: position → hero uuid.</summary>
+        public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
+        public readonly List<BagItem> Items = new List<BagItem>();
+        public uint NormalId, NormalCls = 1, EliteId, EliteCls = 101, NightmareId, NightmareCls = 201;
+        public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
+        /// <summary>Chapter star chests by instance_chapter_star_rewards key (chapter × 1000 + stars): 1 may open, 2 opened.</summary>
+        public readonly Dictionary<int, uint> Chests = new Dictionary<int, uint>();
+        public readonly List<uint> Guides = new List<uint>();
+        public uint Plot;
+        public readonly List<mission> Missions = new List<mission>();
+        public readonly List<system_mail> SystemMails = new List<system_mail>();
+        public readonly List<user_mail> UserMails = new List<user_mail>();
+        private int _nextUuid;
+
+        public Player(uint id, string user, string password, bool isTemp)
+        {
+            Id = id;
+            User = user;
+            Password = password;
+            IsTemp = isTemp;
+            Openid = id.ToString();
+            Uuid = "p" + id;
+            Name = "勇士" + id;
+            Energy = MaxEnergy;
+            Vigour = 20;
+            EnergyAt = VigourAt = Now;
+            foreach (int category in new[] { 3, 36, 39 })
+            {
+                if (!GameConfig.hero_category.ContainsKey(category)) continue;
+                hero h = NewHero(GameConfig.hero_category[category].target_hero_id);
+                if (h == null) continue;
+                Heroes.Add(h);
+                InWar[(uint)InWar.Count + 1] = h.uuid;
+                h.in_war_list.Add(1);
+            }
+        }
+
+        public static long Now
+        {
+            get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+        }
+
+        public static byte[] Bytes(string text)
+        {
+            return Encoding.UTF8.GetBytes(text ?? "");
+        }
+
+        public string NewUuid(string kind)
+        {
+            return kind + Id + "_" + (++_nextUuid);
+        }
+
+        public void Send(ProtoNameIds id, object msg)
+        {
+            if (Session != null) Session.Send(id, msg);
+        }
+
+        public _unit_of_player_level_upgrade LevelRow
+        {
+            get { return GameConfig.player_level_upgrade.ContainsKey(Level) ? GameConfig.player_level_upgrade[Level] : null; }
+        }
+
+        public int MaxEnergy
+        {
+            get { return LevelRow != null ? LevelRow.max_energy : 60; }
+        }
+
+        #region currencies, exp, energy
+        public void AddGold(long n)
+        {
+            Gold = (ulong)Math.Max(0, (long)Gold + n);
+        }
+
+        public void AddDiamond(long n)
+        {
+            Diamond = (ulong)Math.Max(0, (long)Diamond + n);
+        }
+
+        /// <summary>Takes gold if there is enough; false (and nothing taken) otherwise.</summary>
+        public bool PayGold(long n)
+        {
+            if ((long)Gold < n) return false;
+            Gold -= (ulong)n;
+            return true;
+        }
+
+        public bool PayDiamond(long n)
+        {
+            if ((long)Diamond < n) return false;
+            Diamond -= (ulong)n;
+            return true;
+        }
+
+        /// <summary>Adds player exp and levels up along player_level_upgrade (upgrade_exp to the next level).</summary>
+        public void AddExp(int n)
+        {
+            Exp += n;
+            while (LevelRow != null && LevelRow.upgrade_exp > 0 && Exp >= LevelRow.upgrade_exp
+                && GameConfig.player_level_upgrade.ContainsKey(Level + 1))
+            {
+                Exp -= LevelRow.upgrade_exp;
+                Level++;
+            }
+        }
+
+        /// <summary>Energy may go above the maximum when bought or rewarded; regain stops at the maximum.</summary>
+        public bool PayEnergy(int n)
+        {
+            if (Energy < n) return false;
+            if (Energy >= MaxEnergy && Energy - n < MaxEnergy) EnergyAt = Now;
+            Energy -= n;
+            return true;
+        }
+
+        public void AddEnergy(int n)
+        {
+            Energy += n;
+        }
+
+        public void AddVigour(int n)
+        {
+            if (Vigour >= 20 && Vigour + n < 20) VigourAt = Now;
+            Vigour = Math.Max(0, Vigour + n);
+        }
+
+        /// <summary>Seconds until the next point of energy (0 when full).</summary>
+        public uint EnergyRecoverTime
+        {
+            get { return Energy >= MaxEnergy ? 0 : (uint)(EnergyAt + EnergyRegainSeconds - Now); }
+        }
+
+        /// <summary>Regains energy and vigour by time; tells the client when they changed.</summary>
+        public void Tick(long now)
+        {
+            bool changed = false;
+            while (Energy < MaxEnergy && now >= EnergyAt + EnergyRegainSeconds)
+            {
+                Energy++;
+                EnergyAt += EnergyRegainSeconds;
+                changed = true;
+            }
+            if (Energy >= MaxEnergy) EnergyAt = now;
+            if (changed) SendEnergy();
+            changed = false;
+            while (Vigour < 20 && now >= VigourAt + VigourRegainSeconds)
+            {
+                Vigour++;
+                VigourAt += VigourRegainSeconds;
+                changed = true;
+            }
+            if (Vigour >= 20) VigourAt = now;
+            if (changed) Send(ProtoNameIds.SC_PLAYER_VIGOUR, new sc_player_vigour { vigour = (uint)Vigour, recover_time = Vigour >= 20 ? 0 : (uint)(VigourAt + VigourRegainSeconds - now) });
+        }
+
+        public void SendEnergy()
+        {
+            Send(ProtoNameIds.SC_PLAYER_ENERGY, new sc_player_energy { energy = (uint)Energy, recover_time = EnergyRecoverTime });
+        }
+
+        public void SendBaseInfo()
+        {
+            Send(ProtoNameIds.SC_PLAYER_BASE_INFO, new sc_player_base_info
+            {
+                player_id = Id, player_uuid = Uuid, name = Bytes(Name), user = Bytes(User), icon = Icon,
+                level = (uint)Level, exp = (uint)Exp, gold = Gold, diamond = Diamond,
+                energy = (uint)Energy, vigour = (uint)Vigour, guild_id = GuildId, request_guild_id = RequestGuildId,
+            });
+        }
+        #endregion
+
+        #region items
+        /// <summary>Bag of an item by its class: 1xx equipment, 2xx scrolls, the rest others.</summary>
+        public static int BagOf(int itemId)
+        {
+            int cls = GameConfig.items.ContainsKey(itemId) ? GameConfig.items[itemId].cls : 0;
+            return cls / 100 == 1 ? BagItem.Equip : cls / 100 == 2 ? BagItem.Scroll : BagItem.Other;
+        }
+
+        public int CountOf(int itemId)
+        {
+            int n = 0;
+            foreach (BagItem i in Items)
+            {
+                if (i.Id == itemId) n += (int)i.Count;
+            }
+            return n;
+        }
+
+        /// <summary>Adds to the item's stack (a new one if none) and sends the bag's add or update.</summary>
+        public void AddItem(int itemId, int count)
+        {
+            if (count <= 0) return;
+            BagItem item = Items.Find(i => i.Id == itemId);
+            if (item != null)
+            {
+                item.Count += (uint)count;
+                Send(item.UpdateId, item.ToUpdate());
+                return;
+            }
+            item = new BagItem { Uuid = NewUuid("i"), Id = itemId, Count = (uint)count, Bag = BagOf(itemId) };
+            Items.Add(item);
+            Send(item.AddId, item.ToAdd());
+        }
+
+        /// <summary>Takes count of an item if there are enough; false (and nothing taken) otherwise.</summary>
+        public bool TakeItem(int itemId, int count)
+        {
+            if (CountOf(itemId) < count) return false;
+            foreach (BagItem item in Items.FindAll(i => i.Id == itemId))
+            {
+                if (count <= 0) break;
+                int take = Math.Min(count, (int)item.Count);
+                count -= take;
+                item.Count -= (uint)take;
+                if (item.Count == 0)
+                {
+                    Items.Remove(item);
+                    Send(ProtoNameIds.SC_DELETE_ITEM, new sc_delete_item { uuid = item.Uuid });
+                }
+                else
+                {
+                    Send(item.UpdateId, item.ToUpdate());
+                }
+            }
+            return true;
+        }
+        #endregion
+
+        #region heroes
+        /// <summary>A level-1 hero of a heroes row, or null when the table lacks the id.</summary>
+        public hero NewHero(int heroId)
+        {
+            if (!GameConfig.heroes.ContainsKey(heroId)) return null;
+            _unit_of_heroes row = GameConfig.heroes[heroId];
+            hero h = new hero { id = (uint)heroId, uuid = NewUuid("h"), name = Bytes(row.name), icon = row.icon, asset = row.asset, cls = (uint)row.cls, lv = 1, star = (uint)row.star, phase = 0 };
+            if (GameConfig.hero_category.ContainsKey(row.category))
+            {
+                foreach (int skill in GameConfig.hero_category[row.category].skill_list) h.skills.Add((uint)(skill * 1000 + 1));
+            }
+            RefreshHero(h);
+            return h;
+        }
+
+        /// <summary>Recomputes a hero's attributes from its row at its level: base + grow × (level − 1).</summary>
+        public static void RefreshHero(hero h)
+        {
+            _unit_of_heroes r = GameConfig.heroes[(int)h.id];
+            float k = h.lv - 1;
+            h.hp = (uint)(r.hp + r.hp_grow * k);
+            h.att = (uint)(r.att + r.att_grow * k);
+            h.arm = (uint)(r.arm + r.arm_grow * k);
+            h.ma = (uint)(r.ma + r.ma_grow * k);
+            h.md = (uint)(r.md + r.md_grow * k);
+            h.att_speed = (uint)(r.att_speed + r.att_speed_grow * k);
+            h.speed = r.speed + r.speed_grow * k;
+            h.holy_attack = (uint)(r.holy_attack + r.holy_attack_grow * k);
+            h.dod = (uint)(r.dod + r.dod_grow * k);
+            h.da = (uint)(r.da + r.da_grow * k);
+            h.dad = (uint)(r.dad + r.dad_grow * k);
+            h.dar = (uint)(r.dar + r.dar_grow * k);
+            h.exp_max = GameConfig.hero_level.ContainsKey((int)h.lv) ? (ulong)GameConfig.hero_level[(int)h.lv].exp : 0;
+            h.fighting = h.hp / 10 + h.att + h.arm + h.ma + h.md;
+        }
+
+        public hero FindHero(string uuid)
+        {
+            return Heroes.Find(h => h.uuid == uuid);
+        }
+
+        /// <summary>Adds a new hero and tells the client (SC_HEROES_ADD).</summary>
+        public hero AddHero(int heroId)
+        {
+            hero h = NewHero(heroId);
+            if (h == null) return null;
+            Heroes.Add(h);
+            sc_heroes_add add = new sc_heroes_add();
+            add.heroes.Add(h);
+            Send(ProtoNameIds.SC_HEROES_ADD, add);
+            return h;
+        }
+
+        public void SendHero(hero h)
+        {
+            Send(ProtoNameIds.SC_HEROES_UPDATE, new sc_heroes_update { hero = h });
+        }
+        #endregion
+
+        /// <summary>A chapter's chests as SC_CHAPTER_S / SC_UPDATE_CHAPTER carry them (added to list unless present).</summary>
+        public pb_chapter_unit ChapterUnit(uint chapter, List<pb_chapter_unit> list = null)
+        {
+            if (list != null && list.Exists(u => u.chapter == chapter)) return null;
+            pb_chapter_unit unit = new pb_chapter_unit { chapter = chapter };
+            foreach (object o in GameConfig.instance_chapter_star_rewards.Keys)
+            {
+                int key = (int)o;
+                uint status;
+                Chests.TryGetValue(key, out status);
+                if (key / 1000 == chapter) unit.chapter_star_unit_status_s.Add(new pb_chapter_star_unit_status { star = (uint)(key % 1000), status = status });
+            }
+            if (list != null) list.Add(unit);
+            return unit;
+        }
+
+        #region rewards
+        /// <summary>
+        /// Grants one reward of a pb_reward_info type (1 item, 2 hero, 3 gold, 4 diamond, 7 player exp,
+        /// 8 energy, 9 vigour, as RewardIcon reads them) and returns it for a reward list.
+        /// </summary>
+        public pb_reward_info Grant(uint type, int content, int num)
+        {
+            switch (type)
+            {
+                case 1: AddItem(content, num); break;
+                case 2: AddHero(content); break;
+                case 3: AddGold(num); break;
+                case 4: AddDiamond(num); break;
+                case 7: AddExp(num); break;
+                case 8: AddEnergy(num); break;
+                case 9: AddVigour(num); break;
+                default: Server.Log("reward type " + type + " not kept"); break;
+            }
+            return new pb_reward_info { type = type, content = (uint)content, num = (uint)num };
+        }
+
+        /// <summary>Grants a config reward (RewardItem: item_type "item", "gold", "diamond", "exp", "energy", ...).</summary>
+        public pb_reward_info Grant(RewardItem item)
+        {
+            return Grant(RewardType(item.item_type), item.item_id, item.item_count);
+        }
+
+        public static uint RewardType(string itemType)
+        {
+            switch (itemType)
+            {
+                case "item": return 1;
+                case "hero": return 2;
+                case "gold": return 3;
+                case "diamond": return 4;
+                case "hero_exp": return 5;
+                case "honor": return 6;
+                case "exp": case "player_exp": return 7;
+                case "energy": return 8;
+                case "vigour": return 9;
+                default: return 0;
+            }
+        }
+
+        /// <summary>Shows granted rewards to the client (SC_PLAYER_REWARD_NOTICE) after the base info update.</summary>
+        public void SendRewards(List<pb_reward_info> rewards)
+        {
+            SendBaseInfo();
+            sc_player_reward_notice notice = new sc_player_reward_notice();
+            notice.reward_list.AddRange(rewards);
+            Send(ProtoNameIds.SC_PLAYER_REWARD_NOTICE, notice);
+        }
+        #endregion
+    }
+}
