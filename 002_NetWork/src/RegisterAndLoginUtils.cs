@@ -23,15 +23,15 @@ public class RegisterAndLoginUtils
 
 	protected static Dictionary<HttpRequestType, string> _results = new Dictionary<HttpRequestType, string>();
 
-	public static string RegistrationUrl = @"http://203.0.113.10/account/index.php/account/register";
+	public static string RegistrationUrl { get { return BaseConfig.AccountUrl + "register"; } }
 
-	public static string LoginUrl = @"http://203.0.113.10/account/index.php/account/login";
+	public static string LoginUrl { get { return BaseConfig.AccountUrl + "login"; } }
 
-    public static string TemporaryAcountUrl = @"http://203.0.113.10/account/index.php/account/temporaryAcount";
+    public static string TemporaryAcountUrl { get { return BaseConfig.AccountUrl + "temporaryAcount"; } }
 
-    public static string ResetPasswordUrl = @"http://203.0.113.10/account/index.php/account/resetPassword";
+    public static string ResetPasswordUrl { get { return BaseConfig.AccountUrl + "resetPassword"; } }
 
-	public static string BindTemporaryNameUrl = @"http://203.0.113.10/account/index.php/account/bindTemporaryName";
+	public static string BindTemporaryNameUrl { get { return BaseConfig.AccountUrl + "bindTemporaryName"; } }
 
     private static System.Object locker = new System.Object();
 	
