@@ -1,0 +1,79 @@
+// Stand-in for the Unity engine: Component and Behaviour.
+using System;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        internal GameObject _gameObject;
+
+        public GameObject gameObject { get { return _gameObject; } }
+        public Transform transform { get { return _gameObject?.transform; } }
+        public override string name { get { return _gameObject?.name; } set { if (_gameObject != null) _gameObject.name = value; } }
+        public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
+        public bool CompareTag(string t) { return _gameObject.tag == t; }
+
+        // Called once the component sits on its GameObject (added or cloned), before the lifecycle.
+        internal virtual void OnAdded() { }
+
+        public T GetComponent<T>() { return _gameObject.GetComponent<T>(); }
+        public Component GetComponent(Type type) { return _gameObject.GetComponent(type); }
+        public Component GetComponent(string type) { return _gameObject.GetComponent(type); }
+        public T[] GetComponents<T>() { return _gameObject.GetComponents<T>(); }
+        public Component[] GetComponents(Type type) { return _gameObject.GetComponents(type); }
+        public T GetComponentInChildren<T>() { return _gameObject.GetComponentInChildren<T>(); }
+        public Component GetComponentInChildren(Type type) { return _gameObject.GetComponentInChildren(type); }
+        public T[] GetComponentsInChildren<T>() { return _gameObject.GetComponentsInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return _gameObject.GetComponentsInChildren<T>(includeInactive); }
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return _gameObject.GetComponentsInChildren(type, includeInactive); }
+        public T GetComponentInParent<T>() { return _gameObject.GetComponentInParent<T>(); }
+        public Component GetComponentInParent(Type type) { return _gameObject.GetComponentInParent(type); }
+
+        public void SendMessage(string methodName) { _gameObject.SendMessage(methodName); }
+        public void SendMessage(string methodName, object value) { _gameObject.SendMessage(methodName, value); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options) { _gameObject.SendMessage(methodName, value, options); }
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { _gameObject.BroadcastMessage(methodName, value, options); }
+
+        public Renderer renderer { get { return _gameObject.renderer; } }
+        public Animation animation { get { return _gameObject.animation; } }
+        public Camera camera { get { return _gameObject.camera; } }
+        public Collider collider { get { return _gameObject.collider; } }
+        public Rigidbody rigidbody { get { return _gameObject.rigidbody; } }
+        public AudioSource audio { get { return _gameObject.audio; } }
+        public ParticleSystem particleSystem { get { return _gameObject.particleSystem; } }
+        public ParticleEmitter particleEmitter { get { return _gameObject.particleEmitter; } }
+    }
+
+    public class Behaviour : Component
+    {
+        internal bool _enabled = true;
+        internal bool _awoken, _isOn;
+
+        public bool enabled
+        {
+            get { return _enabled; }
+            set { if (_enabled != value) { _enabled = value; Refresh(); } }
+        }
+        public bool isActiveAndEnabled { get { return _isOn; } }
+
+        // Brings Awake/OnEnable/OnDisable in line with the object's live state.
+        internal void Refresh()
+        {
+            if (_destroyed || _gameObject == null) return;
+            if (!_awoken && _gameObject.IsLive)
+            {
+                _awoken = true;
+                OnAwake();
+                if (_destroyed) return;
+            }
+            bool live = _gameObject.IsLive;
+            bool on = _awoken && live && _enabled;
+            if (on && !_isOn) { _isOn = true; OnEnabled(); }
+            else if (!on && _isOn) { _isOn = false; OnDisabled(!live); }
+        }
+        internal virtual void OnAwake() { }
+        internal virtual void OnEnabled() { }
+        internal virtual void OnDisabled(bool deactivated) { }
+        internal virtual void OnDestroyed() { }
+    }
+}

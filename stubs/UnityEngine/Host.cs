@@ -1,0 +1,229 @@
+// Stand-in for the Unity engine: the frame loop (Host, for the Player program and tests), Time, Application.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class Host
+    {
+        static readonly Dictionary<string, Action> _scenes = new Dictionary<string, Action>();
+        internal static readonly List<GameObject> _roots = new List<GameObject>();
+        internal static readonly List<MonoBehaviour> _behaviours = new List<MonoBehaviour>();
+        internal static readonly List<MonoBehaviour> _toStart = new List<MonoBehaviour>();
+        internal static readonly List<Coroutine> _coroutines = new List<Coroutine>();
+        internal static readonly List<Invocation> _invokes = new List<Invocation>();
+        internal static readonly List<Behaviour> _movers = new List<Behaviour>();
+        static readonly List<KeyValuePair<Object, float>> _toDestroy = new List<KeyValuePair<Object, float>>();
+        static string _pendingLevel;
+        static bool _inFrame;
+
+        internal class Invocation
+        {
+            public MonoBehaviour Owner;
+            public string Method;
+            public float At, Repeat;
+        }
+
+        public static void RegisterScene(string name, Action build) { _scenes[name] = build; }
+
+        public static GameObject[] Roots() { return _roots.FindAll(g => !g._destroyed).ToArray(); }
+
+        public static void Reset()
+        {
+            _scenes.Clear();
+            foreach (GameObject go in _roots.ToArray()) DestroyNow(go);
+            _roots.Clear();
+            _behaviours.Clear();
+            _toStart.Clear();
+            _coroutines.Clear();
+            _invokes.Clear();
+            _movers.Clear();
+            _toDestroy.Clear();
+            _pendingLevel = null;
+            _inFrame = false;
+            Application.loadedLevelName = "";
+            Resources.Forget();
+            PlayerPrefs.Forget();
+            Time.Reset();
+        }
+
+        public static void Frame(float deltaTime)
+        {
+            _inFrame = true;
+            try
+            {
+                Time.Advance(deltaTime);
+                MonoBehaviour[] starting = _toStart.ToArray();
+                _toStart.Clear();
+                foreach (MonoBehaviour b in starting)
+                {
+                    if (b._destroyed) continue;
+                    if (b._isOn) b.RunStart();
+                    else _toStart.Add(b);
+                }
+                _behaviours.RemoveAll(b => b._destroyed);
+                foreach (MonoBehaviour b in _behaviours.ToArray())
+                    if (b._started && b._isOn && b._update != null) b.Call(b._update);
+                foreach (Coroutine c in _coroutines.ToArray())
+                    if (!c._done && c.Ready) c.Step();
+                _coroutines.RemoveAll(c => c._done);
+                foreach (Invocation i in _invokes.ToArray())
+                {
+                    if (i.Owner._destroyed) { _invokes.Remove(i); continue; }
+                    if (Time.time < i.At) continue;
+                    if (i.Repeat > 0) i.At += i.Repeat;
+                    else _invokes.Remove(i);
+                    var m = i.Owner.FindMethod(i.Method, 0);
+                    if (m != null) i.Owner.Call(m);
+                    else Debug.LogError("Trying to Invoke method: " + i.Owner.GetType().Name + "." + i.Method + " couldn't be called.");
+                }
+                foreach (MonoBehaviour b in _behaviours.ToArray())
+                    if (b._started && b._isOn && b._lateUpdate != null) b.Call(b._lateUpdate);
+                _movers.RemoveAll(m => m._destroyed);
+                foreach (Behaviour m in _movers.ToArray())
+                    if (m._isOn) ((IMover)m).Tick(Time.deltaTime);
+                foreach (Coroutine c in _coroutines.ToArray())
+                    if (!c._done && c._wait is WaitForEndOfFrame) c.Step();
+                _coroutines.RemoveAll(c => c._done);
+                for (List<KeyValuePair<Object, float>> due; (due = _toDestroy.FindAll(d => d.Value <= Time.time)).Count > 0;)
+                {
+                    _toDestroy.RemoveAll(d => d.Value <= Time.time);
+                    foreach (var d in due) DestroyNow(d.Key);
+                }
+            }
+            finally { _inFrame = false; }
+            if (_pendingLevel != null)
+            {
+                string level = _pendingLevel;
+                _pendingLevel = null;
+                LoadLevelNow(level);
+            }
+        }
+
+        internal static void StopCoroutines(MonoBehaviour owner, Predicate<Coroutine> which)
+        {
+            foreach (Coroutine c in _coroutines)
+                if (c._owner == (object)owner && which(c)) c._done = true;
+        }
+
+        internal static void QueueDestroy(Object o, float at) { _toDestroy.Add(new KeyValuePair<Object, float>(o, at)); }
+
+        internal static void DestroyNow(Object o)
+        {
+            if (o == null) return;
+            if (o is GameObject go)
+            {
+                Component[] all = go.GetComponentsInChildren(typeof(Component), true);
+                foreach (Component c in all)
+                    if (c is Behaviour b && b._isOn) { b._isOn = false; b.OnDisabled(true); }
+                foreach (Component c in all)
+                    if (c is Behaviour b) b.OnDestroyed();
+                Transform t = go.transform;
+                if (t._parent != null) t._parent._children.Remove(t);
+                else _roots.Remove(go);
+                foreach (Component c in all) { c._destroyed = true; c._gameObject._destroyed = true; }
+            }
+            else if (o is Transform)
+                Debug.LogError("Destroying the transform component is not permitted. Destroy the GameObject instead.");
+            else if (o is Component c)
+            {
+                if (c is Behaviour b)
+                {
+                    if (b._isOn) { b._isOn = false; b.OnDisabled(false); }
+                    b.OnDestroyed();
+                }
+                c._gameObject._components.Remove(c);
+                c._destroyed = true;
+            }
+            else o._destroyed = true;
+        }
+
+        internal static void LoadLevel(string name)
+        {
+            if (_inFrame) _pendingLevel = name;
+            else LoadLevelNow(name);
+        }
+
+        static void LoadLevelNow(string name)
+        {
+            foreach (GameObject go in Roots())
+                if (!go._keepOnLoad) DestroyNow(go);
+            Application.loadedLevelName = name;
+            Time._levelLoadTime = Time.time;
+            if (_scenes.TryGetValue(name, out Action build)) build();
+            else Debug.LogError("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
+        }
+    }
+
+    // Components that move their object each frame (navigation).
+    internal interface IMover { void Tick(float deltaTime); }
+
+    public static class Time
+    {
+        static readonly Stopwatch _clock = Stopwatch.StartNew();
+        internal static float _levelLoadTime;
+
+        public static float time { get; private set; }
+        public static float deltaTime { get; private set; }
+        public static float unscaledTime { get; private set; }
+        public static float unscaledDeltaTime { get; private set; }
+        public static float timeScale { get; set; } = 1f;
+        public static int frameCount { get; private set; }
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float smoothDeltaTime { get { return deltaTime; } }
+        public static float timeSinceLevelLoad { get { return time - _levelLoadTime; } }
+        public static float realtimeSinceStartup { get { return (float)_clock.Elapsed.TotalSeconds; } }
+
+        internal static void Advance(float dt)
+        {
+            unscaledDeltaTime = dt;
+            unscaledTime += dt;
+            deltaTime = dt * timeScale;
+            time += deltaTime;
+            frameCount++;
+        }
+        internal static void Reset()
+        {
+            time = deltaTime = unscaledTime = unscaledDeltaTime = _levelLoadTime = 0f;
+            timeScale = 1f;
+            frameCount = 0;
+            _clock.Restart();
+        }
+    }
+
+    public static class Application
+    {
+        public static string loadedLevelName { get; internal set; } = "";
+        public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
+        public static bool isPlaying { get { return true; } }
+        public static bool isEditor { get { return false; } }
+        public static bool isMobilePlatform { get { return false; } }
+        public static string version { get { return "1.0"; } }
+        public static int targetFrameRate { get; set; } = -1;
+        public static bool runInBackground { get; set; }
+        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+
+        static string UserData()
+        {
+            string path = Path.Combine(Directory.GetCurrentDirectory(), "userData");
+            Directory.CreateDirectory(path);
+            return path;
+        }
+        public static string persistentDataPath { get { return UserData(); } }
+        public static string dataPath { get { return UserData(); } }
+        public static string streamingAssetsPath { get { return UserData(); } }
+        public static string temporaryCachePath { get { return UserData(); } }
+
+        public static void LoadLevel(string name) { Host.LoadLevel(name); }
+        public static void Quit() { Debug.Log("Application.Quit"); }
+        public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
+        public static bool HasUserAuthorization(UserAuthorization mode) { return false; }
+        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return new AsyncOperation(); }
+    }
+
+    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+    public enum UserAuthorization { WebCam = 1, Microphone = 2 }
+    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+}
