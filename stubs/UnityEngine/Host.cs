@@ -33,7 +33,9 @@ namespace UnityEngine
         public static void Reset()
         {
             _scenes.Clear();
-            foreach (GameObject go in _roots.ToArray()) DestroyNow(go);
+            // forgotten without callbacks
+            foreach (GameObject go in _roots.ToArray())
+                foreach (Component c in go.GetComponentsInChildren(typeof(Component), true)) { c._destroyed = true; c._gameObject._destroyed = true; }
             _roots.Clear();
             _behaviours.Clear();
             _toStart.Clear();

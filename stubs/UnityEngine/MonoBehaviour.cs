@@ -147,6 +147,7 @@ namespace UnityEngine
         internal readonly IEnumerator _routine;
         internal readonly string _methodName;
         internal object _wait;
+        Coroutine _waiter;
         internal float _resumeAt;
         internal int _lastFrame;
         internal bool _done;
@@ -180,9 +181,16 @@ namespace UnityEngine
             bool more;
             try { more = _routine.MoveNext(); }
             catch (Exception e) { Debug.LogException(e); more = false; }
-            if (!more) { _done = true; return; }
+            if (!more)
+            {
+                _done = true;
+                // the coroutine that waits on this one goes on in the same frame
+                if (_waiter != null && !_waiter._done && _waiter._wait == this) _waiter.Step();
+                return;
+            }
             object y = _routine.Current;
             if (y is IEnumerator nested) y = _owner.StartCoroutine(nested);
+            if (y is Coroutine c) c._waiter = this;
             _wait = y;
             if (y is WaitForSeconds ws) _resumeAt = Time.time + ws._seconds;
         }

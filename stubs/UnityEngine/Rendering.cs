@@ -251,6 +251,7 @@ namespace UnityEngine
         public float playbackSpeed = 1f;
         public ParticleSystemSimulationSpace simulationSpace;
         public bool enableEmission = true;
+        public int maxParticles = 1000;
 
         public bool isPlaying { get { return _playedAt >= 0 && (loop || Time.time - _playedAt < startDelay + duration + startLifetime); } }
         public bool isStopped { get { return !isPlaying; } }
@@ -270,6 +271,7 @@ namespace UnityEngine
         }
         public void Pause() { isPaused = true; }
         public void Clear() { }
+        public void Clear(bool withChildren) { }
         public void Simulate(float t) { }
         public void Emit(int count) { }
         public int particleCount { get { return 0; } }
