@@ -1,8 +1,6 @@
 // Stand-in for the Unity engine: Object (Unity's null test, Instantiate, Destroy, DontDestroyOnLoad).
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading;
 
 namespace UnityEngine
@@ -10,7 +8,7 @@ namespace UnityEngine
     public class Object
     {
         static int _nextId;
-        readonly int _id = Interlocked.Increment(ref _nextId);
+        int _id = Interlocked.Increment(ref _nextId);
         string _name = "";
         internal bool _destroyed;
 
@@ -29,31 +27,29 @@ namespace UnityEngine
         public override int GetHashCode() { return _id; }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-        public static Object Instantiate(Object original) { return Clone(original, null); }
+        public static Object Instantiate(Object original) { return Clone(original, null, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object o = Clone(original, null);
-            Transform t = o is GameObject g ? g.transform : o is Component c ? c.transform : null;
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return o;
+            return Clone(original, null, t => { t.position = position; t.rotation = rotation; });
         }
-        public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent); }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null); }
+        public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, null); }
+        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null); }
 
-        static Object Clone(Object original, Transform parent)
+        static Object Clone(Object original, Transform parent, Action<Transform> place)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? (original as Component)?.gameObject;
             if (src == null)
             {
                 Object copy = (Object)original.MemberwiseClone();
-                typeof(Object).GetField("_id", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(copy, Interlocked.Increment(ref _nextId));
+                copy._id = Interlocked.Increment(ref _nextId);
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
             var map = new Dictionary<Object, Object>();
             GameObject clone = GameObject.CloneTree(src, parent, map);
             clone.name = src.name + "(Clone)";
+            place?.Invoke(clone.transform);
             clone.Activate();
             return map[original];
         }
