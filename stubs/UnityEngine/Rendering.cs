@@ -57,6 +57,7 @@ namespace UnityEngine
     public class Material : Object
     {
         readonly Dictionary<string, object> _props = new Dictionary<string, object>();
+        Material() : this((Shader)null) { }
         public Material(Shader shader) { this.shader = shader; name = shader?.name ?? ""; }
         public Material(Material source)
         {
