@@ -1,4 +1,5 @@
 using UnityEngine;
+using network;
 
 /// <summary>
 /// 匹配界面

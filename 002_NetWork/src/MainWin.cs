@@ -265,13 +265,13 @@ public class MainWin : MonoBehaviour
                 // State 1 sends the comment reward claim once and moves the local state to 2
                 // straight away. Later clicks then only open the page and do not send the claim
                 // again.
-                if (network.GameData.PLAYER_DATA.FacebookState == 1)
+                if (GameData.PLAYER_DATA.FacebookState == 1)
                 {
                     network.cs_player_game_comment_reward vo = new network.cs_player_game_comment_reward();
 
                     vo.flag = 2;
                     SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_PLAYER_GAME_COMMENT_REWARD, vo);
-                    network.GameData.PLAYER_DATA.FacebookState = 2;
+                    GameData.PLAYER_DATA.FacebookState = 2;
                 }
                 //评论
                 Application.OpenURL("https://www.facebook.com/examplegamepage");

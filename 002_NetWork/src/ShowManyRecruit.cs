@@ -1,4 +1,5 @@
 using UnityEngine;
+using network;
 
 /// <summary>
 /// Window offering a single recruit (with a free-use countdown) and a ten-recruit for the shop item

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using network;
 
 /// <summary>
 /// Monthly sign-in grid; record_id is the number of days already claimed, so day record_id + 1 is

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using network;
 
 /// <summary>
 /// Twelve-slot reward wheel costing 15 soul stones of heroes already at max star; the server
