@@ -6,6 +6,8 @@ using UnityEngine;
 /// values are explicit, so member order here does not matter.
 /// </summary>
 public enum ProtoNameIds {
+	NULL = 0,
+
 	/// <summary>
 	/// Ids are grouped in blocks by feature (login and bag below 100, stages from 100, missions
 	/// from 170, mail from 200, guild from 1001, and so on). A new message of a feature normally
