@@ -1,0 +1,127 @@
+// Stand-in for NGUI: controls (UIButton, UIButtonScale, UIToggle, UIInput, UIProgressBar, UISlider, UIScrollBar).
+// They keep their values and run their EventDelegate lists as NGUI does.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIButton : MonoBehaviour
+{
+    public static UIButton current;
+    public List<EventDelegate> onClick = new List<EventDelegate>();
+
+    // As in NGUI: switches the collider if there is one, else the component.
+    public bool isEnabled
+    {
+        get
+        {
+            if (!enabled) return false;
+            foreach (Collider c in GetComponents<Collider>()) if (!c.enabled) return false;
+            return true;
+        }
+        set
+        {
+            Collider[] cs = GetComponents<Collider>();
+            if (cs.Length == 0) enabled = value;
+            foreach (Collider c in cs) c.enabled = value;
+        }
+    }
+
+    void OnClick()
+    {
+        if (current != null || !isEnabled) return;
+        current = this;
+        EventDelegate.Execute(onClick);
+        current = null;
+    }
+}
+
+public class UIButtonScale : MonoBehaviour
+{
+}
+
+public class UIToggle : MonoBehaviour
+{
+    static readonly List<UIToggle> _list = new List<UIToggle>();
+    public static UIToggle current;
+
+    public int group;
+    public bool startsActive;
+    public bool optionCanBeNone;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    bool _isActive, _started;
+
+    // Before Start the value is the starting one; Start then applies it and runs onChange.
+    public bool value
+    {
+        get { return _started ? _isActive : startsActive; }
+        set
+        {
+            if (!_started) startsActive = value;
+            else if (group == 0 || value || optionCanBeNone) Set(value);
+        }
+    }
+
+    void OnEnable() { _list.Add(this); }
+    void OnDisable() { _list.Remove(this); }
+
+    void Start()
+    {
+        if (_started) return;
+        _isActive = !startsActive;
+        _started = true;
+        Set(startsActive);
+    }
+
+    // A click flips the toggle; in a group it only turns it on.
+    void OnClick() { if (enabled) value = !value; }
+
+    void Set(bool state)
+    {
+        if (!_started) { _isActive = startsActive = state; return; }
+        if (_isActive == state) return;
+        if (group != 0 && state)
+            foreach (UIToggle other in _list.ToArray())
+                if (other != this && other.group == group) other.Set(false);
+        _isActive = state;
+        if (current != null) return;
+        current = this;
+        EventDelegate.Execute(onChange);
+        current = null;
+    }
+}
+
+public class UIInput : MonoBehaviour
+{
+    [SerializeField] string _value = "";
+
+    public string value { get { return _value; } set { _value = value ?? ""; } }
+}
+
+public class UIProgressBar : MonoBehaviour
+{
+    public static UIProgressBar current;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    [SerializeField] float _value = 1f;
+
+    public float value
+    {
+        get { return _value; }
+        set
+        {
+            float v = Mathf.Clamp01(value);
+            if (_value == v) return;
+            _value = v;
+            if (current != null) return;
+            current = this;
+            EventDelegate.Execute(onChange);
+            current = null;
+        }
+    }
+}
+
+public class UISlider : UIProgressBar
+{
+}
+
+public class UIScrollBar : UISlider
+{
+}
