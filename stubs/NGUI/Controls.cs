@@ -44,19 +44,18 @@ public class UIToggle : MonoBehaviour
     public static UIToggle current;
 
     public int group;
-    public bool startsActive;
-    public bool optionCanBeNone;
     public List<EventDelegate> onChange = new List<EventDelegate>();
+    [SerializeField] bool _startsActive;
     bool _isActive, _started;
 
     // Before Start the value is the starting one; Start then applies it and runs onChange.
     public bool value
     {
-        get { return _started ? _isActive : startsActive; }
+        get { return _started ? _isActive : _startsActive; }
         set
         {
-            if (!_started) startsActive = value;
-            else if (group == 0 || value || optionCanBeNone) Set(value);
+            if (!_started) _startsActive = value;
+            else if (group == 0 || value) Set(value);
         }
     }
 
@@ -66,9 +65,9 @@ public class UIToggle : MonoBehaviour
     void Start()
     {
         if (_started) return;
-        _isActive = !startsActive;
+        _isActive = !_startsActive;
         _started = true;
-        Set(startsActive);
+        Set(_startsActive);
     }
 
     // A click flips the toggle; in a group it only turns it on.
@@ -76,7 +75,7 @@ public class UIToggle : MonoBehaviour
 
     void Set(bool state)
     {
-        if (!_started) { _isActive = startsActive = state; return; }
+        if (!_started) { _isActive = _startsActive = state; return; }
         if (_isActive == state) return;
         if (group != 0 && state)
             foreach (UIToggle other in _list.ToArray())

@@ -68,37 +68,30 @@ public class EventDelegate
     public delegate void Callback();
 
     readonly Callback _callback;
-    public bool oneShot;
 
     public EventDelegate(Callback call) { _callback = call; }
 
     public void Execute() { if (_callback != null) _callback(); }
 
     // Adds callback unless the list holds it already.
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot = false)
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
         foreach (EventDelegate del in list)
             if (del != null && del._callback == callback) return del;
-        var ed = new EventDelegate(callback) { oneShot = oneShot };
+        var ed = new EventDelegate(callback);
         list.Add(ed);
         return ed;
     }
 
-    // Runs each delegate; a one-shot one leaves the list; a callback may change the list.
+    // Runs each delegate in turn; a callback may change the list meanwhile.
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
         for (int i = 0; i < list.Count; )
         {
             EventDelegate del = list[i];
-            if (del != null)
-            {
-                del.Execute();
-                if (i >= list.Count) break;
-                if (list[i] != del) continue;
-                if (del.oneShot) { list.RemoveAt(i); continue; }
-            }
-            ++i;
+            if (del != null) del.Execute();
+            if (i < list.Count && list[i] == del) ++i;
         }
     }
 }

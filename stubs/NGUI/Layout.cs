@@ -52,14 +52,10 @@ public static class NGUITools
 
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement { Horizontal, Vertical }
-
-    public Arrangement arrangement;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public int maxPerLine;
     public bool sorted;
-    public bool hideInactive = true;
     public bool repositionNow;
 
     void Start() { Reposition(); }
@@ -71,17 +67,17 @@ public class UIGrid : MonoBehaviour
         Reposition();
     }
 
-    // The children to lay out: active ones (all unless hideInactive), by name when sorted.
-    public List<Transform> GetChildList()
+    // The children to lay out: the active ones, by name when sorted.
+    List<Transform> GetChildList()
     {
         var list = new List<Transform>();
         foreach (Transform t in transform)
-            if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
+            if (t.gameObject.activeSelf) list.Add(t);
         if (sorted) list.Sort((a, b) => string.Compare(a.name, b.name));
         return list;
     }
 
-    // Cells run along the arrangement, maxPerLine a line (0: one line), from the grid's origin down/right.
+    // Cells run right from the grid's origin, maxPerLine a row (0: one row), rows downward.
     public void Reposition()
     {
         repositionNow = false;
@@ -89,9 +85,7 @@ public class UIGrid : MonoBehaviour
         foreach (Transform t in GetChildList())
         {
             float z = t.localPosition.z;
-            t.localPosition = arrangement == Arrangement.Horizontal
-                ? new Vector3(cellWidth * x, -cellHeight * y, z)
-                : new Vector3(cellWidth * y, -cellHeight * x, z);
+            t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, z);
             if (++x >= maxPerLine && maxPerLine > 0) { x = 0; ++y; }
         }
     }
@@ -99,14 +93,8 @@ public class UIGrid : MonoBehaviour
 
 public class UIScrollView : MonoBehaviour
 {
-    public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
-
-    public Movement movement;
-    public bool restrictWithinPanel = true;
     UIPanel _panel;
     Vector3 _startPosition;
-
-    public UIPanel panel { get { return _panel; } }
 
     void Awake()
     {

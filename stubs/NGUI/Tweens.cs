@@ -6,57 +6,44 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Style { Once, Loop, PingPong }
-
     public static UITweener current;
-    public Style style = Style.Once;
     public float delay;
     public float duration = 1f;
-    public bool ignoreTimeScale = true;
-    public int tweenGroup;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     bool _started;
-    float _startTime, _factor;
+    float _startTime, _factor, _duration;
     float _amountPerDelta = 1000f;
 
+    // Factor change a second, signed by the direction.
     float amountPerDelta
     {
         get
         {
             if (duration == 0f) return 1000f;
-            if (_amountPerDelta == 0f || Mathf.Abs(_amountPerDelta) != 1f / duration)
+            if (_duration != duration)
+            {
+                _duration = duration;
                 _amountPerDelta = Mathf.Abs(1f / duration) * Mathf.Sign(_amountPerDelta);
+            }
             return _amountPerDelta;
         }
     }
 
-    public float tweenFactor { get { return _factor; } set { _factor = Mathf.Clamp01(value); } }
-
     void Start() { Update(); }
 
-    // After the delay the factor moves by deltaTime / duration; a Once tween ends at 0 or 1.
+    // After the delay the factor moves by (real) deltaTime / duration; the tween ends at 0 or 1.
     void Update()
     {
-        float delta = ignoreTimeScale ? RealTime.deltaTime : Time.deltaTime;
-        float time = ignoreTimeScale ? RealTime.time : Time.time;
+        float time = RealTime.time;
         if (!_started)
         {
             _started = true;
             _startTime = time + delay;
         }
         if (time < _startTime) return;
-        _factor += amountPerDelta * delta;
-        if (style == Style.Loop)
-        {
-            if (_factor > 1f) _factor -= Mathf.Floor(_factor);
-        }
-        else if (style == Style.PingPong)
-        {
-            if (_factor > 1f) { _factor = 1f - (_factor - Mathf.Floor(_factor)); _amountPerDelta = -_amountPerDelta; }
-            else if (_factor < 0f) { _factor = -_factor; _factor -= Mathf.Floor(_factor); _amountPerDelta = -_amountPerDelta; }
-        }
-        if (style == Style.Once && (duration == 0f || _factor > 1f || _factor < 0f))
+        _factor += amountPerDelta * RealTime.deltaTime;
+        if (duration == 0f || _factor > 1f || _factor < 0f)
         {
             _factor = Mathf.Clamp01(_factor);
             Sample(_factor, true);
@@ -69,7 +56,7 @@ public abstract class UITweener : MonoBehaviour
         else Sample(_factor, false);
     }
 
-    public void Sample(float factor, bool isFinished) { OnUpdate(Mathf.Clamp01(factor), isFinished); }
+    void Sample(float factor, bool isFinished) { OnUpdate(Mathf.Clamp01(factor), isFinished); }
 
     public void Play() { Play(true); }
     public void PlayForward() { Play(true); }
@@ -101,7 +88,6 @@ public abstract class UITweener : MonoBehaviour
         comp.duration = duration;
         comp._factor = 0f;
         comp._amountPerDelta = Mathf.Abs(comp.amountPerDelta);
-        comp.style = Style.Once;
         comp.enabled = true;
         return comp;
     }
@@ -177,12 +163,11 @@ public class TweenAlpha : UITweener
     protected override void OnUpdate(float factor, bool isFinished) { value = Mathf.Lerp(from, to, factor); }
 }
 
-// Plays the tweens of its group on tweenTarget (default: its own object) when clicked, and runs
+// Plays the tweens on tweenTarget (default: its own object) when clicked, and runs
 // onFinished once they all have ended; at once (next frame) when the target has none.
 public class UIPlayTween : MonoBehaviour
 {
     public GameObject tweenTarget;
-    public int tweenGroup;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
     UITweener[] _tweens;
 
@@ -191,7 +176,7 @@ public class UIPlayTween : MonoBehaviour
     public void Play(bool forward)
     {
         GameObject go = tweenTarget != null ? tweenTarget : gameObject;
-        _tweens = Array.FindAll(go.GetComponents<UITweener>(), t => t.tweenGroup == tweenGroup);
+        _tweens = go.GetComponents<UITweener>();
         foreach (UITweener t in _tweens) t.Play(forward);
     }
 

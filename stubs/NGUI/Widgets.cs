@@ -63,14 +63,12 @@ public class UIWidget : UIRect
 public class UILabel : UIWidget
 {
     public enum Effect { None, Shadow, Outline, Outline8 }
-    public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
 
     [SerializeField] string _text = "";
     public int fontSize = 16;
     public Font trueTypeFont;
     public Effect effectStyle;
     public Color effectColor = Color.black;
-    public Overflow overflowMethod;
 
     public string text { get { return _text; } set { _text = value ?? ""; } }
 }
