@@ -79,7 +79,7 @@ public class UIToggle : MonoBehaviour
         if (_isActive == state) return;
         if (group != 0 && state)
             foreach (UIToggle other in _list.ToArray())
-                if (other != this && other.group == group) other.Set(false);
+                if (other != null && other != this && other.group == group) other.Set(false);
         _isActive = state;
         if (current != null) return;
         current = this;

@@ -1,5 +1,6 @@
 // Stand-in for NGUI: events (UICamera, UIEventListener, EventDelegate).
 // The host touches an object through UICamera.Notify, as NGUI's camera does after its raycast.
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -83,14 +84,15 @@ public class EventDelegate
         return ed;
     }
 
-    // Runs each delegate in turn; a callback may change the list meanwhile.
+    // Runs each delegate in turn, logging what one throws; a callback may change the list meanwhile.
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
         for (int i = 0; i < list.Count; )
         {
             EventDelegate del = list[i];
-            if (del != null) del.Execute();
+            try { if (del != null) del.Execute(); }
+            catch (Exception ex) { Debug.LogException(ex); }
             if (i < list.Count && list[i] == del) ++i;
         }
     }
