@@ -21,15 +21,16 @@ public abstract class UIRect : MonoBehaviour
 
     public abstract float alpha { get; set; }
 
-    // The nearest rect above this one; on a placeholder tree the parent object gets a widget.
+    // The nearest rect above this one; a placeholder parent object gets a widget.
     public UIRect parent
     {
         get
         {
             Transform p = transform.parent;
             if (p == null) return null;
-            UIRect r = p.GetComponentInParent<UIRect>();
-            return r != null ? r : p.GetComponent<UIWidget>();
+            UIRect r = p.GetComponent<UIRect>();
+            if (r == null) r = p.GetComponent<UIWidget>();
+            return r != null ? r : p.GetComponentInParent<UIRect>();
         }
     }
 
