@@ -100,6 +100,8 @@ public class _unit_of_guild_battle
 	/// on, ini_win is larger.
 	/// </summary>
 	public RewardEntry ini ;
+	public int boss_id, boss_level, boss_att, passes;
+	public float[] position, monsters_positions;
 
 	
 	/// <summary>
@@ -129,6 +131,7 @@ public class _unit_of_guild_battle
 		this.per_fail_count = i_per_fail_count;
 		this.normal_quit = i_normal_quit;
 		this.ini = i_ini;
+		boss_id = i_hp; boss_level = i_occupy_max; boss_att = i_slot_expansion_per_day; passes = i_fail_start_position_id; position = i_win_start_position; monsters_positions = i_fail_start_position;
 	}
 } // end of _unit_of_guild_battle
 

@@ -64,7 +64,7 @@ public class HeroRecruit : MonoBehaviour
     /// soulStoneNume of -1 means no soul stone tip; any other value is shown as the count the
     /// duplicate hero converts into.
     /// </summary>
-    public void ShowEffect(string cost, int configId, string path, bool reCruit, Network._unit_of_shop_items curItem = default(Network._unit_of_shop_items), int soulStoneNume = -1)
+    public void ShowEffect(string cost, int configId, string path, bool reCruit, _unit_of_shop_items curItem = default(_unit_of_shop_items), int soulStoneNume = -1)
     {
         _configId = configId;
         _soulStoneNum = soulStoneNume;
@@ -73,7 +73,7 @@ public class HeroRecruit : MonoBehaviour
         _effCont.GetComponent<UISprite>().spriteName = SpriteName[GameConfig.heroes[configId].cls - 1];
         // The cost bar is updated only when a shop item is passed; the default struct leaves the
         // previous cost text unchanged.
-        if (!curItem.Equals(default(Network._unit_of_shop_items)))
+        if (!curItem.Equals(default(_unit_of_shop_items)))
         {
             if (curItem.diamond_cost > 0)
             {

@@ -76,7 +76,7 @@ class TitleWin : MonoBehaviour
         }
         GameObject go;
         TitleUnit tmpTitle;
-        Dictionary<int, _unit_of_title> dataTitles = GameConfig.title;
+        Dictionary<object, _unit_of_title> dataTitles = GameConfig.title;
         for(int i = 0; i < list.Count; i++)
         {
             if(!dataTitles.ContainsKey((int)list[i].id))

@@ -1,0 +1,137 @@
+/*
+ * Row of the skill table (__skills), keyed by skill group: a skill's base attributes. Every
+ * argument is optional, so a row names only what it sets; an array or table left out is empty.
+ */
+using System.Collections.Generic;
+
+public class _unit_of__skills
+{
+	public float action;
+	public bool active;
+	public float[] area;
+	public Dictionary<string, BuffVO> attack_gain;
+	public Dictionary<string, BuffVO> attack_gain_rival;
+	public Dictionary<string, BuffVO> attack_gain_rivals;
+	public Dictionary<string, BuffVO> attack_gain_target_rivals;
+	public float[] attack_params;
+	public float[] backup;
+	public Dictionary<string, BuffVO> be_hit_gain;
+	public Dictionary<string, BuffVO> be_hit_gain_rival;
+	public Dictionary<string, BuffVO> be_hit_gain_rivals;
+	public float[] be_hit_params;
+	public float behit_act;
+	public float[] call_params;
+	public int can_be_stop;
+	public int cd;
+	public string change_asset;
+	public string change_asset_target;
+	public float change_asset_target_time;
+	public float change_asset_time;
+	public int count;
+	public float delay;
+	public string desc;
+	public int[] effect;
+	public int effect_prognosis;
+	public int[] effect_target;
+	public Dictionary<string, BuffVO> gain;
+	public Dictionary<string, BuffVO> gain_once;
+	public float[] gain_once_params;
+	public Dictionary<string, BuffVO> gain_rival;
+	public Dictionary<string, BuffVO> gain_rivals;
+	public Dictionary<string, BuffVO> gain_rivals_keep;
+	public Dictionary<string, BuffVO> gain_self;
+	public Dictionary<string, BuffVO> gain_share;
+	public Dictionary<string, BuffVO> gain_target_rivals;
+	public int hp;
+	public float hp_perc;
+	public string icon;
+	public int id;
+	public bool ignore_immune_skill;
+	public float[] infect_params;
+	public bool is_ace;
+	public float keep_delay;
+	public float keep_time;
+	public string levelup_tips;
+	public int mp;
+	public float mp_perc;
+	public string name;
+	public int need_type;
+	public float[] other_params;
+	public int other_skill;
+	public bool overlay;
+	public bool passivity;
+	public float radius;
+	public float range;
+	public float range_percent;
+	public string sound_attack;
+	public string sound_hurted;
+	public float[] thump;
+	public string tips;
+	public int type;
+
+	public _unit_of__skills(float action = 0f, bool active = false, float[] area = null, Dictionary<string, BuffVO> attack_gain = null, Dictionary<string, BuffVO> attack_gain_rival = null, Dictionary<string, BuffVO> attack_gain_rivals = null, Dictionary<string, BuffVO> attack_gain_target_rivals = null, float[] attack_params = null, float[] backup = null, Dictionary<string, BuffVO> be_hit_gain = null, Dictionary<string, BuffVO> be_hit_gain_rival = null, Dictionary<string, BuffVO> be_hit_gain_rivals = null, float[] be_hit_params = null, float behit_act = 0f, float[] call_params = null, int can_be_stop = 0, int cd = 0, string change_asset = "", string change_asset_target = "", float change_asset_target_time = 0f, float change_asset_time = 0f, int count = 0, float delay = 0f, string desc = "", int[] effect = null, int effect_prognosis = 0, int[] effect_target = null, Dictionary<string, BuffVO> gain = null, Dictionary<string, BuffVO> gain_once = null, float[] gain_once_params = null, Dictionary<string, BuffVO> gain_rival = null, Dictionary<string, BuffVO> gain_rivals = null, Dictionary<string, BuffVO> gain_rivals_keep = null, Dictionary<string, BuffVO> gain_self = null, Dictionary<string, BuffVO> gain_share = null, Dictionary<string, BuffVO> gain_target_rivals = null, int hp = 0, float hp_perc = 0f, string icon = "", int id = 0, bool ignore_immune_skill = false, float[] infect_params = null, bool is_ace = false, float keep_delay = 0f, float keep_time = 0f, string levelup_tips = "", int mp = 0, float mp_perc = 0f, string name = "", int need_type = 0, float[] other_params = null, int other_skill = 0, bool overlay = false, bool passivity = false, float radius = 0f, float range = 0f, float range_percent = 0f, string sound_attack = "", string sound_hurted = "", float[] thump = null, string tips = "", int type = 0)
+	{
+		this.action = action;
+		this.active = active;
+		this.area = area ?? new float[0];
+		this.attack_gain = attack_gain ?? new Dictionary<string, BuffVO>();
+		this.attack_gain_rival = attack_gain_rival ?? new Dictionary<string, BuffVO>();
+		this.attack_gain_rivals = attack_gain_rivals ?? new Dictionary<string, BuffVO>();
+		this.attack_gain_target_rivals = attack_gain_target_rivals ?? new Dictionary<string, BuffVO>();
+		this.attack_params = attack_params ?? new float[0];
+		this.backup = backup ?? new float[0];
+		this.be_hit_gain = be_hit_gain ?? new Dictionary<string, BuffVO>();
+		this.be_hit_gain_rival = be_hit_gain_rival ?? new Dictionary<string, BuffVO>();
+		this.be_hit_gain_rivals = be_hit_gain_rivals ?? new Dictionary<string, BuffVO>();
+		this.be_hit_params = be_hit_params ?? new float[0];
+		this.behit_act = behit_act;
+		this.call_params = call_params ?? new float[0];
+		this.can_be_stop = can_be_stop;
+		this.cd = cd;
+		this.change_asset = change_asset;
+		this.change_asset_target = change_asset_target;
+		this.change_asset_target_time = change_asset_target_time;
+		this.change_asset_time = change_asset_time;
+		this.count = count;
+		this.delay = delay;
+		this.desc = desc;
+		this.effect = effect ?? new int[0];
+		this.effect_prognosis = effect_prognosis;
+		this.effect_target = effect_target ?? new int[0];
+		this.gain = gain ?? new Dictionary<string, BuffVO>();
+		this.gain_once = gain_once ?? new Dictionary<string, BuffVO>();
+		this.gain_once_params = gain_once_params ?? new float[0];
+		this.gain_rival = gain_rival ?? new Dictionary<string, BuffVO>();
+		this.gain_rivals = gain_rivals ?? new Dictionary<string, BuffVO>();
+		this.gain_rivals_keep = gain_rivals_keep ?? new Dictionary<string, BuffVO>();
+		this.gain_self = gain_self ?? new Dictionary<string, BuffVO>();
+		this.gain_share = gain_share ?? new Dictionary<string, BuffVO>();
+		this.gain_target_rivals = gain_target_rivals ?? new Dictionary<string, BuffVO>();
+		this.hp = hp;
+		this.hp_perc = hp_perc;
+		this.icon = icon;
+		this.id = id;
+		this.ignore_immune_skill = ignore_immune_skill;
+		this.infect_params = infect_params ?? new float[0];
+		this.is_ace = is_ace;
+		this.keep_delay = keep_delay;
+		this.keep_time = keep_time;
+		this.levelup_tips = levelup_tips;
+		this.mp = mp;
+		this.mp_perc = mp_perc;
+		this.name = name;
+		this.need_type = need_type;
+		this.other_params = other_params ?? new float[0];
+		this.other_skill = other_skill;
+		this.overlay = overlay;
+		this.passivity = passivity;
+		this.radius = radius;
+		this.range = range;
+		this.range_percent = range_percent;
+		this.sound_attack = sound_attack;
+		this.sound_hurted = sound_hurted;
+		this.thump = thump ?? new float[0];
+		this.tips = tips;
+		this.type = type;
+	}
+}
