@@ -298,9 +298,9 @@ namespace GameServer
             float k = h.lv - 1;
             h.hp = (uint)(r.hp + r.hp_grow * k);
             h.att = (uint)(r.att + r.att_grow * k);
-            h.arm = (uint)(r.arm + r.arm_grow * k);
-            h.ma = (uint)(r.ma + r.ma_grow * k);
-            h.md = (uint)(r.md + r.md_grow * k);
+            h.arm = r.arm + r.arm_grow * k;
+            h.ma = r.ma + r.ma_grow * k;
+            h.md = r.md + r.md_grow * k;
             h.att_speed = (uint)(r.att_speed + r.att_speed_grow * k);
             h.speed = r.speed + r.speed_grow * k;
             h.holy_attack = (uint)(r.holy_attack + r.holy_attack_grow * k);
@@ -309,7 +309,7 @@ namespace GameServer
             h.dad = (uint)(r.dad + r.dad_grow * k);
             h.dar = (uint)(r.dar + r.dar_grow * k);
             h.exp_max = GameConfig.hero_level.ContainsKey((int)h.lv) ? (ulong)GameConfig.hero_level[(int)h.lv].exp : 0;
-            h.fighting = h.hp / 10 + h.att + h.arm + h.ma + h.md;
+            h.fighting = (uint)(h.hp / 10 + h.att + h.arm + h.ma + h.md);
         }
 
         public hero FindHero(string uuid)
@@ -323,9 +323,7 @@ namespace GameServer
             hero h = NewHero(heroId);
             if (h == null) return null;
             Heroes.Add(h);
-            sc_heroes_add add = new sc_heroes_add();
-            add.heroes.Add(h);
-            Send(ProtoNameIds.SC_HEROES_ADD, add);
+            Send(ProtoNameIds.SC_HEROES_ADD, new sc_heroes_add { hero = h });
             return h;
         }
 

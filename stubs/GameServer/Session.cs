@@ -123,7 +123,7 @@ namespace GameServer
 
         private static byte[] Xor(byte[] data, int key)
         {
-            return EncryptionUtils.DecryptXor(new MemoryStream(data), key);
+            return EncryptionUtils.EncryptXor(data, key);
         }
 
         private bool ReadFull(byte[] buf)
