@@ -83,6 +83,11 @@ namespace GameServer
                 InWar[(uint)InWar.Count + 1] = h.uuid;
                 h.in_war_list.Add(1);
             }
+            // A few exp and energy potions and a piece of equipment.
+            foreach (int[] seed in new[] { new[] { 100009, 5 }, new[] { 100101, 2 }, new[] { 13, 1 } })
+            {
+                if (GameConfig.items.ContainsKey(seed[0])) Items.Add(new BagItem { Uuid = NewUuid("i"), Id = seed[0], Count = (uint)seed[1], Bag = BagOf(seed[0]) });
+            }
         }
 
         public static long Now

@@ -143,6 +143,8 @@ namespace GameServer
             guides.id.AddRange(p.Guides);
             p.Send(ProtoNameIds.SC_PLAYER_GUIDE_UPDATE, guides);
             p.Send(ProtoNameIds.SC_PLAYER_PLOT_UPDATE, new sc_player_plot_update { id = p.Plot });
+            // Every feature of the client is served here (the level the client itself assumes abroad).
+            p.Send(ProtoNameIds.SC_COMMON_FUNCTION_CONTROL, new sc_common_function_control { id = 100000 });
             p.Send(ProtoNameIds.SC_HERO_SKILL_POINT, new sc_hero_skill_point { skill_point = p.SkillPoint });
             p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_INFO, new sc_miraculous_shop_info { shop_id = 0, desc = "", cost_num = 0, cost_original = 0, left_time = 0 });
             foreach (Action<Player> push in Pushes) push(p);
