@@ -61,6 +61,7 @@ namespace GameServer
         public readonly List<system_mail> SystemMails = new List<system_mail>();
         public readonly List<user_mail> UserMails = new List<user_mail>();
         private int _nextUuid;
+        private readonly Dictionary<Type, object> _parts = new Dictionary<Type, object>();
 
         public Player(uint id, string user, string password, bool isTemp)
         {
@@ -108,6 +109,20 @@ namespace GameServer
         public void Send(ProtoNameIds id, object msg)
         {
             if (Session != null) Session.Send(id, msg);
+        }
+
+        /// <summary>A feature's own per-player state: a class of that feature's file, made on first use.</summary>
+        public T Get<T>() where T : new()
+        {
+            object part;
+            if (!_parts.TryGetValue(typeof(T), out part)) _parts[typeof(T)] = part = new T();
+            return (T)part;
+        }
+
+        /// <summary>A floating tip on the client (SC_TIPS type 1; type 2 is a dialog).</summary>
+        public void Tips(string text, uint type = 1)
+        {
+            Send(ProtoNameIds.SC_TIPS, new sc_tips { type = type, text = Bytes(text) });
         }
 
         public _unit_of_player_level_upgrade LevelRow
