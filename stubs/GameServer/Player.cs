@@ -199,8 +199,13 @@ namespace GameServer
             get { return Energy >= MaxEnergy ? 0 : (uint)(EnergyAt + EnergyRegainSeconds - Now); }
         }
 
-        /// <summary>Regains energy and vigour by time; tells the client when they changed.</summary>
-        public void Tick(long now)
+        public uint VigourRecoverTime
+        {
+            get { return Vigour >= 20 ? 0 : (uint)(VigourAt + VigourRegainSeconds - Now); }
+        }
+
+        /// <summary>Regains energy and vigour by time; tells the client when they changed (if send).</summary>
+        public void Tick(long now, bool send = true)
         {
             bool changed = false;
             while (Energy < MaxEnergy && now >= EnergyAt + EnergyRegainSeconds)
@@ -210,7 +215,7 @@ namespace GameServer
                 changed = true;
             }
             if (Energy >= MaxEnergy) EnergyAt = now;
-            if (changed) SendEnergy();
+            if (changed && send) SendEnergy();
             changed = false;
             while (Vigour < 20 && now >= VigourAt + VigourRegainSeconds)
             {
@@ -219,12 +224,17 @@ namespace GameServer
                 changed = true;
             }
             if (Vigour >= 20) VigourAt = now;
-            if (changed) Send(ProtoNameIds.SC_PLAYER_VIGOUR, new sc_player_vigour { vigour = (uint)Vigour, recover_time = Vigour >= 20 ? 0 : (uint)(VigourAt + VigourRegainSeconds - now) });
+            if (changed && send) SendVigour();
         }
 
         public void SendEnergy()
         {
             Send(ProtoNameIds.SC_PLAYER_ENERGY, new sc_player_energy { energy = (uint)Energy, recover_time = EnergyRecoverTime });
+        }
+
+        public void SendVigour()
+        {
+            Send(ProtoNameIds.SC_PLAYER_VIGOUR, new sc_player_vigour { vigour = (uint)Vigour, recover_time = VigourRecoverTime });
         }
 
         public void SendBaseInfo()

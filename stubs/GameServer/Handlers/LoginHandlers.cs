@@ -71,6 +71,7 @@ namespace GameServer
                 s.Send(ProtoNameIds.SC_LOGIN_REPLY, new sc_login_reply { result = 0, reason = Player.Bytes("登录验证失败，请重新登录"), reconnect_key = "", proto_key = new byte[1] });
                 return;
             }
+            p.Tick(Player.Now, false);
             Attach(s, p);
             p.DlSn = 0;
             p.UlSn = 0;
@@ -99,7 +100,7 @@ namespace GameServer
         {
             p.SendBaseInfo();
             p.SendEnergy();
-            p.Send(ProtoNameIds.SC_PLAYER_VIGOUR, new sc_player_vigour { vigour = (uint)p.Vigour, recover_time = 0 });
+            p.SendVigour();
             p.Send(ProtoNameIds.SC_PLAYER_VIP_UPDATE, new sc_player_vip_update { level = (uint)p.Vip, exp = (uint)p.VipExp });
             sc_heroes heroes = new sc_heroes();
             heroes.heroes.AddRange(p.Heroes);
