@@ -380,6 +380,9 @@ namespace GameServer
         }
 
         #region rewards
+        /// <summary>How a feature keeps a reward type of its own (honor, exploit...): (player, content, num).</summary>
+        public static readonly Dictionary<uint, Action<Player, int, int>> Granters = new Dictionary<uint, Action<Player, int, int>>();
+
         /// <summary>
         /// Grants one reward of a pb_reward_info type (1 item, 2 hero, 3 gold, 4 diamond, 7 player exp,
         /// 8 energy, 9 vigour, as RewardIcon reads them) and returns it for a reward list.
@@ -395,7 +398,11 @@ namespace GameServer
                 case 7: AddExp(num); break;
                 case 8: AddEnergy(num); break;
                 case 9: AddVigour(num); break;
-                default: Server.Log("reward type " + type + " not kept"); break;
+                default:
+                    Action<Player, int, int> grant;
+                    if (Granters.TryGetValue(type, out grant)) grant(this, content, num);
+                    else Server.Log("reward type " + type + " not kept");
+                    break;
             }
             return new pb_reward_info { type = type, content = (uint)content, num = (uint)num };
         }
@@ -419,6 +426,7 @@ namespace GameServer
                 case "exp": case "player_exp": return 7;
                 case "energy": return 8;
                 case "vigour": return 9;
+                case "exploit": return 11;
                 default: return 0;
             }
         }
