@@ -7,4 +7,5 @@ public enum AttackSpecial
     CRITICAL, //暴击
     THUMP, //强击
     DODGE, //闪避
+    NO_SPECIAL = NORMAL,
 }

@@ -1,6 +1,7 @@
 public enum BattleChangeType
 {
     PROCESS,
+    Simple = PROCESS,
     /// <summary>
     /// No member is 1; the values then count up to GUILDTUITU at 10.
     /// </summary>

@@ -7,5 +7,6 @@ public enum BattleType
     /// <summary>
     /// Implicit numbering from 0; add new members after SYNPVP (4).
     /// </summary>
-    SYNPVP
+    SYNPVP,
+    Level = LEVEL_BATTLE
 }

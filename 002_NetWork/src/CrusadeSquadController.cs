@@ -19,6 +19,7 @@ public class CrusadeSquadController : ControllerBase {
         Infinite,
         Mine,
         GuildTuitu,
+        CRUSADE = Crusade,
     }
 
     protected List<string> _fightList;

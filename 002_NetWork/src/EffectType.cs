@@ -47,4 +47,9 @@ public enum EffectType
     /// Kept far above every real id.
     /// </summary>
     EFFECT_NONE = 1000000,
+
+    /// <summary>
+    /// Not an effect id but the effects config type 1: a timed effect fixed at a point.
+    /// </summary>
+    ET_FOLLOW_POINT = 1,
 }

@@ -32,7 +32,11 @@ public class FlyTextPiecer
         DODGE,
         IMMUNEALL,
         IMMUNENORMAL,
-        IMMUNESKILL
+        IMMUNESKILL,
+        HURT = HERO,
+        HURT_TO_YOU = MON,
+        TREATMENT = HEAL,
+        ATTACK
     }
 
     public static void Initialize()

@@ -306,7 +306,7 @@ public class InfiniteSaveWin : MonoBehaviour
     {
         // CheckCondition is given the 50-diamond cost. The request is sent only if the player
         // confirmed and that check passed.
-        if (isOK && GameUtils.CheckCondition(50, VIPType.InfiniteSaveWin, true))
+        if (isOK && GameUtils.CheckCondition(50, (int)VIPType.InfiniteSaveWin, true))
         {
             network.cs_challenge_read_archive req = new network.cs_challenge_read_archive();
             // The request is identified by the save's challenge_id, not by its list index.

@@ -18,6 +18,7 @@ public class SkillManager
         Null,   // 什么都不需要（范围技能，瞬间释放）
         target,
         pt,
+        empty = Null,
     }
     #region CanSkill
 

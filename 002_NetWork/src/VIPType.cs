@@ -33,5 +33,9 @@ public enum VIPType {
 	HighLadderShop = 26,
 	GuildShop = 27,
 	LevelBattleNightmare = 28,
+	/// <summary>
+	/// Passed to GameUtils.CheckCondition as its type, where 4 is DIAMOND.
+	/// </summary>
+	InfiniteSaveWin = 4,
 }
 //EOF
