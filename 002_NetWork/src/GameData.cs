@@ -38,6 +38,20 @@ public class GameData
 
     public static DataItem Def_Item;
 
+    /// <summary>
+    /// Money kinds as GameUtils.CheckCondition takes them.
+    /// </summary>
+    public enum MBE_TYPE
+    {
+        MBE_GOLD = 1,
+        MBE_DIAMOND = 4,
+    }
+
+    public static Dictionary<object, _unit_of_art_roles> art_roles { get { return GameConfig.art_roles; } }
+    public static Dictionary<object, _unit_of_heroes> heroes { get { return GameConfig.heroes; } }
+    public static Dictionary<object, _unit_of_items> items { get { return GameConfig.items; } }
+    public static Dictionary<object, _unit_of_title> title { get { return GameConfig.title; } }
+
 	/* 是否已经init */
 	public static bool _gameConfigPreload = false;
 	/// <summary>

@@ -26,7 +26,7 @@ public class InfiniteWarPrep : MonoBehaviour
 	
 	void Start () 
 	{
-		LimitChallengeData data = GameData.INFINITE_DATA;
+		MyInfiniteData data = GameData.INFINITE_DATA;
 		int star = data.CurrentStar;
 		_lbStar.text = string.Format("[ffeba7]您上次获得战场的剩余勋章为：[-][fff8df]{0}[-]", star);
 		// Buff percent is two thirds of the medals, truncated; e.g. 10 medals give 6%.
