@@ -210,7 +210,7 @@ public class AdjustLineupWin : MonoBehaviour {
             _iconList[i].SetInfo(GameData.MY_ROLE_DATA.GetRoleByUuid(list[i]), OnIconClick, true, true, true);
         }
         for (int i = list.Count; i < _controller.MaxLineup; i++) {
-            _iconList[i].SetInfo(null, null, true, true, true);
+            _iconList[i].SetInfo((DataRole)null, null, true, true, true);
         }
 
         // TipsPos is a 1-based slot; from slot 4 on, its CanOn hint shows only while that slot is

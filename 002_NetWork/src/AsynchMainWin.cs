@@ -155,7 +155,7 @@ public class AsynchMainWin : MonoBehaviour {
 		_textPower.text = string.Format("[6a1206]战力：[-]\n[ffe9a5]{0}[-]", power);
 		while (i < 5) {
 			try {
-				_heroIcons[i].SetInfo(null, null, true, true, true);
+				_heroIcons[i].SetInfo((DataRole)null, null, true, true, true);
 			} catch {
 			}
 			++i;

@@ -112,7 +112,7 @@ public class CampaignResultWin : UnityEngine.MonoBehaviour
 			// rewards put it at x = -100.
 			_rewardTrans.localPosition = new Vector3(-50 * (count - 1), _rewardTrans.localPosition.y, 0);
 
-			uint campaignType = MyCampaign.Instance.Type;
+			int campaignType = MyCampaign.Instance.Type;
 			_unit_of_base_campaign_group item = GameConfig.base_campaign_group [campaignType];
 			
 			// Only class 2 groups keep the double draw. Other groups get a centred exit button

@@ -130,9 +130,9 @@ public class CampaignWin : MonoBehaviour
 		// old parent.
 		_pointEffect.transform.parent = this.transform;
 		
-		foreach(var item in _items)
+		foreach(var it in _items)
 		{
-			Destroy(item.Value.gameObject);
+			Destroy(it.Value.gameObject);
 		}
 		
 		_items.Clear();

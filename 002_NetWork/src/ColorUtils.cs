@@ -41,7 +41,7 @@ public static class ColorUtils
     /// <summary>
     /// 取得英雄整卡颜色
     /// </summary>
-    static public Color32 GetHeroColor(DataRole hero)
+    static public Color32 GetHeroColor(DataRole hero = null)
     {
 
         if (hero == null)

@@ -15,7 +15,7 @@ public class ControllerInput
     public int _skillId;
     public int _skillOnGoing;
 
-    public ControllerInput(string behavior, ObjectBase target, Vector3 targetPosition, int skillId, int skillOnGoing)
+    public ControllerInput(string behavior, ObjectBase target, Vector3 targetPosition, int skillId = 0, int skillOnGoing = 0)
     {
         _behavior = behavior;
         _target = target;

@@ -293,7 +293,7 @@ public class CrusadeSquadWin : MonoBehaviour {
 		// Icons past the end of the list are shown blank.
 		for(int i = list.Count; i < _maxCount; i++)
 		{
-			_iconList[i].SetInfo(null, null, true, true, true);
+			_iconList[i].SetInfo((DataRole)null, null, true, true, true);
 		}
 	}
 

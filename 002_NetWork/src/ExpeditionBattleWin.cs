@@ -115,7 +115,7 @@ public class ExpeditionBattleWin : BattleWin
         }
 
         int level = GameData.EXPEDITION_DATA.LevelFlag;
-        RewardEntry baseReward = GameConfig.base_expedition[level].reward_base;
+        BaseReward baseReward = GameConfig.base_expedition[level].reward_base;
         foreach (var item in baseReward.reward_items)
         {
             if (item.item_type == "gold")

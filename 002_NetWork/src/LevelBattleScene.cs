@@ -9,7 +9,7 @@ using network;
 /// </summary>
 public class LevelBattleScene : NormalBattleScene
 {
-	public LevelBattleScene(int id,int level):base(id)
+	public LevelBattleScene(int id,int level=0):base(id)
 	{
 		_level = level;
 		// The camera id from the step row selects the scene asset, so the scene name depends on

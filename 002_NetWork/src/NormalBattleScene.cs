@@ -900,7 +900,7 @@ public class NormalBattleScene : SceneBase
         return _playerRole;
     }
 
-    protected MonsterRole addMonster(Vector3 position, int monsterId, float vd, int aiType, int appearTriggerId = 0,int grow_level = 0,Vector3 eulerAngles = new Vector3())
+    protected MonsterRole addMonster(Vector3 position, int monsterId, float vd = 6, int aiType = 0, int appearTriggerId = 0,int grow_level = 0,Vector3 eulerAngles = new Vector3())
     {
         if (_playerRole != null && _playerRole.GameView != null)
         {

@@ -680,7 +680,7 @@ public class ObjectBase
 	/// Only the effect with the highest level is shown; at equal level the one already on top stays
 	/// visible and the new one is hidden.
 	/// </summary>
-	public void AddLoopEffect(EffectShowBase effect,int level)
+	public void AddLoopEffect(EffectShowBase effect,int level=0)
 	{
 		LoopEffect le=new LoopEffect(effect,level);
 		if(_loopEffects.Count>0)

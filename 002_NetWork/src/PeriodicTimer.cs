@@ -6,7 +6,7 @@ public class PeriodicTimer : Timer
 	public int _runTime;
 	public int _topLimit;
 	public int _type;
-	public PeriodicTimer(float delayTime, TimerEvent callback, float periodic, int type = 1, int topLimit = 0, bool inactiveWhenSceneChange = true)
+	public PeriodicTimer(float delayTime, TimerEvent callback, float periodic = 1, int type = 1, int topLimit = 0, bool inactiveWhenSceneChange = true)
 	: base(delayTime, callback, type, inactiveWhenSceneChange)
 	{
 		_periodic = (long)(periodic * 1000f);

@@ -1134,7 +1134,7 @@ public class RoleBase : ObjectBase
     /// <param name="target">目标</param>
     /// <param name="position">坐标</param>
     /// <returns></returns>
-    public virtual SkillBase Skill(int skillId, ObjectBase target, Vector3 position, bool InCD = true)
+    public virtual SkillBase Skill(int skillId, ObjectBase target, Vector3 position = new Vector3(), bool InCD = true)
     {
         int index = _skillIds.IndexOf(skillId);
         if (index < 0)

@@ -19,7 +19,7 @@ public struct StatusVO
     private int _effect;
     private bool _swapRemove;
     
-    public StatusVO(string type, RoleBase role, BuffVO buffVO, RoleBase target = null, SkillBase skill = null, bool overlay = false, bool swapRemove = true)
+    public StatusVO(string type, RoleBase role, BuffVO buffVO = default(BuffVO), RoleBase target = null, SkillBase skill = null, bool overlay = false, bool swapRemove = true)
     {
         _type = type;
         _skill = skill;

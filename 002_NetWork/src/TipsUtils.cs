@@ -54,7 +54,7 @@ public static class TipsUtils
     /// <param name="tips"></param>
     /// <param name="pos"></param>
     /// <param name="time"></param>
-    public static void ShowEventTips(string tips, Vector3 pos, float time = 0)
+    public static void ShowEventTips(string tips, Vector3 pos = new Vector3(), float time = 0)
     {
         EventTipsController controller = (EventTipsController)ControlerManager.GetControler("EventTipsWin");
         controller.ShowTips(tips, pos, time);

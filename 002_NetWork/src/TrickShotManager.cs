@@ -34,7 +34,7 @@ public class TrickShotManager
         nowSkillCam.Start();
     }
 
-    public static void SetBossKillCam(RoleBase boss, RoleBase[] roles)
+    public static void SetBossKillCam(RoleBase boss, params RoleBase[] roles)
     {
         // A boss kill cuts off any skill cam that is running.
         if (nowSkillCam != null && !nowSkillCam.disposed)
