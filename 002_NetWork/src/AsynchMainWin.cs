@@ -58,7 +58,7 @@ public class AsynchMainWin : MonoBehaviour {
 		for (int i = 1; i <= 5; i++) {
 			var iconObject = _myTransform.Find("Background/RoleList/HeroIcon" + i).gameObject;
 			var script = iconObject.AddComponent<HeroIcon>();
-			script.SetInfo(null, null, true, true, true);
+			script.SetInfo((DataRole)null, null, true, true, true);
 			_heroIcons.Add(script);
 		}
 		_buttonLineUp = _myTransform.Find("Background/ButtonLineup").GetComponent<UIButton>();

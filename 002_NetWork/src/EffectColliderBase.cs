@@ -101,7 +101,7 @@ public class EffectColliderBase
 public class EffectColliderFollow : EffectColliderBase
 {
     protected GameObject _father;
-    public EffectColliderFollow(GameObject father, ColliderType ct, Quaternion rotation, float[] sizeValues)
+    public EffectColliderFollow(GameObject father, ColliderType ct, Quaternion rotation, params float[] sizeValues)
         : base(ct, rotation, sizeValues)
     {
         _father = father;

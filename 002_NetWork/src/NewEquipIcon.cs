@@ -28,7 +28,7 @@ public class NewEquipIcon: MonoBehaviour
 		else
 		{
 			_icon.gameObject.SetActive(true);
-			IconUtils.SetIcon(_icon, data.Icon, isProgress:false);
+			IconUtils.SetIcon(_icon, data.Icon, false);
 		}
 	}
 

@@ -157,7 +157,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
                 _playerRole = role;
             }
         }
-        new Timer(0.1f, PlayRoleSound, repeatCount: 1, isvisable: true);
+        new Timer(0.1f, PlayRoleSound, 1, true);
         // If no camp 1 role matched MyFightingHeroUuId, _playerRole keeps its earlier value and
         // these lines depend on it being set.
         _playerRole.GameView.transform.position = ownInitPos;
@@ -380,14 +380,14 @@ public class SyncPvpBattleScene : NormalBattleScene {
 
     protected void StartCount() {
         // StartPvp runs after 3 seconds, while the countdown window plays.
-        new Timer(3, StartPvp, repeatCount: 0, isvisable: true);
+        new Timer(3, StartPvp, 0, true);
         (ControlerManager.GetControler("BattleCountWin") as BattleCountController).StartCount();
     }
 
     protected void StartPvp() {
         // The countdown window is removed 0.7 s after the battle starts so its last frame stays on
         // screen briefly.
-        new Timer(0.7f, RemoveCountWin, repeatCount: 1, isvisable: true);
+        new Timer(0.7f, RemoveCountWin, 1, true);
         if (SyncBattleCon != null)
             SyncBattleCon.SetAndStartTime(0f);
         // IsSyncPvpStart is set only after the countdown, not when OnBattleBegin arrives.
