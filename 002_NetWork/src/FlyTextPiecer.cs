@@ -33,10 +33,10 @@ public class FlyTextPiecer
         IMMUNEALL,
         IMMUNENORMAL,
         IMMUNESKILL,
+        ATTACK,
         HURT = HERO,
         HURT_TO_YOU = MON,
         TREATMENT = HEAL,
-        ATTACK
     }
 
     public static void Initialize()
