@@ -32,7 +32,11 @@ public class FlyTextPiecer
         DODGE,
         IMMUNEALL,
         IMMUNENORMAL,
-        IMMUNESKILL
+        IMMUNESKILL,
+        ATTACK,
+        HURT = HERO,
+        HURT_TO_YOU = MON,
+        TREATMENT = HEAL,
     }
 
     public static void Initialize()
