@@ -2,7 +2,7 @@
 /// One change of a role's attribute: a fixed value, a percent, how long it lasts, the delay before
 /// it starts, and the effect shown (0 for none).
 /// </summary>
-public class BuffVO
+public struct BuffVO
 {
     public float value;
     public float percent;

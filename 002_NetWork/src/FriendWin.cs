@@ -14,6 +14,16 @@ public class FriendWin : MonoBehaviour
 	/// for other tabs.
 	/// </summary>
 	private int _index = 1;
+
+	/// <summary>
+	/// What OnProtoCallBack is told: the tab (_index) whose list the reply changed.
+	/// </summary>
+	public enum OperaType
+	{
+		UpdateInforList = 1,
+		AddFriendCallBack = 2,
+		AddRandom = 3,
+	}
 	
 	private UIGrid _freindGrid;
 	

@@ -37,13 +37,13 @@ public class GuildPrivWin : MonoBehaviour
 
         // A lower job number is a higher rank, so kicking needs the target to rank strictly below
         // the caller.
-        SetEnabled(_buttonDel, GameData.MY_GUILD.PrivilegeList.Contains((uint)network.PB_GUILD_PRIVILEGE.KICK_GUILD) && _controller.Job > GameData.MY_GUILD.MyJob);
+        SetEnabled(_buttonDel, GameData.MY_GUILD.PrivilegeList.Contains((int)network.PB_GUILD_PRIVILEGE.KICK_GUILD) && _controller.Job > GameData.MY_GUILD.MyJob);
         // Promotion lowers the target's job by one and must still leave it below the caller; for
         // example, a caller at job 1 can promote a target at job 3 to 2, but not a target at job
         // 2.
-        SetEnabled(_buttonUp, GameData.MY_GUILD.PrivilegeList.Contains((uint)network.PB_GUILD_PRIVILEGE.GUILD_APPOINT_JOB) && GameData.MY_GUILD.MyJob + 1 < _controller.Job);
+        SetEnabled(_buttonUp, GameData.MY_GUILD.PrivilegeList.Contains((int)network.PB_GUILD_PRIVILEGE.GUILD_APPOINT_JOB) && GameData.MY_GUILD.MyJob + 1 < _controller.Job);
         // Demotion stops at GUILD_JOB_MEMBER, the lowest job, so it is never pushed past it.
-        SetEnabled(_buttonDown, GameData.MY_GUILD.PrivilegeList.Contains((uint)network.PB_GUILD_PRIVILEGE.GUILD_APPOINT_JOB) && _controller.Job > GameData.MY_GUILD.MyJob && _controller.Job < (uint)Guild.GUILD_JOB.GUILD_JOB_MEMBER);
+        SetEnabled(_buttonDown, GameData.MY_GUILD.PrivilegeList.Contains((int)network.PB_GUILD_PRIVILEGE.GUILD_APPOINT_JOB) && _controller.Job > GameData.MY_GUILD.MyJob && _controller.Job < (uint)Guild.GUILD_JOB.GUILD_JOB_MEMBER);
     }
 
     void OnButtonClick(GameObject button)

@@ -21,6 +21,11 @@ public static class IconUtils
         "SkillPoint","Glory","Prestige","Feat","Yunzhi"
     };
 
+    public static void SetIcon(GameObject icon, string name)
+    {
+        SetIcon(icon.GetComponent<UISprite>(), name);
+    }
+
     /// <summary>
     /// 加载图片
     /// </summary>

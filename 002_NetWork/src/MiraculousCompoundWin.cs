@@ -80,7 +80,7 @@ public class MiraculousCompoundWin : MonoBehaviour
     {
         // The controller must be assigned before Start, since it is read here without a null
         // check.
-        _title.spriteName = _controller.NowType == MiraculousCompoundController.Type.BeforeImprove ? "ForgingText" : "SeniorForgingText";
+        _title.spriteName = _controller.NowType == MiraculousCompoundController.CompoundType.Normal ? "ForgingText" : "SeniorForgingText";
         _controller.InitData();
         _controller.UpdateFurnace();
         _controller.UpdateItemList();

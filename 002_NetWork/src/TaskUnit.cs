@@ -12,7 +12,7 @@ public class TaskUnit : MonoBehaviour
     // 图标
     public GameObject _unAchieve;
     public GameObject _unTag;
-    public UITexture _achieveIcon;
+    public UISprite _achieveIcon;
     public UISprite _stateIcon;
     public GameObject _btnGoto;
     public GameObject _btnRecieve;
@@ -41,7 +41,7 @@ public class TaskUnit : MonoBehaviour
         // 图标
         _unAchieve = transform.Find("unAchievement").gameObject;
         _unTag = transform.Find("unTag").gameObject;
-        _achieveIcon = transform.Find("unAchievement/icon").GetComponent<UITexture>();
+        _achieveIcon = transform.Find("unAchievement/icon").GetComponent<UISprite>();
         _stateIcon = transform.Find("unTag/state").GetComponent<UISprite>();
         _btnGoto = transform.Find("btnGoto").gameObject;
         _btnRecieve = transform.Find("btnRecieve").gameObject;

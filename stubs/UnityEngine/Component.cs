@@ -9,6 +9,7 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return _gameObject; } }
         public Transform transform { get { return _gameObject?.transform; } }
+        public bool active { get { return _gameObject.activeSelf; } set { _gameObject.SetActive(value); } }
         public override string name { get { return _gameObject?.name; } set { if (_gameObject != null) _gameObject.name = value; } }
         public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
         public bool CompareTag(string t) { return _gameObject.tag == t; }

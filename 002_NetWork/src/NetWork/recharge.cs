@@ -373,9 +373,9 @@ namespace network
     [Serializable, ProtoContract(Name="sc_common_vip_reward_notice")]
     public class sc_common_vip_reward_notice : IExtensible
     {
-        private uint _next_vip_level;
+        private int _next_vip_level;
         [ProtoMember(1, IsRequired=true, Name="next_vip_level", DataFormat=DataFormat.TwosComplement)]
-        public uint next_vip_level { get { return _next_vip_level; } set { _next_vip_level = value; } }
+        public int next_vip_level { get { return _next_vip_level; } set { _next_vip_level = value; } }
 
         private uint _flag;
         [ProtoMember(2, IsRequired=true, Name="flag", DataFormat=DataFormat.TwosComplement)]
