@@ -58,7 +58,7 @@ public class AsynchMainWin : MonoBehaviour {
 		for (int i = 1; i <= 5; i++) {
 			var iconObject = _myTransform.Find("Background/RoleList/HeroIcon" + i).gameObject;
 			var script = iconObject.AddComponent<HeroIcon>();
-			script.SetInfo(null, null, true, true, true);
+			script.SetInfo((DataRole)null, null, true, true, true);
 			_heroIcons.Add(script);
 		}
 		_buttonLineUp = _myTransform.Find("Background/ButtonLineup").GetComponent<UIButton>();
@@ -155,7 +155,7 @@ public class AsynchMainWin : MonoBehaviour {
 		_textPower.text = string.Format("[6a1206]战力：[-]\n[ffe9a5]{0}[-]", power);
 		while (i < 5) {
 			try {
-				_heroIcons[i].SetInfo(null, null, true, true, true);
+				_heroIcons[i].SetInfo((DataRole)null, null, true, true, true);
 			} catch {
 			}
 			++i;
