@@ -68,7 +68,7 @@ public class CampaignResultWin : UnityEngine.MonoBehaviour
 		_buttonDouble = _myTransform.Find("Background/ButtonBar/ButtonDouble").gameObject;
 		UIEventListener.Get(_buttonDouble).onClick = OnDouble;
 		
-		_controller = (CampaignResultController)ControlerManager.ControlerManager.GetControler("CampaignResultWin");
+		_controller = (CampaignResultController)ControlerManager.GetControler("CampaignResultWin");
 	}
 	
 	void Start()

@@ -33,7 +33,7 @@ public class CampaignWin : MonoBehaviour
 	
 	void Awake()
 	{
-		_controller = (CampaignController)ControlerManager.ControlerManager.GetControler("CampaignWin");
+		_controller = (CampaignController)ControlerManager.GetControler("CampaignWin");
 		_myTransform = transform;
 		
 		_pointEffect = _myTransform.Find("PointEffect").gameObject;

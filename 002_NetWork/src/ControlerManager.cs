@@ -182,6 +182,11 @@ public class ControlerManager
         _components.Add("FairShopWin", new FairShopController());
         _components.Add("HighLadderRuleWin", new HighLadderRuleController());
         _components.Add("FairRuleWin", new FairRuleController());
+        _components.Add("HighLadderMatchWin", new HighLadderMatchController());
+        _components.Add("HighLadderLineup", new HighLadderLineupController());
+        _components.Add("HighLadderResultWin", new HighLadderResultController());
+        _components.Add("HeroAttributeShowWin", new HeroAttributeShowController());
+        _components.Add("SyncPvpBattleWin", new SyncPvpBattleController());
         _components.Add("GetHeroWin", new GetHeroController());
         _components.Add("AllRankWin", new AllRankController());
         _components.Add("OnlineBonusWin", new OnlineBonusController());

@@ -4,6 +4,8 @@ public static class ItemUtils
 {
     static Dictionary<int, int> _itemList = null; // key:itemtId,value:count
 
+    public enum ItemCompoundRet { Success = 0, MoneyNotEnough = 4 }
+
     /// <summary>
     /// 检查是否足够的材料进行合成，返回是否需要升级，[0:可以合成,1:需升级,2:不可合成,3:不充足,材料4:不可合成已是顶级装备，所需材料升级开放]
     /// </summary>

@@ -13,6 +13,15 @@ public class SkillManager
     public const int CAN_NOT_SKILL = 0x10;          //不主动释放
     public const int SKILL_LEGAL = 0x00;			// 该技能合法可用
 
+    public static class CanSkillCode
+    {
+        public const int ok = SKILL_LEGAL;
+        public const int targetOutOfDistance = NOT_IN_RANGE;
+        public const int noEnoughMp = NOT_MANA_ENOUGH;
+        public const int outOfCD = IN_CD;
+        public const int localCD = CAN_NOT_SKILL;
+    }
+
     public enum NeedEnum 
     {
         Null,   // 什么都不需要（范围技能，瞬间释放）

@@ -6,6 +6,11 @@ using System.Collections.Generic;
 /// </summary>
 internal class StoryManager
 {
+    public static class StoryType
+    {
+        public const int BEFORE_FIRST_BATTLE = 1;
+    }
+
     private static StoryManager _instance;
 	/// <summary>
 	/// Maps each tuitu_id to the story types configured for it, with duplicates kept. It is built

@@ -183,7 +183,7 @@ public static class StringUtils
     }
 
     //字符串如果超过一定个数，截取一定数量，后面加删节号
-    public static string InterceptString(string str, int len = 13, string endStr = "…")
+    public static string InterceptString(this string str, int len = 13, string endStr = "…")
     {
         string destStr = str.Substring(0, (str.Length < len + 1) ? str.Length : len + 1);
         byte[] ascii = StringUtils.StringToAscii(destStr);

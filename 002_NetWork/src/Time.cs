@@ -56,6 +56,8 @@ public class Time
                 }
         }
 
+        public static float realtimeSinceStartup { get { return UnityEngine.Time.realtimeSinceStartup; } }
+
         public static bool Stopped
         {
                 get

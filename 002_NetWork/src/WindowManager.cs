@@ -60,6 +60,7 @@ public class WindowManager
         }
     }
 
+    public const int eHideNone = (int)WinWaitType.NOT_WAIT;
     private static WindowManager _instance;
 
     public List<string> _winList;
@@ -103,7 +104,7 @@ public class WindowManager
     /// 添加窗口
     /// </summary>
     /// <param name="name">窗口名</param>
-    public void AddWindow(string name, object[] param = null)
+    public void AddWindow(string name, params object[] param)
     {
         ControllerBase cb = ControlerManager.GetControler(name);
         if (cb == null)
@@ -111,7 +112,7 @@ public class WindowManager
             Debug.LogError("创建" + name + "窗口失败");
             return;
         }
-        cb.SetParam(param);
+        cb.SetParam(param != null && param.Length == 0 ? null : param);
         cb.Create();
     }
 
@@ -136,7 +137,7 @@ public class WindowManager
     /// Opens a window within the stack rules. Feature gates are checked first, and reopening the
     /// top window does nothing.
     /// </summary>
-    public void OpenWindow(string name, object[] param = null)
+    public void OpenWindow(string name, params object[] param)
     {
         // Guild and Mining windows need CommonFucntionControl of at least 1; NewEquip windows need
         // at least 1000.
@@ -169,7 +170,7 @@ public class WindowManager
         ChatController cctrl = ControlerManager.GetControler("ChatWin") as ChatController;
         cctrl.ShowSmallWin();
         
-        WindowScheduleUnit wsu = new WindowScheduleUnit(name, controller, param);
+        WindowScheduleUnit wsu = new WindowScheduleUnit(name, controller, param != null && param.Length == 0 ? null : param);
         switch (controller.Layer)
         {
             case (int)WindowLayer.EMainLayer:
