@@ -9,7 +9,7 @@ public static class StringUtils
 
 
     //为防止脚本编码差异  暂切换为UTF8需求转换
-    public static string toUtf8(byte[] btArr)
+    public static string toUtf8(this byte[] btArr)
     {
         if (btArr == null)
             return "null";
