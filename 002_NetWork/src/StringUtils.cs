@@ -9,7 +9,7 @@ public static class StringUtils
 
 
     //为防止脚本编码差异  暂切换为UTF8需求转换
-    public static string toUtf8(byte[] btArr)
+    public static string toUtf8(this byte[] btArr)
     {
         if (btArr == null)
             return "null";
@@ -183,7 +183,7 @@ public static class StringUtils
     }
 
     //字符串如果超过一定个数，截取一定数量，后面加删节号
-    public static string InterceptString(string str, int len = 13, string endStr = "…")
+    public static string InterceptString(this string str, int len = 13, string endStr = "…")
     {
         string destStr = str.Substring(0, (str.Length < len + 1) ? str.Length : len + 1);
         byte[] ascii = StringUtils.StringToAscii(destStr);
