@@ -24,7 +24,7 @@ namespace GameServer
 
         private TcpListener _tcp;
         private HttpService _http;
-        private Timer _tick;
+        private System.Threading.Timer _tick;
         private volatile bool _stopped;
         private uint _nextPlayerId = 10001;
 
@@ -38,7 +38,7 @@ namespace GameServer
             server._http = new HttpService(server, httpPort);
             server.HttpPort = server._http.Port;
             new Thread(server.AcceptLoop) { IsBackground = true, Name = "GameServer.tcp" }.Start();
-            server._tick = new Timer(_ => server.Tick(), null, 1000, 1000);
+            server._tick = new System.Threading.Timer(_ => server.Tick(), null, 1000, 1000);
             return server;
         }
 
