@@ -1,5 +1,5 @@
 // Stand-in for the game's HTTP services (see Server.cs), a minimal HTTP/1.1 server on loopback:
-//   /gameconfig.xml  the config XML that LoginWin reads (root_url, update_annountment_url, server_list_url)
+//   /gameconfig.xml  the config XML that Prestrain and LoginWin read (latest versions and the URLs)
 //   /notice        the announcement XML (UpdateNoticeWin)     /server_list  the server list XML
 //   .../account/{register,login,temporaryAcount,resetPassword,bindTemporaryName}  (AccountService)
 //   /cgi-bin/log_client...  the client log: accepted and dropped
@@ -26,7 +26,8 @@ namespace GameServer
 
         static HttpService()
         {
-            Route("/gameconfig.xml", (s, q, b) => "<root><msg code=\"0\">ok</msg><data root_url=\"" + s.Url("/") + "\" update_annountment_url=\""
+            Route("/gameconfig.xml", (s, q, b) => "<root><msg code=\"0\">ok</msg><data client=\"" + Server.ClientVersion + "\" newVersions=\""
+                + Server.ResVersion + "\" root_url=\"" + s.Url("/") + "\" update_annountment_url=\""
                 + s.Url("/notice") + "\" server_list_url=\"" + s.Url("/server_list") + "\"/></root>");
             Route("/notice", (s, q, b) => "<root><notice type=\"1\" menu=\"公告\" title=\"欢迎\">这是本地的游戏服务器替身：账号、角色与进度都只保存在内存中。</notice></root>");
             Route("/server_list", (s, q, b) => "<root><ServerList><Server Id=\"" + Server.ServerId + "\" New=\"1\" Name=\"" + Server.ServerName

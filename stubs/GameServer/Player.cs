@@ -75,11 +75,16 @@ namespace GameServer
             Energy = MaxEnergy;
             Vigour = 20;
             EnergyAt = VigourAt = Now;
-            foreach (int category in new[] { 3, 36, 39 })
+            // The first three hero categories (by key) whose hero and skills the tables hold.
+            List<int> categories = new List<int>();
+            foreach (KeyValuePair<object, _unit_of_hero_category> c in GameConfig.hero_category)
             {
-                if (!GameConfig.hero_category.ContainsKey(category)) continue;
+                if (GameConfig.heroes.ContainsKey(c.Value.target_hero_id) && Array.TrueForAll(c.Value.skill_list, g => GameConfig._skills.ContainsKey(g))) categories.Add((int)c.Key);
+            }
+            categories.Sort();
+            foreach (int category in categories.GetRange(0, Math.Min(3, categories.Count)))
+            {
                 hero h = NewHero(GameConfig.hero_category[category].target_hero_id);
-                if (h == null) continue;
                 Heroes.Add(h);
                 InWar[(uint)InWar.Count + 1] = h.uuid;
                 h.in_war_list.Add(1);

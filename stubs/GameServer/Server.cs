@@ -21,6 +21,8 @@ namespace GameServer
         public int TcpPort { get; private set; }
         public const int ServerId = 1;
         public const string ServerName = "本地服";
+        /// <summary>The latest client and resource versions (those the shipped settings carry).</summary>
+        public const string ClientVersion = "1.0.0", ResVersion = "1.0.0";
 
         private TcpListener _tcp;
         private HttpService _http;
