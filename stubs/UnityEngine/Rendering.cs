@@ -133,10 +133,17 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
         public Material material
         {
-            get { if (_materials.Length == 0) _materials = new[] { new Material((Shader)null) }; return _materials[0]; }
+            get { if (_materials.Length == 0) _materials = new[] { Blank() }; return _materials[0]; }
             set { if (_materials.Length == 0) _materials = new[] { value }; else _materials[0] = value; }
         }
         public Material sharedMaterial { get { return material; } set { material = value; } }
+        // Missing art: a placeholder's renderer draws with a blank material on a blank texture.
+        Material Blank()
+        {
+            var m = new Material((Shader)null);
+            if (gameObject != null && gameObject._placeholder) m.mainTexture = new Texture2D(512, 512);
+            return m;
+        }
         public Material[] materials
         {
             get { if (_materials.Length == 0) { var m = material; } return _materials; }

@@ -112,11 +112,11 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> _loaded = new Dictionary<string, Object>();
 
-        public static Object Load(string path) { return Load(path, typeof(GameObject)); }
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type type)
         {
-            if (type == typeof(Object)) type = typeof(GameObject);
+            if (type == typeof(Object)) type = KindOf(path);
             string key = type.FullName + ":" + path;
             if (!_loaded.TryGetValue(key, out Object o) || o == null) _loaded[key] = o = Blank(LastSegment(path), type);
             return o;
@@ -131,6 +131,15 @@ namespace UnityEngine
             var o = (Object)Activator.CreateInstance(type, true);
             o.name = name;
             return o;
+        }
+        // What the untyped Load finds at a path: the project's sounds, fonts and materials lie in
+        // their own folders; everything else is a prefab.
+        static Type KindOf(string path)
+        {
+            if (path.Contains("Sound/")) return typeof(AudioClip);
+            if (path.Contains("/Fonts/")) return typeof(Font);
+            if (path.Contains("/mat/")) return typeof(Material);
+            return typeof(GameObject);
         }
         internal static string LastSegment(string path)
         {

@@ -1,0 +1,103 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// One client a test process, as the game keeps one of everything: booted as Player boots it,
+// against the server stand-in on free loopback ports, and driven by the same typed lines.
+[CollectionDefinition("Game")]
+public class GameCollection : ICollectionFixture<GameFixture> { }
+
+public class GameFixture : IDisposable
+{
+    public static GameServer.Server Server;
+
+    public GameFixture()
+    {
+        if (Server != null) return;
+        UnityEngine.Debug.Enabled = Environment.GetEnvironmentVariable("GAME_LOG") != null;
+        Server = GameServer.Server.Start(0, 0);
+        EngineManager.SettingsPath = Path.Combine(AppContext.BaseDirectory, "Settings");
+        EngineManager.DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+        BaseConfig.HttpUrl = "http://127.0.0.1:" + Server.HttpPort + "/";
+        Program.RegisterScenes();
+        Application.LoadLevel("Prestrain");
+        Client.WaitFor("LoginWin(Clone)/Main/RecentlyLogin/TextName");
+    }
+
+    public void Dispose() { }
+}
+
+public static class Client
+{
+    const float Dt = 1f / 30;
+
+    // Runs frames for about that many seconds of real time (the socket and HTTP work on threads).
+    public static void Frames(float seconds)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        do { Host.Frame(Dt); Thread.Sleep(2); } while (clock.Elapsed.TotalSeconds < seconds);
+    }
+
+    public static bool Until(Func<bool> done, float seconds = 20)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done())
+        {
+            if (clock.Elapsed.TotalSeconds > seconds) return false;
+            Host.Frame(Dt);
+            Thread.Sleep(2);
+        }
+        return true;
+    }
+
+    public static GameObject WaitFor(string path, float seconds = 20)
+    {
+        Assert.True(Until(() => Program.Find(path) != null, seconds), "never shown: " + path + "\n" + Program.Screen());
+        return Program.Find(path);
+    }
+
+    public static void Click(string path)
+    {
+        WaitFor(path, 5);
+        Program.Execute("click " + path);
+        Frames(0.2f);
+    }
+
+    public static void Type(string path, string text)
+    {
+        WaitFor(path, 5);
+        Program.Execute("type " + path + " " + text);
+    }
+
+    public static string Screen() { return Program.Screen(); }
+
+    public static string Label(string path) { return WaitFor(path).GetComponent<UILabel>().text; }
+
+    static int _accounts;
+    const string Win = "LoginWin(Clone)/";
+
+    public static string NewUser() { return "tester" + (++_accounts); }
+
+    // Logs in with the login window's account panel.
+    public static void Login(string user, string password)
+    {
+        Until(() => Program.Find(Win + "LoadMask") == null, 10);
+        if (Program.Find(Win + "Login") == null) Click(Win + "Main/ButtonChange");
+        Type(Win + "Login/UserBar", user);
+        Type(Win + "Login/PasswordBar", password);
+        Click(Win + "Login/ButtonLogin/Button");
+    }
+
+    // A player who has played the first battle, logged in and standing in the main city.
+    public static string EnterCity()
+    {
+        string user = NewUser();
+        lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false).IsNew = false;
+        Login(user, "secret");
+        WaitFor("MainWin(Clone)", 30);
+        return user;
+    }
+}

@@ -1,0 +1,21 @@
+using Xunit;
+
+[Collection("Game")]
+public class LoginTests
+{
+    // J01: register an account on the login window and enter the game with it.
+    [Fact]
+    public void RegisterAndEnter()
+    {
+        const string win = "LoginWin(Clone)/";
+        Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Main/RecentlyLogin/TextName"));
+        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+        Client.Click(win + "Main/UserBar");
+        Client.Type(win + "SignUp/UserBar", "newcomer");
+        Client.Type(win + "SignUp/PasswordBar", "pw1");
+        Client.Type(win + "SignUp/RePasswordBar", "pw1");
+        Client.Click(win + "SignUp/ButtonRegistration/Button");
+        Client.WaitFor("GameInfoWin(Clone)", 20);
+        Assert.True(GameFixture.Server.Players.ContainsKey("newcomer"));
+    }
+}
