@@ -147,6 +147,8 @@ namespace GameServer
             // Every feature of the client is served here (the level the client itself assumes abroad).
             p.Send(ProtoNameIds.SC_COMMON_FUNCTION_CONTROL, new sc_common_function_control { id = 100000 });
             p.Send(ProtoNameIds.SC_HERO_SKILL_POINT, new sc_hero_skill_point { skill_point = p.SkillPoint });
+            // No title won yet, none chosen (the battles read the chosen one).
+            p.Send(ProtoNameIds.SC_UPDATE_PLAYER_TITLE_INFO, new sc_update_player_title_info { id = 0 });
             p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_INFO, new sc_miraculous_shop_info { shop_id = 0, desc = "", cost_num = 0, cost_original = 0, left_time = 0 });
             foreach (Action<Player> push in Pushes) push(p);
             p.Send(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE, new sc_login_proto_complete());
