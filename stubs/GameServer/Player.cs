@@ -51,7 +51,8 @@ namespace GameServer
         /// <summary>Lineup: position → hero uuid.</summary>
         public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
         public readonly List<BagItem> Items = new List<BagItem>();
-        public uint NormalId, NormalCls = 1, EliteId, EliteCls = 101, NightmareId, NightmareCls = 201;
+        /// <summary>Progress: the last stage won in each mode (before any, the id before its first) and its chapter.</summary>
+        public uint NormalId, NormalCls = 1, EliteId = 10000, EliteCls = 101, NightmareId = 12000, NightmareCls = 201;
         public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
         /// <summary>Chapter star chests by instance_chapter_star_rewards key (chapter × 1000 + stars): 1 may open, 2 opened.</summary>
         public readonly Dictionary<int, uint> Chests = new Dictionary<int, uint>();
