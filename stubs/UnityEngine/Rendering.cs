@@ -133,11 +133,18 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
         public Material material
         {
-            get { if (_materials.Length == 0) _materials = new[] { Blank() }; return _materials[0]; }
+            get { if (_materials.Length == 0) _materials = Blanks(); return _materials[0]; }
             set { if (_materials.Length == 0) _materials = new[] { value }; else _materials[0] = value; }
         }
         public Material sharedMaterial { get { return material; } set { material = value; } }
-        // Missing art: a placeholder's renderer draws with a blank material on a blank texture.
+        // Missing art: a placeholder's renderer draws with blank materials on blank textures, as
+        // many as its art might have (the code reads up to six of one renderer).
+        Material[] Blanks()
+        {
+            var list = new Material[gameObject != null && gameObject._placeholder ? 8 : 1];
+            for (int i = 0; i < list.Length; i++) list[i] = Blank();
+            return list;
+        }
         Material Blank()
         {
             var m = new Material((Shader)null);
@@ -146,7 +153,7 @@ namespace UnityEngine
         }
         public Material[] materials
         {
-            get { if (_materials.Length == 0) { var m = material; } return _materials; }
+            get { if (_materials.Length == 0) _materials = Blanks(); return _materials; }
             set { _materials = value ?? new Material[0]; }
         }
         public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
