@@ -32,7 +32,12 @@ namespace UnityEngine
             if (!asset) Host._roots.Add(this);
         }
 
-        internal static GameObject Placeholder(string name) { return new GameObject(name, true, true); }
+        internal static GameObject Placeholder(string name)
+        {
+            var go = new GameObject(name, true, true);
+            Host.Shape(go);
+            return go;
+        }
 
         public Transform transform { get { return (Transform)_components[0]; } }
         public GameObject gameObject { get { return this; } }

@@ -9,6 +9,7 @@ namespace UnityEngine
     public static class Host
     {
         static readonly Dictionary<string, Action> _scenes = new Dictionary<string, Action>();
+        static readonly Dictionary<string, Action<GameObject>> _art = new Dictionary<string, Action<GameObject>>();
         internal static readonly List<GameObject> _roots = new List<GameObject>();
         internal static readonly List<MonoBehaviour> _behaviours = new List<MonoBehaviour>();
         internal static readonly List<MonoBehaviour> _toStart = new List<MonoBehaviour>();
@@ -28,11 +29,20 @@ namespace UnityEngine
 
         public static void RegisterScene(string name, Action build) { _scenes[name] = build; }
 
+        // Missing art named so (a prefab's file name) is made with the parts that build() gives its
+        // placeholder: those the code walks as children without naming them.
+        public static void RegisterArt(string name, Action<GameObject> build) { _art[name] = build; }
+        internal static void Shape(GameObject placeholder)
+        {
+            if (_art.TryGetValue(placeholder.name, out Action<GameObject> build)) build(placeholder);
+        }
+
         public static GameObject[] Roots() { return _roots.FindAll(g => !g._destroyed).ToArray(); }
 
         public static void Reset()
         {
             _scenes.Clear();
+            _art.Clear();
             // forgotten without callbacks
             foreach (GameObject go in _roots.ToArray())
                 foreach (Component c in go.GetComponentsInChildren(typeof(Component), true)) { c._destroyed = true; c._gameObject._destroyed = true; }
