@@ -53,10 +53,10 @@ public class StoryController : ControllerBase
 	public void NextDialog()
 	{
 		_current_step++;
-		bool has_next = GameConfig.story[(uint)_story_id].dialog.ContainsKey(_current_step);
+		bool has_next = GameConfig.story[_story_id].dialog.ContainsKey(_current_step);
         if (has_next)
         {
-			Dialog diag = GameConfig.story[(uint)_story_id].dialog[_current_step];
+			Dialog diag = GameConfig.story[_story_id].dialog[_current_step];
 			_mono_object.GetComponent<StoryWin>().ShowDialog(diag.position,diag.avatar,diag.name,diag.words);
 		}
 		else

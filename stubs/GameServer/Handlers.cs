@@ -10,6 +10,7 @@ namespace GameServer
     public static class Handlers
     {
         private static readonly Dictionary<ProtoNameIds, Action<Session, object>> _handlers = new Dictionary<ProtoNameIds, Action<Session, object>>();
+        private static readonly Dictionary<ProtoNameIds, List<Func<Session, object, bool>>> _claims = new Dictionary<ProtoNameIds, List<Func<Session, object, bool>>>();
         private static readonly HashSet<ProtoNameIds> _unhandled = new HashSet<ProtoNameIds>();
 
         static Handlers()
@@ -27,6 +28,17 @@ namespace GameServer
             _handlers[id] = (s, msg) => handler(s, (T)msg);
         }
 
+        /// <summary>
+        /// A special case of another feature's request: the requests of id that claim answers (and
+        /// returns true for) are taken ahead of that id's handler, whichever registers first.
+        /// </summary>
+        public static void Claim<T>(ProtoNameIds id, Func<Session, T, bool> claim)
+        {
+            List<Func<Session, object, bool>> claims;
+            if (!_claims.TryGetValue(id, out claims)) _claims[id] = claims = new List<Func<Session, object, bool>>();
+            claims.Add((s, msg) => claim(s, (T)msg));
+        }
+
         /// <summary>Runs under Server.Lock. Before login only the login requests are taken.</summary>
         public static void Dispatch(Session s, ProtoNameIds id, object msg)
         {
@@ -36,14 +48,16 @@ namespace GameServer
                 Server.Log(id + " before login: ignored");
                 return;
             }
-            Action<Session, object> handler;
-            if (!_handlers.TryGetValue(id, out handler))
-            {
-                if (_unhandled.Add(id)) Server.Log("no handler for " + id + ": ignored, no reply");
-                return;
-            }
             try
             {
+                List<Func<Session, object, bool>> claims;
+                if (_claims.TryGetValue(id, out claims) && claims.Exists(c => c(s, msg))) return;
+                Action<Session, object> handler;
+                if (!_handlers.TryGetValue(id, out handler))
+                {
+                    if (_unhandled.Add(id)) Server.Log("no handler for " + id + ": ignored, no reply");
+                    return;
+                }
                 handler(s, msg);
             }
             catch (Exception e)

@@ -1,0 +1,67 @@
+// Stand-in for the game server's first battle (tuitu 1000000, see Server.cs): the tutorial heroes
+// it is fought with, its kills and result (taken ahead of the stages' tuitu handlers while the
+// player is in it), and the guide and plot records the client keeps on the server.
+using network;
+
+namespace GameServer
+{
+    public class FirstBattleState
+    {
+        public bool Active;
+        public int Kills;
+    }
+
+    public static class FirstBattleHandlers
+    {
+        public const uint TuituId = 1000000;
+        /// <summary>The heroes whose assets the first battle's resources name (H68, H4), leader first.</summary>
+        public static readonly int[] Heroes = { 6801, 401 };
+
+        public static void Register()
+        {
+            Handlers.Claim(ProtoNameIds.CS_TUITU_ENTER, (Session s, cs_tuitu_enter req) =>
+            {
+                FirstBattleState state = s.Player.Get<FirstBattleState>();
+                state.Active = req.tuitu_id == TuituId && s.Player.IsNew;
+                if (!state.Active) return false;
+                state.Kills = 0;
+                sc_tuitu_enter_back_guide back = new sc_tuitu_enter_back_guide { tuitu_id = TuituId };
+                foreach (int id in Heroes)
+                {
+                    hero h = s.Player.NewHero(id);
+                    if (h != null) back.list.Add(h);
+                }
+                s.Send(ProtoNameIds.SC_TUITU_ENTER_BACK_GUIDE, back);
+                return true;
+            });
+            Handlers.Claim(ProtoNameIds.CS_TUITU_SCENE_PASS, (Session s, cs_tuitu_scene_pass req) => s.Player.Get<FirstBattleState>().Active);
+            // The first battle gives nothing for its kills (base_tuitu: no exp, no gold).
+            Handlers.Claim(ProtoNameIds.CS_TUITU_KILL_MONSTER, (Session s, cs_tuitu_kill_monster req) =>
+            {
+                FirstBattleState state = s.Player.Get<FirstBattleState>();
+                if (!state.Active) return false;
+                state.Kills++;
+                s.Send(ProtoNameIds.SC_TUITU_KILL_MONSTER_BACK, new sc_tuitu_kill_monster_back { id = req.id });
+                return true;
+            });
+            // The result: a win ends the player's first battle (CS_LOGIN answers 1 from now on).
+            Handlers.Claim(ProtoNameIds.CS_TUITU_KILL_MONSTER_CHECK, (Session s, cs_tuitu_kill_monster_check req) =>
+            {
+                FirstBattleState state = s.Player.Get<FirstBattleState>();
+                if (!state.Active) return false;
+                state.Active = false;
+                if (req.flag == 1) s.Player.IsNew = false;
+                int[] grade = GameConfig.base_tuitu[(int)TuituId].grade;
+                uint star = req.flag != 1 ? 0u : req.total_time <= grade[1] ? 3u : req.total_time <= grade[0] ? 2u : 1u;
+                s.Send(ProtoNameIds.SC_TUITU_KILL_MONSTER_CHECK_BACK, new sc_tuitu_kill_monster_check_back { total_time = req.total_time, star = star });
+                return true;
+            });
+            Handlers.On(ProtoNameIds.CS_PLAYER_GUIDE_RECORD, (Session s, cs_player_guide_record req) =>
+            {
+                s.Player.Guides.Clear();
+                s.Player.Guides.AddRange(req.id);
+            });
+            Handlers.On(ProtoNameIds.CS_PLAYER_PLOT_RECORD, (Session s, cs_player_plot_record req) => s.Player.Plot = req.id);
+        }
+    }
+}
