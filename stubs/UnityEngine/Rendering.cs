@@ -101,13 +101,14 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
             this.format = format;
-            _pixels = new Color[width * height];
         }
+        // Pixels are made when first used, as placeholders hold many blank textures.
+        Color[] Pixels { get { return _pixels ?? (_pixels = new Color[width * height]); } }
         Texture2D() : this(2, 2) { }
         public TextureFormat format { get; private set; }
-        public Color GetPixel(int x, int y) { return _pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
-        public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) _pixels[y * width + x] = c; }
-        public Color[] GetPixels() { return (Color[])_pixels.Clone(); }
+        public Color GetPixel(int x, int y) { return Pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
+        public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) Pixels[y * width + x] = c; }
+        public Color[] GetPixels() { return (Color[])Pixels.Clone(); }
         public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
         {
             var r = new Color[blockWidth * blockHeight];
@@ -147,7 +148,7 @@ namespace UnityEngine
         }
         Material Blank()
         {
-            var m = new Material((Shader)null);
+            var m = new Material(new Shader());
             if (gameObject != null && gameObject._placeholder) m.mainTexture = new Texture2D(512, 512);
             return m;
         }
