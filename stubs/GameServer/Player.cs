@@ -89,6 +89,8 @@ namespace GameServer
                 InWar[(uint)InWar.Count + 1] = h.uuid;
                 h.in_war_list.Add(1);
             }
+            // The avatar is one of the player's heroes' icons (as PlayerInfoWin offers them).
+            if (Heroes.Count > 0) Icon = Heroes[0].icon;
             // A few exp and energy potions and a piece of equipment.
             foreach (int[] seed in new[] { new[] { 100009, 5 }, new[] { 100101, 2 }, new[] { 13, 1 } })
             {
