@@ -1,0 +1,82 @@
+using network;
+using UnityEngine;
+using Xunit;
+
+[Collection("Game")]
+public class CityTests
+{
+    const string Top = "MainWin(Clone)/TopBar/", Icon = "MainScene2D(Clone)/SubPanel/Background/Icon/", Tip = "TextTips(Clone)/Background/Content/TextTips";
+
+    static bool Shown(string path) { return Program.Find(path) != null && Program.Find(path).activeInHierarchy; }
+
+    static string Tips() { return Client.Until(() => Program.Find(Tip) != null, 5) ? Client.Label(Tip) : ""; }
+
+    static void CloseTips() { Client.Click("TextTips(Clone)/Mask"); Client.Until(() => Program.Find(Tip) == null, 5); }
+
+    // J03: the status bar shows the player's state, the energy counts down to the next point,
+    // a claimable task lights its main bar button, and the buildings' titles follow the gates.
+    [Fact]
+    public void StatusBarBuildingsAndDots()
+    {
+        Client.EnterCity(p =>
+        {
+            p.Level = 12; p.Vip = 3; p.Gold = 12345; p.Diamond = 678; p.Energy = 10;
+            p.Missions.Add(new mission { id = 1002, state = 1, count = 5 });
+        });
+        Client.Frames(0.5f);
+        Assert.StartsWith("勇士", Client.Label(Top + "PlayerInfo/TextName"));
+        Assert.Equal("Lv.12", Client.Label(Top + "PlayerInfo/TextLevel"));
+        Assert.Equal("No3", Program.Find(Top + "PlayerInfo/VipBar/Level").GetComponent<UISprite>().spriteName);
+        Assert.Equal("12,345", Client.Label(Top + "GoldBar/Text"));
+        Assert.Equal("678", Client.Label(Top + "DiamondBar/Text"));
+        Assert.Equal("[d4ff8f]10/" + GameConfig.player_level_upgrade[12].max_energy + "[-]", Client.Label(Top + "EnergyBar/Text"));
+        Assert.True(Client.Until(() => Client.Label(Top + "EnergyBar/Time").Length > 0, 3));
+        string time = Client.Label(Top + "EnergyBar/Time");
+        Assert.Matches("^0[45]:[0-5][0-9]$", time);
+        Assert.True(Client.Until(() => Client.Label(Top + "EnergyBar/Time") != time, 3));
+        Assert.True(Shown("MainWin(Clone)/MainBar/Button1/Dot"));
+        Assert.False(Shown("MainWin(Clone)/MainBar/Button2/Dot"));
+        Assert.True(Shown(Icon + "NormalBattleWin/Title"));
+        Assert.False(Shown(Icon + "AsynchMainWin/Title"));
+        Assert.False(Shown(Icon + "AllRankWin/Title"));
+    }
+
+    // J03: a building opens its window, or tells the gate that keeps it shut; a full player
+    // (no VIP, full energy) shows "Max" and no VIP badge.
+    [Fact]
+    public void BuildingsOpenOrTellTheirGate()
+    {
+        Client.EnterCity();
+        Assert.Equal("Max", Client.Label(Top + "EnergyBar/Time"));
+        Assert.False(Shown(Top + "PlayerInfo/VipBar"));
+        Client.Click(Icon + "AsynchMainWin");
+        Assert.Equal("此功能通关[ff0000]幽暗密林[-]后开放", Tips());
+        CloseTips();
+        Client.Click(Icon + "AllRankWin");
+        Assert.Equal("此功能军团等级达到[ff0000]30[-]级后开啟", Tips());
+        CloseTips();
+        Client.Click(Icon + "SynchPvpWin");
+        Assert.Contains("敬请期待", Tips());
+        CloseTips();
+        Client.Click(Icon + "FurnaceWin");
+        Client.Click(Icon + "FurnaceWin/SecondChoose(Clone)/1");
+        Client.WaitFor("FurnaceWin(Clone)");
+    }
+
+    // J03: the stage that opens the arena opens its building; the main bar opens its windows, the
+    // last one through the handbook submenu.
+    [Fact]
+    public void OpenedFeatureAndMainBar()
+    {
+        Client.EnterCity(p => p.NormalId = 5);
+        Assert.True(Shown(Icon + "AsynchMainWin/Title"));
+        Client.Click(Icon + "AsynchMainWin");
+        Client.WaitFor("AsynchPvp(Clone)");
+        WindowManager.GetInstance().CloseWindow("AsynchMainWin");
+        Client.Click("MainWin(Clone)/MainBar/Button1");
+        Client.WaitFor("TaskWin(Clone)");
+        Client.Click("MainWin(Clone)/MainBar/Button7");
+        Client.Click("MainWin(Clone)/AllStarBar/Button1");
+        Client.WaitFor("AllStarWin(Clone)");
+    }
+}
