@@ -17,6 +17,7 @@ namespace GameServer
         /// <summary>Accounts by login name; each has its player.</summary>
         public readonly Dictionary<string, Player> Players = new Dictionary<string, Player>();
         public readonly List<Session> Sessions = new List<Session>();
+        public readonly List<Guild> Guilds = new List<Guild>();
         public int HttpPort { get; private set; }
         public int TcpPort { get; private set; }
         public const int ServerId = 1;
