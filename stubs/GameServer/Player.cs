@@ -254,6 +254,9 @@ namespace GameServer
         #endregion
 
         #region items
+        /// <summary>Items of a class kept outside the three bags (artifacts 111 to 114): (player, id, count).</summary>
+        public static readonly Dictionary<int, Action<Player, int, int>> ClassKeepers = new Dictionary<int, Action<Player, int, int>>();
+
         /// <summary>Bag of an item by its class: 1xx equipment, 2xx scrolls, the rest others.</summary>
         public static int BagOf(int itemId)
         {
@@ -275,6 +278,12 @@ namespace GameServer
         public void AddItem(int itemId, int count)
         {
             if (count <= 0) return;
+            Action<Player, int, int> keep;
+            if (GameConfig.items.ContainsKey(itemId) && ClassKeepers.TryGetValue(GameConfig.items[itemId].cls, out keep))
+            {
+                keep(this, itemId, count);
+                return;
+            }
             BagItem item = Items.Find(i => i.Id == itemId);
             if (item != null)
             {
@@ -322,9 +331,13 @@ namespace GameServer
             {
                 foreach (int skill in GameConfig.hero_category[row.category].skill_list) h.skills.Add((uint)(skill * 1000 + 1));
             }
+            for (uint pos = 1; pos <= 6; pos++) h.enchant_info.Add(new hero_enchant_info { pos = pos });
             RefreshHero(h);
             return h;
         }
+
+        /// <summary>What a feature adds to a hero's attributes after its row and level (gear...).</summary>
+        public static readonly List<Action<hero>> HeroBonuses = new List<Action<hero>>();
 
         /// <summary>Recomputes a hero's attributes from its row at its level: base + grow × (level − 1).</summary>
         public static void RefreshHero(hero h)
@@ -344,6 +357,7 @@ namespace GameServer
             h.dad = (uint)(r.dad + r.dad_grow * k);
             h.dar = (uint)(r.dar + r.dar_grow * k);
             h.exp_max = GameConfig.hero_level.ContainsKey((int)h.lv) ? (ulong)GameConfig.hero_level[(int)h.lv].exp : 0;
+            foreach (Action<hero> bonus in HeroBonuses) bonus(h);
             h.fighting = (uint)(h.hp / 10 + h.att + h.arm + h.ma + h.md);
         }
 
