@@ -316,5 +316,6 @@ public partial class GameConfig
         // throws on a duplicate. The 202 in the log message does not follow the row count on its
         // own and has to be changed by hand.
         _equipments_compound.Add(173, new _unit_of_equipments_compound(20000, 173, new int[1][] { new int[2] { 153, 2 } }));
+        _equipments_compound.Add(1020003, new _unit_of_equipments_compound(1000, 1020003, new int[2][] { new int[2] { 1020001, 2 }, new int[2] { 1020002, 1 } }));
     }
 }
