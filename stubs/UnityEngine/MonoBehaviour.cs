@@ -56,6 +56,9 @@ namespace UnityEngine
         internal override void OnAwake()
         {
             Host._behaviours.Add(this);
+            // Start runs in the order the behaviours were made, as in Unity (not the order their Awake ended).
+            _startQueued = true;
+            Host._toStart.Add(this);
             _update = FindMethod("Update", 0);
             _lateUpdate = FindMethod("LateUpdate", 0);
             CallMessage("Awake");
