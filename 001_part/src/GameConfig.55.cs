@@ -23,16 +23,16 @@ public partial class GameConfig
 	}
 
 	/// <summary>
-	/// A chest opens with its key ("item": id and count in param) or with diamonds instead (the
-	/// costs in param2, one pair a type).
+	/// A chest opens with its key ("item": id and count in param) or with diamonds instead; param2
+	/// holds a diamond and gold price pair a type (a missing key is bought at its shop price).
 	/// </summary>
 	private static void init_item_require_param()
 	{
 		if (GameConfigLogFun != null) GameConfigLogFun("config init : item_require_param\tmount : 3");
 		_item_require_param = new Dictionary<object, _unit_of_item_require_param>(3);
-		_item_require_param.Add(300001, new _unit_of_item_require_param(300001, new int[][]{new int[]{200001, 1}}, new int[][]{new int[]{0, 0}, new int[]{200, 200}}, new string[]{"item", "diamond"}));
-		_item_require_param.Add(300002, new _unit_of_item_require_param(300002, new int[][]{new int[]{200002, 1}}, new int[][]{new int[]{0, 0}, new int[]{100, 100}}, new string[]{"item", "diamond"}));
-		_item_require_param.Add(300003, new _unit_of_item_require_param(300003, new int[][]{new int[]{200003, 1}}, new int[][]{new int[]{0, 0}, new int[]{50, 50}}, new string[]{"item", "diamond"}));
+		_item_require_param.Add(300001, new _unit_of_item_require_param(300001, new int[][]{new int[]{200001, 1}}, new int[][]{new int[]{0, 100}, new int[]{200, 200}}, new string[]{"item", "diamond"}));
+		_item_require_param.Add(300002, new _unit_of_item_require_param(300002, new int[][]{new int[]{200002, 1}}, new int[][]{new int[]{10, 0}, new int[]{100, 100}}, new string[]{"item", "diamond"}));
+		_item_require_param.Add(300003, new _unit_of_item_require_param(300003, new int[][]{new int[]{200003, 1}}, new int[][]{new int[]{0, 100}, new int[]{50, 50}}, new string[]{"item", "diamond"}));
 	}
 
 	private static void init_items_in_scenes()
@@ -105,15 +105,16 @@ public partial class GameConfig
 
 	/// <summary>
 	/// The goods of shop_pages: 1 to 3 the tavern's recruits (mode 2 free a few times a day, mode 3
-	/// free once its cooldown in seconds runs out), 4 to 17 the goods of the general shop.
+	/// free once its cooldown in seconds runs out; the heroes or equipment they draw from), 4 to 17
+	/// the goods of the general shop.
 	/// </summary>
 	private static void init_shop_items()
 	{
 		if (GameConfigLogFun != null) GameConfigLogFun("config init : shop_items\tmount : 17");
 		_shop_items = new Dictionary<object, _unit_of_shop_items>(20);
-		_shop_items.Add(1, new _unit_of_shop_items("招募一名英雄", 0, 10000, 0, "GoldRecruit", 1, 2, 5, 0, "金币招募", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("item", 800004, 1), new RewardItem("item", 800068, 1), new RewardItem("item", 800003, 1)}, new float[]{1f, 1f, 1f}), 3));
+		_shop_items.Add(1, new _unit_of_shop_items("招募一名英雄", 0, 10000, 0, "GoldRecruit", 1, 2, 5, 0, "金币招募", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("hero", 401, 1), new RewardItem("hero", 6801, 1), new RewardItem("hero", 301, 1)}, new float[]{1f, 1f, 1f}), 3));
 		_shop_items.Add(2, new _unit_of_shop_items("招募一件装备", 280, 0, 0, "EquipRecruit", 2, 3, 0, 172800, "装备招募", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("item", 23, 1), new RewardItem("item", 117, 1), new RewardItem("item", 27, 1)}, new float[]{1f, 1f, 1f}), 3));
-		_shop_items.Add(3, new _unit_of_shop_items("招募一名英雄，必得高星", 280, 0, 1, "DiamondRecruit", 3, 3, 0, 86400, "钻石招募", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("item", 800004, 10), new RewardItem("item", 800068, 10), new RewardItem("item", 800003, 10)}, new float[]{1f, 1f, 1f}), 4));
+		_shop_items.Add(3, new _unit_of_shop_items("招募一名英雄，必得高星", 280, 0, 1, "DiamondRecruit", 3, 3, 0, 86400, "钻石招募", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("hero", 401, 1), new RewardItem("hero", 6801, 1), new RewardItem("hero", 301, 1)}, new float[]{1f, 1f, 1f}), 4));
 		_shop_items.Add(4, new _unit_of_shop_items("小型经验药剂", 0, 100, 1, "C00016", 4, 1, 0, 0, "小型经验药剂", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("item", 100009, 1)}, new float[]{1f}), 1));
 		_shop_items.Add(5, new _unit_of_shop_items("大型经验药剂", 10, 0, 0, "C00017", 5, 1, 0, 0, "大型经验药剂", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("item", 100004, 1)}, new float[]{1f}), 2));
 		_shop_items.Add(6, new _unit_of_shop_items("超级经验药剂", 0, 100, 0, "C00044", 6, 1, 0, 0, "超级经验药剂", new RewardEntry("random_simple", new RewardItem[]{new RewardItem("item", 100010, 1)}, new float[]{1f}), 3));
