@@ -51,6 +51,7 @@ namespace GameServer
         /// <summary>Lineup: position → hero uuid.</summary>
         public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
         public readonly List<BagItem> Items = new List<BagItem>();
+        public readonly List<miraculous> Miraculous = new List<miraculous>();
         public uint NormalId, NormalCls = 1, EliteId, EliteCls = 101, NightmareId, NightmareCls = 201;
         public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
         /// <summary>Chapter star chests by instance_chapter_star_rewards key (chapter × 1000 + stars): 1 may open, 2 opened.</summary>
@@ -297,7 +298,8 @@ namespace GameServer
                 int take = Math.Min(count, (int)item.Count);
                 count -= take;
                 item.Count -= (uint)take;
-                if (item.Count == 0)
+                // A stack that can be compounded stays at 0: the bag then offers to compound it again.
+                if (item.Count == 0 && !GameConfig.equipments_compound.ContainsKey(itemId))
                 {
                     Items.Remove(item);
                     Send(ProtoNameIds.SC_DELETE_ITEM, new sc_delete_item { uuid = item.Uuid });
@@ -308,6 +310,15 @@ namespace GameServer
                 }
             }
             return true;
+        }
+
+        /// <summary>Adds an artifact (a cls 111 item) to the artifact bag and tells the client.</summary>
+        public miraculous AddMiraculous(int itemId)
+        {
+            miraculous m = new miraculous { uuid = NewUuid("m"), is_equiped = "", id = (uint)itemId, lv = 1 };
+            Miraculous.Add(m);
+            Send(ProtoNameIds.SC_BAG_MIRACULOUS_ADD, new sc_bag_miraculous_add { items = m });
+            return m;
         }
         #endregion
 
@@ -345,6 +356,18 @@ namespace GameServer
             h.dar = (uint)(r.dar + r.dar_grow * k);
             h.exp_max = GameConfig.hero_level.ContainsKey((int)h.lv) ? (ulong)GameConfig.hero_level[(int)h.lv].exp : 0;
             h.fighting = (uint)(h.hp / 10 + h.att + h.arm + h.ma + h.md);
+        }
+
+        /// <summary>Adds exp to a hero and levels it up along hero_level (exp to the next level).</summary>
+        public void AddHeroExp(hero h, int n)
+        {
+            h.exp += (ulong)n;
+            while (h.exp_max > 0 && h.exp >= h.exp_max && GameConfig.hero_level.ContainsKey((int)h.lv + 1))
+            {
+                h.exp -= h.exp_max;
+                h.lv++;
+                RefreshHero(h);
+            }
         }
 
         public hero FindHero(string uuid)
