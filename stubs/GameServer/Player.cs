@@ -60,6 +60,8 @@ namespace GameServer
         public readonly List<mission> Missions = new List<mission>();
         public readonly List<system_mail> SystemMails = new List<system_mail>();
         public readonly List<user_mail> UserMails = new List<user_mail>();
+        /// <summary>Battle reports of mails by sign (the "{PVP sign}" that ends the mail's text).</summary>
+        public readonly Dictionary<string, sc_offline_pvp_battle_score_update> BattleReports = new Dictionary<string, sc_offline_pvp_battle_score_update>();
         private int _nextUuid;
         private readonly Dictionary<Type, object> _parts = new Dictionary<Type, object>();
 
@@ -89,6 +91,8 @@ namespace GameServer
                 InWar[(uint)InWar.Count + 1] = h.uuid;
                 h.in_war_list.Add(1);
             }
+            // The avatar is one of the player's heroes' icons (as PlayerInfoWin offers them).
+            if (Heroes.Count > 0) Icon = Heroes[0].icon;
             // A few exp and energy potions and a piece of equipment.
             foreach (int[] seed in new[] { new[] { 100009, 5 }, new[] { 100101, 2 }, new[] { 13, 1 } })
             {
@@ -383,6 +387,34 @@ namespace GameServer
             if (list != null) list.Add(unit);
             return unit;
         }
+
+        #region mail
+        /// <summary>
+        /// Puts a system mail in the player's box and tells the client (SC_SYSTEM_MAIL_ADD). Rewards are
+        /// granted when the mail is drawn; category picks the title art (MailTitle + category); a
+        /// battle report (result 1..3 and both sides) gets a "show" link; pop opens it at once.
+        /// </summary>
+        public system_mail SendMail(string title, string content, string sender, uint category, List<pb_reward_info> rewards = null,
+            sc_offline_pvp_battle_score_update report = null, bool pop = false)
+        {
+            string id = NewUuid("m");
+            if (report != null)
+            {
+                BattleReports[id] = report;
+                content += "{PVP" + id + "}";
+            }
+            system_mail mail = new system_mail
+            {
+                common = new mail_common { mail_id = id, status = 0, title = Bytes(title), icon = "", pop_flag = pop },
+                content = Bytes(content), sender = Bytes(sender), category = category,
+                receive_date = Bytes(DateTime.Now.ToString("yyyy-MM-dd HH:mm")),
+            };
+            if (rewards != null) mail.common.reward_s.AddRange(rewards);
+            SystemMails.Add(mail);
+            Send(ProtoNameIds.SC_SYSTEM_MAIL_ADD, new sc_system_mail_add { mail_ = mail });
+            return mail;
+        }
+        #endregion
 
         #region rewards
         /// <summary>How a feature keeps a reward type of its own (honor, exploit...): (player, content, num).</summary>
