@@ -3,7 +3,7 @@
 //   /notice        the announcement XML (UpdateNoticeWin)     /server_list  the server list XML
 //   .../account/{register,login,temporaryAcount,resetPassword,bindTemporaryName}  (AccountService)
 //   /cgi-bin/log_client...  the client log: accepted and dropped
-// More routes: HttpService.Route("/path", (server, query, body) => replyText).
+// More routes: HttpService.Route("/path", (server, query, body) => replyText), or a byte[] reply.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,6 +19,8 @@ namespace GameServer
     {
         private static readonly Dictionary<string, Func<Server, Dictionary<string, string>, byte[], string>> _routes =
             new Dictionary<string, Func<Server, Dictionary<string, string>, byte[], string>>();
+        private static readonly Dictionary<string, Func<Server, Dictionary<string, string>, byte[], byte[]>> _byteRoutes =
+            new Dictionary<string, Func<Server, Dictionary<string, string>, byte[], byte[]>>();
 
         public readonly int Port;
         private readonly Server _server;
@@ -37,6 +39,11 @@ namespace GameServer
         public static void Route(string path, Func<Server, Dictionary<string, string>, byte[], string> reply)
         {
             _routes[path] = reply;
+        }
+
+        public static void Route(string path, Func<Server, Dictionary<string, string>, byte[], byte[]> reply)
+        {
+            _byteRoutes[path] = reply;
         }
 
         public HttpService(Server server, int port)
@@ -86,11 +93,17 @@ namespace GameServer
                     string path = mark < 0 ? target : target.Substring(0, mark);
                     Dictionary<string, string> query = ParseQuery(mark < 0 ? "" : target.Substring(mark + 1));
                     Func<Server, Dictionary<string, string>, byte[], string> route;
+                    Func<Server, Dictionary<string, string>, byte[], byte[]> byteRoute;
                     string reply = null;
                     if (path.StartsWith("/cgi-bin/log_client")) reply = "ok";
                     else if (path.Contains("/account/")) reply = AccountService.Handle(_server, path.Substring(path.LastIndexOf('/') + 1), query);
                     else if (_routes.TryGetValue(path, out route)) reply = route(_server, query, body);
-                    Write(stream, reply == null ? "404 Not Found" : "200 OK", reply ?? "not found");
+                    else if (_byteRoutes.TryGetValue(path, out byteRoute))
+                    {
+                        Write(stream, "200 OK", byteRoute(_server, query, body));
+                        return;
+                    }
+                    Write(stream, reply == null ? "404 Not Found" : "200 OK", Encoding.UTF8.GetBytes(reply ?? "not found"));
                 }
                 catch (Exception e)
                 {
@@ -99,9 +112,8 @@ namespace GameServer
             }
         }
 
-        private static void Write(Stream stream, string status, string text)
+        private static void Write(Stream stream, string status, byte[] data)
         {
-            byte[] data = Encoding.UTF8.GetBytes(text);
             byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: "
                 + data.Length + "\r\nConnection: close\r\n\r\n");
             stream.Write(head, 0, head.Length);
