@@ -51,6 +51,7 @@ namespace GameServer
         /// <summary>Lineup: position → hero uuid.</summary>
         public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
         public readonly List<BagItem> Items = new List<BagItem>();
+        public readonly List<miraculous> Miraculous = new List<miraculous>();
         /// <summary>Progress: the last stage won in each mode (before any, the id before its first) and its chapter.</summary>
         public uint NormalId, NormalCls = 1, EliteId = 10000, EliteCls = 101, NightmareId = 12000, NightmareCls = 201;
         public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
@@ -61,6 +62,8 @@ namespace GameServer
         public readonly List<mission> Missions = new List<mission>();
         public readonly List<system_mail> SystemMails = new List<system_mail>();
         public readonly List<user_mail> UserMails = new List<user_mail>();
+        /// <summary>Battle reports of mails by sign (the "{PVP sign}" that ends the mail's text).</summary>
+        public readonly Dictionary<string, sc_offline_pvp_battle_score_update> BattleReports = new Dictionary<string, sc_offline_pvp_battle_score_update>();
         private int _nextUuid;
         private readonly Dictionary<Type, object> _parts = new Dictionary<Type, object>();
 
@@ -90,6 +93,8 @@ namespace GameServer
                 InWar[(uint)InWar.Count + 1] = h.uuid;
                 h.in_war_list.Add(1);
             }
+            // The avatar is one of the player's heroes' icons (as PlayerInfoWin offers them).
+            if (Heroes.Count > 0) Icon = Heroes[0].icon;
             // A few exp and energy potions and a piece of equipment.
             foreach (int[] seed in new[] { new[] { 100009, 5 }, new[] { 100101, 2 }, new[] { 13, 1 } })
             {
@@ -255,6 +260,9 @@ namespace GameServer
         #endregion
 
         #region items
+        /// <summary>Items of a class kept outside the three bags (artifacts 111 to 114): (player, id, count).</summary>
+        public static readonly Dictionary<int, Action<Player, int, int>> ClassKeepers = new Dictionary<int, Action<Player, int, int>>();
+
         /// <summary>Bag of an item by its class: 1xx equipment, 2xx scrolls, the rest others.</summary>
         public static int BagOf(int itemId)
         {
@@ -276,6 +284,12 @@ namespace GameServer
         public void AddItem(int itemId, int count)
         {
             if (count <= 0) return;
+            Action<Player, int, int> keep;
+            if (GameConfig.items.ContainsKey(itemId) && ClassKeepers.TryGetValue(GameConfig.items[itemId].cls, out keep))
+            {
+                keep(this, itemId, count);
+                return;
+            }
             BagItem item = Items.Find(i => i.Id == itemId);
             if (item != null)
             {
@@ -298,7 +312,8 @@ namespace GameServer
                 int take = Math.Min(count, (int)item.Count);
                 count -= take;
                 item.Count -= (uint)take;
-                if (item.Count == 0)
+                // A stack that can be compounded stays at 0: the bag then offers to compound it again.
+                if (item.Count == 0 && !GameConfig.equipments_compound.ContainsKey(itemId))
                 {
                     Items.Remove(item);
                     Send(ProtoNameIds.SC_DELETE_ITEM, new sc_delete_item { uuid = item.Uuid });
@@ -309,6 +324,15 @@ namespace GameServer
                 }
             }
             return true;
+        }
+
+        /// <summary>Adds an artifact (a cls 111 item) to the artifact bag and tells the client.</summary>
+        public miraculous AddMiraculous(int itemId)
+        {
+            miraculous m = new miraculous { uuid = NewUuid("m"), is_equiped = "", id = (uint)itemId, lv = 1 };
+            Miraculous.Add(m);
+            Send(ProtoNameIds.SC_BAG_MIRACULOUS_ADD, new sc_bag_miraculous_add { items = m });
+            return m;
         }
         #endregion
 
@@ -323,9 +347,13 @@ namespace GameServer
             {
                 foreach (int skill in GameConfig.hero_category[row.category].skill_list) h.skills.Add((uint)(skill * 1000 + 1));
             }
+            for (uint pos = 1; pos <= 6; pos++) h.enchant_info.Add(new hero_enchant_info { pos = pos });
             RefreshHero(h);
             return h;
         }
+
+        /// <summary>What a feature adds to a hero's attributes after its row and level (gear...).</summary>
+        public static readonly List<Action<hero>> HeroBonuses = new List<Action<hero>>();
 
         /// <summary>Recomputes a hero's attributes from its row at its level: base + grow × (level − 1).</summary>
         public static void RefreshHero(hero h)
@@ -345,7 +373,20 @@ namespace GameServer
             h.dad = (uint)(r.dad + r.dad_grow * k);
             h.dar = (uint)(r.dar + r.dar_grow * k);
             h.exp_max = GameConfig.hero_level.ContainsKey((int)h.lv) ? (ulong)GameConfig.hero_level[(int)h.lv].exp : 0;
+            foreach (Action<hero> bonus in HeroBonuses) bonus(h);
             h.fighting = (uint)(h.hp / 10 + h.att + h.arm + h.ma + h.md);
+        }
+
+        /// <summary>Adds exp to a hero and levels it up along hero_level (exp to the next level).</summary>
+        public void AddHeroExp(hero h, int n)
+        {
+            h.exp += (ulong)n;
+            while (h.exp_max > 0 && h.exp >= h.exp_max && GameConfig.hero_level.ContainsKey((int)h.lv + 1))
+            {
+                h.exp -= h.exp_max;
+                h.lv++;
+                RefreshHero(h);
+            }
         }
 
         public hero FindHero(string uuid)
@@ -384,6 +425,34 @@ namespace GameServer
             if (list != null) list.Add(unit);
             return unit;
         }
+
+        #region mail
+        /// <summary>
+        /// Puts a system mail in the player's box and tells the client (SC_SYSTEM_MAIL_ADD). Rewards are
+        /// granted when the mail is drawn; category picks the title art (MailTitle + category); a
+        /// battle report (result 1..3 and both sides) gets a "show" link; pop opens it at once.
+        /// </summary>
+        public system_mail SendMail(string title, string content, string sender, uint category, List<pb_reward_info> rewards = null,
+            sc_offline_pvp_battle_score_update report = null, bool pop = false)
+        {
+            string id = NewUuid("m");
+            if (report != null)
+            {
+                BattleReports[id] = report;
+                content += "{PVP" + id + "}";
+            }
+            system_mail mail = new system_mail
+            {
+                common = new mail_common { mail_id = id, status = 0, title = Bytes(title), icon = "", pop_flag = pop },
+                content = Bytes(content), sender = Bytes(sender), category = category,
+                receive_date = Bytes(DateTime.Now.ToString("yyyy-MM-dd HH:mm")),
+            };
+            if (rewards != null) mail.common.reward_s.AddRange(rewards);
+            SystemMails.Add(mail);
+            Send(ProtoNameIds.SC_SYSTEM_MAIL_ADD, new sc_system_mail_add { mail_ = mail });
+            return mail;
+        }
+        #endregion
 
         #region rewards
         /// <summary>How a feature keeps a reward type of its own (honor, exploit...): (player, content, num).</summary>
