@@ -81,9 +81,17 @@ public static class Client
 
     public static string NewUser() { return "tester" + (++_accounts); }
 
-    // Logs in with the login window's account panel.
+    // Back at the login window: from the game, by the settings' log out (SocketClient.Logout).
+    public static void ToLogin()
+    {
+        if (Program.Find("LoginWin(Clone)") == null) SocketClient.Logout(true);
+        WaitFor(Win + "Main/RecentlyLogin/TextName", 30);
+    }
+
+    // Logs in with the login window's account panel (logging out first if in the game).
     public static void Login(string user, string password)
     {
+        ToLogin();
         Until(() => Program.Find(Win + "LoadMask") == null, 10);
         if (Program.Find(Win + "Login") == null) Click(Win + "Main/ButtonChange");
         Type(Win + "Login/UserBar", user);

@@ -1,13 +1,17 @@
+using System.Linq;
 using Xunit;
 
 [Collection("Game")]
 public class LoginTests
 {
-    // J01: register an account on the login window and enter the game with it.
+    const string win = "LoginWin(Clone)/";
+
+    // J01: register an account on the login window and enter the game with it (a new player:
+    // the first battle).
     [Fact]
     public void RegisterAndEnter()
     {
-        const string win = "LoginWin(Clone)/";
+        Client.ToLogin();
         Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Main/RecentlyLogin/TextName"));
         Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
         Client.Click(win + "Main/UserBar");
@@ -15,7 +19,55 @@ public class LoginTests
         Client.Type(win + "SignUp/PasswordBar", "pw1");
         Client.Type(win + "SignUp/RePasswordBar", "pw1");
         Client.Click(win + "SignUp/ButtonRegistration/Button");
-        Client.WaitFor("GameInfoWin(Clone)", 20);
+        Client.WaitFor("StoryWin(Clone)/Mask", 40);
         Assert.True(GameFixture.Server.Players.ContainsKey("newcomer"));
+    }
+
+    // J01: with no account typed, Enter takes a guest account, which is a new player.
+    [Fact]
+    public void GuestEnter()
+    {
+        Client.ToLogin();
+        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+        int before = GameFixture.Server.Players.Count;
+        Client.Type(win + "Login/UserBar", "");
+        Client.Click(win + "Main/ButtonEnter/Button");
+        Client.WaitFor("StoryWin(Clone)/Mask", 40);
+        Assert.True(GameData.PLAYER_DATA.IsTempPlayer);
+        lock (GameFixture.Server.Lock) Assert.Single(GameFixture.Server.Players.Values, p => p.IsTemp && p.Session != null);
+        Assert.Equal(before + 1, GameFixture.Server.Players.Count);
+    }
+
+    // J01: a wrong password shows the account service's tip; a reset password (the server's
+    // "mail") logs in.
+    [Fact]
+    public void WrongPasswordThenReset()
+    {
+        string user = Client.NewUser();
+        lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false).IsNew = false;
+        Client.Login(user, "wrong");
+        Assert.True(Client.Until(() => Client.Label(win + "Tips") == "密码错误"));
+        Client.Click(win + "Login/ButtonGetBack");
+        Assert.True(Client.Until(() => Client.Label(win + "Tips") == "你的密码已经成功重置，请登录邮箱查询"));
+        string password = GameFixture.Server.Players[user].Password;
+        Assert.NotEqual("secret", password);
+        Client.Login(user, password);
+        Client.WaitFor("MainWin(Clone)", 30);
+    }
+
+    // J01: the server list opens from the login window, refreshes and its entry is chosen.
+    [Fact]
+    public void ServerListRefreshAndChoose()
+    {
+        Client.ToLogin();
+        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+        Client.Click(win + "Main/RecentlyLogin");
+        Client.Click(win + "ServerList/ButtonRefresh");
+        Client.Frames(1);
+        Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "ServerList/SubPanel/GridList/ServerItem(Clone)/TextName"));
+        Client.Click(win + "ServerList/SubPanel/GridList/ServerItem(Clone)");
+        Assert.Null(Program.Find(win + "ServerList"));
+        Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Select/RecentlyLogin/TextName"));
+        Assert.Equal(GameFixture.Server.TcpPort, BaseConfig.port);
     }
 }
