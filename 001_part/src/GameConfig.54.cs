@@ -32,6 +32,7 @@ public partial class GameConfig
 		_base_tuitu.Add(30, new _unit_of_base_tuitu(1013, 5, "", new int[]{120, 60}, "H204", 30, 1, "矿洞入口", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 20}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{100009}}}, new int[0]));
 		_base_tuitu.Add(99, new _unit_of_base_tuitu(1013, 13, "", new int[]{120, 60}, "H205", 99, 1, "遗迹深处", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 60}}, 200, 2000, new Dictionary<string, int[]>{{"item", new int[]{100004}}}, new int[0]));
 		_base_tuitu.Add(10001, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10001, 1, "精英·森林入口", new int[]{101}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 3}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		init_base_tuitu_gear();
 	}
 
 	/// <summary>
