@@ -103,11 +103,6 @@ public static class Client
     // (under the server lock) may set its state before it logs in.
     public static string EnterCity(Action<GameServer.Player> seed = null)
     {
-        if (Program.Find("LoginWin(Clone)") == null)
-        {
-            SocketClient.Logout();
-            WaitFor(Win + "Main/RecentlyLogin/TextName");
-        }
         string user = NewUser();
         lock (GameFixture.Server.Lock)
         {

@@ -8,7 +8,6 @@ namespace GameServer
     public class FirstBattleState
     {
         public bool Active;
-        public int Kills;
     }
 
     public static class FirstBattleHandlers
@@ -16,31 +15,41 @@ namespace GameServer
         public const uint TuituId = 1000000;
         /// <summary>The heroes whose assets the first battle's resources name (H68, H4), leader first.</summary>
         public static readonly int[] Heroes = { 6801, 401 };
+        /// <summary>Lent strong: after the battle the story has them at one star and level 1.</summary>
+        public const uint HeroLevel = 30, HeroStar = 5;
 
         public static void Register()
         {
+            // A new player's tutorial heroes come with the state at login: the client starts the
+            // first battle once that state is complete (GameInfoWin) and reads them then.
+            LoginHandlers.Pushes.Add(p =>
+            {
+                if (!p.IsNew) return;
+                sc_tuitu_enter_back_guide back = new sc_tuitu_enter_back_guide { tuitu_id = TuituId };
+                foreach (int id in Heroes)
+                {
+                    hero h = p.NewHero(id);
+                    if (h == null) continue;
+                    h.lv = HeroLevel;
+                    h.star = HeroStar;
+                    Player.RefreshHero(h);
+                    back.list.Add(h);
+                }
+                p.Send(ProtoNameIds.SC_TUITU_ENTER_BACK_GUIDE, back);
+            });
             Handlers.Claim(ProtoNameIds.CS_TUITU_ENTER, (Session s, cs_tuitu_enter req) =>
             {
                 FirstBattleState state = s.Player.Get<FirstBattleState>();
                 state.Active = req.tuitu_id == TuituId && s.Player.IsNew;
                 if (!state.Active) return false;
-                state.Kills = 0;
-                sc_tuitu_enter_back_guide back = new sc_tuitu_enter_back_guide { tuitu_id = TuituId };
-                foreach (int id in Heroes)
-                {
-                    hero h = s.Player.NewHero(id);
-                    if (h != null) back.list.Add(h);
-                }
-                s.Send(ProtoNameIds.SC_TUITU_ENTER_BACK_GUIDE, back);
+                s.Send(ProtoNameIds.SC_TUITU_ENTER_BACK, new sc_tuitu_enter_back { tuitu_id = TuituId });
                 return true;
             });
             Handlers.Claim(ProtoNameIds.CS_TUITU_SCENE_PASS, (Session s, cs_tuitu_scene_pass req) => s.Player.Get<FirstBattleState>().Active);
             // The first battle gives nothing for its kills (base_tuitu: no exp, no gold).
             Handlers.Claim(ProtoNameIds.CS_TUITU_KILL_MONSTER, (Session s, cs_tuitu_kill_monster req) =>
             {
-                FirstBattleState state = s.Player.Get<FirstBattleState>();
-                if (!state.Active) return false;
-                state.Kills++;
+                if (!s.Player.Get<FirstBattleState>().Active) return false;
                 s.Send(ProtoNameIds.SC_TUITU_KILL_MONSTER_BACK, new sc_tuitu_kill_monster_back { id = req.id });
                 return true;
             });

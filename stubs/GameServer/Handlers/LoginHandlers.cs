@@ -146,8 +146,6 @@ namespace GameServer
             guides.id.AddRange(p.Guides);
             p.Send(ProtoNameIds.SC_PLAYER_GUIDE_UPDATE, guides);
             p.Send(ProtoNameIds.SC_PLAYER_PLOT_UPDATE, new sc_player_plot_update { id = p.Plot });
-            // No title chosen yet (TitleData then holds an empty one, which battles read).
-            p.Send(ProtoNameIds.SC_UPDATE_PLAYER_TITLE_INFO, new sc_update_player_title_info { id = 0 });
             // Every feature of the client is served here (the level the client itself assumes abroad).
             p.Send(ProtoNameIds.SC_COMMON_FUNCTION_CONTROL, new sc_common_function_control { id = 100000 });
             p.Send(ProtoNameIds.SC_HERO_SKILL_POINT, new sc_hero_skill_point { skill_point = p.SkillPoint });
