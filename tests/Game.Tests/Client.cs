@@ -91,15 +91,19 @@ public static class Client
         Click(Win + "Login/ButtonLogin/Button");
     }
 
+    // Back at the login window: a player in the game logs out (as the settings window does).
+    public static void ToLogin()
+    {
+        if (Program.Find("LoginWin(Clone)") != null) return;
+        SocketClient.Logout();
+        WaitFor(Win + "Main/RecentlyLogin/TextName");
+    }
+
     // A player who has played the first battle, logged in and standing in the main city; seed
     // (under the server lock) may set its state before it logs in.
     public static string EnterCity(Action<GameServer.Player> seed = null)
     {
-        if (Program.Find("LoginWin(Clone)") == null)
-        {
-            SocketClient.Logout();
-            WaitFor(Win + "Main/RecentlyLogin/TextName");
-        }
+        ToLogin();
         string user = NewUser();
         lock (GameFixture.Server.Lock)
         {

@@ -8,6 +8,7 @@ public class LoginTests
     public void RegisterAndEnter()
     {
         const string win = "LoginWin(Clone)/";
+        Client.ToLogin();
         Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Main/RecentlyLogin/TextName"));
         Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
         Client.Click(win + "Main/UserBar");
