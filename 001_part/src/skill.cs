@@ -1,5 +1,6 @@
 /*
- * GameConfig.skills: a skill by its id, group * 1000 + level. The last one asked for is kept.
+ * GameConfig.skills: a skill by its id, group * 1000 + level, or a group by its own id (as the
+ * handbook asks for a group's icon). The last one asked for is kept.
  */
 public class skill
 {
@@ -11,7 +12,7 @@ public class skill
 			{
 				_unit_of_skill_upgrade_attribute level;
 				GameConfig.skill_upgrade_attribute.TryGetValue(id, out level);
-				GameConfig._temporary_save_skill_attributes = new _unit_of_skills(id, GameConfig._skills[id / 1000], level);
+				GameConfig._temporary_save_skill_attributes = new _unit_of_skills(id, GameConfig._skills[GameConfig._skills.ContainsKey(id) ? id : id / 1000], level);
 				GameConfig._temporary_save_skill_index = id;
 			}
 			return GameConfig._temporary_save_skill_attributes;
