@@ -1,0 +1,98 @@
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+[Collection("Game")]
+public class HandbookTests
+{
+    const string Panel = "AllStarWin(Clone)/Background/Content/SubPanel/Panel/", Prop = "HeroPropertyWin(Clone)/SpriteRight/",
+        Forum = "HeroForumWin(Clone)/Background/", Tip = "TextTips(Clone)/Background/Content/TextTips";
+
+    // The handbook (main bar, then its submenu), opened on a hero by its name.
+    static void OpenHero(string name)
+    {
+        Client.Click("MainWin(Clone)/MainBar/Button7");
+        Client.Click("MainWin(Clone)/AllStarBar/Button0");
+        Client.WaitFor(Panel + "Role000");
+        foreach (Transform icon in Program.Find(Panel.TrimEnd('/')).transform)
+            if (icon.Find("TextName").GetComponent<UILabel>().text == name) { Client.Click(Panel + icon.name); break; }
+        Assert.Equal(name, Client.Label("HeroPropertyWin(Clone)/SpriteLeft/Card/Background/Flag/Name"));
+    }
+
+    // J45: a hero of the handbook shows its stats by star; its forum takes a comment and a like,
+    // which warms the hero's heat.
+    [Fact]
+    public void HeroCardAndForum()
+    {
+        Client.EnterCity(p => p.Level = 25);
+        OpenHero("人马");
+        Client.Click(Prop + "Background/StarBar/Star6");
+        Assert.Equal("[f6c94f]1240[-][ef720c]（124）[-]", Client.Label(Prop + "Background/PropertyBar/LeftProperty/Property1"));
+        Client.Click(Prop + "ButtonBar/ButtonEvaluate");
+        string heat = Client.Label(Forum + "InfoPanel/HeroHeat/Heat");
+        Client.Type(Forum + "Input", "冲锋陷阵");
+        Client.Click(Forum + "ButtonSend");
+        Assert.Equal("冲锋陷阵", Client.Label(Forum + "Content/SubPanel/Comment00/UserComment/Comment"));
+        Client.Click(Forum + "Content/SubPanel/Comment00/DianZan");
+        Assert.True(Client.Until(() => Client.Label(Forum + "Content/SubPanel/Comment00/DianZan/DianZanCount") == "1"));
+        Assert.Equal((int.Parse(heat) + 1).ToString(), Client.Label(Forum + "InfoPanel/HeroHeat/Heat"));
+    }
+
+    // The forum shows the liked comments first and pages the others ten at a time, newest first;
+    // below level 25 a comment is refused with the client's own message.
+    [Fact]
+    public void ForumPagesAndGate()
+    {
+        lock (GameFixture.Server.Lock)
+        {
+            for (uint i = 1; i <= 12; i++)
+            {
+                ForumHandlers.Post post = new ForumHandlers.Post { Id = (uint)ForumHandlers.Posts(GameFixture.Server).Count + 1, Hero = 4, Name = "路人", Icon = "H4", Level = 30, Content = "第" + i + "条" };
+                if (i == 5) post.Likes.Add("p1");
+                ForumHandlers.Posts(GameFixture.Server).Add(post);
+            }
+        }
+        Client.EnterCity(p => p.Level = 20);
+        OpenHero("神牛");
+        Client.Click(Prop + "ButtonBar/ButtonEvaluate");
+        Assert.Equal("第5条", Client.Label(Forum + "Content/SubPanel/Comment00/UserComment/Comment"));
+        Assert.Equal("第12条", Client.Label(Forum + "Content/SubPanel/Comment01/UserComment/Comment"));
+        Client.Click(Forum + "Content/SubPanel/MoreNext/Text");
+        Assert.True(Client.Until(() => Program.Find(Forum + "Content/SubPanel/MorePrev") != null));
+        Assert.Equal("第1条", Client.Label(Forum + "Content/SubPanel/Comment00/UserComment/Comment"));
+        Assert.Null(Program.Find(Forum + "Content/SubPanel/MoreNext"));
+        Client.Type(Forum + "Input", "很强");
+        Client.Click(Forum + "ButtonSend");
+        Assert.Equal("军团等级达到25且拥有此英雄才能进行点评", Client.Label(Tip));
+    }
+
+    // J46: a hero the player lacks tells where its soul stones come from, and a source leads to
+    // the stage; a hero with no source says so.
+    [Fact]
+    public void SoulStoneSourcesLeadThere()
+    {
+        Client.EnterCity(p =>
+        {
+            p.NormalId = 4;
+            p.EliteId = 10000;
+            p.Heroes.RemoveRange(1, 2);
+            p.InWar.Remove(2);
+            p.InWar.Remove(3);
+        });
+        OpenHero("神牛");
+        Client.Click(Prop + "ButtonBar/ButtonHero");
+        Assert.Equal("此英雄似乎被大妖王拐走了，暂未登入祭坛", Client.Label(Tip));
+        Client.Click("TextTips(Clone)/Mask");
+        WindowManager.GetInstance().CloseWindow("HeroPropertyWin");
+        WindowManager.GetInstance().CloseWindow("AllStarWin");
+        OpenHero("冰女");
+        Client.Click(Prop + "ButtonBar/ButtonHero");
+        const string output = "OutputWin(Clone)/Source/Output/";
+        Assert.Equal("冰女魂石", Client.Label(output + "TextName"));
+        Assert.Equal("商城", Client.Label(output + "SubPanel/GridList/Map1/TextName"));
+        Assert.Equal("精英·森林入口", Client.Label(output + "SubPanel/GridList/Map0/TextName"));
+        Client.Click(output + "SubPanel/GridList/Map0");
+        Client.WaitFor("FightingInfoWin(Clone)");
+        Assert.True(Client.Until(() => Program.Find("OutputWin(Clone)") == null));
+    }
+}
