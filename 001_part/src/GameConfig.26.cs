@@ -221,5 +221,6 @@ init_heroes_0();
 init_heroes_1();
 init_heroes_2();
 init_heroes_handbook();
+init_heroes_mobs();
 		}
 }
