@@ -16,7 +16,8 @@ public class LoginTests
         Client.Type(win + "SignUp/PasswordBar", "pw1");
         Client.Type(win + "SignUp/RePasswordBar", "pw1");
         Client.Click(win + "SignUp/ButtonRegistration/Button");
-        Client.WaitFor("GameInfoWin(Clone)", 20);
+        // The loading window, or (when the art is already loaded) the first battle past it.
+        Assert.True(Client.Until(() => Program.Find("GameInfoWin(Clone)") != null || Program.Find("BattleWin(Clone)") != null, 20));
         Assert.True(GameFixture.Server.Players.ContainsKey("newcomer"));
     }
 }
