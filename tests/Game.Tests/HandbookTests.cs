@@ -95,4 +95,25 @@ public class HandbookTests
         Client.WaitFor("FightingInfoWin(Clone)");
         Assert.True(Client.Until(() => Program.Find("OutputWin(Clone)") == null));
     }
+
+    // J46: an item of the handbook lists the stages it drops in; an open one leads to the stage,
+    // one beyond the player's progress is shown shut.
+    [Fact]
+    public void ItemSourcesLeadThere()
+    {
+        Client.EnterCity(p => { p.NormalId = 30; p.Level = 30; });
+        Client.Click("MainWin(Clone)/MainBar/Button7");
+        Client.Click("MainWin(Clone)/AllStarBar/Button1");
+        Client.Click(Panel + "Item000");
+        Assert.Equal(GameConfig.items[13].name, Client.Label("AllStarEquip(Clone)/Equipment/Content/TextName"));
+        Client.Click("AllStarEquip(Clone)/Equipment/ButtonBar/ButtonInfo");
+        const string maps = "AllStarEquip(Clone)/Source/Output/SubPanel/GridList/Map";
+        int[] stages = GameConfig.items_in_scenes[13].scene_ids;
+        Assert.Equal(GameConfig.base_tuitu[stages[3]].name, Client.Label(maps + "4/TextName"));
+        Assert.Equal("[560200]（未开啟）[-]", Client.Label(maps + "4/TextTimes"));
+        Client.Click(maps + "4");
+        Assert.Null(Program.Find("FightingInfoWin(Clone)"));
+        Client.Click(maps + "1");
+        Assert.Equal(GameConfig.base_tuitu[stages[0]].name, Client.Label("FightingInfoWin(Clone)/Background/Content/TitleBar/Text"));
+    }
 }
