@@ -220,5 +220,6 @@ init_hero_upgrade_phase_1();
 init_heroes_0();
 init_heroes_1();
 init_heroes_2();
+init_heroes_3();
 		}
 }

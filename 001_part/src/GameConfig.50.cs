@@ -15,6 +15,7 @@ public partial class GameConfig
 		init_items_1();
 		init_items_2();
 		init_items_3();
+		init_items_4();
 	}
 
 	/// <summary>

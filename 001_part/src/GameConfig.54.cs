@@ -24,6 +24,7 @@ public partial class GameConfig
 		_base_tuitu.Add(8, new _unit_of_base_tuitu(1013, 2, "", new int[]{120, 60}, "H204", 8, 1, "深渊入口", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 5}}, 80, 800, new Dictionary<string, int[]>{{"item", new int[]{100009}}}, new int[0]));
 		_base_tuitu.Add(15, new _unit_of_base_tuitu(1013, 3, "", new int[]{120, 60}, "H205", 15, 1, "海湾入口", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 10}}, 90, 900, new Dictionary<string, int[]>{{"item", new int[]{100004}}}, new int[0]));
 		_base_tuitu.Add(10001, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10001, 1, "精英·森林入口", new int[]{101}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 3}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		init_base_tuitu_1();
 	}
 
 	/// <summary>
