@@ -281,7 +281,7 @@ public class HeroInfoWin : MonoBehaviour
                 OnAdvanced();
                 break;//进阶
             case "ButtonTalent":
-                OnReborn();
+                if (_talentEffect.activeSelf) WindowManager.GetInstance().OpenWindow("TalentWin", _controller.Role); else OnReborn();
                 break;//天赋
             case "HeroIcon":
                 OnPhaseInfo();

@@ -264,7 +264,7 @@ public class HeroPropertyWin : MonoBehaviour
             // Assumes every category's skill_list has at least four entries; a shorter list throws
             // here.
             int skillId = GameConfig.hero_category[_controller.HeroCategory].skill_list[i];
-            IconUtils.SetIcon(_skillIconList[i],GameConfig.skills[skillId].icon,false);
+            IconUtils.SetIcon(_skillIconList[i],GameConfig._skills[skillId].icon,false);
         }
     }
 

@@ -192,7 +192,7 @@ public class MyRoleData
         hero.skill_id = (uint)skill_id;
         // The skill id divided by 1000 travels as a 4-byte mark, and the reply reads it back with
         // ToInt32 to pick the tips entry. For example, skill_id 12005 gives a mark of 12.
-        // GameConfig.skills must have an entry at that value.
+        // GameConfig._skills must have an entry at that value.
         hero.request_mark = BitConverter.GetBytes(skill_id/1000);
         SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_HERO_SKILL_UPGRADE_REQUEST, hero);
         TipsUtils.ShowWaitWin("cs_hero_skill_upgrade_request", string.Empty);
@@ -206,7 +206,7 @@ public class MyRoleData
         // reply does not depend on pending-request state.
         int id =BitConverter.ToInt32(upgradeInfo.request_mark, 0);
         // Split on the full-width comma, the separator used in the levelup_tips text.
-        string[] showList =  GameConfig.skills[id].levelup_tips.Split("，".ToCharArray());
+        string[] showList =  GameConfig._skills[id].levelup_tips.Split("，".ToCharArray());
         List<string> showString = new List<string>();
         foreach (string s in showList)
 	    {
