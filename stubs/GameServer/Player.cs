@@ -320,7 +320,12 @@ namespace GameServer
             hero h = new hero { id = (uint)heroId, uuid = NewUuid("h"), name = Bytes(row.name), icon = row.icon, asset = row.asset, cls = (uint)row.cls, lv = 1, star = (uint)row.star, phase = 0 };
             if (GameConfig.hero_category.ContainsKey(row.category))
             {
-                foreach (int skill in GameConfig.hero_category[row.category].skill_list) h.skills.Add((uint)(skill * 1000 + 1));
+                // The skills strengthen level 0 opens (hero_strengthen skill_cls, 1-based slots).
+                int[] skills = GameConfig.hero_category[row.category].skill_list;
+                for (int i = 0; i < skills.Length; i++)
+                {
+                    if (Array.IndexOf(GameConfig.hero_strengthen[0].skill_cls, i + 1) >= 0) h.skills.Add((uint)(skills[i] * 1000 + 1));
+                }
             }
             RefreshHero(h);
             return h;

@@ -147,6 +147,8 @@ namespace GameServer
             // Every feature of the client is served here (the level the client itself assumes abroad).
             p.Send(ProtoNameIds.SC_COMMON_FUNCTION_CONTROL, new sc_common_function_control { id = 100000 });
             p.Send(ProtoNameIds.SC_HERO_SKILL_POINT, new sc_hero_skill_point { skill_point = p.SkillPoint });
+            // No arena lineup yet (a feature that keeps one pushes it after this).
+            p.Send(ProtoNameIds.SC_HERO_IN_WAR_PVP_UPDATE, new sc_hero_in_war_pvp_update());
             p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_INFO, new sc_miraculous_shop_info { shop_id = 0, desc = "", cost_num = 0, cost_original = 0, left_time = 0 });
             foreach (Action<Player> push in Pushes) push(p);
             p.Send(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE, new sc_login_proto_complete());
