@@ -101,13 +101,14 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
             this.format = format;
-            _pixels = new Color[width * height];
         }
+        // Pixels are made when first used, as placeholders hold many blank textures.
+        Color[] Pixels { get { return _pixels ?? (_pixels = new Color[width * height]); } }
         Texture2D() : this(2, 2) { }
         public TextureFormat format { get; private set; }
-        public Color GetPixel(int x, int y) { return _pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
-        public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) _pixels[y * width + x] = c; }
-        public Color[] GetPixels() { return (Color[])_pixels.Clone(); }
+        public Color GetPixel(int x, int y) { return Pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
+        public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) Pixels[y * width + x] = c; }
+        public Color[] GetPixels() { return (Color[])Pixels.Clone(); }
         public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
         {
             var r = new Color[blockWidth * blockHeight];
@@ -133,20 +134,27 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
         public Material material
         {
-            get { if (_materials.Length == 0) _materials = new[] { Blank() }; return _materials[0]; }
+            get { if (_materials.Length == 0) _materials = Blanks(); return _materials[0]; }
             set { if (_materials.Length == 0) _materials = new[] { value }; else _materials[0] = value; }
         }
         public Material sharedMaterial { get { return material; } set { material = value; } }
-        // Missing art: a placeholder's renderer draws with a blank material on a blank texture.
+        // Missing art: a placeholder's renderer draws with blank materials on blank textures, as
+        // many as its art might have (the code reads up to six of one renderer).
+        Material[] Blanks()
+        {
+            var list = new Material[gameObject != null && gameObject._placeholder ? 8 : 1];
+            for (int i = 0; i < list.Length; i++) list[i] = Blank();
+            return list;
+        }
         Material Blank()
         {
-            var m = new Material((Shader)null);
+            var m = new Material(new Shader());
             if (gameObject != null && gameObject._placeholder) m.mainTexture = new Texture2D(512, 512);
             return m;
         }
         public Material[] materials
         {
-            get { if (_materials.Length == 0) { var m = material; } return _materials; }
+            get { if (_materials.Length == 0) _materials = Blanks(); return _materials; }
             set { _materials = value ?? new Material[0]; }
         }
         public Material[] sharedMaterials { get { return materials; } set { materials = value; } }

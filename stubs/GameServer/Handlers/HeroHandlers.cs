@@ -1,11 +1,9 @@
-// Stand-in for the game server's hero features (see Server.cs): exp potions used on a hero, phase,
-// skill upgrades and skill points, summoning from soul stones, stars, strengthening with mobs,
-// rebirth and talents. A hero's attributes are base + growth × (level − 1) of its heroes row plus
-// what phases, strengthening and rebirths added, so each change shifts them by its difference.
+// Stand-in for the game server's hero features (see Server.cs): phase, skill upgrades and skill
+// points, summoning from soul stones, stars, strengthening with mobs, rebirth and talents (exp
+// potions are the bag's). What phases, strengthening and rebirths give a hero is a HeroBonuses
+// part of its attributes (Player.RefreshHero), computed from its phase, lv2 and star.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Text.RegularExpressions;
 using network;
 
 namespace GameServer
@@ -14,7 +12,6 @@ namespace GameServer
     {
         public const int SkillPointSeconds = 3600;
         public const float MaxSkillPoint = 10;
-        static readonly string[] Attributes = { "hp", "att", "arm", "ma", "md", "holy_attack", "dod", "dar", "da", "dad", "att_speed", "speed" };
         static readonly Random _random = new Random();
 
         /// <summary>When the next skill point comes (regained while below the maximum).</summary>
@@ -25,11 +22,8 @@ namespace GameServer
 
         public static void Register()
         {
-            LoginHandlers.Pushes.Add(p => SendSkillPoint(p, false));
-            Handlers.On(ProtoNameIds.CS_USE_ITEM, (Session s, cs_use_item req) =>
-            {
-                if (!UseExp(s.Player, req)) s.Player.Send(ProtoNameIds.SC_USE_ITEM_REPLY, new sc_use_item_reply { request_mark = req.request_mark, result = 1 });
-            });
+            LoginHandlers.Pushes.Add(p => SendSkillPoint(p));
+            Player.HeroBonuses.Add(Bonus);
             Handlers.On(ProtoNameIds.CS_HERO_UPGRADE_PHASE_REQUEST, (Session s, cs_hero_upgrade_phase_request req) => Phase(s.Player, req));
             Handlers.On(ProtoNameIds.CS_HERO_SKILL_UPGRADE_REQUEST, (Session s, cs_hero_skill_upgrade_request req) => Skill(s.Player, req));
             Handlers.On(ProtoNameIds.CS_CREATE_HERO_REQUEST, (Session s, cs_create_hero_request req) => Create(s.Player, req));
@@ -48,93 +42,45 @@ namespace GameServer
             });
         }
 
-        #region attributes
-        static PropertyInfo Prop(Type t, string name)
-        {
-            return t.GetProperty(name);
-        }
-
-        static float Get(object o, string name)
-        {
-            return Convert.ToSingle(Prop(o.GetType(), name).GetValue(o));
-        }
-
-        /// <summary>Adds n to an attribute of a hero (or of an attribute change, name + "_inc").</summary>
-        static void Add(object o, string name, double n)
-        {
-            PropertyInfo p = Prop(o.GetType(), name);
-            double v = Math.Max(0, Convert.ToDouble(p.GetValue(o)) + n);
-            p.SetValue(o, p.PropertyType == typeof(uint) ? (object)(uint)Math.Round(v) : (float)v);
-        }
-
-        static float At(_unit_of_heroes row, string name, int lv)
-        {
-            return Get2(row, name) + Get2(row, name + "_grow") * (lv - 1);
-        }
-
-        static float Get2(_unit_of_heroes row, string name)
-        {
-            return Convert.ToSingle(typeof(_unit_of_heroes).GetField(name).GetValue(row));
-        }
-
-        /// <summary>Moves a hero from one heroes row and level to another, keeping what else it gained.</summary>
-        static void Shift(hero h, int toId, int toLv)
-        {
-            _unit_of_heroes from = GameConfig.heroes[(int)h.id], to = GameConfig.heroes[toId];
-            foreach (string a in Attributes) Add(h, a, At(to, a, toLv) - At(from, a, (int)h.lv));
-            h.id = (uint)toId;
-            h.star = (uint)to.star;
-            h.lv = (uint)toLv;
-            h.exp_max = GameConfig.hero_level.ContainsKey(toLv) ? (ulong)GameConfig.hero_level[toLv].exp : 0;
-            Fight(h);
-        }
-
-        /// <summary>The fighting power as Player.RefreshHero counts it.</summary>
-        static void Fight(hero h)
-        {
-            h.fighting = (uint)(h.hp / 10 + h.att + h.arm + h.ma + h.md);
-        }
-
-        /// <summary>What a change did to a hero, as hero_attribute_change carries it (gains only show).</summary>
-        static hero_attribute_change Change(hero before, hero after)
-        {
-            hero_attribute_change c = new hero_attribute_change();
-            foreach (string a in Attributes) Add(c, a + "_inc", Get(after, a) - Get(before, a));
-            return c;
-        }
-
-        static hero Copy(hero h)
-        {
-            hero c = new hero();
-            foreach (string a in Attributes) Prop(typeof(hero), a).SetValue(c, Prop(typeof(hero), a).GetValue(h));
-            return c;
-        }
-        #endregion
-
-        #region exp potions
         /// <summary>
-        /// An exp potion (item cls 601, its tips name the exp) used on a hero: false when the request
-        /// is not that. Levels follow hero_level (exp to pass a level); at the last level it is refused.
+        /// Each phase passed keeps what its six slots (heroes_equipments) give; each strengthen level
+        /// adds 10% of the row's hp, attack and armour at the hero's level; each rebirth passed (a
+        /// base_hero_metempsychosis row below its star) adds that row's add_* for its cls.
         /// </summary>
-        public static bool UseExp(Player p, cs_use_item req)
+        static void Bonus(hero h)
         {
-            hero h = p.FindHero(req.hero_uuid ?? "");
-            int id = (int)req.item_base_id;
-            if (h == null || !GameConfig.items.ContainsKey(id) || GameConfig.items[id].cls != 601) return false;
-            int top = (int)h.lv;
-            while (GameConfig.hero_level.ContainsKey(top + 1)) top++;
-            if ((h.lv >= top && h.exp + 1 >= h.exp_max) || !p.TakeItem(id, 1)) return false;
-            h.exp += ulong.Parse(Regex.Match(GameConfig.items[id].tips, @"\d+").Value);
-            int lv = (int)h.lv;
-            ulong exp = h.exp;
-            while (lv < top && exp >= (ulong)GameConfig.hero_level[lv].exp) exp -= (ulong)GameConfig.hero_level[lv++].exp;
-            Shift(h, (int)h.id, lv);
-            h.exp = Math.Min(exp, h.exp_max - 1);
-            p.SendHero(h);
-            p.Send(ProtoNameIds.SC_USE_ITEM_REPLY, new sc_use_item_reply { request_mark = req.request_mark, result = 0 });
-            return true;
+            for (uint phase = 0; phase < h.phase; phase++)
+            {
+                if (!GameConfig.heroes_equipments.ContainsKey((int)(h.id * 1000 + phase))) continue;
+                foreach (int item in GameConfig.heroes_equipments[(int)(h.id * 1000 + phase)].pos)
+                {
+                    if (!GameConfig.items.ContainsKey(item)) continue;
+                    foreach (KeyValuePair<string, BuffVO> a in GameConfig.items[item].attributes) GearHandlers.Add(h, a.Key, a.Value.value);
+                }
+            }
+            _unit_of_heroes row = GameConfig.heroes[(int)h.id];
+            GearHandlers.Add(h, "hp", (row.hp + row.hp_grow * (h.lv - 1)) * 0.1f * h.lv2);
+            GearHandlers.Add(h, "att", (row.att + row.att_grow * (h.lv - 1)) * 0.1f * h.lv2);
+            GearHandlers.Add(h, "arm", (row.arm + row.arm_grow * (h.lv - 1)) * 0.1f * h.lv2);
+            int cls = (int)h.cls;
+            foreach (_unit_of_base_hero_metempsychosis r in GameConfig.base_hero_metempsychosis.Values)
+            {
+                if (r.requir[1] >= h.star || !r.add_hp.ContainsKey(cls)) continue;
+                GearHandlers.Add(h, "hp", r.add_hp[cls]);
+                GearHandlers.Add(h, "att", r.add_att[cls]);
+                GearHandlers.Add(h, "arm", r.add_arm[cls]);
+                GearHandlers.Add(h, "ma", r.add_ma[cls]);
+                GearHandlers.Add(h, "md", r.add_md[cls]);
+            }
         }
-        #endregion
+
+        /// <summary>The hero becomes its category's row of another star.</summary>
+        static void ToStar(hero h, int id)
+        {
+            h.id = (uint)id;
+            h.star = (uint)GameConfig.heroes[id].star;
+            Player.RefreshHero(h);
+        }
 
         #region phase
         /// <summary>With all six slots of its phase worn, a hero keeps what they give and goes to the next phase.</summary>
@@ -146,18 +92,11 @@ namespace GameServer
             sc_hero_upgrade_phase_reply reply = new sc_hero_upgrade_phase_reply { result = err == null ? 0u : 1u, err_msg = Player.Bytes(err) };
             if (err == null)
             {
-                hero before = Copy(h);
-                foreach (pb_hero_item item in h.items)
-                {
-                    foreach (KeyValuePair<string, BuffVO> a in GameConfig.items[(int)item.id].attributes)
-                    {
-                        if (Array.IndexOf(Attributes, a.Key) >= 0) Add(h, a.Key, a.Value.value);
-                    }
-                }
+                hero before = GearHandlers.Copy(h);
                 h.items.Clear();
                 h.phase++;
-                Fight(h);
-                reply.attribute_change = Change(before, h);
+                Player.RefreshHero(h);
+                reply.attribute_change = GearHandlers.Change(before, h);
                 p.SendHero(h);
             }
             p.Send(ProtoNameIds.SC_HERO_UPGRADE_PHASE_REPLY, reply);
@@ -243,7 +182,7 @@ namespace GameServer
                 p.PayGold(cost.gold);
                 p.PayDiamond(cost.diamond);
                 reply.old_hero_base_id = h.id;
-                Shift(h, next, (int)h.lv);
+                ToStar(h, next);
                 reply.new_hero_base_id = h.id;
                 reply.new_hero_uuid = h.uuid;
                 p.SendHero(h);
@@ -257,8 +196,8 @@ namespace GameServer
         /// <summary>
         /// Feeds 1 to 4 mobs (hero_star_strengthen_point by star) to a hero for hero_strengthen[lv2] gold.
         /// The chance is their points over the level's points plus half the points kept from failures
-        /// (exp2). Success: the next level (its phase first), 10% more hp, attack and armour, and the
-        /// skills its skill_cls opens; failure keeps the points.
+        /// (exp2). Success: the next level (its phase first) and the skills its skill_cls opens;
+        /// failure keeps the points.
         /// </summary>
         static void Strengthen(Player p, cs_hero_strengthen req)
         {
@@ -289,7 +228,6 @@ namespace GameServer
             bool success = _random.NextDouble() * row.point < points + h.exp2 * 0.5;
             if (success)
             {
-                foreach (string a in new[] { "hp", "att", "arm" }) Add(h, a, Get(h, a) * 0.1);
                 h.lv2++;
                 h.exp2 = 0;
                 int[] skills = GameConfig.hero_category[GameConfig.heroes[(int)h.id].category].skill_list;
@@ -308,7 +246,7 @@ namespace GameServer
                         if (cls <= skills.Length && !h.skills.Exists(k => k / 1000 == skills[cls - 1])) r.next_level_increase_skills.Add((uint)skills[cls - 1]);
                     }
                 }
-                Fight(h);
+                Player.RefreshHero(h);
             }
             else
             {
@@ -331,7 +269,7 @@ namespace GameServer
         #region rebirth and talents
         /// <summary>
         /// base_hero_metempsychosis: the row whose requir (level, star, phase) the hero meets takes its
-        /// cost and makes the hero its category's next star with the row's add_* for its cls. The gear
+        /// cost and makes the hero its category's next star (with the row's add_*, see Bonus). The gear
         /// it wore comes back to the bag. Results: 1 not a hero, 2 level or phase, 3 cost, 4 star.
         /// </summary>
         static void Reborn(Player p, cs_hero_metempsychosis req)
@@ -357,16 +295,9 @@ namespace GameServer
                     if (row.cost_type[i] == "item") p.TakeItem(row.cost_param[i][0], row.cost_param[i][1]);
                     else p.PayGold(row.cost_param[i][1]);
                 }
-                Shift(h, next, (int)h.lv);
-                int cls = (int)h.cls;
-                Add(h, "hp", row.add_hp[cls]);
-                Add(h, "att", row.add_att[cls]);
-                Add(h, "arm", row.add_arm[cls]);
-                Add(h, "ma", row.add_ma[cls]);
-                Add(h, "md", row.add_md[cls]);
-                Fight(h);
                 foreach (pb_hero_item item in h.items) back.list.Add(p.Grant(1, (int)item.id, 1));
                 h.items.Clear();
+                ToStar(h, next);
                 p.SendHero(h);
                 p.SendBaseInfo();
             }
