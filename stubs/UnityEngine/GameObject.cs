@@ -12,6 +12,7 @@ namespace UnityEngine
         internal bool _active = true;
         internal bool _asset;        // a loaded prefab: not in the scene, no lifecycle
         internal bool _placeholder;  // blank stand-in for missing art: Find/GetComponent fill it in
+        internal HashSet<string> _lacks;  // names of children the art lacks (Host.Lacks)
         internal bool _keepOnLoad;
         public string tag = "Untagged";
         public int layer;
@@ -207,7 +208,7 @@ namespace UnityEngine
         // Copies src's tree under parent (null: a new scene root); map pairs originals with copies.
         internal static GameObject CloneTree(GameObject src, Transform parent, Dictionary<Object, Object> map)
         {
-            var go = new GameObject(src.name, false, src._placeholder);
+            var go = new GameObject(src.name, false, src._placeholder) { _lacks = src._lacks };
             go._active = src._active;
             go.tag = src.tag;
             go.layer = src.layer;

@@ -32,6 +32,8 @@ namespace UnityEngine
         // Missing art named so (a prefab's file name) is made with the parts that build() gives its
         // placeholder: those the code walks as children without naming them.
         public static void RegisterArt(string name, Action<GameObject> build) { _art[name] = build; }
+        // Called from build(): children of these names the art lacks, so Find makes none under it.
+        public static void Lacks(GameObject placeholder, params string[] names) { placeholder._lacks = new HashSet<string>(names); }
         internal static void Shape(GameObject placeholder)
         {
             if (_art.TryGetValue(placeholder.name, out Action<GameObject> build)) build(placeholder);

@@ -132,8 +132,9 @@ namespace UnityEngine
                     if (c.gameObject.name == seg) { next = c; break; }
                 if (next == null)
                 {
-                    if (!create) return null;
-                    var go = new GameObject(seg, false, true) { layer = t.gameObject.layer };
+                    HashSet<string> lacks = t.gameObject._lacks;
+                    if (!create || (lacks != null && lacks.Contains(seg))) return null;
+                    var go = new GameObject(seg, false, true) { layer = t.gameObject.layer, _lacks = lacks };
                     go.transform.Attach(t);
                     go._asset = t.root.gameObject._asset;
                     next = go.transform;
