@@ -1,8 +1,10 @@
 /*
- * The stage tables. base_tuitu holds a stage (tuitu): the first battle 1000000, the first chapter's
- * stages 1 to 3, the first stage of chapters 2 and 3 (8, 15) and of the first elite chapter (10001),
- * and the stages that feature and guide name (5, 16, 20, 22, 30 at seven stages a chapter; 99 in
- * the last chapter).
+ * The stage tables. base_tuitu holds a stage (tuitu): the first battle 1000000 and the chapters as
+ * their windows lay them out: a normal chapter has 15 stages (NormalBattleWin), an elite or nightmare
+ * chapter 7 (EliteBattleWin, NightmareBattleWin); in a normal chapter every second stage from the
+ * third is a boss stage (7 × 3 stars for the chapter chests), and the elite and nightmare stages
+ * need the normal boss stage of their place. Chapters 1 to 11, 101 to 104 and 201 to 203 hold every
+ * stage that feature, guide and items_in_scenes name.
  * Its passes are the scenes (tuitu_step) fought in turn; a scene places the player, the monsters
  * (monster_monsterid from the monster table, each under a scene-local monster_id) and the door.
  */
@@ -17,22 +19,61 @@ public partial class GameConfig
 	/// </summary>
 	private static void init_base_tuitu()
 	{
-		if (GameConfigLogFun != null) GameConfigLogFun("config init : base_tuitu\tmount : 13");
-		_base_tuitu = new Dictionary<object, _unit_of_base_tuitu>(16);
+		if (GameConfigLogFun != null) GameConfigLogFun("config init : base_tuitu\tmount : 215");
+		_base_tuitu = new Dictionary<object, _unit_of_base_tuitu>(256);
 		_base_tuitu.Add(1000000, new _unit_of_base_tuitu(1003, 0, "", new int[]{120, 60}, "H202", 1000000, 1, "序章", new int[]{10000, 9999}, "", false, new Dictionary<string, int>{{"energy", 0}, {"times", 99}}, 0, 0, new Dictionary<string, int[]>{}, new int[0]));
 		_base_tuitu.Add(1, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H203", 1, 1, "森林入口", new int[]{101, 102, 103}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}}, 60, 600, new Dictionary<string, int[]>{{"item", new int[]{100009, 23}}}, new int[0]));
-		_base_tuitu.Add(2, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 2, 1, "林间小径", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 66, 660, new Dictionary<string, int[]>{{"item", new int[]{100009, 117}}}, new int[0]));
-		_base_tuitu.Add(3, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 3, 1, "巨魔营地", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 72, 720, new Dictionary<string, int[]>{{"item", new int[]{100004, 27}}}, new int[0]));
-		_base_tuitu.Add(5, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H203", 5, 1, "幽暗密林", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 3}}, 70, 700, new Dictionary<string, int[]>{{"item", new int[]{100009}}}, new int[0]));
-		_base_tuitu.Add(8, new _unit_of_base_tuitu(1013, 2, "", new int[]{120, 60}, "H204", 8, 1, "深渊入口", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 5}}, 80, 800, new Dictionary<string, int[]>{{"item", new int[]{100009}}}, new int[0]));
-		_base_tuitu.Add(15, new _unit_of_base_tuitu(1013, 3, "", new int[]{120, 60}, "H205", 15, 1, "海湾入口", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 10}}, 90, 900, new Dictionary<string, int[]>{{"item", new int[]{100004}}}, new int[0]));
-		_base_tuitu.Add(16, new _unit_of_base_tuitu(1013, 3, "", new int[]{120, 60}, "H204", 16, 1, "海湾礁石", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 10}}, 92, 920, new Dictionary<string, int[]>{{"item", new int[]{100009}}}, new int[0]));
-		_base_tuitu.Add(20, new _unit_of_base_tuitu(1013, 3, "", new int[]{120, 60}, "H205", 20, 1, "海妖巢穴", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 12}}, 100, 1000, new Dictionary<string, int[]>{{"item", new int[]{100004}}}, new int[0]));
-		_base_tuitu.Add(22, new _unit_of_base_tuitu(1013, 4, "", new int[]{120, 60}, "H204", 22, 1, "熔岩入口", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 15}}, 104, 1040, new Dictionary<string, int[]>{{"item", new int[]{100009}}}, new int[0]));
-		_base_tuitu.Add(30, new _unit_of_base_tuitu(1013, 5, "", new int[]{120, 60}, "H204", 30, 1, "矿洞入口", new int[]{201}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 20}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{100009}}}, new int[0]));
-		_base_tuitu.Add(99, new _unit_of_base_tuitu(1013, 13, "", new int[]{120, 60}, "H205", 99, 1, "遗迹深处", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 60}}, 200, 2000, new Dictionary<string, int[]>{{"item", new int[]{100004}}}, new int[0]));
-		_base_tuitu.Add(10001, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10001, 1, "精英·森林入口", new int[]{101}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 3}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(2, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 2, 1, "林间小径", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 66, 660, new Dictionary<string, int[]>{{"item", new int[]{100009, 117}}}, new int[0]));
+		_base_tuitu.Add(3, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 3, 1, "巨魔营地", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 72, 720, new Dictionary<string, int[]>{{"item", new int[]{100004, 27}}}, new int[0]));
+		_base_tuitu.Add(4, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 4, 1, "幽暗树丛", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 78, 780, new Dictionary<string, int[]>{{"item", new int[]{100009, 13}}}, new int[0]));
+		_base_tuitu.Add(5, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 5, 1, "狼群巢穴", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 84, 840, new Dictionary<string, int[]>{{"item", new int[]{100004, 14}}}, new int[0]));
+		_base_tuitu.Add(6, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 6, 1, "古树之下", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 90, 900, new Dictionary<string, int[]>{{"item", new int[]{100009, 15}}}, new int[0]));
+		_base_tuitu.Add(7, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 7, 1, "森林祭坛", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 96, 960, new Dictionary<string, int[]>{{"item", new int[]{100004, 16}}}, new int[0]));
+		_base_tuitu.Add(8, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 8, 1, "迷雾沼泽", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 102, 1020, new Dictionary<string, int[]>{{"item", new int[]{100009, 20}}}, new int[0]));
+		_base_tuitu.Add(9, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 9, 1, "沼泽深处", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 108, 1080, new Dictionary<string, int[]>{{"item", new int[]{100004, 22}}}, new int[0]));
+		_base_tuitu.Add(10, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 10, 1, "荆棘小道", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 114, 1140, new Dictionary<string, int[]>{{"item", new int[]{100009, 24}}}, new int[0]));
+		_base_tuitu.Add(11, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 11, 1, "荆棘王座", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{100004, 26}}}, new int[0]));
+		_base_tuitu.Add(12, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 12, 1, "月光林地", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 126, 1260, new Dictionary<string, int[]>{{"item", new int[]{100009, 28}}}, new int[0]));
+		_base_tuitu.Add(13, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 13, 1, "月神神殿", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 132, 1320, new Dictionary<string, int[]>{{"item", new int[]{100004, 30}}}, new int[0]));
+		_base_tuitu.Add(14, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 14, 1, "森林边缘", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 138, 1380, new Dictionary<string, int[]>{{"item", new int[]{100009, 40}}}, new int[0]));
+		_base_tuitu.Add(15, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 15, 1, "森林之王", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 144, 1440, new Dictionary<string, int[]>{{"item", new int[]{100004, 42}}}, new int[0]));
+		_base_tuitu.Add(10001, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10001, 2, "精英·巨魔营地", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 3}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(10002, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10002, 2, "精英·狼群巢穴", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 5}}, 132, 1320, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(10003, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10003, 2, "精英·森林祭坛", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 7}}, 144, 1440, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(10004, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10004, 2, "精英·沼泽深处", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 9}}, 156, 1560, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(10005, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10005, 2, "精英·荆棘王座", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 11}}, 168, 1680, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(10006, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10006, 2, "精英·月神神殿", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 13}}, 180, 1800, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(10007, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10007, 2, "精英·森林之王", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 15}}, 192, 1920, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
+		_base_tuitu.Add(12001, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12001, 3, "噩梦·巨魔营地", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 3}}, 150, 1500, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
+		_base_tuitu.Add(12002, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12002, 3, "噩梦·狼群巢穴", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 5}}, 165, 1650, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
+		_base_tuitu.Add(12003, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12003, 3, "噩梦·森林祭坛", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 7}}, 180, 1800, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
+		_base_tuitu.Add(12004, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12004, 3, "噩梦·沼泽深处", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 9}}, 195, 1950, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
+		_base_tuitu.Add(12005, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12005, 3, "噩梦·荆棘王座", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 11}}, 210, 2100, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
+		_base_tuitu.Add(12006, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12006, 3, "噩梦·月神神殿", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 13}}, 225, 2250, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
+		_base_tuitu.Add(12007, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12007, 3, "噩梦·森林之王", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 15}}, 240, 2400, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
+		init_base_tuitu_chapters();
 		init_base_tuitu_gear();
+	}
+
+	/// <summary>
+	/// The chapters after the first ones (normal 2 to 11, elite 102 to 104, nightmare 202 and 203),
+	/// laid out as those: requirements, monster level and rewards rise a chapter, a boss stage drops
+	/// a large exp potion and the others a small one.
+	/// </summary>
+	private static void init_base_tuitu_chapters()
+	{
+		for (int mode = 0; mode < 3; mode++)
+		{
+			int size = mode == 0 ? 15 : 7, first = new[]{1, 10001, 12001}[mode];
+			for (int n = size; n < size * new[]{11, 4, 3}[mode]; n++)
+			{
+				int id = first + n, c = n / size + 1, i = n % size;
+				bool boss = mode > 0 || i % 2 == 0 && i > 0;
+				Dictionary<string, int> requires = new Dictionary<string, int>{{"energy", mode == 0 ? 6 : 12}, {"times", mode == 1 ? 3 : boss ? 10 : 99}};
+				requires.Add(mode == 0 ? "player_level" : "pass_tuitu_id", mode == 0 ? 5 * (c - 1) : (c - 1) * 15 + 2 * i + 3);
+				_base_tuitu.Add(id, new _unit_of_base_tuitu(1013, mode * 100 + c, "", new int[]{120, 60}, boss ? "H205" : "H204", id, 2 * c - 1 + mode, chapter[mode * 100 + c].name + "·" + (i + 1), boss ? new int[]{i / 2 % 2 == 0 ? 301 : 201} : new int[]{102}, "", boss, requires, (54 + 6 * n) * (mode + 1), (540 + 60 * n) * (mode + 1), new Dictionary<string, int[]>{{"item", new int[]{boss ? 100004 : 100009}}}, new int[0]));
+			}
+		}
 	}
 
 	/// <summary>
