@@ -71,7 +71,8 @@ namespace UnityEngine
                 _toStart.Clear();
                 foreach (MonoBehaviour b in starting)
                 {
-                    if (b._destroyed) continue;
+                    // One destroyed in the frame it was made in is gone before its Start, as in Unity.
+                    if (b._destroyed || _toDestroy.Exists(d => d.Value <= Time.time && (d.Key == (Object)b || d.Key == (Object)b.gameObject))) continue;
                     if (b._isOn) b.RunStart();
                     else _toStart.Add(b);
                 }
