@@ -10,7 +10,6 @@ namespace GameServer
 {
     public class MiraculousState
     {
-        public readonly List<miraculous> Items = new List<miraculous>();
         public bool Seeded;
     }
 
@@ -21,34 +20,35 @@ namespace GameServer
 
         public static void Register()
         {
-            for (int cls = 111; cls <= 114; cls++) Player.ClassKeepers[cls] = (p, id, n) => { for (int i = 0; i < n; i++) Add(p, id, 0); };
+            for (int cls = 111; cls <= 114; cls++) Player.ClassKeepers[cls] = (p, id, n) => { for (int i = 0; i < n; i++) p.AddMiraculous(id); };
             Player.HeroBonuses.Add(h =>
             {
                 foreach (pb_hero_miraculous m in h.miraculous_list) Bonus(h, m.miraculous_info);
             });
             LoginHandlers.Pushes.Add(p =>
             {
-                MiraculousState st = p.Get<MiraculousState>();
-                if (!st.Seeded)
-                {
-                    // A starting kit: five plain artifacts to forge or wear and stones to strengthen them.
-                    st.Seeded = true;
-                    foreach (int id in new[] { 1110001, 1120001, 1130001, 1140001, 1110001 }) Add(p, id, 0, false);
-                    p.AddItem(500014, 10);
-                }
-                sc_bag_miraculous bag = new sc_bag_miraculous();
-                bag.items.AddRange(st.Items);
-                p.Send(ProtoNameIds.SC_BAG_MIRACULOUS, bag);
+                if (p.Get<MiraculousState>().Seeded) return;
+                // A starting kit: five plain artifacts to forge or wear and stones to strengthen them.
+                p.Get<MiraculousState>().Seeded = true;
+                foreach (int id in new[] { 1110001, 1120001, 1130001, 1140001, 1110001 }) p.AddMiraculous(id);
+                p.AddItem(500014, 10);
             });
             Handlers.On(ProtoNameIds.CS_USE_MIRACULOUS, (Session s, cs_use_miraculous req) =>
             {
                 Player p = s.Player;
                 hero h = p.FindHero(req.hero_uuid);
                 miraculous m = Find(p, req.equipment_uuid);
-                if (h == null || m == null || m.is_equiped != "" || req.pos < 1 || req.pos > 6 || GameConfig.items[(int)m.id].cls != _slotClass[req.pos])
+                if (h == null || m == null || m.is_equiped == h.uuid || req.pos < 1 || req.pos > 6 || GameConfig.items[(int)m.id].cls != _slotClass[req.pos])
                 {
                     p.Tips("无法穿戴这件神装");
                     return;
+                }
+                // One another hero wears moves over (the client asked the player first).
+                hero other = m.is_equiped == "" ? null : p.FindHero(m.is_equiped);
+                if (other != null && TakeOff(p, other, other.miraculous_list.Find(w => w.miraculous_info == m).pos))
+                {
+                    Player.RefreshHero(other);
+                    p.SendHero(other);
                 }
                 TakeOff(p, h, req.pos);
                 m.is_equiped = h.uuid;
@@ -190,21 +190,20 @@ namespace GameServer
 
         private static miraculous Find(Player p, string uuid)
         {
-            return p.Get<MiraculousState>().Items.Find(m => m.uuid == uuid);
+            return p.Miraculous.Find(m => m.uuid == uuid);
         }
 
-        public static miraculous Add(Player p, int id, uint strengthen, bool send = true)
+        private static void Add(Player p, int id, uint strengthen)
         {
             miraculous m = new miraculous { uuid = p.NewUuid("m"), is_equiped = "", id = (uint)id, lv = 1, strengthen_lv = strengthen };
             m.fighting = Fighting(m);
-            p.Get<MiraculousState>().Items.Add(m);
-            if (send) p.Send(ProtoNameIds.SC_BAG_MIRACULOUS_ADD, new sc_bag_miraculous_add { items = m });
-            return m;
+            p.Miraculous.Add(m);
+            p.Send(ProtoNameIds.SC_BAG_MIRACULOUS_ADD, new sc_bag_miraculous_add { items = m });
         }
 
         private static void Delete(Player p, miraculous m)
         {
-            p.Get<MiraculousState>().Items.Remove(m);
+            p.Miraculous.Remove(m);
             p.Send(ProtoNameIds.SC_DELETE_MIRACULOUS, new sc_delete_miraculous { miraculous_uuid = m.uuid });
         }
 
