@@ -51,7 +51,6 @@ namespace GameServer
         /// <summary>Lineup: position → hero uuid.</summary>
         public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
         public readonly List<BagItem> Items = new List<BagItem>();
-        public readonly List<miraculous> Miraculous = new List<miraculous>();
         public uint NormalId, NormalCls = 1, EliteId, EliteCls = 101, NightmareId, NightmareCls = 201;
         public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
         /// <summary>Chapter star chests by instance_chapter_star_rewards key (chapter × 1000 + stars): 1 may open, 2 opened.</summary>
@@ -323,15 +322,6 @@ namespace GameServer
                 }
             }
             return true;
-        }
-
-        /// <summary>Adds an artifact (a cls 111 item) to the artifact bag and tells the client.</summary>
-        public miraculous AddMiraculous(int itemId)
-        {
-            miraculous m = new miraculous { uuid = NewUuid("m"), is_equiped = "", id = (uint)itemId, lv = 1 };
-            Miraculous.Add(m);
-            Send(ProtoNameIds.SC_BAG_MIRACULOUS_ADD, new sc_bag_miraculous_add { items = m });
-            return m;
         }
         #endregion
 

@@ -1,5 +1,6 @@
 // Stand-in for the game server's bag (see Server.cs): using an item (one at a time: the client
-// batches a multi-use as single uses, each answered by SC_USE_ITEM_REPLY), selling and compounding.
+// batches a multi-use as single uses, each answered by SC_USE_ITEM_REPLY) and selling; compounding
+// is GearHandlers' CS_ITEM_COMPOUND_REQ.
 // What an item does comes from its items row: its class and the amount its tips name.
 using System;
 using System.Collections.Generic;
@@ -23,11 +24,6 @@ namespace GameServer
                 if (req.count == 0 || !GameConfig.items.ContainsKey(id) || !p.TakeItem(id, (int)req.count)) return;
                 p.AddGold((long)GameConfig.items[id].price * req.count);
                 p.SendBaseInfo();
-            });
-            Handlers.On(ProtoNameIds.CS_ITEM_COMPOUND_REQ, (Session s, cs_item_compound_req req) =>
-            {
-                string error = Compound(s.Player, (int)req.item_id);
-                s.Player.Send(ProtoNameIds.SC_ITEM_COMPOUND_REPLY, new sc_item_compound_reply { result = error == null ? 0u : 1u, err_msg = Player.Bytes(error) });
             });
         }
 
@@ -96,19 +92,6 @@ namespace GameServer
                 if (test(row)) ids.Add(row.id);
             }
             return ids[_random.Next(ids.Count)];
-        }
-
-        /// <summary>Makes an item from its equipments_compound materials and gold; the error text or null.</summary>
-        private static string Compound(Player p, int id)
-        {
-            if (!GameConfig.equipments_compound.ContainsKey(id)) return "该物品无法合成";
-            _unit_of_equipments_compound row = GameConfig.equipments_compound[id];
-            if (!Array.TrueForAll(row.items, q => p.CountOf(q[0]) >= q[1])) return "没有合适的材料，快去收集一些再来吧！";
-            if (!p.PayGold(row.gold_cost)) return "金币不足";
-            foreach (int[] q in row.items) p.TakeItem(q[0], q[1]);
-            p.AddItem(id, 1);
-            p.SendBaseInfo();
-            return null;
         }
     }
 }

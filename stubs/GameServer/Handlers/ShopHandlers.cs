@@ -92,11 +92,12 @@ namespace GameServer
                 if (reply.result == 0)
                 {
                     State(p).OfferBought = true;
-                    reply.rewards.Add(new pb_reward_info { type = 1, content = (uint)p.AddMiraculous(Artifact((int)offer.shop_id)).id, num = 1 });
+                    reply.rewards.Add(p.Grant(1, Artifact((int)offer.shop_id), 1));
                     p.SendBaseInfo();
-                    p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_INFO, Offer(p));
                 }
+                // The result first: the offer's end closes the window that waits for it.
                 p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_BUY_RESULT, reply);
+                if (reply.result == 0) p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_INFO, Offer(p));
             });
         }
 
