@@ -62,6 +62,7 @@ public partial class GameConfig
 		_heroes.Add(6601, new _unit_of_heroes(10f, 1f, "H66", 58f, 5.8f, 1.2f, 0f, 66, 2, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 520f, 52f, "H66", 6601, 20f, 2f, 10f, 1f, "英雄66", 5f, 0f, 1));
 		_heroes.Add(10201, new _unit_of_heroes(8f, 0.8f, "H102", 40f, 4f, 1.2f, 0f, 102, 3, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 480f, 48f, "H102", 10201, 60f, 6f, 14f, 1.4f, "英雄102", 5f, 0f, 1));
 		_heroes.Add(10801, new _unit_of_heroes(10f, 1f, "H108", 58f, 5.8f, 1.2f, 0f, 108, 2, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 520f, 52f, "H108", 10801, 20f, 2f, 10f, 1f, "英雄108", 5f, 0f, 1));
+		_heroes.Add(10802, new _unit_of_heroes(10f, 1f, "H108", 58f, 5.8f, 1.2f, 0f, 108, 2, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 520f, 52f, "H108", 10802, 20f, 2f, 10f, 1f, "英雄108", 5f, 0f, 2));
 		_heroes.Add(10901, new _unit_of_heroes(14f, 1.4f, "H109", 52f, 5.2f, 1.2f, 0f, 109, 1, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 620f, 62f, "H109", 10901, 20f, 2f, 10f, 1f, "英雄109", 5f, 0f, 1));
 		_heroes.Add(11001, new _unit_of_heroes(8f, 0.8f, "H110", 40f, 4f, 1.2f, 0f, 110, 3, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 480f, 48f, "H110", 11001, 60f, 6f, 14f, 1.4f, "英雄110", 5f, 0f, 1));
 		_heroes.Add(11101, new _unit_of_heroes(8f, 0.8f, "H111", 40f, 4f, 1.2f, 0f, 111, 3, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 480f, 48f, "H111", 11101, 60f, 6f, 14f, 1.4f, "英雄111", 5f, 0f, 1));
