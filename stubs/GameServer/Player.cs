@@ -61,6 +61,7 @@ namespace GameServer
         public readonly List<system_mail> SystemMails = new List<system_mail>();
         public readonly List<user_mail> UserMails = new List<user_mail>();
         private int _nextUuid;
+        private static readonly Random _random = new Random();
         private readonly Dictionary<Type, object> _parts = new Dictionary<Type, object>();
 
         public Player(uint id, string user, string password, bool isTemp)
@@ -170,12 +171,22 @@ namespace GameServer
         public void AddExp(int n)
         {
             Exp += n;
+            int level = Level;
             while (LevelRow != null && LevelRow.upgrade_exp > 0 && Exp >= LevelRow.upgrade_exp
                 && GameConfig.player_level_upgrade.ContainsKey(Level + 1))
             {
                 Exp -= LevelRow.upgrade_exp;
                 Level++;
             }
+            if (Level != level) Count("player_level", 0);
+        }
+
+        /// <summary>Tells the missions (TaskHandlers) what the player did: a mission condition type ("battle" a normal stage won, "buy_energy"...) so many times.</summary>
+        public static Action<Player, string, int> Counted = delegate { };
+
+        public void Count(string condition, int times = 1)
+        {
+            Counted(this, condition, times);
         }
 
         /// <summary>Energy may go above the maximum when bought or rewarded; regain stops at the maximum.</summary>
@@ -416,6 +427,18 @@ namespace GameServer
         public pb_reward_info Grant(RewardItem item)
         {
             return Grant(RewardType(item.item_type), item.item_id, item.item_count);
+        }
+
+        /// <summary>Grants a config reward entry so many times over: each item with its weight as the chance (1 always).</summary>
+        public List<pb_reward_info> Grant(RewardEntry entry, int times = 1)
+        {
+            List<pb_reward_info> list = new List<pb_reward_info>();
+            for (int i = 0; i < entry.reward_items.Length; i++)
+            {
+                RewardItem item = entry.reward_items[i];
+                if (i >= entry.weight.Length || _random.NextDouble() < entry.weight[i]) list.Add(Grant(RewardType(item.item_type), item.item_id, item.item_count * times));
+            }
+            return list;
         }
 
         public static uint RewardType(string itemType)
