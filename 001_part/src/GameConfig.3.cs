@@ -85,6 +85,7 @@ public partial class GameConfig
 		init__skills_0();
 		init__skills_1();
 		init__skills_2();
+		init__skills_3();
 	}
 	/// <summary>
 	/// Each table property below loads on demand. The first read finds the backing field null and

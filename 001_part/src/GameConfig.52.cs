@@ -1,7 +1,8 @@
 /*
- * The skill rows: __skills keyed by skill group (a skill id is group * 1000 + level), in the three
- * pieces init__skills calls, one for each first hero (the categories of the first battle, 68 and 4,
- * and 3); and skill_upgrade_attribute, what a skill level changes, keyed by the skill id.
+ * The skill rows: __skills keyed by skill group (a skill id is group * 1000 + level), in the pieces
+ * init__skills calls, one for each first hero (the categories of the first battle, 68 and 4, and 3)
+ * and one for the first-recharge hero (108); and skill_upgrade_attribute, what a skill level
+ * changes, keyed by the skill id.
  */
 using System.Collections.Generic;
 
@@ -39,6 +40,16 @@ public partial class GameConfig
 		__skills.Add(203, new _unit_of__skills(action: 1f, active: true, cd: 10, delay: 0.3f, desc: "对目标造成伤害", gain_rival: new Dictionary<string, BuffVO>{{"ah", new BuffVO(80, 1.2f)}}, icon: "S203", id: 203, levelup_tips: "伤害提升", name: "人马·技能2", radius: 3f, tips: "人马的技能2", type: 1));
 		__skills.Add(226, new _unit_of__skills(desc: "人马的被动技能3", gain_self: new Dictionary<string, BuffVO>{{"att", new BuffVO(10f)}}, icon: "S226", id: 226, levelup_tips: "攻击提升", name: "人马·技能3", passivity: true, tips: "人马的被动技能3", type: 1));
 		__skills.Add(111, new _unit_of__skills(action: 1f, active: true, cd: 14, delay: 0.3f, desc: "对目标造成伤害", gain_rival: new Dictionary<string, BuffVO>{{"ah", new BuffVO(160, 1.2f)}}, icon: "S111", id: 111, levelup_tips: "伤害提升", name: "人马·技能4", radius: 3f, tips: "人马的技能4", type: 1));
+	}
+	/// <summary>
+	/// The skills of category 108 (火猫), whose two-star hero first_recharge shows.
+	/// </summary>
+	private static void init__skills_3()
+	{
+		__skills.Add(411, new _unit_of__skills(action: 1f, active: true, cd: 8, delay: 0.3f, desc: "对目标造成伤害", gain_rival: new Dictionary<string, BuffVO>{{"ah", new BuffVO(40, 1.2f)}}, icon: "S411", id: 411, levelup_tips: "伤害提升", name: "火猫·技能1", radius: 3f, tips: "火猫的技能1", type: 1));
+		__skills.Add(509, new _unit_of__skills(action: 1f, active: true, cd: 10, delay: 0.3f, desc: "对目标造成伤害", gain_rival: new Dictionary<string, BuffVO>{{"ah", new BuffVO(80, 1.2f)}}, icon: "S509", id: 509, levelup_tips: "伤害提升", name: "火猫·技能2", radius: 3f, tips: "火猫的技能2", type: 1));
+		__skills.Add(412, new _unit_of__skills(desc: "火猫的被动技能3", gain_self: new Dictionary<string, BuffVO>{{"att", new BuffVO(10f)}}, icon: "S412", id: 412, levelup_tips: "攻击提升", name: "火猫·技能3", passivity: true, tips: "火猫的被动技能3", type: 1));
+		__skills.Add(8031, new _unit_of__skills(action: 1f, active: true, cd: 14, delay: 0.3f, desc: "对目标造成伤害", gain_rival: new Dictionary<string, BuffVO>{{"ah", new BuffVO(160, 1.2f)}}, icon: "S8031", id: 8031, levelup_tips: "伤害提升", name: "火猫·技能4", radius: 3f, tips: "火猫的技能4", type: 1));
 	}
 	private static void init_skill_upgrade_attribute()
 	{
