@@ -91,11 +91,22 @@ public static class Client
         Click(Win + "Login/ButtonLogin/Button");
     }
 
-    // A player who has played the first battle, logged in and standing in the main city.
-    public static string EnterCity()
+    // A player who has played the first battle, logged in and standing in the main city; seed
+    // (under the server lock) may set its state before it logs in.
+    public static string EnterCity(Action<GameServer.Player> seed = null)
     {
+        if (Program.Find("LoginWin(Clone)") == null)
+        {
+            SocketClient.Logout();
+            WaitFor(Win + "Main/RecentlyLogin/TextName");
+        }
         string user = NewUser();
-        lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false).IsNew = false;
+        lock (GameFixture.Server.Lock)
+        {
+            GameServer.Player p = GameFixture.Server.NewPlayer(user, "secret", false);
+            p.IsNew = false;
+            if (seed != null) seed(p);
+        }
         Login(user, "secret");
         WaitFor("MainWin(Clone)", 30);
         return user;
