@@ -1,0 +1,114 @@
+using System;
+using GameServer;
+using Xunit;
+
+[Collection("Game")]
+public class TaskTests
+{
+    const string Task = "TaskWin(Clone)/Background/Content/SubPanel/GridList/";
+    const string Daily = "DailyWin(Clone)/Background/Content/";
+
+    static Player Of(string user) { return GameFixture.Server.Players[user]; }
+
+    static T Read<T>(Func<T> read) { lock (GameFixture.Server.Lock) return read(); }
+
+    static string Tip(string win)
+    {
+        string text = Client.Label(win + "(Clone)/Background/Content/TextTips");
+        Client.Click(win + "(Clone)/Mask");
+        Assert.True(Client.Until(() => Program.Find(win + "(Clone)") == null, 5));
+        return text;
+    }
+
+    // J27: the main-line missions show their progress; a won first stage completes 1001, whose
+    // reward is drawn and which then leaves the list.
+    [Fact]
+    public void MainLineMissionDrawn()
+    {
+        string user = Client.EnterCity(p => p.NormalId = 1);
+        Client.Click("MainWin(Clone)/MainBar/Button1");
+        Assert.Equal("初入森林", Client.Label(Task + "TaskItem00/unAchievement/name"));
+        Assert.Equal("1/5", Client.Label(Task + "TaskItem01/unAchievement/txtLimit"));
+        Client.Click(Task + "TaskItem00/btnRecieve");
+        Assert.Equal("恭喜你获得了", Tip("ItemTips"));
+        Assert.Equal(22000ul, Read(() => Of(user).Gold));
+        Assert.True(Client.Until(() => Read(() => Of(user).Missions.Count) == 3));
+        Client.Frames(0.5f);
+        Assert.DoesNotContain("初入森林", Client.Screen());
+        Client.Click("TaskWin(Clone)/Background/ButtonClose");
+    }
+
+    // J27: a level-up while playing completes the player_level mission at once.
+    [Fact]
+    public void LevelUpCompletesMission()
+    {
+        string user = Client.EnterCity();
+        Client.Click("MainWin(Clone)/MainBar/Button1");
+        lock (GameFixture.Server.Lock)
+        {
+            Player p = Of(user);
+            for (int l = 1; l < 5; l++) p.AddExp(GameConfig.player_level_upgrade[l].upgrade_exp);
+        }
+        Assert.True(Client.Until(() => Program.Find(Task + "TaskItem02/btnRecieve") != null));
+        Assert.Equal("初露锋芒", Client.Label(Task + "TaskItem02/unAchievement/name"));
+        Client.Click("TaskWin(Clone)/Background/ButtonClose");
+    }
+
+    // J27: the daily free energy is drawn once; counted stage wins complete a daily mission, drawn
+    // for its reward; the feat reward is not due; the monthly card, unbought, leads to recharging.
+    [Fact]
+    public void DailyRewardsAndMonthlyCard()
+    {
+        string user = Client.EnterCity();
+        Client.Click("MainWin(Clone)/MainBar/Button2");
+        Assert.Equal("每日体力", Client.Label(Daily + "SubPanel/GridList/TaskItem00/unAchievement/name"));
+        Client.Click(Daily + "SubPanel/GridList/TaskItem00/unTag");
+        Assert.Equal("恭喜你获得了", Tip("ItemTips"));
+        Assert.Equal(120, Read(() => Of(user).Energy));
+        Assert.Equal("0/3", Client.Label(Daily + "SubPanel/GridList/TaskItem01/unAchievement/txtLimit"));
+        lock (GameFixture.Server.Lock) Of(user).Count("battle", 3);
+        Assert.True(Client.Until(() => Program.Find(Daily + "SubPanel/GridList/TaskItem01/btnRecieve") != null));
+        Client.Click(Daily + "SubPanel/GridList/TaskItem01/btnRecieve");
+        Assert.Equal("恭喜你获得了", Tip("ItemTips"));
+        Assert.Equal(7, Read(() => Of(user).CountOf(100009)));
+        Client.Click(Daily + "ButtonReceive");
+        Assert.Equal("未到领奖时间！", Tip("TextTips"));
+        Assert.Equal("未购买", Client.Label(Daily + "SubPanel/GridList/TaskItem03/TextMonCDesc"));
+        Client.Click(Daily + "SubPanel/GridList/TaskItem03/btnGoto");
+        Client.WaitFor("RechargeWin(Clone)");
+        Client.Click("RechargeWin(Clone)/Background/TitleBar/ButtonClose");
+    }
+
+    // J27: a mission's go-to button opens the window its condition names (TaskPath).
+    [Fact]
+    public void GotoOpensTheStage()
+    {
+        Client.EnterCity();
+        Client.Click("MainWin(Clone)/MainBar/Button2");
+        Client.Click(Daily + "SubPanel/GridList/TaskItem01/btnGoto");
+        Client.WaitFor("NormalBattleWin(Clone)");
+        Client.Click("NormalBattleWin(Clone)/Border/ButtonClose");
+    }
+
+    // J27: a mission not yet done is not drawn, and drawn daily missions come back the next day.
+    [Fact]
+    public void UnfinishedRefusedAndDailyReset()
+    {
+        string user = Client.EnterCity(p =>
+        {
+            TaskState m = p.Get<TaskState>();
+            m.Day = DateTime.Today.AddDays(-1);
+            m.Drawn.Add(2001);
+            m.Drawn.Add(1001);
+        });
+        Assert.True(Client.Until(() => Read(() => Of(user).Missions.Exists(x => x.id == 2001))));
+        Assert.False(Read(() => Of(user).Missions.Exists(x => x.id == 1001)));
+        Client.Click("MainWin(Clone)/MainBar/Button1");
+        SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_DRAW_MISSION_REQUEST, new network.cs_draw_mission_request { id = 1002 });
+        Client.Frames(0.5f);
+        Assert.Equal("任务尚未完成", Tip("TextTips"));
+        Tip("ItemTips");
+        Assert.Equal(200ul, Read(() => Of(user).Diamond));
+        Client.Click("TaskWin(Clone)/Background/ButtonClose");
+    }
+}
