@@ -119,6 +119,7 @@ namespace GameServer
             if (!p.PayDiamond(cost)) return "钻石不足";
             State(p).Used[flag] = used + times;
             SendTimes(p, new[] { flag });
+            if (flag == Energy) p.Count("buy_energy", times);
             if (flag == Gold)
             {
                 // Each purchase may crit: twice (1 in 5), five times (1 in 12) or ten times (1 in 50) the gold.
