@@ -61,7 +61,7 @@ public class TaskTests
     {
         string user = Client.EnterCity();
         Client.Click("MainWin(Clone)/MainBar/Button2");
-        Assert.Equal("每日体力", Client.Label(Daily + "SubPanel/GridList/TaskItem00/unAchievement/name"));
+        Assert.Equal("免费体力", Client.Label(Daily + "SubPanel/GridList/TaskItem00/unAchievement/name"));
         Client.Click(Daily + "SubPanel/GridList/TaskItem00/unTag");
         Assert.Equal("恭喜你获得了", Tip("ItemTips"));
         Assert.Equal(120, Read(() => Of(user).Energy));
@@ -79,15 +79,22 @@ public class TaskTests
         Client.Click("RechargeWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J27: a mission's go-to button opens the window its condition names (TaskPath).
+    // J27: a mission's go-to button opens the window its condition names (TaskPath); energy bought
+    // there counts for the buy_energy mission.
     [Fact]
-    public void GotoOpensTheStage()
+    public void GotoLeadsToTheCondition()
     {
-        Client.EnterCity();
+        string user = Client.EnterCity();
         Client.Click("MainWin(Clone)/MainBar/Button2");
         Client.Click(Daily + "SubPanel/GridList/TaskItem01/btnGoto");
         Client.WaitFor("NormalBattleWin(Clone)");
         Client.Click("NormalBattleWin(Clone)/Border/ButtonClose");
+        Client.Click("MainWin(Clone)/MainBar/Button2");
+        Client.Click(Daily + "SubPanel/GridList/TaskItem02/btnGoto");
+        Client.Click("BuyTips(Clone)/Background/Content/ButtonOK");
+        Assert.True(Client.Until(() => Program.Find(Daily + "SubPanel/GridList/TaskItem01/btnRecieve") != null));
+        Assert.Equal(1ul, Read(() => Of(user).Missions.Find(x => x.id == 2002).state));
+        Client.Click("DailyWin(Clone)/Background/ButtonClose");
     }
 
     // J27: a mission not yet done is not drawn, and drawn daily missions come back the next day.

@@ -172,7 +172,7 @@ namespace GameServer
             mission_free_reward_unit unit = new mission_free_reward_unit
             {
                 id = FreeId, phase = 1, icon = "Energy", status = State(p).FreeDrawn ? 2u : 1u,
-                title = Player.Bytes("每日体力"), desc = Player.Bytes("每天可免费领取一次体力"),
+                title = Player.Bytes("免费体力"), desc = Player.Bytes("每天可免费领取一次体力"),
             };
             unit.reward_info_s.Add(new pb_reward_info { type = 8, content = 0, num = 60 });
             return unit;
