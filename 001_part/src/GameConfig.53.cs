@@ -68,5 +68,6 @@ public partial class GameConfig
 		_heroes.Add(11101, new _unit_of_heroes(8f, 0.8f, "H111", 40f, 4f, 15f, 0f, 111, 3, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 480f, 48f, "H111", 11101, 60f, 6f, 14f, 1.4f, "英雄111", 125f, 0f, 1));
 		_heroes.Add(11201, new _unit_of_heroes(10f, 1f, "H112", 58f, 5.8f, 15f, 0f, 112, 2, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 520f, 52f, "H112", 11201, 20f, 2f, 10f, 1f, "英雄112", 125f, 0f, 1));
 		_heroes.Add(11301, new _unit_of_heroes(8f, 0.8f, "H113", 40f, 4f, 15f, 0f, 113, 3, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 480f, 48f, "H113", 11301, 60f, 6f, 14f, 1.4f, "英雄113", 125f, 0f, 1));
+		_heroes.Add(10802, new _unit_of_heroes(10f, 1f, "H108", 58f, 5.8f, 15f, 0f, 108, 2, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 520f, 52f, "H108", 10802, 20f, 2f, 10f, 1f, "英雄108", 125f, 0f, 2));
 	}
 }
