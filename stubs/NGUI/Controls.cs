@@ -91,8 +91,27 @@ public class UIToggle : MonoBehaviour
 public class UIInput : MonoBehaviour
 {
     [SerializeField] string _value = "";
+    // As in NGUI: the input shows its text on its label (here the first label at or under it), and
+    // with no text the label's text from before the first input.
+    UILabel _label;
+    string _defaultText;
 
-    public string value { get { return _value; } set { _value = value ?? ""; } }
+    public string value
+    {
+        get { return _value; }
+        set
+        {
+            _value = value ?? "";
+            if (_label == null)
+            {
+                UILabel[] labels = GetComponentsInChildren<UILabel>(true);
+                if (labels.Length == 0) return;
+                _label = labels[0];
+                _defaultText = _label.text;
+            }
+            _label.text = _value.Length > 0 ? _value : _defaultText;
+        }
+    }
 }
 
 public class UIProgressBar : MonoBehaviour
