@@ -196,11 +196,13 @@ public class EngineManager
     }
 
     /// <summary>
-    /// Without an SDK, feedback goes to the game's own window.
+    /// Without an SDK, feedback goes to the game's own window: the records are asked for, and their
+    /// answer opens it (SuggestionController.UpdateList).
     /// </summary>
     public void ShowSuggestion()
     {
-        WindowManager.GetInstance().OpenWindow("SuggestionWin", null);
+        TipsUtils.ShowWaitWin("cs_common_bug_feedback_record_query", string.Empty);
+        SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_COMMON_BUG_FEEDBACK_RECORD_QUERY, new network.cs_common_bug_feedback_record_query());
     }
 
     /// <summary>
