@@ -32,12 +32,12 @@ public class MainWin : MonoBehaviour
     /// Parallel to _activityItem, so both arrays must keep the same length and order.
     /// "RechargeEventIcon" is used for both the FirstRecharge and RechargeEvent entries.
     /// </summary>
-    string[] _activityIcon = new string[] { "SignIcon",         "RechargeIcon", "RechargeEventIcon", "LoginGiftIcon", "RechargeEventIcon",    "FestivalIcon",     "GrowUpIcon", "HeroAltar1Icon", "HeroAltar2Icon" };
+    string[] _activityIcon = new string[] { "SignIcon",         "RechargeIcon", "RechargeEventIcon", "LoginGiftIcon", "RechargeEventIcon",    "FestivalIcon",     "GrowUpIcon", "HeroAltar1Icon", "HeroAltar2Icon", "SuggestionIcon" };
     /// <summary>
     /// Each entry becomes the spawned unit's GameObject name, which OnActivityClick switches on.
     /// Renaming an entry here needs the matching case renamed there.
     /// </summary>
-    string[] _activityItem = new string[] { "SignIn",           "Recharge",     "FirstRecharge",     "WonderfulActivity1", "RechargeEvent",   "Festival",         "GrowUp", "HeroAltar1",     "HeroAltar2" };
+    string[] _activityItem = new string[] { "SignIn",           "Recharge",     "FirstRecharge",     "WonderfulActivity1", "RechargeEvent",   "Festival",         "GrowUp", "HeroAltar1",     "HeroAltar2", "Suggestion" };
 
     /// <summary>
     /// Parallel to _activityItemLeft, matched by index.
