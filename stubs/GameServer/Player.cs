@@ -51,6 +51,7 @@ namespace GameServer
         /// <summary>Lineup: position → hero uuid.</summary>
         public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
         public readonly List<BagItem> Items = new List<BagItem>();
+        public readonly List<miraculous> Miraculous = new List<miraculous>();
         public uint NormalId, NormalCls = 1, EliteId, EliteCls = 101, NightmareId, NightmareCls = 201;
         public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
         /// <summary>Chapter star chests by instance_chapter_star_rewards key (chapter × 1000 + stars): 1 may open, 2 opened.</summary>
@@ -258,6 +259,9 @@ namespace GameServer
         #endregion
 
         #region items
+        /// <summary>Items of a class kept outside the three bags (artifacts 111 to 114): (player, id, count).</summary>
+        public static readonly Dictionary<int, Action<Player, int, int>> ClassKeepers = new Dictionary<int, Action<Player, int, int>>();
+
         /// <summary>Bag of an item by its class: 1xx equipment, 2xx scrolls, the rest others.</summary>
         public static int BagOf(int itemId)
         {
@@ -279,6 +283,12 @@ namespace GameServer
         public void AddItem(int itemId, int count)
         {
             if (count <= 0) return;
+            Action<Player, int, int> keep;
+            if (GameConfig.items.ContainsKey(itemId) && ClassKeepers.TryGetValue(GameConfig.items[itemId].cls, out keep))
+            {
+                keep(this, itemId, count);
+                return;
+            }
             BagItem item = Items.Find(i => i.Id == itemId);
             if (item != null)
             {
@@ -301,7 +311,8 @@ namespace GameServer
                 int take = Math.Min(count, (int)item.Count);
                 count -= take;
                 item.Count -= (uint)take;
-                if (item.Count == 0)
+                // A stack that can be compounded stays at 0: the bag then offers to compound it again.
+                if (item.Count == 0 && !GameConfig.equipments_compound.ContainsKey(itemId))
                 {
                     Items.Remove(item);
                     Send(ProtoNameIds.SC_DELETE_ITEM, new sc_delete_item { uuid = item.Uuid });
@@ -312,6 +323,15 @@ namespace GameServer
                 }
             }
             return true;
+        }
+
+        /// <summary>Adds an artifact (a cls 111 item) to the artifact bag and tells the client.</summary>
+        public miraculous AddMiraculous(int itemId)
+        {
+            miraculous m = new miraculous { uuid = NewUuid("m"), is_equiped = "", id = (uint)itemId, lv = 1 };
+            Miraculous.Add(m);
+            Send(ProtoNameIds.SC_BAG_MIRACULOUS_ADD, new sc_bag_miraculous_add { items = m });
+            return m;
         }
         #endregion
 
@@ -326,9 +346,13 @@ namespace GameServer
             {
                 foreach (int skill in GameConfig.hero_category[row.category].skill_list) h.skills.Add((uint)(skill * 1000 + 1));
             }
+            for (uint pos = 1; pos <= 6; pos++) h.enchant_info.Add(new hero_enchant_info { pos = pos });
             RefreshHero(h);
             return h;
         }
+
+        /// <summary>What a feature adds to a hero's attributes after its row and level (gear...).</summary>
+        public static readonly List<Action<hero>> HeroBonuses = new List<Action<hero>>();
 
         /// <summary>Recomputes a hero's attributes from its row at its level: base + grow × (level − 1).</summary>
         public static void RefreshHero(hero h)
@@ -348,7 +372,20 @@ namespace GameServer
             h.dad = (uint)(r.dad + r.dad_grow * k);
             h.dar = (uint)(r.dar + r.dar_grow * k);
             h.exp_max = GameConfig.hero_level.ContainsKey((int)h.lv) ? (ulong)GameConfig.hero_level[(int)h.lv].exp : 0;
+            foreach (Action<hero> bonus in HeroBonuses) bonus(h);
             h.fighting = (uint)(h.hp / 10 + h.att + h.arm + h.ma + h.md);
+        }
+
+        /// <summary>Adds exp to a hero and levels it up along hero_level (exp to the next level).</summary>
+        public void AddHeroExp(hero h, int n)
+        {
+            h.exp += (ulong)n;
+            while (h.exp_max > 0 && h.exp >= h.exp_max && GameConfig.hero_level.ContainsKey((int)h.lv + 1))
+            {
+                h.exp -= h.exp_max;
+                h.lv++;
+                RefreshHero(h);
+            }
         }
 
         public hero FindHero(string uuid)

@@ -120,7 +120,9 @@ namespace GameServer
             p.Send(ProtoNameIds.SC_BAG_EQUIPMENTS, equips);
             p.Send(ProtoNameIds.SC_BAG_SCROLL, scrolls);
             p.Send(ProtoNameIds.SC_BAG_OTHERS, others);
-            p.Send(ProtoNameIds.SC_BAG_MIRACULOUS, new sc_bag_miraculous());
+            sc_bag_miraculous miraculous = new sc_bag_miraculous();
+            miraculous.items.AddRange(p.Miraculous);
+            p.Send(ProtoNameIds.SC_BAG_MIRACULOUS, miraculous);
             sc_tuitu_update tuitu = new sc_tuitu_update
             {
                 tuitu_id = p.NormalId, tuitu_cls = p.NormalCls, elite_tuitu_id = p.EliteId, elite_passed_cls = p.EliteCls,
@@ -144,9 +146,13 @@ namespace GameServer
             guides.id.AddRange(p.Guides);
             p.Send(ProtoNameIds.SC_PLAYER_GUIDE_UPDATE, guides);
             p.Send(ProtoNameIds.SC_PLAYER_PLOT_UPDATE, new sc_player_plot_update { id = p.Plot });
+            // No title chosen yet (TitleData then holds an empty one, which battles read).
+            p.Send(ProtoNameIds.SC_UPDATE_PLAYER_TITLE_INFO, new sc_update_player_title_info { id = 0 });
             // Every feature of the client is served here (the level the client itself assumes abroad).
             p.Send(ProtoNameIds.SC_COMMON_FUNCTION_CONTROL, new sc_common_function_control { id = 100000 });
             p.Send(ProtoNameIds.SC_HERO_SKILL_POINT, new sc_hero_skill_point { skill_point = p.SkillPoint });
+            // No title won yet, none chosen (the battles read the chosen one).
+            p.Send(ProtoNameIds.SC_UPDATE_PLAYER_TITLE_INFO, new sc_update_player_title_info { id = 0 });
             p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_INFO, new sc_miraculous_shop_info { shop_id = 0, desc = "", cost_num = 0, cost_original = 0, left_time = 0 });
             foreach (Action<Player> push in Pushes) push(p);
             p.Send(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE, new sc_login_proto_complete());
