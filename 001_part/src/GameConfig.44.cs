@@ -317,6 +317,7 @@ public partial class GameConfig
         // item's id. Paired rows share the thirteenth value: gold key 200001 and gold chest 300001
         // both pass 5, silver 4, copper 3 and the equipment pair 2.
         _items.Add(200001, new _unit_of_items(new Dictionary<string, BuffVO>(), 401, "用来打开金铸宝箱的钥匙", true, 0, "C00029", 200001, 1, 99, "金钥匙", 1, new int[0], 5, false, "使用钥匙也可以直接打开金铸宝箱哟！当然，你也必须要有这个宝箱！", true));
+        _items.Add(500007, new _unit_of_items(new Dictionary<string, BuffVO>(), 701, "", false, 0, "C00035", 500007, 1, 99, "改名卡", 1, new int[0], 3, false, "可以修改一次角色名称", false));
         _items.Add(200002, new _unit_of_items(new Dictionary<string, BuffVO>(), 401, "用来打开银品宝箱的钥匙", true, 0, "C00028", 200002, 1, 99, "银钥匙", 1, new int[0], 4, false, "使用钥匙也可以直接打开银品宝箱哟！当然，你也必须要有这个宝箱！", true));
         _items.Add(200003, new _unit_of_items(new Dictionary<string, BuffVO>(), 401, "用来打开铜质宝箱的钥匙", true, 0, "C00027", 200003, 1, 99, "铜钥匙", 1, new int[0], 3, false, "使用钥匙也可以直接打开铜质宝箱哟！当然，你也必须要有这个宝箱！", true));
         // The metal keys' icons C00027 to C00029 sit three above their chests' icons C00024 to
