@@ -33,6 +33,7 @@ namespace GameServer
                 {
                     new pb_reward_info { type = 3, num = 10000 },
                     new pb_reward_info { type = 4, num = 100 },
+                    new pb_reward_info { type = 1, content = ProfileHandlers.RenameCard, num = 1 },
                 });
             });
             Handlers.On(ProtoNameIds.CS_MAIL_DRAW_REQUEST, (Session s, cs_mail_draw_request req) =>

@@ -19,12 +19,10 @@ namespace GameServer
             public uint Title;
         }
 
-        /// <summary>
-        /// Which titles a player owns, by title id, as the table's desc_requi reads. Titles 1..3 (equipped
-        /// purple artifacts) belong to the artifact feature, which adds its rules here.
-        /// </summary>
+        /// <summary>Which titles a player owns, by title id, as the table's desc_requi reads.</summary>
         public static readonly Dictionary<int, Predicate<Player>> TitleRules = new Dictionary<int, Predicate<Player>>
         {
+            { 1, p => PurpleArtifacts(p) >= 3 }, { 2, p => PurpleArtifacts(p) >= 18 }, { 3, p => PurpleArtifacts(p) >= 30 },
             { 4, p => p.Vip >= 4 }, { 5, p => p.Vip >= 7 }, { 6, p => p.Vip >= 10 },
             { 7, p => p.Heroes.FindAll(h => h.star >= 4).Count >= 6 },
             { 8, p => p.Heroes.FindAll(h => h.star >= 5).Count >= 6 },
@@ -37,6 +35,8 @@ namespace GameServer
         public static void Register()
         {
             LoginHandlers.Pushes.Add(SendTitles);
+            // A rename bought with diamonds (BuyTipsWin's VIPType.Rename) is one more rename to use.
+            BuyHandlers.Effects[7] = (p, num, extra) => p.Get<ProfileState>().Renames++;
             Handlers.On(ProtoNameIds.CS_PLAYER_BASE_INFO_MODIFY, (Session s, cs_player_base_info_modify req) =>
             {
                 Player p = s.Player;
@@ -78,12 +78,6 @@ namespace GameServer
             });
         }
 
-        /// <summary>Counts a rename bought with diamonds (quick buy of VIPType.Rename).</summary>
-        public static void BuyRename(Player p)
-        {
-            p.Get<ProfileState>().Renames++;
-        }
-
         /// <summary>The chosen title's icon (chat shows it), or "" with none.</summary>
         public static string TitleIcon(Player p)
         {
@@ -99,6 +93,20 @@ namespace GameServer
                 info.all_list.Add(new pb_player_title { id = (uint)t.id, name = t.name, icon = t.icon, flag = Owns(p, t.id) ? 1u : 0u });
             }
             p.Send(ProtoNameIds.SC_UPDATE_PLAYER_TITLE_INFO, info);
+        }
+
+        /// <summary>Artifacts of purple quality or better (item star 4+, as ColorUtils colours them) worn by heroes.</summary>
+        private static int PurpleArtifacts(Player p)
+        {
+            int n = 0;
+            foreach (hero h in p.Heroes)
+            {
+                foreach (pb_hero_miraculous m in h.miraculous_list)
+                {
+                    if (GameConfig.items.ContainsKey((int)m.miraculous_info.id) && GameConfig.items[(int)m.miraculous_info.id].star >= 4) n++;
+                }
+            }
+            return n;
         }
 
         private static bool Owns(Player p, int title)
