@@ -1,0 +1,311 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using network;
+using Xunit;
+
+[Collection("Game")]
+public class SocialTests
+{
+    const string Mail = "MailWin(Clone)/Background/", Info = "MailInfo(Clone)/Background/";
+    const string Friend = "FriendWin(Clone)/Background/", Grid = Friend + "Content/SubPanel/GridList/";
+    const string Chat = "ChatWin(Clone)/Panel2/";
+
+    static string TextTips()
+    {
+        return Client.Label("TextTips(Clone)/Background/Content/TextTips");
+    }
+
+    static void CloseTips()
+    {
+        Client.Click("TextTips(Clone)/Mask");
+        Client.Until(() => Program.Find("TextTips(Clone)") == null, 5);
+    }
+
+    // J28: the welcome mail's attachments go into the purse; the drawn mail is then deleted.
+    [Fact]
+    public void ReadMailDrawAndDelete()
+    {
+        Client.EnterCity();
+        ulong gold = GameData.PLAYER_DATA.Gold, diamond = GameData.PLAYER_DATA.Diamond;
+        Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/MailWin");
+        Client.Click(Mail + "Content/SubPanel/UIScroller/SystemMail(Clone)");
+        Assert.Equal("×10000", Client.Label(Info + "Content/SubPanel/Rewards/RewardList/Reward(Clone)/Count"));
+        Client.Click(Info + "ButtonBar/ButtonReceive");
+        Assert.Equal("恭喜你获得了", Client.Label("ItemTips(Clone)/Background/Content/TextTips"));
+        Assert.True(Client.Until(() => GameData.PLAYER_DATA.Diamond == diamond + 100 && GameData.PLAYER_DATA.Gold == gold + 10000));
+        Client.Click("ItemTips(Clone)/Mask");
+        Assert.True(Client.Until(() => Program.Find("MailInfo(Clone)") == null));
+        Client.Click(Mail + "Content/SubPanel/UIScroller/SystemMail(Clone)");
+        Assert.Null(Program.Find(Info + "ButtonBar/ButtonReceive"));
+        Client.Click(Info + "ButtonBar/ButtonDelete");
+        Assert.True(Client.Until(() => Program.Find("MailInfo(Clone)") == null && GameData.MAIL_DATA.SystemMailLst.Count == 0));
+        Assert.True(Client.Until(() => Program.Find(Mail + "Content/SubPanel/UIScroller/SystemMail(Clone)") == null));
+        Client.Click(Mail + "ButtonClose");
+    }
+
+    // J28: a drawn mail can't be drawn twice (the server's answer), and a friend's gift is a user
+    // mail whose energy is drawn from the user tab.
+    [Fact]
+    public void FriendGiftMailGivesEnergy()
+    {
+        Client.EnterCity(p => p.Energy = 10);
+        using (Peer peer = new Peer())
+        {
+            lock (GameFixture.Server.Lock)
+            {
+                GameServer.Player me = GameFixture.Server.FindByOpenid(GameData.PLAYER_DATA.PlayerId);
+                me.Get<GameServer.FriendHandlers.FriendState>().Friends.Add(peer.Player.Id);
+                peer.Player.Get<GameServer.FriendHandlers.FriendState>().Friends.Add(me.Id);
+            }
+            peer.Send(ProtoNameIds.CS_FRIEND_GIVE_GIFT, new cs_friend_give_gift { obj_player_uuid = GameData.PLAYER_DATA.PlayerUuid });
+            Assert.Equal(0u, peer.Read<sc_friend_give_gift>(ProtoNameIds.SC_FRIEND_GIVE_GIFT).result);
+        }
+        Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/MailWin");
+        Client.Click(Mail + "ButtonBar/Button1");
+        Assert.StartsWith("发件人：勇士", Client.Label(Mail + "Content/SubPanel/UIScroller/UserMail(Clone)/TextSender"));
+        Assert.Equal("1分钟内", Client.Label(Mail + "Content/SubPanel/UIScroller/UserMail(Clone)/TextTime"));
+        Client.Click(Mail + "Content/SubPanel/UIScroller/UserMail(Clone)");
+        Assert.True(Client.Until(() => GameData.PLAYER_DATA.Energy == 10 + GameServer.FriendHandlers.GiftEnergy && GameData.MAIL_DATA.UserMailList.Count == 0));
+        Client.Click(Mail + "ButtonClose");
+    }
+
+    // J31: a line another player says in the world shows in the chat, with its emoticon; a line
+    // typed here (an emoticon picked from the panel) reaches that player, in the world and in the
+    // guild channel.
+    [Fact]
+    public void ChatReachesOtherPlayers()
+    {
+        Client.EnterCity(p => p.GuildId = 7);
+        using (Peer peer = new Peer(p => p.GuildId = 7))
+        {
+            Client.Click("ChatWin(Clone)/Panel1/ButtonToggle");
+            peer.Send(ProtoNameIds.CS_PLAYER_CHAT, new cs_player_chat { flag = 1, content = TextUtils.GetBytes("大家好{05}"), obj_player_uuid = "" });
+            Assert.True(Client.Until(() => Array.Exists(Program.Find(Chat + "SubPanel/UIGrid").GetComponentsInChildren<UILabel>(), l => l.text.Contains("大家好"))), Client.Screen());
+            Assert.True(Array.Exists(Program.Find(Chat + "SubPanel/UIGrid").GetComponentsInChildren<UISprite>(), s => s.spriteName == "{05}"));
+            Assert.True(Array.Exists(Program.Find(Chat + "SubPanel/UIGrid").GetComponentsInChildren<UILabel>(), l => l.text == "[8B3E2F]" + peer.Player.Name + "[-]"), Client.Screen());
+            Client.Type(Chat + "TypingBar/Input", "你好");
+            Client.Click(Chat + "TypingBar/ButtonEmot");
+            Client.Click(Chat + "EmotPanel/UIGrid/{07}");
+            Client.Click(Chat + "TypingBar/ButtonSend");
+            Predicate<sc_player_chat> mine = c => c.player_uuid == GameData.PLAYER_DATA.PlayerUuid;
+            sc_player_chat line = peer.Read(ProtoNameIds.SC_PLAYER_CHAT, mine);
+            Assert.Equal("你好{07}", TextUtils.GetString(line.content));
+            Assert.Equal(1u, line.flag);
+            Assert.Equal("请输入聊天内容", Client.Label(Chat + "TypingBar/Input/Text"));
+            Client.Click(Chat + "ButtonBar/Button1");
+            Client.Type(Chat + "TypingBar/Input", "公会见");
+            Client.Click(Chat + "TypingBar/ButtonSend");
+            line = peer.Read(ProtoNameIds.SC_PLAYER_CHAT, mine);
+            Assert.Equal(5u, line.flag);
+            Assert.Equal(GameData.PLAYER_DATA.Name, TextUtils.GetString(line.player_name));
+            Client.Click(Chat + "ButtonToggle");
+        }
+    }
+
+    // J34: a bug report is sent from the feedback window; once the staff reward it, the reward comes
+    // by mail and the window lists it. A second report right after is asked to wait.
+    [Fact]
+    public void BugReportAndItsReward()
+    {
+        Client.EnterCity();
+        const string win = "SuggestionWin(Clone)/Background/";
+        Client.Click("MainWin(Clone)/TopBar/ActivityBar/Suggestion");
+        Client.Type(win + "SpriteLeft/SuggestionPanel", "商店里点购买没有反应");
+        Client.Click(win + "ButtonBar/ButtonSubmit");
+        Assert.Equal("您的反馈已成功提交", TextTips());
+        CloseTips();
+        Client.Click(win + "ButtonBar/ButtonSubmit");
+        Assert.Equal("BUG提交中，请稍后……", TextTips());
+        CloseTips();
+        Client.Click(win + "ButtonClose");
+        lock (GameFixture.Server.Lock)
+        {
+            Assert.True(GameServer.FeedbackHandlers.Reward(GameServer.FeedbackHandlers.Reports.FindLastIndex(r => r.Player.Name == GameData.PLAYER_DATA.Name), 50));
+        }
+        Assert.True(Client.Until(() => GameData.MAIL_DATA.SystemMailLst.Exists(m => m.Title == "BUG反馈奖励" && m.Rewards[0].num == 50)));
+        Client.Click("MainWin(Clone)/TopBar/ActivityBar/Suggestion");
+        Assert.Equal("[fff9e4]" + GameData.PLAYER_DATA.Name + "[-] [b5f954]获得了[-]", Client.Label(win + "SpriteRight/SubPanel/GridList/RewardItem(Clone)/TextName"));
+        Assert.Equal("钻石×50", Client.Label(win + "SpriteRight/SubPanel/GridList/RewardItem(Clone)/TextReward"));
+        Client.Click(win + "ButtonClose");
+    }
+
+    // J29: a player found by name is asked and accepts; energy is given to that friend; a request
+    // from another player is agreed to in the request tab; a friend is deleted.
+    [Fact]
+    public void FindAddGiftAcceptDelete()
+    {
+        Client.EnterCity();
+        using (Peer first = new Peer(p => p.Energy = 0))
+        using (Peer second = new Peer())
+        {
+            Client.Click("MainWin(Clone)/MainBar/Button6");
+            Client.Click("MainWin(Clone)/FriendBar/Button0");
+            Client.Frames(0.5f);
+            Client.Type(Grid + "FriendAddItem(Clone)/idBar", first.Player.Name);
+            Client.Click(Grid + "FriendAddItem(Clone)/ButtonAdd");
+            Assert.Equal("发送成功", TextTips());
+            CloseTips();
+            Assert.Equal(GameData.PLAYER_DATA.Name, TextUtils.GetString(first.Read<sc_friend_add_notice>(ProtoNameIds.SC_FRIEND_ADD_NOTICE).info.player_name));
+            first.Send(ProtoNameIds.CS_FRIEND_ADD_CHOISE, new cs_friend_add_choise { is_accept = true, plyaer_uuid = GameData.PLAYER_DATA.PlayerUuid });
+            Assert.True(Client.Until(() => GameData.FRIEND_DATA.FriendList.Count == 1));
+            Client.Click(Friend + "ButtonBar/ButtonList");
+            Assert.Equal(first.Player.Name, Client.Label(Grid + "FriendListItem(Clone)/TextName"));
+            Client.Click(Grid + "FriendListItem(Clone)/TimeBar/ButtonGive");
+            Assert.Equal("体力已发送成功", Client.Label("EventTips(Clone)/Tips"));
+            Assert.Equal(GameServer.FriendHandlers.GiftEnergy, (int)first.Read<sc_user_mail_add>(ProtoNameIds.SC_USER_MAIL_ADD).mail_.common.reward_s[0].num);
+            Assert.True(Client.Until(() => !Program.Find(Grid + "FriendListItem(Clone)/TimeBar/ButtonGive").GetComponent<UIButton>().isEnabled));
+
+            second.Send(ProtoNameIds.CS_FRIEND_ADD, new cs_friend_add { player_name = TextUtils.GetBytes(GameData.PLAYER_DATA.Name) });
+            Assert.True(Client.Until(() => GameData.FRIEND_DATA.FriendAddList.Count == 1));
+            Client.Click(Friend + "ButtonBar/ButtonRequest");
+            Client.Click(Grid + "FriendRequestItem(Clone)/ButtonAgree");
+            Assert.True(Client.Until(() => GameData.FRIEND_DATA.FriendList.Count == 2));
+            Client.Click(Friend + "ButtonBar/ButtonList");
+            Client.Click(Grid + "FriendListItem(Clone)/TimeBar/ButtonDel");
+            Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+            Assert.True(Client.Until(() => GameData.FRIEND_DATA.FriendList.Count == 1));
+            // Friends not yet given energy come first: the second one was deleted, on both sides.
+            Assert.Equal(first.Player.Uuid, GameData.FRIEND_DATA.FriendList[0].player_uuid);
+            lock (GameFixture.Server.Lock) Assert.Empty(second.Player.Get<GameServer.FriendHandlers.FriendState>().Friends);
+            Client.Click(Friend + "ButtonClose");
+        }
+    }
+
+    // J30: from level 15 a player has a code to copy; a player who enters it counts for the
+    // inviter's task, whose reward is then drawn; an unknown code is refused.
+    [Fact]
+    public void InvitationCode()
+    {
+        Client.EnterCity(p => p.Level = 15);
+        const string win = "InvitationCodeWin(Clone)/Background/Content/";
+        Client.Click("MainWin(Clone)/MainBar/Button6");
+        Client.Click("MainWin(Clone)/FriendBar/Button1");
+        Assert.True(Client.Until(() => GameData.INVITATION_CODE_DATA.InvitationCode.Length == 8));
+        string code = GameData.INVITATION_CODE_DATA.InvitationCode;
+        Assert.Equal("[f3e0be]我的邀请码：[-][e1a640]" + code + "[-]", Client.Label(win + "TextCode"));
+        Client.Click(win + "ButtonCopy");
+        Assert.Equal(code, UnityEngine.GUIUtility.systemCopyBuffer);
+        CloseTips();
+        ulong diamond = GameData.PLAYER_DATA.Diamond;
+        using (Peer peer = new Peer())
+        {
+            peer.Send(ProtoNameIds.CS_ADD_INVITER, new cs_add_inviter { invitation_code = code });
+            Assert.Equal(0u, peer.Read<sc_add_inviter_result>(ProtoNameIds.SC_ADD_INVITER_RESULT).result);
+        }
+        Assert.True(Client.Until(() => Client.Label(win + "Friend/SubPanel/UIGrid/Item1/TextName") == "目標：邀请1位好友(1/1)"));
+        Client.Click(win + "Friend/SubPanel/UIGrid/Item1/Receive");
+        Assert.Equal("恭喜你获得了", Client.Label("ItemTips(Clone)/Background/Content/TextTips"));
+        Assert.True(Client.Until(() => GameData.PLAYER_DATA.Diamond == diamond + 50 && Program.Find(win + "Friend/SubPanel/UIGrid/Item1") == null));
+        Client.Click("ItemTips(Clone)/Mask");
+        Client.Type(win + "Main/ButtonBar/Input", "NOSUCH99");
+        Client.Click(win + "Main/ButtonBar/ButtonMakeSure");
+        Assert.Equal("不存在的邀請碼", TextTips());
+        CloseTips();
+        Client.Click("InvitationCodeWin(Clone)/Background/ButtonClose");
+    }
+
+    // J32: the avatar is changed to a hero's; a taken name shows the code's tip and a rolled name
+    // is taken with a rename card; a title the player owns (VIP 4) is chosen.
+    [Fact]
+    public void EditProfile()
+    {
+        string taken = null;
+        Client.EnterCity(p =>
+        {
+            p.Vip = 4;
+            p.AddItem(GameServer.ProfileHandlers.RenameCard, 1);
+            taken = GameFixture.Server.NewPlayer(Client.NewUser(), "x", false).Name;
+        });
+        const string win = "PlayerInfoWin(Clone)/";
+        Client.Click("MainWin(Clone)/TopBar/PlayerInfo/PlayerIcon/Background");
+        Client.Click(win + "Background/Content/InfoBar/ButtonChangeAvatar");
+        string icon = GameData.MY_ROLE_DATA.RoleList.Find(r => r.Icon != GameData.PLAYER_DATA.Icon).Icon;
+        Client.Click(win + "ChangeAvatar/Content/SubPanel/GridList/" + icon);
+        Assert.True(Client.Until(() => GameData.PLAYER_DATA.Icon == icon && Program.Find(win + "ChangeAvatar") == null));
+
+        Client.Click(win + "Background/Content/InfoBar/ButtonChangeName");
+        Client.Type(win + "ChangeName/Content/NameBar", taken);
+        Client.Click(win + "ChangeName/ButtonBar/ButtonMakeSure");
+        Assert.Equal("名称已存在", TextTips());
+        CloseTips();
+        Client.Click(win + "Background/Content/InfoBar/ButtonChangeName");
+        Client.Click(win + "ChangeName/Content/ButtonDice");
+        Assert.True(Client.Until(() => Program.Find(win + "ChangeName/Content/NameBar").GetComponent<UIInput>().value != taken));
+        string name = Program.Find(win + "ChangeName/Content/NameBar").GetComponent<UIInput>().value;
+        Client.Click(win + "ChangeName/ButtonBar/ButtonMakeSure");
+        Assert.True(Client.Until(() => GameData.PLAYER_DATA.Name == name && Client.Label(win + "Background/Content/InfoBar/TextName") == name));
+        Assert.False(GameData.BAG_DATA.AllBag.HasItemFromId(GameServer.ProfileHandlers.RenameCard));
+
+        Client.Click(win + "Background/Content/InfoBar/TitleIcon");
+        Client.Click("TitleWin(Clone)/Background/Content/SubPanel/UIGrid/000");
+        Assert.True(Client.Until(() => GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id == 4));
+        Client.Click("TitleWin(Clone)/Background/ButtonClose");
+        Assert.Equal("F4", Client.WaitFor(win + "Background/Content/InfoBar/TitleIcon").GetComponent<UISprite>().spriteName);
+        Client.Click(win + "Background/ButtonClose");
+    }
+
+    // A second player on the server stand-in: a plain socket client with the game's own upload
+    // frame (MsgSaving) and messages (ProtoSerializer).
+    class Peer : IDisposable
+    {
+        public readonly GameServer.Player Player;
+        readonly Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp) { ReceiveTimeout = 10000 };
+        byte[] _key = new byte[1];
+        int _sn;
+
+        public Peer(Action<GameServer.Player> seed = null)
+        {
+            string user = Client.NewUser();
+            lock (GameFixture.Server.Lock)
+            {
+                Player = GameFixture.Server.NewPlayer(user, "secret", false);
+                Player.IsNew = false;
+                if (seed != null) seed(Player);
+            }
+            _socket.Connect(IPAddress.Loopback, GameFixture.Server.TcpPort);
+            cs_login login = new cs_login { uid = user, version = "", network_type = "", chnid = "", ios_idfa = "", ios_idfv = "", mac_address = "", device_type = "", server_id = 1 };
+            login.password.Add(TextUtils.GetBytes("secret"));
+            Write(ProtoNameIds.CS_LOGIN, login, 0);
+            _key = Read<sc_login_reply>(ProtoNameIds.SC_LOGIN_REPLY).proto_key;
+            Read<sc_login_proto_complete>(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE);
+        }
+
+        public void Send(ProtoNameIds id, object msg) { Write(id, msg, ++_sn); }
+
+        void Write(ProtoNameIds id, object msg, int sn)
+        {
+            MemoryStream body = new MemoryStream();
+            ProtoSerializer.Serialize(id, body, msg);
+            _socket.Send(new MsgSaving(id, body, sn).GetStreamToSend(_key).ToArray());
+        }
+
+        // The next message of that id (that match, if given; others are passed over).
+        public T Read<T>(ProtoNameIds want, Predicate<T> match = null)
+        {
+            while (true)
+            {
+                byte[] head = Take(4);
+                byte[] frame = Take(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]);
+                int sn = frame[0] << 24 | frame[1] << 16 | frame[2] << 8 | frame[3];
+                ProtoNameIds id = (ProtoNameIds)(frame[4] << 8 | frame[5]);
+                byte[] data = new byte[frame.Length - 6];
+                Array.Copy(frame, 6, data, 0, data.Length);
+                if (id != want) continue;
+                if (ProtoEncryptList.protoEncryptList.Contains(id)) data = EncryptionUtils.EncryptXor(data, (_key[0] + sn) % 255);
+                T msg = (T)ProtoSerializer.ParseFrom(id, new MemoryStream(data));
+                if (match == null || match(msg)) return msg;
+            }
+        }
+
+        byte[] Take(int n)
+        {
+            byte[] b = new byte[n];
+            for (int got = 0; got < n;) got += _socket.Receive(b, got, n - got, SocketFlags.None);
+            return b;
+        }
+
+        public void Dispose() { _socket.Close(); }
+    }
+}
