@@ -79,6 +79,7 @@ public class SocialTests
     {
         Client.EnterCity(p => p.GuildId = 7);
         using (Peer peer = new Peer(p => p.GuildId = 7))
+        using (Peer outsider = new Peer(p => p.GuildId = 8))
         {
             Client.Click("ChatWin(Clone)/Panel1/ButtonToggle");
             peer.Send(ProtoNameIds.CS_PLAYER_CHAT, new cs_player_chat { flag = 1, content = TextUtils.GetBytes("大家好{05}"), obj_player_uuid = "" });
@@ -100,6 +101,12 @@ public class SocialTests
             line = peer.Read(ProtoNameIds.SC_PLAYER_CHAT, mine);
             Assert.Equal(5u, line.flag);
             Assert.Equal(GameData.PLAYER_DATA.Name, TextUtils.GetString(line.player_name));
+            // Not to another guild: after the world line, the next line the outsider hears from here is the next world line.
+            Client.Click(Chat + "ButtonBar/Button0");
+            Client.Type(Chat + "TypingBar/Input", "再见");
+            Client.Click(Chat + "TypingBar/ButtonSend");
+            outsider.Read(ProtoNameIds.SC_PLAYER_CHAT, mine);
+            Assert.Equal("再见", TextUtils.GetString(outsider.Read(ProtoNameIds.SC_PLAYER_CHAT, mine).content));
             Client.Click(Chat + "ButtonToggle");
         }
     }
@@ -244,6 +251,95 @@ public class SocialTests
         Client.Click("TitleWin(Clone)/Background/ButtonClose");
         Assert.Equal("F4", Client.WaitFor(win + "Background/Content/InfoBar/TitleIcon").GetComponent<UISprite>().spriteName);
         Client.Click(win + "Background/ButtonClose");
+    }
+
+    // J29: a request to no such player, to oneself or to a player offline is refused with the code's tip.
+    [Fact]
+    public void FriendRequestsRefused()
+    {
+        string offline = null;
+        Client.EnterCity(p => offline = GameFixture.Server.NewPlayer(Client.NewUser(), "x", false).Name);
+        Client.Click("MainWin(Clone)/MainBar/Button6");
+        Client.Click("MainWin(Clone)/FriendBar/Button0");
+        Client.Frames(0.5f);
+        foreach (string[] ask in new[] { new[] { "无此人", "玩家不存在" }, new[] { GameData.PLAYER_DATA.Name, "不能加自己为好友" }, new[] { offline, "对方不在线" } })
+        {
+            Client.Type(Grid + "FriendAddItem(Clone)/idBar", ask[0]);
+            Client.Click(Grid + "FriendAddItem(Clone)/ButtonAdd");
+            Assert.Equal(ask[1], TextTips());
+            CloseTips();
+        }
+        Client.Click(Friend + "ButtonClose");
+    }
+
+    // J30: under level 15 there is no code to copy; from level 30 a code is no longer taken.
+    [Fact]
+    public void InvitationCodeLevels()
+    {
+        string code = null;
+        Client.EnterCity(p =>
+        {
+            p.Level = 30;
+            GameServer.Player inviter = GameFixture.Server.NewPlayer(Client.NewUser(), "x", false);
+            code = inviter.Get<GameServer.InvitationHandlers.InvitationState>().Code = "ABCD2345";
+        });
+        const string win = "InvitationCodeWin(Clone)/Background/Content/";
+        Client.Click("MainWin(Clone)/MainBar/Button6");
+        Client.Click("MainWin(Clone)/FriendBar/Button1");
+        Client.Type(win + "Main/ButtonBar/Input", code);
+        Client.Click(win + "Main/ButtonBar/ButtonMakeSure");
+        Assert.Equal("您已經可以自己組團單飛啦！快去邀請屬於您的好友吧！", TextTips());
+        CloseTips();
+        Client.Click("InvitationCodeWin(Clone)/Background/ButtonClose");
+        Client.EnterCity();
+        Client.Click("MainWin(Clone)/MainBar/Button6");
+        Client.Click("MainWin(Clone)/FriendBar/Button1");
+        Client.Click(win + "ButtonCopy");
+        Assert.Equal("軍團等級達到15級後才能\n邀請好友喲！", TextTips());
+        CloseTips();
+        Client.Click("InvitationCodeWin(Clone)/Background/ButtonClose");
+    }
+
+    // J32: a name of other than letters and digits is refused with the code's tip.
+    [Fact]
+    public void BadNameRefused()
+    {
+        Client.EnterCity(p => p.AddItem(GameServer.ProfileHandlers.RenameCard, 1));
+        const string win = "PlayerInfoWin(Clone)/";
+        Client.Click("MainWin(Clone)/TopBar/PlayerInfo/PlayerIcon/Background");
+        Client.Click(win + "Background/Content/InfoBar/ButtonChangeName");
+        Client.Type(win + "ChangeName/Content/NameBar", "[ff0000]红名");
+        Client.Click(win + "ChangeName/ButtonBar/ButtonMakeSure");
+        Assert.Equal("非法字符", TextTips());
+        CloseTips();
+        Assert.True(GameData.BAG_DATA.AllBag.HasItemFromId(GameServer.ProfileHandlers.RenameCard));
+        Client.Click(win + "Background/ButtonClose");
+    }
+
+    // J31: a voice clip uploaded as ChatWin uploads it is fetched and played by another player's
+    // chat (ChatSound), and kept locally.
+    [Fact]
+    public void VoiceClipPlays()
+    {
+        Client.EnterCity();
+        using (Peer peer = new Peer())
+        {
+            byte[] clip = { 127, 200, 50, 127 };
+            byte[] body = new byte[8 + clip.Length];
+            for (int i = 0; i < 8; i++) body[i] = (byte)((long)peer.Player.Id >> (56 - 8 * i));
+            clip.CopyTo(body, 8);
+            string[] answer = new System.Net.Http.HttpClient().PostAsync(GameFixture.Server.Url("/cgi-bin/player_chat_sounds:upload_player_chat_sounds"),
+                new System.Net.Http.ByteArrayContent(body)).Result.Content.ReadAsStringAsync().Result.Split(':');
+            Assert.Equal("0", answer[0]);
+            peer.Send(ProtoNameIds.CS_PLAYER_CHAT, new cs_player_chat { flag = 1, content = TextUtils.GetBytes(ChatItem.SOUND_ICON), obj_player_uuid = "", sound_id = answer[1] });
+            Client.Click("ChatWin(Clone)/Panel1/ButtonToggle");
+            Assert.True(Client.Until(() => Program.Find(Chat + "SubPanel/UIGrid").GetComponentInChildren<ChatSound>() != null));
+            UICamera.Notify(Program.Find(Chat + "SubPanel/UIGrid").GetComponentInChildren<ChatSound>().gameObject, "OnClick", null);
+            string local = GameData.CHAT_DATA.CHAT_MESSAGE_DIR_PATH + "/SoundData/" + answer[1];
+            Assert.True(Client.Until(() => File.Exists(local)));
+            Assert.Equal(clip, File.ReadAllBytes(local));
+            Client.Click(Chat + "ButtonToggle");
+        }
     }
 
     // A second player on the server stand-in: a plain socket client with the game's own upload
