@@ -52,7 +52,8 @@ namespace GameServer
         public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
         public readonly List<BagItem> Items = new List<BagItem>();
         public readonly List<miraculous> Miraculous = new List<miraculous>();
-        public uint NormalId, NormalCls = 1, EliteId, EliteCls = 101, NightmareId, NightmareCls = 201;
+        /// <summary>Progress: the last stage won in each mode (before any, the id before its first) and its chapter.</summary>
+        public uint NormalId, NormalCls = 1, EliteId = 10000, EliteCls = 101, NightmareId = 12000, NightmareCls = 201;
         public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
         /// <summary>Chapter star chests by instance_chapter_star_rewards key (chapter × 1000 + stars): 1 may open, 2 opened.</summary>
         public readonly Dictionary<int, uint> Chests = new Dictionary<int, uint>();
@@ -344,7 +345,12 @@ namespace GameServer
             hero h = new hero { id = (uint)heroId, uuid = NewUuid("h"), name = Bytes(row.name), icon = row.icon, asset = row.asset, cls = (uint)row.cls, lv = 1, star = (uint)row.star, phase = 0 };
             if (GameConfig.hero_category.ContainsKey(row.category))
             {
-                foreach (int skill in GameConfig.hero_category[row.category].skill_list) h.skills.Add((uint)(skill * 1000 + 1));
+                // The skills strengthen level 0 opens (hero_strengthen skill_cls, 1-based slots).
+                int[] skills = GameConfig.hero_category[row.category].skill_list;
+                for (int i = 0; i < skills.Length; i++)
+                {
+                    if (Array.IndexOf(GameConfig.hero_strengthen[0].skill_cls, i + 1) >= 0) h.skills.Add((uint)(skills[i] * 1000 + 1));
+                }
             }
             for (uint pos = 1; pos <= 6; pos++) h.enchant_info.Add(new hero_enchant_info { pos = pos });
             RefreshHero(h);
