@@ -85,7 +85,8 @@ public static class Client
     public static void ToLogin()
     {
         if (Program.Find("LoginWin(Clone)") == null) SocketClient.Logout(true);
-        WaitFor(Win + "Main/RecentlyLogin/TextName", 30);
+        // The first screen (Main), or after a log out the one ShowMain gives (Select).
+        Assert.True(Until(() => Program.Find(Win + "Main/RecentlyLogin/TextName") != null || Program.Find(Win + "Select/RecentlyLogin/TextName") != null, 30), Screen());
     }
 
     // Logs in with the login window's account panel (logging out first if in the game).
@@ -93,7 +94,7 @@ public static class Client
     {
         ToLogin();
         Until(() => Program.Find(Win + "LoadMask") == null, 10);
-        if (Program.Find(Win + "Login") == null) Click(Win + "Main/ButtonChange");
+        if (Program.Find(Win + "Login") == null) Click(Win + (Program.Find(Win + "Select") != null ? "Select/ButtonAccountLogin" : "Main/ButtonChange"));
         Type(Win + "Login/UserBar", user);
         Type(Win + "Login/PasswordBar", password);
         Click(Win + "Login/ButtonLogin/Button");
