@@ -95,6 +95,34 @@ public class GearTests
         Assert.Equal(10, me.CountOf(110));
     }
 
+    // J10 at the forge: pick a hero and a worn piece, add a material and enchant.
+    [Fact]
+    public void ForgeEnchant()
+    {
+        Client.EnterCity(p =>
+        {
+            p.Level = 20; // the forge opens at 19
+            p.Heroes[0].items.Add(new pb_hero_item { id = 23, pos = 1 });
+            Give(p, 110, 3);
+        });
+        Forge("0");
+        const string win = "EnchantWin(Clone)/BackGround/", top = win + "Content/TopSprite/";
+        Client.Click(top + "ChangeBtn");
+        Client.Click("SelectHeroWin(Clone)/Background/Content/SubPanel/Panel/HeroIcon(Clone)");
+        Assert.Equal(GameData.MY_ROLE_DATA.HeroList[0].Name, Client.Label(top + "HeroNameBar/Label"));
+        Client.Click(top + "Content/Equip1");
+        Assert.Equal("装备23", Client.Label(top + "EquipInfo/EquipNameBar/Label"));
+        // The first material offered is the cheapest: its enchant exp, at 10 gold a point.
+        int first = GameData.BAG_DATA.EnchantItems.Min(i => i.EnchatsExp);
+        Client.Click(win + "Content/BottomSprite/Panel/EquipsGrid/ItemIcon(Clone)");
+        Client.Click(win + "Content/EnchantBtn");
+        hero h = Me.Heroes.Find(x => x.uuid == GameData.MY_ROLE_DATA.HeroList[0].Uuid);
+        Assert.True(Client.Until(() => h.enchant_info.Find(e => e.pos == 1).exp > 0));
+        Assert.Equal((uint)first, h.enchant_info.Find(e => e.pos == 1).exp);
+        Assert.Equal(20000ul - (ulong)first * 10, Me.Gold);
+        Client.Click(win + "ButtonClose");
+    }
+
     // J12: wear a gem in the first new-equipment slot, then compound a 紫晶石 from the rest.
     [Fact]
     public void NewEquipWearAndCompound()
