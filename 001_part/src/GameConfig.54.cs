@@ -52,7 +52,6 @@ public partial class GameConfig
 		_base_tuitu.Add(12006, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12006, 3, "噩梦·月神神殿", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 13}}, 225, 2250, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
 		_base_tuitu.Add(12007, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12007, 3, "噩梦·森林之王", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 15}}, 240, 2400, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
 		init_base_tuitu_chapters();
-		init_base_tuitu_gear();
 	}
 
 	/// <summary>

@@ -1,9 +1,7 @@
 /*
  * Rows for the gear jobs: the new equipment (gems, class 102), plain artifacts of one to three stars
  * (classes 111 to 114, what the normal forging formulas 1 to 3 take), the artifact strengthen stones
- * that miraculous_strengthen costs, the mobs (heroes of class 4) that the furnace fuses, and the
- * stages (normal, elite from 10001, nightmare from 12001, seven a chapter) where items_in_scenes
- * drops the gear of the starting heroes' first phases.
+ * that miraculous_strengthen costs, and the mobs (heroes of class 4) that the furnace fuses.
  */
 using System.Collections.Generic;
 
@@ -37,21 +35,6 @@ public partial class GameConfig
 		{
 			int id = m[0] * 100 + m[1];
 			_heroes.Add(id, new _unit_of_heroes(8f * m[1], 0.8f, "H22", 40f * m[1], 4f, 1.2f, 0f, m[0], 4, 1.5f, 0f, 0f, 0f, 0.1f, 0f, 0.05f, 0f, 0f, 0f, 400f * m[1], 40f, "H22", id, 10f, 1f, 10f, 1f, m[0] == 951 ? "石头人" : "狼", 5f, 0f, m[1]));
-		}
-	}
-
-	private static void init_base_tuitu_gear()
-	{
-		int[] ids = { 5, 7, 9, 11, 13, 18, 20, 22, 24, 26, 28, 30, 33, 35, 37, 39, 41, 43, 45, 48, 50, 52, 54, 56, 58, 67, 73, 78, 80, 95, 97, 148, 157, 159, 163, 165,
-			10005, 10012, 10013, 10024, 12001, 12003, 12004, 12007, 12009, 12013, 12015, 12018, 12019 };
-		foreach (int id in ids)
-		{
-			if (_base_tuitu.ContainsKey(id)) continue;
-			int mode = id >= 12001 ? 2 : id >= 10001 ? 1 : 0, n = id - (mode == 2 ? 12000 : mode == 1 ? 10000 : 0), chapter = (n - 1) / 7 + 1;
-			Dictionary<string, int> requires = new Dictionary<string, int>{{"energy", 6 * (mode + 1)}, {"times", mode == 0 ? 99 : 3}};
-			if (mode == 0) requires.Add("player_level", chapter * 2);
-			else requires.Add("pass_tuitu_id", n);
-			_base_tuitu.Add(id, new _unit_of_base_tuitu(1013, mode * 100 + chapter, "", new int[]{120, 60}, "H204", id, chapter, new[]{"", "精英·", "噩梦·"}[mode] + "第" + chapter + "章 第" + ((n - 1) % 7 + 1) + "关", new int[]{201}, "", false, requires, 60 + 6 * n, 600 + 60 * n, new Dictionary<string, int[]>(), new int[0]));
 		}
 	}
 }
