@@ -24,11 +24,15 @@ public class GearTests
 
     static Player Me { get { lock (GameFixture.Server.Lock) return GameFixture.Server.Players.Values.First(p => p.Session != null); } }
 
-    // HeroInfoWin of the player's i-th hero, opened as HeroWin.OnItemClick opens it.
+    // HeroInfoWin of the player's i-th hero, from its card in HeroWin.
     static void OpenHero(int i)
     {
+        const string pages = "HeroWin(Clone)/Background/Content/PagesPanel/Pages/Now";
         string uuid = Me.Heroes[i].uuid;
-        WindowManager.GetInstance().OpenWindow(WindowNames.HeroInfoWin, GameData.MY_ROLE_DATA.GetRoleByUuid(uuid));
+        Client.Click("MainWin(Clone)/MainBar/Button4");
+        int k = 1;
+        while (Client.WaitFor(pages + k).GetComponent<HeroItem>().Role.Uuid != uuid) k++;
+        Client.Click(pages + k);
         Client.WaitFor(Info + "InfoBar/Power/TextPower");
     }
 
