@@ -80,7 +80,13 @@ namespace UnityEngine
             return c;
         }
 
-        static bool CanAdd(Type t) { return typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface; }
+        // Blank art carries the engine's and the UI library's components that the code asks for;
+        // the game's own scripts only where the code adds them or the host's art (RegisterArt) has them.
+        static bool CanAdd(Type t)
+        {
+            string lib = t.Assembly.GetName().Name;
+            return typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && (lib == "UnityEngine" || lib == "NGUI");
+        }
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(Type type)
