@@ -106,10 +106,10 @@ namespace GameServer
         {
             int star = GameConfig.game_param_int["MAX_QUALITY_STAR"], need = 15, have = 0;
             HashSet<int> stones = new HashSet<int>();
-            foreach (hero h in p.Heroes)
+            foreach (hero h in p.Heroes.FindAll(h => h.star == star))
             {
                 int stone = GameConfig.hero_category[GameConfig.heroes[(int)h.id].category].soul_stone;
-                if (h.star == star && stones.Add(stone)) have += p.CountOf(stone);
+                if (stones.Add(stone)) have += p.CountOf(stone);
             }
             if (have < need)
             {
@@ -399,12 +399,17 @@ namespace GameServer
             return id;
         }
 
-        /// <summary>Today's artifact offer (a row a day in turn), at half its price, until the day ends or it is bought.</summary>
+        /// <summary>Today's artifact offer (the rows that name one, a day each in turn), at half its price, until the day ends or it is bought.</summary>
         private static sc_miraculous_shop_info Offer(Player p)
         {
-            int shopId = (int)(Player.Now / 86400 % GameConfig.miraculous_shop.Count) + 1, artifact = Artifact(shopId);
-            uint price = artifact == 0 ? 0 : (uint)GameConfig.items[artifact].price * 10;
-            bool on = artifact != 0 && !State(p).OfferBought;
+            List<int> rows = new List<int>();
+            foreach (object key in GameConfig.miraculous_shop.Keys)
+            {
+                if (Artifact((int)key) != 0) rows.Add((int)key);
+            }
+            int shopId = rows[(int)(Player.Now / 86400 % rows.Count)], artifact = Artifact(shopId);
+            uint price = (uint)GameConfig.items[artifact].price * 10;
+            bool on = !State(p).OfferBought;
             return new sc_miraculous_shop_info { shop_id = (uint)shopId, desc = on ? GameConfig.items[artifact].desc : "", cost_num = price / 2, cost_original = price, left_time = on ? (uint)SecondsToDay : 0 };
         }
     }
