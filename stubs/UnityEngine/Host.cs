@@ -31,7 +31,9 @@ namespace UnityEngine
 
         // Missing art named so (a prefab's file name) is made with the parts that build() gives its
         // placeholder: those the code walks as children without naming them.
-        public static void RegisterArt(string name, Action<GameObject> build) { _art[name] = build; }
+        public static void RegisterArt(string name, Action<GameObject> build) { _art[name] = _art.TryGetValue(name, out Action<GameObject> prev) ? prev + build : build; }
+        // Called from build(): children of these names the art lacks, so Find makes none under it.
+        public static void Lacks(GameObject placeholder, params string[] names) { placeholder._lacks = new HashSet<string>(names); }
         internal static void Shape(GameObject placeholder)
         {
             if (_art.TryGetValue(placeholder.name, out Action<GameObject> build)) build(placeholder);
@@ -71,7 +73,8 @@ namespace UnityEngine
                 _toStart.Clear();
                 foreach (MonoBehaviour b in starting)
                 {
-                    if (b._destroyed) continue;
+                    // One destroyed in the frame it was made in is gone before its Start, as in Unity.
+                    if (b._destroyed || _toDestroy.Exists(d => d.Value <= Time.time && (d.Key == (Object)b || d.Key == (Object)b.gameObject))) continue;
                     if (b._isOn) b.RunStart();
                     else _toStart.Add(b);
                 }
