@@ -393,11 +393,11 @@ namespace GameServer
             h.fighting = (uint)(h.hp / 10 + h.att + h.arm + h.ma + h.md);
         }
 
-        /// <summary>Adds exp to a hero and levels it up along hero_level (exp to the next level).</summary>
+        /// <summary>Adds exp to a hero and levels it up along hero_level (exp to the next level), up to the player's level.</summary>
         public void AddHeroExp(hero h, int n)
         {
             h.exp += (ulong)n;
-            while (h.exp_max > 0 && h.exp >= h.exp_max && GameConfig.hero_level.ContainsKey((int)h.lv + 1))
+            while (h.exp_max > 0 && h.exp >= h.exp_max && h.lv < Level && GameConfig.hero_level.ContainsKey((int)h.lv + 1))
             {
                 h.exp -= h.exp_max;
                 h.lv++;
