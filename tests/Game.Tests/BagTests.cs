@@ -47,24 +47,24 @@ public class BagTests
         Assert.Null(Row(100009));
     }
 
-    // J18 (ItemUseConsume): an exp potion given to a hero levels it along hero_level (60 exp:
-    // 25 to level 2, 30 to level 3, 5 over).
+    // J18 (ItemUseConsume): an exp potion given to a hero levels it along hero_level, up to the
+    // player's level (60 exp at level 2: 25 to level 2, 35 kept).
     [Fact]
     public void ExpPotionOnAHero()
     {
-        string user = Client.EnterCity();
+        string user = Client.EnterCity(p => p.Level = 2);
         Open("Tab1");
         Client.Click(Row(100009));
         Client.Click(Left + "ButtonBar/ButtonUse");
         const string hero = "ConsumeWin(Clone)/Background/Content/PagesPanel/Pages/Now1";
         string name = Client.Label(hero + "/NameBar/TextName");
         Client.Click(hero);
-        Assert.True(Client.Until(() => Client.Label(hero + "/HeroIcon/Level") == "3"));
+        Assert.True(Client.Until(() => Client.Label(hero + "/HeroIcon/Level") == "2"));
         lock (GameFixture.Server.Lock)
         {
             network.hero h = GameFixture.Server.Players[user].Heroes.Find(x => System.Text.Encoding.UTF8.GetString(x.name) == name);
-            Assert.Equal(3u, h.lv);
-            Assert.Equal(5ul, h.exp);
+            Assert.Equal(2u, h.lv);
+            Assert.Equal(35ul, h.exp);
         }
         Assert.Equal(4, Count(user, 100009));
         Client.Click("ConsumeWin(Clone)/ButtonPanel/ButtonClose");

@@ -166,7 +166,7 @@ public class ShopTests
         string name = Tips(Got);
         Assert.StartsWith("史诗·", name);
         Assert.Equal((ulong)(1000 - cost), Server(user, p => p.Diamond));
-        Assert.True(Server(user, p => p.Get<MiraculousState>().Items.Exists(m => GameConfig.items[(int)m.id].name == name)));
+        Assert.True(Server(user, p => p.Miraculous.Exists(m => GameConfig.items[(int)m.id].name == name)));
         Assert.Null(Program.Find("MiraculousShopWin(Clone)"));
     }
 

@@ -1,8 +1,8 @@
 // Stand-in for the game server's quick buys (see Server.cs): CS_PLAYER_QUICK_BUY by VIPType flag,
 // priced per purchase of the day by the times_* table BuyTipsWin reads, limited a day by base_vip
 // (the privileges its descriptions name), and a missing chest key at its item_require_param price.
-// Energy, gold (with crits), vigour and the shops' refreshes are done here; other features add what
-// a purchase of their flag gives to Effects.
+// Energy, gold (with crits), vigour, skill points and the shops' refreshes are done here; other
+// features add what a purchase of their flag gives to Effects.
 using System;
 using System.Collections.Generic;
 using network;
@@ -34,6 +34,7 @@ namespace GameServer
         {
             Effects[Energy] = (p, num, extra) => { p.AddEnergy(num); p.SendEnergy(); };
             Effects[Vigour] = (p, num, extra) => { p.AddVigour(num); p.SendVigour(); };
+            Effects[16] = (p, num, extra) => { p.SkillPoint += num; HeroHandlers.SendSkillPoint(p); };
             LoginHandlers.Pushes.Add(p => SendTimes(p, _limits.Keys));
             Handlers.On(ProtoNameIds.CS_PLAYER_QUICK_BUY, (Session s, cs_player_quick_buy req) =>
             {
