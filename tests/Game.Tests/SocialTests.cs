@@ -45,6 +45,29 @@ public class SocialTests
         Client.Click(Mail + "ButtonClose");
     }
 
+    // J28: a battle report mail shows its text without the report's sign, and its link opens the
+    // report (the heroes' damage), as the server kept it with the mail.
+    [Fact]
+    public void BattleReportMail()
+    {
+        Client.EnterCity(p =>
+        {
+            p.Get<GameServer.MailHandlers.MailState>().Welcomed = true;
+            sc_offline_pvp_battle_score_update report = new sc_offline_pvp_battle_score_update { result = 1 };
+            foreach (hero h in p.Heroes) report.scores_a.Add(new pb_offline_pvp_battle_score { hero_uuid = h.uuid, hero_base_id = h.id, icon = h.icon, star = h.star, level = h.lv, fight_score = 1200 });
+            report.scores_b.Add(report.scores_a[0]);
+            p.SendMail("竞技场战报", "你击败了来犯的对手。", "竞技场", 0, null, report);
+        });
+        Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/MailWin");
+        Client.Click(Mail + "Content/SubPanel/UIScroller/SystemMail(Clone)");
+        Assert.Equal("你击败了来犯的对手。", Client.Label(Info + "Content/SubPanel/TextContent"));
+        Client.Click(Info + "Content/SubPanel/TextShow");
+        Assert.True(Client.Until(() => Client.Label("AttackContrastWin(Clone)/Background/Content/OwnPanel/Item1/TextHurt") == "1200"));
+        Client.Click("AttackContrastWin(Clone)/Background/ButtonClose");
+        Client.Click(Info + "ButtonBar/ButtonClose");
+        Client.Click(Mail + "ButtonClose");
+    }
+
     // J28: a drawn mail can't be drawn twice (the server's answer), and a friend's gift is a user
     // mail whose energy is drawn from the user tab.
     [Fact]

@@ -24,6 +24,14 @@ namespace GameServer
 
         public static void Register()
         {
+            // Requests not answered yet are told again at login (the client keeps them only in memory).
+            LoginHandlers.Pushes.Add(p =>
+            {
+                foreach (Player q in p.Session.Server.Players.Values)
+                {
+                    if (q.Get<FriendState>().Asked.Contains(p.Id)) p.Send(ProtoNameIds.SC_FRIEND_ADD_NOTICE, new sc_friend_add_notice { info = Info(p, q) });
+                }
+            });
             Handlers.On(ProtoNameIds.CS_FRIEND_LIST_QUERY, (Session s, cs_friend_list_query req) => SendList(s.Server, s.Player));
             Handlers.On(ProtoNameIds.CS_FRIEND_FIND_RANDOM, (Session s, cs_friend_find_random req) =>
             {
