@@ -143,7 +143,7 @@ namespace GameServer
             return new pb_friend_info
             {
                 is_give_gift = mine.GaveDay == DateTime.Today && mine.Gave.Contains(q.Id), player_name = Player.Bytes(q.Name),
-                player_level = (uint)q.Level, offline_pvp_rank = 0, player_uuid = q.Uuid, player_icon = q.Icon,
+                player_level = (uint)q.Level, offline_pvp_rank = q.Get<Standing>().ArenaRank, player_uuid = q.Uuid, player_icon = q.Icon,
             };
         }
 
