@@ -14,7 +14,7 @@ public class CityTests
     static void CloseTips() { Client.Click("TextTips(Clone)/Mask"); Client.Until(() => Program.Find(Tip) == null, 5); }
 
     // J03: the status bar shows the player's state, the energy counts down to the next point,
-    // a claimable task lights its main bar button, and the buildings' titles follow the gates.
+    // a claimable task and an unread mail light their dots, and the buildings' titles follow the gates.
     [Fact]
     public void StatusBarBuildingsAndDots()
     {
@@ -22,6 +22,7 @@ public class CityTests
         {
             p.Level = 12; p.Vip = 3; p.Gold = 12345; p.Diamond = 678; p.Energy = 10;
             p.Missions.Add(new mission { id = 1002, state = 1, count = 5 });
+            p.SendMail("公告", "欢迎", "系统", 1);
         });
         Client.Frames(0.5f);
         Assert.StartsWith("勇士", Client.Label(Top + "PlayerInfo/TextName"));
@@ -36,6 +37,7 @@ public class CityTests
         Assert.True(Client.Until(() => Client.Label(Top + "EnergyBar/Time") != time, 3));
         Assert.True(Shown("MainWin(Clone)/MainBar/Button1/Dot"));
         Assert.False(Shown("MainWin(Clone)/MainBar/Button2/Dot"));
+        Assert.True(Shown(Icon + "MailWin/Title/Dot"));
         Assert.True(Shown(Icon + "NormalBattleWin/Title"));
         Assert.False(Shown(Icon + "AsynchMainWin/Title"));
         Assert.False(Shown(Icon + "AllRankWin/Title"));
@@ -47,6 +49,7 @@ public class CityTests
     public void BuildingsOpenOrTellTheirGate()
     {
         Client.EnterCity();
+        Client.Frames(0.5f);
         Assert.Equal("Max", Client.Label(Top + "EnergyBar/Time"));
         Assert.False(Shown(Top + "PlayerInfo/VipBar"));
         Client.Click(Icon + "AsynchMainWin");
@@ -64,7 +67,7 @@ public class CityTests
     }
 
     // J03: the stage that opens the arena opens its building; the main bar opens its windows, the
-    // last one through the handbook submenu.
+    // last one through the handbook submenu; an activity icon opens its window.
     [Fact]
     public void OpenedFeatureAndMainBar()
     {
@@ -78,5 +81,8 @@ public class CityTests
         Client.Click("MainWin(Clone)/MainBar/Button7");
         Client.Click("MainWin(Clone)/AllStarBar/Button1");
         Client.WaitFor("AllStarWin(Clone)");
+        WindowManager.GetInstance().CloseWindow("AllStarWin");
+        Client.Click(Top + "ActivityBar/SignIn");
+        Client.WaitFor("SignInWin(Clone)");
     }
 }
