@@ -52,7 +52,8 @@ namespace GameServer
         public readonly SortedDictionary<uint, string> InWar = new SortedDictionary<uint, string>();
         public readonly List<BagItem> Items = new List<BagItem>();
         public readonly List<miraculous> Miraculous = new List<miraculous>();
-        public uint NormalId, NormalCls = 1, EliteId, EliteCls = 101, NightmareId, NightmareCls = 201;
+        /// <summary>Progress: the last stage won in each mode (before any, the id before its first) and its chapter.</summary>
+        public uint NormalId, NormalCls = 1, EliteId = 10000, EliteCls = 101, NightmareId = 12000, NightmareCls = 201;
         public readonly Dictionary<uint, uint> Stars = new Dictionary<uint, uint>();
         /// <summary>Chapter star chests by instance_chapter_star_rewards key (chapter × 1000 + stars): 1 may open, 2 opened.</summary>
         public readonly Dictionary<int, uint> Chests = new Dictionary<int, uint>();
@@ -64,6 +65,7 @@ namespace GameServer
         /// <summary>Battle reports of mails by sign (the "{PVP sign}" that ends the mail's text).</summary>
         public readonly Dictionary<string, sc_offline_pvp_battle_score_update> BattleReports = new Dictionary<string, sc_offline_pvp_battle_score_update>();
         private int _nextUuid;
+        private static readonly Random _random = new Random();
         private readonly Dictionary<Type, object> _parts = new Dictionary<Type, object>();
 
         public Player(uint id, string user, string password, bool isTemp)
@@ -175,12 +177,22 @@ namespace GameServer
         public void AddExp(int n)
         {
             Exp += n;
+            int level = Level;
             while (LevelRow != null && LevelRow.upgrade_exp > 0 && Exp >= LevelRow.upgrade_exp
                 && GameConfig.player_level_upgrade.ContainsKey(Level + 1))
             {
                 Exp -= LevelRow.upgrade_exp;
                 Level++;
             }
+            if (Level != level) Count("player_level", 0);
+        }
+
+        /// <summary>Tells the missions (TaskHandlers) what the player did: a mission condition type ("battle" a normal stage won, "buy_energy"...) so many times.</summary>
+        public static Action<Player, string, int> Counted = delegate { };
+
+        public void Count(string condition, int times = 1)
+        {
+            Counted(this, condition, times);
         }
 
         /// <summary>Energy may go above the maximum when bought or rewarded; regain stops at the maximum.</summary>
@@ -344,7 +356,12 @@ namespace GameServer
             hero h = new hero { id = (uint)heroId, uuid = NewUuid("h"), name = Bytes(row.name), icon = row.icon, asset = row.asset, cls = (uint)row.cls, lv = 1, star = (uint)row.star, phase = 0 };
             if (GameConfig.hero_category.ContainsKey(row.category))
             {
-                foreach (int skill in GameConfig.hero_category[row.category].skill_list) h.skills.Add((uint)(skill * 1000 + 1));
+                // The skills strengthen level 0 opens (hero_strengthen skill_cls, 1-based slots).
+                int[] skills = GameConfig.hero_category[row.category].skill_list;
+                for (int i = 0; i < skills.Length; i++)
+                {
+                    if (Array.IndexOf(GameConfig.hero_strengthen[0].skill_cls, i + 1) >= 0) h.skills.Add((uint)(skills[i] * 1000 + 1));
+                }
             }
             for (uint pos = 1; pos <= 6; pos++) h.enchant_info.Add(new hero_enchant_info { pos = pos });
             RefreshHero(h);
@@ -485,6 +502,18 @@ namespace GameServer
         public pb_reward_info Grant(RewardItem item)
         {
             return Grant(RewardType(item.item_type), item.item_id, item.item_count);
+        }
+
+        /// <summary>Grants a config reward entry so many times over: each item with its weight as the chance (1 always).</summary>
+        public List<pb_reward_info> Grant(RewardEntry entry, int times = 1)
+        {
+            List<pb_reward_info> list = new List<pb_reward_info>();
+            for (int i = 0; i < entry.reward_items.Length; i++)
+            {
+                RewardItem item = entry.reward_items[i];
+                if (i >= entry.weight.Length || _random.NextDouble() < entry.weight[i]) list.Add(Grant(RewardType(item.item_type), item.item_id, item.item_count * times));
+            }
+            return list;
         }
 
         public static uint RewardType(string itemType)
