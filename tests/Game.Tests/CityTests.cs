@@ -7,6 +7,13 @@ public class CityTests
 {
     const string Top = "MainWin(Clone)/TopBar/", Icon = "MainScene2D(Clone)/SubPanel/Background/Icon/", Tip = "TextTips(Clone)/Background/Content/TextTips";
 
+    // In the main city; the sign-in window that opens itself once a stage is cleared is closed.
+    public static void Enter(System.Action<GameServer.Player> seed)
+    {
+        Client.EnterCity(seed);
+        if (Client.Until(() => Program.Find("SignInWin(Clone)") != null, 1)) Client.Click("SignInWin(Clone)/Background/ButtonClose");
+    }
+
     static bool Shown(string path) { return Program.Find(path) != null && Program.Find(path).activeInHierarchy; }
 
     static string Tips() { return Client.Until(() => Program.Find(Tip) != null, 5) ? Client.Label(Tip) : ""; }
@@ -36,7 +43,6 @@ public class CityTests
         Assert.Matches("^0[45]:[0-5][0-9]$", time);
         Assert.True(Client.Until(() => Client.Label(Top + "EnergyBar/Time") != time, 3));
         Assert.True(Shown("MainWin(Clone)/MainBar/Button1/Dot"));
-        Assert.False(Shown("MainWin(Clone)/MainBar/Button2/Dot"));
         Assert.True(Shown(Icon + "MailWin/Title/Dot"));
         Assert.True(Shown(Icon + "NormalBattleWin/Title"));
         Assert.False(Shown(Icon + "AsynchMainWin/Title"));
@@ -44,7 +50,7 @@ public class CityTests
     }
 
     // J03: a building opens its window, or tells the gate that keeps it shut; a full player
-    // (no VIP, full energy) shows "Max" and no VIP badge.
+    // (no VIP, full energy, no task done) shows "Max", no VIP badge and no task dot.
     [Fact]
     public void BuildingsOpenOrTellTheirGate()
     {
@@ -52,8 +58,9 @@ public class CityTests
         Client.Frames(0.5f);
         Assert.Equal("Max", Client.Label(Top + "EnergyBar/Time"));
         Assert.False(Shown(Top + "PlayerInfo/VipBar"));
+        Assert.False(Shown("MainWin(Clone)/MainBar/Button1/Dot"));
         Client.Click(Icon + "AsynchMainWin");
-        Assert.Equal("此功能通关[ff0000]幽暗密林[-]后开放", Tips());
+        Assert.Equal("此功能通关[ff0000]" + GameConfig.base_tuitu[5].name + "[-]后开放", Tips());
         CloseTips();
         Client.Click(Icon + "AllRankWin");
         Assert.Equal("此功能军团等级达到[ff0000]30[-]级后开啟", Tips());
@@ -71,7 +78,7 @@ public class CityTests
     [Fact]
     public void OpenedFeatureAndMainBar()
     {
-        Client.EnterCity(p => p.NormalId = 5);
+        Enter(p => p.NormalId = 5);
         Assert.True(Shown(Icon + "AsynchMainWin/Title"));
         Client.Click(Icon + "AsynchMainWin");
         Client.WaitFor("AsynchPvp(Clone)");

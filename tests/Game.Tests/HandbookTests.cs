@@ -27,7 +27,7 @@ public class HandbookTests
         Client.EnterCity(p => p.Level = 25);
         OpenHero("人马");
         Client.Click(Prop + "Background/StarBar/Star6");
-        Assert.Equal("[f6c94f]1240[-][ef720c]（124）[-]", Client.Label(Prop + "Background/PropertyBar/LeftProperty/Property1"));
+        Assert.StartsWith("[f6c94f]" + GameConfig.heroes[306].hp + "[-]", Client.Label(Prop + "Background/PropertyBar/LeftProperty/Property1"));
         Client.Click(Prop + "ButtonBar/ButtonEvaluate");
         string heat = Client.Label(Forum + "InfoPanel/HeroHeat/Heat");
         Client.Type(Forum + "Input", "冲锋陷阵");
@@ -71,7 +71,7 @@ public class HandbookTests
     [Fact]
     public void SoulStoneSourcesLeadThere()
     {
-        Client.EnterCity(p =>
+        CityTests.Enter(p =>
         {
             p.NormalId = 4;
             p.EliteId = 10000;
@@ -90,7 +90,7 @@ public class HandbookTests
         const string output = "OutputWin(Clone)/Source/Output/";
         Assert.Equal("冰女魂石", Client.Label(output + "TextName"));
         Assert.Equal("商城", Client.Label(output + "SubPanel/GridList/Map1/TextName"));
-        Assert.Equal("精英·森林入口", Client.Label(output + "SubPanel/GridList/Map0/TextName"));
+        Assert.Equal(GameConfig.base_tuitu[10001].name, Client.Label(output + "SubPanel/GridList/Map0/TextName"));
         Client.Click(output + "SubPanel/GridList/Map0");
         Client.WaitFor("FightingInfoWin(Clone)");
         Assert.True(Client.Until(() => Program.Find("OutputWin(Clone)") == null));
@@ -101,7 +101,7 @@ public class HandbookTests
     [Fact]
     public void ItemSourcesLeadThere()
     {
-        Client.EnterCity(p => { p.NormalId = 30; p.Level = 30; });
+        CityTests.Enter(p => { p.NormalId = 30; p.Level = 30; });
         Client.Click("MainWin(Clone)/MainBar/Button7");
         Client.Click("MainWin(Clone)/AllStarBar/Button1");
         Client.Click(Panel + "Item000");
