@@ -20,6 +20,7 @@ public class CityTests
     {
         Client.EnterCity(p =>
         {
+            p.Get<GameServer.TaskState>().Day = System.DateTime.Today; p.Get<GameServer.TaskState>().FreeDrawn = true;
             p.Level = 12; p.Vip = 3; p.Gold = 12345; p.Diamond = 678; p.Energy = 10;
             p.Missions.Add(new mission { id = 1002, state = 1, count = 5 });
         });
@@ -68,7 +69,7 @@ public class CityTests
     [Fact]
     public void OpenedFeatureAndMainBar()
     {
-        Client.EnterCity(p => p.NormalId = 5);
+        Client.EnterCity(p => { p.NormalId = 5; p.Get<GameServer.SignInState>().Last = System.DateTime.Today; });
         Assert.True(Shown(Icon + "AsynchMainWin/Title"));
         Client.Click(Icon + "AsynchMainWin");
         Client.WaitFor("AsynchPvp(Clone)");
