@@ -27,7 +27,7 @@ namespace GameServer
 
         public static void Register()
         {
-            Player.Counted = (p, condition, times) =>
+            Player.Counted += (p, condition, times) =>
             {
                 TaskState m = State(p);
                 int n;
