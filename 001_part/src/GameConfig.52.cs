@@ -44,7 +44,7 @@ public partial class GameConfig
 	/// <summary>
 	/// The skills of category 108 (火猫), whose two-star hero first_recharge shows.
 	/// </summary>
-	private static void init__skills_3()
+	private static void init__skills_4()
 	{
 		__skills.Add(411, new _unit_of__skills(action: 1f, active: true, cd: 8, delay: 0.3f, desc: "对目标造成伤害", gain_rival: new Dictionary<string, BuffVO>{{"ah", new BuffVO(40, 1.2f)}}, icon: "S411", id: 411, levelup_tips: "伤害提升", name: "火猫·技能1", radius: 3f, tips: "火猫的技能1", type: 1));
 		__skills.Add(509, new _unit_of__skills(action: 1f, active: true, cd: 10, delay: 0.3f, desc: "对目标造成伤害", gain_rival: new Dictionary<string, BuffVO>{{"ah", new BuffVO(80, 1.2f)}}, icon: "S509", id: 509, levelup_tips: "伤害提升", name: "火猫·技能2", radius: 3f, tips: "火猫的技能2", type: 1));
