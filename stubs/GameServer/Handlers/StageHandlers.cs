@@ -177,6 +177,7 @@ namespace GameServer
                 uint old;
                 if (!p.Stars.TryGetValue((uint)id, out old) || old < back.star) p.Stars[(uint)id] = back.star;
                 Progress(p, id);
+                if (id < Elite) p.Count("battle");
                 p.SendBaseInfo();
                 SendTuitu(p);
                 SendTimes(p);
@@ -268,6 +269,7 @@ namespace GameServer
                 one.info.AddRange(Win(p, id, row.reward_sum_gold, row.reward_sum_exp));
                 reward.list.Add(one);
             }
+            if (id < Elite) p.Count("battle", times);
             p.SendBaseInfo();
             SendTimes(p);
             p.Send(ProtoNameIds.SC_TUITU_SWEEP_REWARD, reward);
