@@ -54,23 +54,24 @@ public class TaskTests
         Client.Click("TaskWin(Clone)/Background/ButtonClose");
     }
 
-    // J27: the daily free energy is drawn once; counted stage wins complete a daily mission, drawn
-    // for its reward; the feat reward is not due; the monthly card, unbought, leads to recharging.
+    // J27: the daily free energy is drawn once; three sweeps of a normal stage complete a daily
+    // mission, drawn for its reward; the feat reward is not due; the monthly card, unbought, leads to recharging.
     [Fact]
     public void DailyRewardsAndMonthlyCard()
     {
-        string user = Client.EnterCity();
+        string user = Client.EnterCity(p => { p.NormalId = 1; p.Stars[1] = 3; p.AddItem(500012, 3); p.Get<SignInState>().Last = DateTime.Today; });
         Client.Click("MainWin(Clone)/MainBar/Button2");
         Assert.Equal("免费体力", Client.Label(Daily + "SubPanel/GridList/TaskItem00/unAchievement/name"));
         Client.Click(Daily + "SubPanel/GridList/TaskItem00/unTag");
         Assert.Equal("恭喜你获得了", Tip("ItemTips"));
         Assert.Equal(120, Read(() => Of(user).Energy));
         Assert.Equal("0/3", Client.Label(Daily + "SubPanel/GridList/TaskItem01/unAchievement/txtLimit"));
-        lock (GameFixture.Server.Lock) Of(user).Count("battle", 3);
+        SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_TUITU_SWEEP, new network.cs_tuitu_sweep { tuitu_id = 1, times = 3 });
         Assert.True(Client.Until(() => Program.Find(Daily + "SubPanel/GridList/TaskItem01/btnRecieve") != null));
+        int potions = Read(() => Of(user).CountOf(100009));
         Client.Click(Daily + "SubPanel/GridList/TaskItem01/btnRecieve");
         Assert.Equal("恭喜你获得了", Tip("ItemTips"));
-        Assert.Equal(7, Read(() => Of(user).CountOf(100009)));
+        Assert.Equal(potions + 2, Read(() => Of(user).CountOf(100009)));
         Client.Click(Daily + "ButtonReceive");
         Assert.Equal("未到领奖时间！", Tip("TextTips"));
         Assert.Equal("未购买", Client.Label(Daily + "SubPanel/GridList/TaskItem03/TextMonCDesc"));
