@@ -104,6 +104,15 @@ namespace GameServer
         private static string Buy(Player p, uint flag, int times, uint extra)
         {
             if (flag == BuyKey) return BuyKeys(p, (int)extra, times);
+            // A rename and a PvP cooldown have the flat prices BuyTipsWin shows.
+            int flat = flag == 7 ? 100 : flag == 4 ? 5 : 0;
+            if (flat > 0 && Effects.ContainsKey(flag))
+            {
+                if (!p.PayDiamond(flat * times)) return "钻石不足";
+                Effects[flag](p, times, extra);
+                p.SendBaseInfo();
+                return null;
+            }
             Dictionary<object, times_unit> table = Table(flag);
             bool refresh = _refreshes.ContainsKey(flag) && ShopHandlers.Stocks.ContainsKey(_refreshes[flag]);
             if (table == null || !(refresh || flag == Gold || Effects.ContainsKey(flag))) return "暂不能购买";
