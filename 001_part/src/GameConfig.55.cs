@@ -70,11 +70,12 @@ public partial class GameConfig
 	/// </summary>
 	private static void init_mine()
 	{
-		if (GameConfigLogFun != null) GameConfigLogFun("config init : mine\tmount : 3");
-		_mine = new Dictionary<object, _unit_of_mine>(3);
+		if (GameConfigLogFun != null) GameConfigLogFun("config init : mine\tmount : 4");
+		_mine = new Dictionary<object, _unit_of_mine>(4);
 		_mine.Add(1, new _unit_of_mine(1, "铜矿", 1000));
 		_mine.Add(2, new _unit_of_mine(2, "银矿", 2000));
 		_mine.Add(3, new _unit_of_mine(3, "金矿", 4000));
+		_mine.Add(4, new _unit_of_mine(4, "魔晶矿", 8000));
 	}
 
 	/// <summary>
@@ -82,11 +83,12 @@ public partial class GameConfig
 	/// </summary>
 	private static void init_mine_open_up()
 	{
-		if (GameConfigLogFun != null) GameConfigLogFun("config init : mine_open_up\tmount : 3");
-		_mine_open_up = new Dictionary<object, _unit_of_mine_open_up>(3);
+		if (GameConfigLogFun != null) GameConfigLogFun("config init : mine_open_up\tmount : 4");
+		_mine_open_up = new Dictionary<object, _unit_of_mine_open_up>(4);
 		_mine_open_up.Add(1, new _unit_of_mine_open_up(1, 28, 0));
 		_mine_open_up.Add(2, new _unit_of_mine_open_up(2, 35, 0));
 		_mine_open_up.Add(3, new _unit_of_mine_open_up(3, 40, 3));
+		_mine_open_up.Add(4, new _unit_of_mine_open_up(4, 45, 5));
 	}
 
 	/// <summary>
