@@ -119,6 +119,7 @@ public class GuardPoint : MonoBehaviour {
 			break;
 			
 		case 2:
+			WindowManager.GetInstance().OpenWindow("MiningInviteWin");
 			break;
 			
 		case 3:
