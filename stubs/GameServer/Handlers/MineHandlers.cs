@@ -13,9 +13,8 @@ namespace GameServer
         public const int MaxEnergy = 30, EnergySeconds = 1200, RobEnergy = 5, RobSeconds = 900, ScoutGold = 1000;
         /// <summary>Share of a mine's yield a won battle takes.</summary>
         public const float RobShare = 0.3f;
-        /// <summary>Plain miners are players with these ids: PlainBase + n.</summary>
-        public const uint PlainBase = 200000000;
-        private static readonly List<Player> _plain = new List<Player>();
+        /// <summary>The plain miner, found when no held player is mining.</summary>
+        private static Player _plain;
 
         public class Mine
         {
@@ -224,36 +223,32 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Players mining (other than p), the latest to start first: the held ones, else a plain
-        /// miner of p's level that the server keeps (mining again once its mine is done).
+        /// Players mining (other than p), the closest in level first (the newest player on a tie):
+        /// the held ones, else a plain miner of p's level that the server keeps (mining again once
+        /// its mine is done).
         /// </summary>
         static List<Player> Miners(Server server, Player p)
         {
             List<Player> list = new List<Player>();
             foreach (Player q in server.Players.Values)
                 if (q != p && new List<Mine>(q.Get<State>().Mines.Values).Exists(Running)) list.Add(q);
-            Func<Player, long> start = q => { long t = 0; foreach (Mine m in q.Get<State>().Mines.Values) if (Running(m)) t = Math.Max(t, m.Start); return t; };
-            list.Sort((a, b) => start(b) != start(a) ? start(b).CompareTo(start(a)) : b.Id.CompareTo(a.Id));
+            list.Sort((a, b) => Math.Abs(a.Level - p.Level) != Math.Abs(b.Level - p.Level) ? Math.Abs(a.Level - p.Level) - Math.Abs(b.Level - p.Level) : b.Id.CompareTo(a.Id));
             if (list.Count > 0) return list;
-            if (_plain.Count == 0)
-            {
-                Player o = new Player(PlainBase + 1, "", "", true) { Name = "矿主1", IsNew = false };
-                _plain.Add(o);
-            }
-            Player plain = _plain[0];
-            Mine first = plain.Get<State>().Mines[1];
+            if (_plain == null) _plain = new Player(200000001, "", "", true) { Name = "矿主", IsNew = false };
+            Mine first = _plain.Get<State>().Mines[1];
             if (!Running(first))
             {
-                plain.Level = p.Level;
-                foreach (hero h in plain.Heroes)
+                _plain.Level = p.Level;
+                foreach (hero h in _plain.Heroes)
                 {
                     h.lv = (uint)p.Level;
                     Player.RefreshHero(h);
                 }
-                Occupy(plain, first, 1, plain.Heroes.ConvertAll(h => h.uuid));
+                Occupy(_plain, first, 1, _plain.Heroes.ConvertAll(h => h.uuid));
                 first.Start -= 3600;
+                first.End -= 3600;
             }
-            list.Add(plain);
+            list.Add(_plain);
             return list;
         }
 
