@@ -26,6 +26,7 @@ public class MineTests
         {
             Player q = GameFixture.Server.NewPlayer(name, "x", false);
             q.Name = name;
+            q.IsNew = false;
             q.Level = level;
             foreach (network.hero h in q.Heroes)
             {
