@@ -52,6 +52,7 @@ namespace UnityEngine
             _coroutines.Clear();
             _invokes.Clear();
             _movers.Clear();
+            Triggers.Reset();
             _toDestroy.Clear();
             _pendingLevel = null;
             _inFrame = false;
@@ -96,6 +97,7 @@ namespace UnityEngine
                 _movers.RemoveAll(m => m._destroyed);
                 foreach (Behaviour m in _movers.ToArray())
                     if (m._isOn) ((IMover)m).Tick(Time.deltaTime);
+                Triggers.Step();
                 foreach (Coroutine c in _coroutines.ToArray())
                     if (!c._done && c._wait is WaitForEndOfFrame) c.Step();
                 _coroutines.RemoveAll(c => c._done);

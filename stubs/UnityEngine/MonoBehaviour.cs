@@ -49,7 +49,8 @@ namespace UnityEngine
         {
             MethodInfo m = FindMethod(name, -1);
             if (m == null) return false;
-            Call(m, m.GetParameters().Length == 0 ? new object[0] : new[] { value });
+            // A message answered by a coroutine method starts it, as Unity does.
+            if (Call(m, m.GetParameters().Length == 0 ? new object[0] : new[] { value }) is IEnumerator e) StartCoroutine(e);
             return true;
         }
 
