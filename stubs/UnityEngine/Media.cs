@@ -116,6 +116,8 @@ namespace UnityEngine
     public class Animation : Behaviour, IEnumerable
     {
         [NonSerialized] readonly Dictionary<string, AnimationState> _states = new Dictionary<string, AnimationState>();
+        // Its clips, kept with it when it is copied (Instantiate), as Unity keeps them.
+        AnimationClip[] _clips = new AnimationClip[0];
         public WrapMode wrapMode = WrapMode.Default;
         public AnimationClip clip;
         public bool playAutomatically = true;
@@ -126,20 +128,33 @@ namespace UnityEngine
             get
             {
                 if (_states.TryGetValue(name, out AnimationState s)) return s;
+                AnimationClip c = Array.Find(_clips, k => k.name == name);
+                if (c != null) return AddState(name, c.length, c.wrapMode);
                 if (!gameObject._placeholder) return null;
-                return AddState(name, 1f);
+                return AddState(name, 1f, WrapMode.Default);
             }
         }
-        AnimationState AddState(string name, float length)
+        AnimationState AddState(string name, float length, WrapMode mode)
         {
-            var s = new AnimationState { _owner = this, name = name, length = length };
-            s.clip = new AnimationClip { name = name, length = length };
+            var s = new AnimationState { _owner = this, name = name, length = length, wrapMode = mode };
+            s.clip = new AnimationClip { name = name, length = length, wrapMode = mode };
             _states[name] = s;
             return s;
         }
-        public void AddClip(AnimationClip clip, string newName) { AddState(newName, clip.length).wrapMode = clip.wrapMode; }
-        public int GetClipCount() { return _states.Count; }
-        public IEnumerator GetEnumerator() { return new List<AnimationState>(_states.Values).GetEnumerator(); }
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            _clips = Array.FindAll(_clips, k => k.name != newName);
+            Array.Resize(ref _clips, _clips.Length + 1);
+            _clips[_clips.Length - 1] = new AnimationClip { name = newName, length = clip.length, wrapMode = clip.wrapMode };
+            _states.Remove(newName);
+        }
+        public int GetClipCount() { return GetStates().Count; }
+        public IEnumerator GetEnumerator() { return GetStates().GetEnumerator(); }
+        List<AnimationState> GetStates()
+        {
+            foreach (AnimationClip c in _clips) { var unused = this[c.name]; }
+            return new List<AnimationState>(_states.Values);
+        }
 
         public bool isPlaying { get { foreach (AnimationState s in _states.Values) if (s.Playing) return true; return false; } }
         public bool IsPlaying(string name) { return _states.TryGetValue(name, out AnimationState s) && s.Playing; }
