@@ -21,9 +21,9 @@ public partial class GameConfig
 	/// </summary>
 	private static void init_monsters_1()
 	{
-		_monsters.Add(1011, new _unit_of_monsters(6f, 0.6f, "H203", 26f, 0, 2.6f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 420f, 42f, "H203", 1011, false, false, 13f, 1.3f, 6f, 0.6f, 100f, "森林狼", 0f, 0f, 3f, new int[0], 87.5f));
-		_monsters.Add(1012, new _unit_of_monsters(4f, 0.4f, "H204", 30f, 0, 3f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 360f, 36f, "H204", 1012, false, false, 15f, 1.5f, 4f, 0.4f, 100f, "森林巨魔", 0f, 0f, 3f, new int[0], 87.5f));
-		_monsters.Add(1013, new _unit_of_monsters(20f, 2f, "H205", 80f, 0, 8f, 2f, 12f, 2, 1.5f, 0f, 0.05f, 0f, 0f, 3600f, 360f, "H205", 1013, true, true, 40f, 4f, 20f, 2f, 100f, "巨魔统领", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(1011, new _unit_of_monsters(6f, 0.6f, "H203", 26f, 0, 2.6f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 150f, 15f, "H203", 1011, false, false, 13f, 1.3f, 6f, 0.6f, 100f, "森林狼", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(1012, new _unit_of_monsters(4f, 0.4f, "H204", 30f, 0, 3f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 120f, 12f, "H204", 1012, false, false, 15f, 1.5f, 4f, 0.4f, 100f, "森林巨魔", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(1013, new _unit_of_monsters(20f, 2f, "H205", 80f, 0, 8f, 2f, 12f, 2, 1.5f, 0f, 0.05f, 0f, 0f, 900f, 90f, "H205", 1013, true, true, 40f, 4f, 20f, 2f, 100f, "巨魔统领", 0f, 0f, 3f, new int[0], 87.5f));
 	}
 	/// <summary>
 	/// The endless challenge's first step (base_challenge_step 20001).
