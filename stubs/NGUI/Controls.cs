@@ -8,6 +8,10 @@ public class UIButton : MonoBehaviour
     public static UIButton current;
     public List<EventDelegate> onClick = new List<EventDelegate>();
 
+    // Turned off by isEnabled with no collider to switch: as NGUI's switched-off collider, it takes no touch.
+    internal bool Untouchable { get { return _offByIsEnabled && !enabled; } }
+    bool _offByIsEnabled;
+
     // As in NGUI: switches the collider if there is one, else the component.
     public bool isEnabled
     {
@@ -20,7 +24,7 @@ public class UIButton : MonoBehaviour
         set
         {
             Collider[] cs = GetComponents<Collider>();
-            if (cs.Length == 0) enabled = value;
+            if (cs.Length == 0) { enabled = value; _offByIsEnabled = !value; }
             foreach (Collider c in cs) c.enabled = value;
         }
     }

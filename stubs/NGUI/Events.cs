@@ -23,7 +23,7 @@ public class UICamera : MonoBehaviour
     {
         if (go == null || !go.activeInHierarchy) return;
         foreach (Collider c in go.GetComponents<Collider>()) if (!c.enabled) return;
-        foreach (UIButton b in go.GetComponents<UIButton>()) if (!b.isEnabled) return;
+        foreach (UIButton b in go.GetComponents<UIButton>()) if (b.Untouchable) return;
         MouseOrTouch touch = currentTouch;
         touch.current = go;
         if (funcName == "OnPress" && obj is bool pressed && pressed)
