@@ -99,7 +99,15 @@ namespace GameServer
                     return;
                 }
                 p.Chests[key] = 2;
-                foreach (RewardItem item in GameConfig.instance_chapter_star_rewards[key].rewards.reward_items) reply.reward_info_s.Add(p.Grant(item));
+                // Each reward as given (the client shows the list of what each became).
+                foreach (RewardItem item in GameConfig.instance_chapter_star_rewards[key].rewards.reward_items)
+                {
+                    pb_reward_info got = p.Grant(item);
+                    reply.reward_info_s.Add(got);
+                    pb_reward_info_1_d final = new pb_reward_info_1_d();
+                    final.pb_reward_info_s.Add(got);
+                    reply.final_reward_info_1_d.Add(final);
+                }
                 p.SendBaseInfo();
                 p.Send(ProtoNameIds.SC_UPDATE_CHAPTER, new sc_update_chapter { chapter_unit = p.ChapterUnit(req.chapter) });
                 s.Send(ProtoNameIds.SC_DRAW_CHAPTER_REWARDS_REPLY, reply);

@@ -1,0 +1,183 @@
+using System;
+using Xunit;
+
+[Collection("Game")]
+public class StageTests
+{
+    const string Map = "NormalBattleWin(Clone)/", Info = "FightingInfoWin(Clone)/Background/", Battle = "BattleWin(Clone)/Background/Type1/",
+        Result = "BattleResultWin(Clone)/Background/", Tip = "TextTips(Clone)/Background/Content/TextTips";
+
+    static GameServer.Player Me(string user) { return GameFixture.Server.Players[user]; }
+
+    static string Tips() { return Client.Until(() => Program.Find(Tip) != null && Client.Label(Tip) != "", 5) ? Client.Label(Tip) : Client.Screen(); }
+
+    // The stage map from its building in the main city (the day's sign-in, shown once a run, closed).
+    static void OpenMap()
+    {
+        Client.Frames(0.5f);
+        if (Program.Find("SignInWin(Clone)") != null) Client.Click("SignInWin(Clone)/Background/ButtonClose");
+        Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/NormalBattleWin");
+        Client.WaitFor(Map + "Border/ChestBar");
+    }
+
+    // The stage's info, then its lineup, then the fight: auto battle, stories clicked through,
+    // until the result shows.
+    static void Fight(string infoWin)
+    {
+        Client.Click(infoWin + "ButtonBar/ButtonFighting");
+        Client.Click("FightingWin(Clone)/SpriteBottom/Content/ButtonMakeSure");
+        Client.WaitFor(Battle + "ButtonAuto", 30);
+        Client.Click(Battle + "ButtonAuto");
+        Assert.True(Client.Until(() =>
+        {
+            if (Program.Find("StoryWin(Clone)/Mask") != null) Program.Execute("click StoryWin(Clone)/Mask");
+            return Program.Find(Result + "ButtonBar/ButtonExit") != null;
+        }, 120), Client.Screen());
+    }
+
+    static void BackToCity()
+    {
+        Client.Click(Result + "ButtonBar/ButtonExit");
+        Client.WaitFor("MainWin(Clone)", 30);
+    }
+
+    // J04: a story stage from the map: its info, the lineup, a fight of heroes and monsters from
+    // the tables with a skill cast by a click, through the doors of its three scenes; the result
+    // shows the stars, gold and drops, which the server and the stores keep.
+    [Fact]
+    public void NormalStageWin()
+    {
+        string user = Client.EnterCity();
+        OpenMap();
+        Client.Click(Map + "Map/MapItems/Item0");
+        Assert.Equal("森林入口", Client.Label(Info + "Content/TitleBar/Text"));
+        Assert.Equal("6", Client.Label(Info + "Content/CostBar/TextEnergy"));
+        Assert.Equal("99/99", Client.Label(Info + "Content/CostBar/TextTimes"));
+        Assert.Equal("600", Client.Label(Info + "Content/RewardBar/TextGold"));
+        Client.Click(Info + "ButtonBar/ButtonFighting");
+        Client.Click("FightingWin(Clone)/SpriteBottom/Content/ButtonMakeSure");
+        Client.WaitFor(Battle + "ButtonAuto", 30);
+        Assert.Equal("", Client.Label(Battle + "Skill1/TextCD"));
+        Client.Click(Battle + "ButtonAuto");
+        Client.Click(Battle + "Skill1");
+        Assert.True(Client.Until(() => Client.Label(Battle + "Skill1/TextCD") != "", 60), "the clicked skill was never cast");
+        Assert.True(Client.Until(() =>
+        {
+            if (Program.Find("StoryWin(Clone)/Mask") != null) Program.Execute("click StoryWin(Clone)/Mask");
+            return Program.Find(Result + "ButtonBar/ButtonExit") != null;
+        }, 120), Client.Screen());
+        Client.Frames(2);
+        GameServer.Player p = Me(user);
+        Assert.Equal(1u, p.NormalId);
+        Assert.Equal("600", Client.Label(Result + "Content/Win/InfoBar/TextGold"));
+        Assert.Equal("小型经验药剂", Client.Label(Result + "Content/Win/RewardList/ItemIcon1/TextName"));
+        Assert.True(p.Stars[1] >= 1);
+        Assert.Equal(20600ul, p.Gold);
+        Assert.Equal(54, p.Energy);
+        Assert.Equal(p.CountOf(100009), GameData.BAG_DATA.OtherBag.GetCountById(100009));
+        Assert.Equal(1, GameData.BATTLE_DATA.NormalId);
+        BackToCity();
+        Assert.Equal("20,600", Client.Label("MainWin(Clone)/TopBar/GoldBar/Text"));
+    }
+
+    // J04: the map's rule: a stage after the next one is locked until the one before is won.
+    [Fact]
+    public void LockedStage()
+    {
+        Client.EnterCity(p => p.NormalId = 1);
+        OpenMap();
+        Client.Click(Map + "Map/MapItems/Item3");
+        Assert.Equal("请先通关上一个关卡", Tips());
+        Client.Click("TextTips(Clone)/Mask");
+        WindowManager.GetInstance().CloseWindow("NormalBattleWin");
+    }
+
+    // J04: an elite stage opens once its normal boss stage is won; the win spends one of its
+    // three attempts and moves the elite progress on.
+    [Fact]
+    public void EliteStageWin()
+    {
+        string user = Client.EnterCity(p =>
+        {
+            p.NormalId = 15; p.NormalCls = 2; p.Level = 20;
+            foreach (network.hero h in p.Heroes) { h.lv = 20; GameServer.Player.RefreshHero(h); }
+        });
+        OpenMap();
+        Client.Click(Map + "Border/ButtonElite");
+        Client.Click("EliteBattleWin(Clone)/Map/MapItems/Item0");
+        Assert.Equal("3/3", Client.Label(Info + "Content/CostBar/TextTimes"));
+        Fight(Info);
+        Client.Frames(2);
+        int stars = 0;
+        for (int i = 1; i <= 3; i++) if (Program.Find(Result + "TitleBar/Stars/Star" + i + "/Icon") != null) stars++;
+        Assert.Equal(Me(user).Stars[10001], (uint)stars);
+        Assert.Equal(10001u, Me(user).EliteId);
+        Assert.Equal(2, GameData.BATTLE_DATA.GetBattleTimesById(10001));
+        Assert.Equal(48, Me(user).Energy);
+        BackToCity();
+    }
+
+    // J04: a nightmare stage needs its normal boss stage won with three stars.
+    [Fact]
+    public void NightmareNeedsThreeStars()
+    {
+        Client.EnterCity(p => { p.NormalId = 3; p.Stars[3] = 2; });
+        OpenMap();
+        Client.Click(Map + "Border/ButtonNightmare");
+        Client.Click("NightmareBattleWin(Clone)/Map/MapItems/Item0");
+        Assert.Equal("必须先三星通关普通副本[ff0000]巨魔营地[-]", Tips());
+        Client.Click("TextTips(Clone)/Mask");
+        WindowManager.GetInstance().CloseWindow("NightmareBattleWin");
+    }
+
+    // J05: a stage won with three stars is swept from its info: a reward list a sweep, energy and
+    // a free sweep spent; with too little energy the code's energy tip shows instead.
+    [Fact]
+    public void Sweep()
+    {
+        string user = Client.EnterCity(p => { p.NormalId = 3; p.Stars[3] = 3; p.Vip = 1; });
+        OpenMap();
+        Client.Click(Map + "Map/MapItems/Item2");
+        Assert.Equal("免费扫荡20/20次", Client.Label(Info + "Content/TextBatch"));
+        Client.Click(Info + "ButtonBar/ButtonBatch");
+        Assert.Equal("第一次扫荡", Client.Label("RaidsWin(Clone)/Background/Content/SubPanel/GridList/RaidsItem00/TitleBar/TextTitle"));
+        Assert.Contains("720", Client.Label("RaidsWin(Clone)/Background/Content/SubPanel/GridList/RaidsItem00/InfoBar/TextGold"));
+        Assert.Equal(54, Me(user).Energy);
+        Client.Click("RaidsWin(Clone)/Background/ButtonClose");
+        lock (GameFixture.Server.Lock) { Me(user).Energy = 3; Me(user).SendEnergy(); }
+        Client.Click(Map + "Map/MapItems/Item2");
+        Assert.Equal("免费扫荡19/20次", Client.Label(Info + "Content/TextBatch"));
+        Client.Click(Info + "ButtonBar/ButtonBatch");
+        Assert.StartsWith("你没有足够的体力", Client.Label("BuyTips(Clone)/Background/Content/TextTips"));
+        Client.Click("BuyTips(Clone)/Background/Content/ButtonCancel");
+        WindowManager.GetInstance().CloseWindow("FightingInfoWin");
+        WindowManager.GetInstance().CloseWindow("NormalBattleWin");
+    }
+
+    // J07: a chapter's star chest opens when its boss stages' stars reach it (the guide to it
+    // followed); the reward is kept and shown, and the chest can't be drawn twice.
+    [Fact]
+    public void ChapterChest()
+    {
+        string user = Client.EnterCity(p =>
+        {
+            p.NormalId = 9;
+            foreach (uint id in new uint[] { 3, 5, 7 }) p.Stars[id] = 3;
+            p.Chests[1007] = 1;
+        });
+        OpenMap();
+        Assert.Equal("×7", Client.Label(Map + "Border/ChestBar/Tips1/Count"));
+        Client.Click(Map + "Border/ChestBar/Chest1");
+        Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)") != null, 10), Client.Screen());
+        Assert.Equal(2u, Me(user).Chests[1007]);
+        Assert.Equal(40000ul, Me(user).Gold);
+        Client.Click("ItemTips(Clone)/Mask");
+        Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)") == null, 10));
+        Client.Click("GuideWin(Clone)/MaskUp");
+        Client.Click(Map + "Border/ChestBar/Chest1");
+        Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)/Background/Content/TextTips") != null, 10), Client.Screen());
+        Assert.Equal("已领取", Client.Label("ItemTips(Clone)/Background/Content/TextTips"));
+        Client.Click("ItemTips(Clone)/Mask");
+        WindowManager.GetInstance().CloseWindow("NormalBattleWin");
+    }
+}
