@@ -38,7 +38,8 @@ public class StageTests
     static void BackToCity()
     {
         Client.Click(Result + "ButtonBar/ButtonExit");
-        Client.WaitFor("MainWin(Clone)", 30);
+        Assert.True(Client.Until(() => Program.Find("BattleWin(Clone)") == null && Program.Find("MainScene2D(Clone)/SubPanel/Background/Icon/NormalBattleWin") != null, 30));
+        Client.Frames(1);
     }
 
     // J04: a story stage from the map: its info, the lineup, a fight of heroes and monsters from
@@ -173,7 +174,7 @@ public class StageTests
         Assert.Equal(40000ul, Me(user).Gold);
         Client.Click("ItemTips(Clone)/Mask");
         Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)") == null, 10));
-        Client.Click("GuideWin(Clone)/MaskUp");
+        if (Client.Until(() => Program.Find("GuideWin(Clone)/MaskUp") != null, 1)) Client.Click("GuideWin(Clone)/MaskUp");
         Client.Click(Map + "Border/ChestBar/Chest1");
         Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)/Background/Content/TextTips") != null, 10), Client.Screen());
         Assert.Equal("已领取", Client.Label("ItemTips(Clone)/Background/Content/TextTips"));
