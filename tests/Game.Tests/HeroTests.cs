@@ -53,7 +53,7 @@ public class HeroTests
     [Fact]
     public void AdvanceLevelAndSkill()
     {
-        _user = Client.EnterCity(p => { p.NormalId = 20; Wear(p.Heroes[0]); });
+        _user = Client.EnterCity(p => { p.NormalId = 20; p.Level = 5; Wear(p.Heroes[0]); });
         OpenHero(1);
         Client.Click(Info + "SpriteRight/ButtonBar/ButtonAdvanced");
         Assert.Equal("生命         [00ff00]+100[-]\n护甲         [00ff00]+25[-]\n", Text("UpgradeResultWin(Clone)/Background/Content/LeftText"));
@@ -85,7 +85,7 @@ public class HeroTests
         Assert.Equal("[c8ba8c]技能点：[-][faf3db]2.0[-]", Text(Info + "SpriteLeft/Skill/Background/SubPanel/TextPoint"));
         Assert.Matches("（59:[45][0-9]）", Text(Info + "SpriteLeft/Skill/Background/SubPanel/TextTime"));
         Client.Click(Skill1 + "ButtonAdd");
-        Assert.Equal("此功能通关[ff0000]海妖巢穴[-]后开放", Tips());
+        Assert.Equal("此功能通关[ff0000]" + GameConfig.base_tuitu[20].name + "[-]后开放", Tips());
         Assert.Equal(2f, Me.SkillPoint);
     }
 
@@ -151,7 +151,7 @@ public class HeroTests
         _user = Client.EnterCity();
         OpenHero(1);
         Client.Click(Info + "SpriteRight/ButtonBar/ButtonStrengthen");
-        Assert.Equal("此功能通关[ff0000]森林入口[-]后开放", Tips());
+        Assert.Equal("此功能通关[ff0000]" + GameConfig.base_tuitu[1].name + "[-]后开放", Tips());
         _user = Client.EnterCity(p => p.NormalId = 1);
         OpenHero(1);
         Client.Click(Info + "SpriteRight/ButtonBar/ButtonStrengthen");
