@@ -773,6 +773,7 @@ public class ExpBar : MonoBehaviour
 		// 达到指定经验，activeFlag = false
 		if (_lvFrom == _lvTo && _expFrom >= _expTo)
 		{
+			_expFrom = _expTo;
 			_expBar.value = _expTo / _expMax;
 			_activeFlag = false;
 		}
