@@ -530,6 +530,7 @@ namespace GameServer
                 case "energy": return 8;
                 case "vigour": return 9;
                 case "exploit": return 11;
+                case "guild_honor": return 20;
                 default: return 0;
             }
         }

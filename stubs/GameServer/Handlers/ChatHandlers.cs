@@ -23,7 +23,7 @@ namespace GameServer
                 {
                     flag = req.flag, content = req.content ?? new byte[0], player_uuid = p.Uuid, player_name = Player.Bytes(p.Name),
                     title_icon = Player.Bytes(ProfileHandlers.TitleIcon(p)), des_player_uuid = new byte[0], des_player_name = new byte[0],
-                    job_id = 0, player_icon = p.Icon, time = DateTime.Now.ToString("HH:mm"), sound_id = req.sound_id ?? "",
+                    job_id = GuildHandlers.JobOf(s.Server, p), player_icon = p.Icon, time = DateTime.Now.ToString("HH:mm"), sound_id = req.sound_id ?? "",
                 };
                 foreach (Session o in s.Server.Sessions.ToArray())
                 {
