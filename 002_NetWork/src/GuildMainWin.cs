@@ -105,9 +105,9 @@ public class GuildMainWin : MonoBehaviour
 
     void CheckIsMaster()
     {
-        // Holding KICK_GUILD_AND_DISBAND leaves the label unchanged; without it the exit button is
-        // relabelled to disband. ButtonExit below uses the same test.
-        if (!GameData.MY_GUILD.PrivilegeList.Contains((int)network.PB_GUILD_PRIVILEGE.KICK_GUILD_AND_DISBAND))
+        // Holding KICK_GUILD_AND_DISBAND relabels the exit button to disband; without it the label
+        // is unchanged. ButtonExit below uses the same test.
+        if (GameData.MY_GUILD.PrivilegeList.Contains((int)network.PB_GUILD_PRIVILEGE.KICK_GUILD_AND_DISBAND))
         {
             gameObject.transform.Find("Background/Content/ButtonBar/ButtonExit/Button/Text").GetComponent<UILabel>().text = "解散公会";
         }
@@ -132,7 +132,7 @@ public class GuildMainWin : MonoBehaviour
                 WindowManager.GetInstance().OpenWindow("GuildBattleWin");
                 break;
             case "ButtonExit":
-                if (GameData.MY_GUILD.PrivilegeList.Contains((int)network.PB_GUILD_PRIVILEGE.KICK_GUILD_AND_DISBAND))
+                if (!GameData.MY_GUILD.PrivilegeList.Contains((int)network.PB_GUILD_PRIVILEGE.KICK_GUILD_AND_DISBAND))
                 {
                     TipsUtils.ShowSelectTips("您确认要退出公会吗？", GuildLeave);
                 }

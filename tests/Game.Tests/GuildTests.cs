@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 using Xunit;
 
 [Collection("Game")]
@@ -21,6 +22,62 @@ public class GuildTests
     }
 
     static string NewName() { return "公会" + (++_guilds) + "_" + Environment.ProcessId % 1000; }
+
+    // A guild the server holds, with new players (level 30) in the jobs given, the first its master.
+    static GameServer.Guild SeedGuild(string name, uint monitorial, params uint[] jobs)
+    {
+        lock (GameFixture.Server.Lock)
+        {
+            GameServer.Guild g = new GameServer.Guild { Id = 9000 + (ulong)(++_guilds), Name = name, Icon = "G2", Monitorial = monitorial };
+            foreach (uint job in jobs)
+            {
+                GameServer.Player q = GameFixture.Server.NewPlayer(Client.NewUser(), "secret", false);
+                q.IsNew = false;
+                q.Level = 30;
+                q.GuildId = (uint)g.Id;
+                g.Members.Add(q.Uuid);
+                g.Jobs[q.Uuid] = job;
+                if (job == 1) g.MasterName = q.Name;
+            }
+            GameFixture.Server.Guilds.Add(g);
+            return g;
+        }
+    }
+
+    static GameServer.Player Member(GameServer.Guild g, int i)
+    {
+        lock (GameFixture.Server.Lock) return GameServer.GuildHandlers.Find(GameFixture.Server, g.Members[i]);
+    }
+
+    // Puts a player about to log in into a seeded guild, in that job.
+    static void Enlist(GameServer.Guild g, GameServer.Player p, uint job)
+    {
+        p.Level = 30;
+        p.GuildId = (uint)g.Id;
+        g.Members.Insert(job == 1 ? 0 : g.Members.Count, p.Uuid);
+        g.Jobs[p.Uuid] = job;
+        if (job == 1) g.MasterName = p.Name;
+    }
+
+    // Clicks the row of a list that names the player (rows share one name, so a path finds the first).
+    static void ClickRow(string grid, string name)
+    {
+        Client.WaitFor(grid);
+        foreach (Transform row in Program.Find(grid).transform)
+        {
+            if (!row.Find("TextName").GetComponent<UILabel>().text.Contains(name)) continue;
+            UICamera.Notify(row.gameObject, "OnClick", null);
+            Client.Frames(0.2f);
+            return;
+        }
+        Assert.Fail(name + " not listed\n" + Client.Screen());
+    }
+
+    static uint JobIn(string uuid)
+    {
+        network.pb_guild_member_info info = GameData.MY_GUILD.MemberList.Find(m => m.player_uuid == uuid);
+        return info == null ? 0 : info.job;
+    }
 
     // J41: from the guild building a player without a guild gets the list; an empty name, then a
     // taken one, show the server's tip; a new name makes the guild, whose window opens.
@@ -48,5 +105,101 @@ public class GuildTests
         Assert.Equal(100000ul, GameData.PLAYER_DATA.Gold);
         Assert.Equal("[f3b122]【 会长 】[-][f5d286]" + GameData.PLAYER_DATA.Name + "[-]", Client.Label(Main + "SubPanel/GridList/MainMemberItem(Clone)/TextName"));
         Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
+    }
+
+    // J41: a guild found by its name is asked to join; its master, logging in, sees the request in
+    // the guild chat and accepts it: the player is then a member.
+    [Fact]
+    public void ApplyAndAccept()
+    {
+        GameServer.Guild g = SeedGuild(NewName(), 1, 1);
+        GameServer.Player master = Member(g, 0);
+        Client.EnterCity(p => p.Level = 30);
+        string me = GameData.PLAYER_DATA.Name, row = List + "SubPanel/GridList/GuildList1/";
+        Client.Click(Building);
+        Client.Type(List + "SearchBar", g.Name.Substring(0, 4));
+        Client.Click(List + "ButtonSearch");
+        Assert.True(Client.Until(() => Program.Find(row + "TextName")?.GetComponent<UILabel>().text == g.Name), Client.Screen());
+        Assert.Equal("申请加入", Client.Label(row + "ButtonJoin/Button/Text"));
+        Client.Click(row + "ButtonJoin");
+        Assert.Equal("申请已发送，请等待审核", TextTips());
+        CloseTips();
+        Assert.True(Client.Until(() => Client.Label(row + "ButtonJoin/Button/Text") == "撤销申请"));
+        Client.Click("GuildListWin(Clone)/Background/TitleBar/ButtonClose");
+
+        Client.Login(master.User, "secret");
+        Client.WaitFor("MainWin(Clone)", 30);
+        Client.Click(Building);
+        Client.Click(Main + "ButtonBar/ButtonChat");
+        string apply = "GuildChatWin(Clone)/Background/Content/WordList/SubPanel/GridList/Apply(Clone)/";
+        Assert.Equal(me + "  [E99C07]申请加入公会！[-]", Client.Label(apply + "UserWords"));
+        Client.Click(apply + "ButtonYes");
+        Assert.Equal("已批准 " + me + " 加入公会！", TextTips());
+        CloseTips();
+        Assert.True(Client.Until(() => GameData.MY_GUILD.MemberNum == 2));
+        lock (GameFixture.Server.Lock) Assert.Equal(g.Id, GameServer.GuildHandlers.Find(GameFixture.Server, g.Members[1]).GuildId);
+        Client.Click("GuildChatWin(Clone)/Background/TitleBar/ButtonClose");
+        Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
+    }
+
+    // J41: the master makes a member deputy, kicks another, then disbands the guild: every member
+    // is then out of it.
+    [Fact]
+    public void AppointKickAndDisband()
+    {
+        GameServer.Guild g = SeedGuild(NewName(), 0, 3, 3);
+        GameServer.Player deputy = Member(g, 0), kicked = Member(g, 1);
+        Client.EnterCity(p => Enlist(g, p, 1));
+        const string grid = Main + "SubPanel/GridList", priv = "GuildPrivWin(Clone)/Background/Content/";
+        Client.Click(Building);
+        Assert.True(Client.Until(() => GameData.MY_GUILD.MemberNum == 3));
+        Assert.Equal("解散公会", Client.Label(Main + "ButtonBar/ButtonExit/Button/Text"));
+        ClickRow(grid, deputy.Name);
+        Assert.Equal(deputy.Name, Client.Label(priv + "TextName"));
+        Client.Click(priv + "ButtonUp");
+        Assert.True(Client.Until(() => JobIn(deputy.Uuid) == 2));
+        Assert.True(Client.Until(() => Array.Exists(Program.Find(grid).GetComponentsInChildren<UILabel>(), l => l.text == "[f3b122]【 副会长 】[-][f5d286]" + deputy.Name + "[-]")));
+        ClickRow(grid, kicked.Name);
+        Client.Click(priv + "ButtonDel");
+        Assert.Equal("踢出公会成功", TextTips());
+        CloseTips();
+        Assert.True(Client.Until(() => GameData.MY_GUILD.MemberNum == 2));
+        lock (GameFixture.Server.Lock) Assert.Equal(0u, kicked.GuildId);
+        Client.Click(Main + "ButtonBar/ButtonExit");
+        Assert.Equal("您确认要解散公会吗？", Client.Label("SelectTips(Clone)/Background/Content/TextTips"));
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+        Assert.True(Client.Until(() => Program.Find("GuildMainWin(Clone)") == null && GameData.MY_GUILD.GuildId == 0));
+        lock (GameFixture.Server.Lock)
+        {
+            Assert.Equal(0u, deputy.GuildId);
+            Assert.DoesNotContain(g, GameFixture.Server.Guilds);
+        }
+        Client.Click(Building);
+        Client.WaitFor("GuildListWin(Clone)");
+        Client.Click("GuildListWin(Clone)/Background/TitleBar/ButtonClose");
+    }
+
+    // J41: a member leaves (a member may not disband); a line said in the guild chat shows with the
+    // sayer's job.
+    [Fact]
+    public void ChatAndLeave()
+    {
+        GameServer.Guild g = SeedGuild(NewName(), 0, 1);
+        Client.EnterCity(p => Enlist(g, p, 3));
+        Client.Click(Building);
+        Client.Click(Main + "ButtonBar/ButtonChat");
+        const string chat = "GuildChatWin(Clone)/Background/Content/";
+        Client.Type(chat + "Input", "大家好");
+        Client.Click(chat + "ButtonSend");
+        Assert.True(Client.Until(() => Array.Exists(Program.Find(chat + "WordList/SubPanel/GridList").GetComponentsInChildren<UILabel>(),
+            l => l.text == "[E9FE00]【会员】[-][F03705]" + GameData.PLAYER_DATA.Name + "[-]")), Client.Screen());
+        Client.Click("GuildChatWin(Clone)/Background/TitleBar/ButtonClose");
+        Client.Click(Main + "ButtonBar/ButtonExit");
+        Assert.Equal("您确认要退出公会吗？", Client.Label("SelectTips(Clone)/Background/Content/TextTips"));
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+        Assert.Equal("你退出了公会", TextTips());
+        CloseTips();
+        Assert.True(Client.Until(() => GameData.MY_GUILD.GuildId == 0 && Program.Find("GuildMainWin(Clone)") == null));
+        lock (GameFixture.Server.Lock) Assert.Single(g.Members);
     }
 }

@@ -4,6 +4,7 @@
 // paid in the prestige the boss gives.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using network;
 
 namespace GameServer
@@ -347,11 +348,11 @@ namespace GameServer
                 name = g.Name, member_num = (uint)g.Members.Count, member_max = (uint)g.MemberMax, announcement = g.Notice, icon = g.Icon,
                 monitorial_type = g.Monitorial, camp = 1, level = (uint)g.Level, exp = (uint)g.Exp,
             };
-            foreach (string uuid in g.Members)
+            // Members by power, the strongest first (the first to join first on a tie).
+            foreach (Player q in g.Members.ConvertAll(uuid => Find(server, uuid)).FindAll(q => q != null).OrderByDescending(RankHandlers.Power))
             {
-                Player q = Find(server, uuid);
-                if (q != null)
-                    info.member_list.Add(new pb_guild_member_info { job = g.Jobs[uuid], player_name = q.Name, player_level = (uint)q.Level, fighting = RankHandlers.Power(q), player_uuid = uuid, player_icon = q.Icon, pvp_rank = q.Get<Standing>().ArenaRank });
+                string uuid = q.Uuid;
+                info.member_list.Add(new pb_guild_member_info { job = g.Jobs[uuid], player_name = q.Name, player_level = (uint)q.Level, fighting = RankHandlers.Power(q), player_uuid = uuid, player_icon = q.Icon, pvp_rank = q.Get<Standing>().ArenaRank });
             }
             foreach (int id in GameConfig.base_guild_job[(int)g.Jobs[p.Uuid]].privileges) info.privilege_list.Add(new pb_guild_privilege { privilege_id = (uint)id });
             p.Send(ProtoNameIds.SC_GUILD_INFO_QUERY, info);
