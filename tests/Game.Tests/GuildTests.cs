@@ -73,6 +73,12 @@ public class GuildTests
         Assert.Fail(name + " not listed\n" + Client.Screen());
     }
 
+    static int Count(int item)
+    {
+        DataBag bag = GameData.BAG_DATA.GetItemInBag(item);
+        return bag == null ? 0 : (int)bag.ItemCountDict[item];
+    }
+
     static uint JobIn(string uuid)
     {
         network.pb_guild_member_info info = GameData.MY_GUILD.MemberList.Find(m => m.player_uuid == uuid);
@@ -201,5 +207,125 @@ public class GuildTests
         CloseTips();
         Assert.True(Client.Until(() => GameData.MY_GUILD.GuildId == 0 && Program.Find("GuildMainWin(Clone)") == null));
         lock (GameFixture.Server.Lock) Assert.Single(g.Members);
+    }
+
+    // A guild whose boss may be fought now, with the player (heroes of level 30, strengthened to 4)
+    // as its master, with so many seconds to fight left today.
+    static GameServer.Guild Raid(float seconds)
+    {
+        GameServer.Guild g = SeedGuild(NewName(), 0);
+        g.RaidFrom = 0;
+        g.RaidTo = 86400;
+        Client.EnterCity(p =>
+        {
+            Enlist(g, p, 1);
+            foreach (network.hero h in p.Heroes)
+            {
+                h.lv = 30;
+                h.lv2 = 4;
+                GameServer.Player.RefreshHero(h);
+            }
+            GameServer.GuildFighter f = p.Get<GameServer.GuildFighter>();
+            f.Day = GameServer.Player.Now / 86400;
+            f.LeftTime = seconds;
+        });
+        return g;
+    }
+
+    // J42: the guild's boss, fought with the squad's heroes until the time is up: the damage shows
+    // in the result and is taken from the boss the guild shares; the fight earns prestige.
+    [Fact]
+    public void FightTheBoss()
+    {
+        GameServer.Guild g = Raid(15);
+        const string battle = "GuildBattleWin(Clone)/Background/Content/", squad = "CrusadeSquad(Clone)/";
+        Client.Click(Building);
+        Client.Click(Main + "ButtonBar/ButtonBattle");
+        Assert.Equal("[ffeba7]BOSS名称：[-]公会首领1", Client.Label(battle + "NameBar/Text"));
+        Assert.True(Client.Until(() => Client.Label(battle + "HpBar/Text") == "[ffeba7]BOSS生命：[-]50000/50000"), Client.Screen());
+        Client.Click(battle + "ButtonEnter");
+        for (int i = 1; i <= 3; i++) Client.Click(squad + "SpriteTop/Content/PagesPanel/Pages/Now" + i);
+        Client.Click(squad + "SpriteBottom/Content/ButtonMakeSure");
+        Client.Click("BattleWin(Clone)/Background/Type1/ButtonAuto");
+        Client.WaitFor("GuildTuituResult(Clone)", 120);
+        Assert.True(Client.Until(() => GameData.MY_GUILD.Prestige == 300), Client.Screen());
+        int damage;
+        lock (GameFixture.Server.Lock) damage = 50000 - g.BossHp;
+        Assert.True(damage > 0);
+        Assert.Equal(damage.ToString(), Client.Label("GuildTuituResult(Clone)/Background/Content/TextDamage"));
+        Client.Click("GuildTuituResult(Clone)/Background/ButtonBar/ButtonReturn");
+        Client.WaitFor("MainWin(Clone)", 60);
+    }
+
+    // J42: the boss can't be fought outside its hours, nor with no fight time left today; the rules
+    // window opens and closes.
+    [Fact]
+    public void BossRefusals()
+    {
+        GameServer.Guild g = Raid(0);
+        const string battle = "GuildBattleWin(Clone)/Background/Content/", squad = "CrusadeSquad(Clone)/";
+        Client.Click(Building);
+        Client.Click(Main + "ButtonBar/ButtonBattle");
+        Client.Click(battle + "ButtonRule");
+        Client.Click("GuildBattleRuleWin(Clone)/Mask");
+        Assert.True(Client.Until(() => Program.Find("GuildBattleRuleWin(Clone)") == null));
+        Client.Click(battle + "ButtonEnter");
+        Client.Click(squad + "SpriteTop/Content/PagesPanel/Pages/Now1");
+        Client.Click(squad + "SpriteBottom/Content/ButtonMakeSure");
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+        Assert.Equal("战斗剩余时间为0", TextTips());
+        CloseTips();
+        lock (GameFixture.Server.Lock)
+        {
+            int hour = DateTime.Now.Hour;
+            g.RaidFrom = (hour + 1) % 24 * 3600;
+            g.RaidTo = g.RaidFrom + 3600;
+        }
+        Client.Click(battle + "ButtonEnter");
+        Client.Click(squad + "SpriteBottom/Content/ButtonMakeSure");
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+        Assert.Equal("还没到战斗时间", TextTips());
+        CloseTips();
+        Client.Click("GuildBattleWin(Clone)/ButtonClose");
+        Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
+    }
+
+    // J42: the guild shop sells for the prestige the boss gives: an item bought goes to the bag, one
+    // too dear shows the code's tip.
+    [Fact]
+    public void GuildShop()
+    {
+        GameServer.Guild g = SeedGuild(NewName(), 0);
+        Client.EnterCity(p =>
+        {
+            Enlist(g, p, 1);
+            p.Get<GameServer.GuildFighter>().Prestige = 500;
+            GameServer.ShopHandlers.State(p).Shops[9] = new System.Collections.Generic.List<network.pb_shop_common_item_info>
+            {
+                Good(1, 100009, 300), Good(2, 100101, 800),
+            };
+        });
+        Client.Click(Building);
+        Client.Click(Main + "ButtonBar/ButtonBattle");
+        Client.Click("GuildBattleWin(Clone)/Background/Content/ButtonShop");
+        const string shop = "GuildShopWin(Clone)/Background/", buy = "ItemBuyInfo(Clone)/Background/";
+        Assert.Equal("500", Client.Label(shop + "ButtonBar/TextMedal"));
+        int had = Count(100009);
+        Client.Click(shop + "Content/SubPanel/GridList/Item1");
+        Assert.Equal("300", Client.Label(buy + "Content/GoldBar/Gold"));
+        Client.Click(buy + "ButtonBar/ButtonBuy");
+        Assert.True(Client.Until(() => GameData.MY_GUILD.Prestige == 200 && Count(100009) == had + 1), Client.Screen());
+        Assert.Equal("200", Client.Label(shop + "ButtonBar/TextMedal"));
+        Client.Click(shop + "Content/SubPanel/GridList/Item2");
+        Client.Click(buy + "ButtonBar/ButtonBuy");
+        Assert.Equal("威望不足", TextTips());
+        CloseTips();
+        Client.Click("ItemBuyInfo(Clone)/Mask");
+        Client.Click(shop + "TitleBar/ButtonClose");
+    }
+
+    static network.pb_shop_common_item_info Good(uint id, int item, uint cost)
+    {
+        return new network.pb_shop_common_item_info { id = id, left_num = 1, reward_info = new network.pb_reward_info { type = 1, content = (uint)item, num = 1 }, cost_type = 8, cost_num = cost };
     }
 }
