@@ -18,6 +18,10 @@ public class GameFixture : IDisposable
     {
         if (Server != null) return;
         UnityEngine.Debug.Enabled = Environment.GetEnvironmentVariable("GAME_LOG") != null;
+        // The server stand-in shares this process and its config tables: build them all first, as
+        // their lazy getters aren't meant for several threads at once.
+        foreach (System.Reflection.PropertyInfo table in typeof(GameConfig).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            table.GetValue(null);
         Server = GameServer.Server.Start(0, 0);
         EngineManager.SettingsPath = Path.Combine(AppContext.BaseDirectory, "Settings");
         EngineManager.DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
