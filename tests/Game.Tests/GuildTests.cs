@@ -255,6 +255,7 @@ public class GuildTests
         Assert.Equal(damage.ToString(), Client.Label("GuildTuituResult(Clone)/Background/Content/TextDamage"));
         Client.Click("GuildTuituResult(Clone)/Background/ButtonBar/ButtonReturn");
         Client.WaitFor("MainWin(Clone)", 60);
+        Assert.True(Client.Until(() => Program.Find("GuildTuituResult(Clone)") == null), Client.Screen());
     }
 
     // J42: the boss can't be fought outside its hours, nor with no fight time left today; the rules

@@ -247,9 +247,10 @@ namespace GameServer
                 if (f.Attacked < 0) return;
                 _unit_of_guild_battle row = GameConfig.guild_battle[90000 + g.BossLevel];
                 bool alive = g.BossHp > 0;
-                int damage = Hit(g, p, req.boss_hp_attack, req.left_time, req.hero_hps);
+                Hit(g, p, req.boss_hp_attack, req.left_time, req.hero_hps);
+                bool dealt = f.Attacked > 0;
                 f.Attacked = -1;
-                if (damage > 0) p.Grant(row.ini);
+                if (dealt) p.Grant(row.ini);
                 if (alive && g.BossHp == 0) p.Grant(row.killer);
                 p.SendBaseInfo();
                 p.Send(ProtoNameIds.SC_GUILD_TUITU_END_BACK, new sc_guild_tuitu_end_back());
@@ -422,11 +423,11 @@ namespace GameServer
             return n > 0;
         }
 
-        /// <summary>Takes a report of the fight under way: the damage since the fight began, time and HP left. Returns the new damage.</summary>
-        private static int Hit(Guild g, Player p, uint attacked, uint leftTime, List<pb_guild_tuitu_hero_hp> hps)
+        /// <summary>Takes a report of the fight under way: the damage since the fight began, time and HP left.</summary>
+        private static void Hit(Guild g, Player p, uint attacked, uint leftTime, List<pb_guild_tuitu_hero_hp> hps)
         {
             GuildFighter f = Fighter(p);
-            if (f.Attacked < 0) return 0;
+            if (f.Attacked < 0) return;
             Boss(g);
             int damage = Math.Min(Math.Max(0, (int)attacked - f.Attacked), g.BossHp);
             f.Attacked = Math.Max(f.Attacked, (int)attacked);
@@ -434,7 +435,6 @@ namespace GameServer
             f.LeftTime = Math.Min(f.LeftTime, leftTime);
             foreach (pb_guild_tuitu_hero_hp h in hps)
                 if (p.FindHero(h.uuid) != null) f.Hps[h.uuid] = Math.Min(h.hp, 1000u);
-            return damage;
         }
 
         private static sc_guild_tuitu_boss_hp BossHp(Guild g)
