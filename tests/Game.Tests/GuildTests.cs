@@ -329,4 +329,77 @@ public class GuildTests
     {
         return new network.pb_shop_common_item_info { id = id, left_num = 1, reward_info = new network.pb_reward_info { type = 1, content = (uint)item, num = 1 }, cost_type = 8, cost_num = cost };
     }
+
+    // J41: a guild anyone may join takes a player at once, a full one refuses; a third deputy is
+    // refused (base_guild vice_max).
+    [Fact]
+    public void JoinAtOnceAndLimits()
+    {
+        GameServer.Guild full = SeedGuild(NewName(), 0, System.Linq.Enumerable.Repeat(3u, 50).ToArray()), open = SeedGuild(NewName(), 0, 1, 2, 2, 3);
+        Client.EnterCity(p => p.Level = 30);
+        string row = List + "SubPanel/GridList/GuildList1/";
+        Client.Click(Building);
+        Client.Type(List + "SearchBar", full.Name);
+        Client.Click(List + "ButtonSearch");
+        Assert.True(Client.Until(() => Program.Find(row + "TextName")?.GetComponent<UILabel>().text == full.Name));
+        Client.Click(row + "ButtonJoin");
+        Assert.Equal("公会成员已满", TextTips());
+        CloseTips();
+        Client.Type(List + "SearchBar", open.Name);
+        Client.Click(List + "ButtonSearch");
+        Assert.True(Client.Until(() => Program.Find(row + "TextName")?.GetComponent<UILabel>().text == open.Name));
+        Client.Click(row + "ButtonJoin");
+        Assert.Equal("成功加入公会" + open.Name, TextTips());
+        CloseTips();
+        Assert.True(Client.Until(() => Client.Label(row + "ButtonJoin/Button/Text") == "我的公会"));
+        Client.Click("GuildListWin(Clone)/Background/TitleBar/ButtonClose");
+
+        GameServer.Player master = Member(open, 0), member = Member(open, 3);
+        Client.Login(master.User, "secret");
+        Client.WaitFor("MainWin(Clone)", 30);
+        Client.Click(Building);
+        ClickRow(Main + "SubPanel/GridList", member.Name);
+        Client.Click("GuildPrivWin(Clone)/Background/Content/ButtonUp");
+        Assert.Equal("副会长人数已满", TextTips());
+        CloseTips();
+        lock (GameFixture.Server.Lock) Assert.Equal(3u, open.Jobs[member.Uuid]);
+        Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
+    }
+
+    // J42: the blow that downs the boss ends the fight as a win and earns the killer's reward too;
+    // the downed boss can't be fought again today.
+    [Fact]
+    public void KillTheBoss()
+    {
+        GameServer.Guild g = Raid(60);
+        lock (GameFixture.Server.Lock)
+        {
+            g.BossDay = GameServer.Player.Now / 86400;
+            g.BossHp = 20;
+        }
+        const string battle = "GuildBattleWin(Clone)/Background/Content/", squad = "CrusadeSquad(Clone)/";
+        Client.Click(Building);
+        Client.Click(Main + "ButtonBar/ButtonBattle");
+        Client.Click(battle + "ButtonEnter");
+        Client.Click(squad + "SpriteTop/Content/PagesPanel/Pages/Now1");
+        Client.Click(squad + "SpriteBottom/Content/ButtonMakeSure");
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+        Client.Click("BattleWin(Clone)/Background/Type1/ButtonAuto");
+        Client.WaitFor("GuildTuituResult(Clone)", 120);
+        Assert.True(Client.Until(() => GameData.MY_GUILD.Prestige == 300 + 250), Client.Screen());
+        Assert.Equal("TextWin", Program.Find("GuildTuituResult(Clone)/Background/Content/TitleBar/Text").GetComponent<UISprite>().spriteName);
+        lock (GameFixture.Server.Lock) Assert.Equal(0, g.BossHp);
+        Client.Click("GuildTuituResult(Clone)/Background/ButtonBar/ButtonReturn");
+        Client.WaitFor("MainWin(Clone)", 60);
+        Client.Click(Building);
+        Client.Click(Main + "ButtonBar/ButtonBattle");
+        Client.Click(battle + "ButtonEnter");
+        Client.Click(squad + "SpriteTop/Content/PagesPanel/Pages/Now2");
+        Client.Click(squad + "SpriteBottom/Content/ButtonMakeSure");
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+        Assert.Equal("Boss已经被击杀", TextTips());
+        CloseTips();
+        Client.Click("GuildBattleWin(Clone)/ButtonClose");
+        Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
+    }
 }
