@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -335,7 +336,7 @@ public class GuildTests
     [Fact]
     public void JoinAtOnceAndLimits()
     {
-        GameServer.Guild full = SeedGuild(NewName(), 0, System.Linq.Enumerable.Repeat(3u, 50).ToArray()), open = SeedGuild(NewName(), 0, 1, 2, 2, 3);
+        GameServer.Guild full = SeedGuild(NewName(), 0, Enumerable.Repeat(3u, 50).ToArray()), open = SeedGuild(NewName(), 0, 1, 2, 2, 3);
         Client.EnterCity(p => p.Level = 30);
         string row = List + "SubPanel/GridList/GuildList1/";
         Client.Click(Building);
