@@ -21,10 +21,10 @@ namespace GameServer
         public const uint Energy = 8, Gold = 9, Vigour = 10, BuyKey = 15;
         /// <summary>What buying num of a flag gives: (player, num, extra).</summary>
         public static readonly Dictionary<uint, Action<Player, int, uint>> Effects = new Dictionary<uint, Action<Player, int, uint>>();
-        /// <summary>Flag → the base_vip privilege that limits it (energy, gold, arena, skill points).</summary>
+        /// <summary>Flag → the base_vip privilege that limits it (energy, gold, arena, expedition, skill points).</summary>
         private static readonly Dictionary<uint, Func<_unit_of_base_vip, int>> _limits = new Dictionary<uint, Func<_unit_of_base_vip, int>>
         {
-            { Energy, v => v.privilege_4 }, { Gold, v => v.privilege_6 }, { 6, v => v.privilege_7 }, { 16, v => v.privilege_16 },
+            { Energy, v => v.privilege_4 }, { Gold, v => v.privilege_6 }, { 6, v => v.privilege_7 }, { 13, v => v.privilege_5 }, { 16, v => v.privilege_16 },
         };
         /// <summary>The bought refreshes of the common shops: flag → shop_flag.</summary>
         private static readonly Dictionary<uint, uint> _refreshes = new Dictionary<uint, uint> { { 17, 1 }, { 18, 2 }, { 19, 3 }, { 20, 4 }, { 21, 5 }, { 22, 6 }, { 27, 9 } };
