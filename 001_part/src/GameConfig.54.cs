@@ -52,6 +52,13 @@ public partial class GameConfig
 		_base_tuitu.Add(12006, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12006, 3, "噩梦·月神神殿", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 13}}, 225, 2250, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
 		_base_tuitu.Add(12007, new _unit_of_base_tuitu(1013, 201, "", new int[]{120, 60}, "H205", 12007, 3, "噩梦·森林之王", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 10}, {"pass_tuitu_id", 15}}, 240, 2400, new Dictionary<string, int[]>{{"item", new int[]{100004, 800004}}}, new int[0]));
 		init_base_tuitu_chapters();
+		// The campaigns' dungeons fought as stages (base_campaign type 1), in the campaign scene 60110, their
+		// monsters at the level of the normal chapter that opens with them.
+		foreach (_unit_of_base_campaign c in base_campaign.Values)
+		{
+			int level = c.player_level_limit * 2 / 5 + 1;
+			if (c.type == 1) _base_tuitu.Add(c.battle_id, new _unit_of_base_tuitu(1013, 0, "", new int[]{120, 60}, "H205", c.battle_id, level, c.name, new int[]{60110}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 99}}, 60 * level, 600 * level, new Dictionary<string, int[]>(), new int[0]));
+		}
 	}
 
 	/// <summary>
@@ -94,5 +101,7 @@ public partial class GameConfig
 		_tuitu_step.Add(103, new _unit_of_tuitu_step(new float[]{0, 0, 0}, new float[]{0, 0, 0}, new float[0][], new int[0], new int[0], new float[0][], 103, new float[][]{new float[]{0, 180, 0}, new float[]{0, 180, 0}, new float[]{0, 180, 0}}, new int[][]{new int[0], new int[0], new int[0]}, new int[]{1, 2, 3}, new float[]{3, 3, 3}, new int[]{1011, 1012, 1013}, new float[][]{new float[]{0, 0, 8}, new float[]{2, 0, 12}, new float[]{0, 0, 16}}, new int[]{0, 0, 0}, new float[]{8, 8, 8}, 3, new float[]{0, 0, 20}, 12, new float[0][], new int[0], new float[0][], new float[0][]));
 		_tuitu_step.Add(201, new _unit_of_tuitu_step(new float[]{0, 0, 0}, new float[]{0, 0, 0}, new float[0][], new int[0], new int[0], new float[0][], 201, new float[][]{new float[]{0, 180, 0}, new float[]{0, 180, 0}, new float[]{0, 180, 0}}, new int[][]{new int[0], new int[0], new int[0]}, new int[]{1, 2, 3}, new float[]{3, 3, 3}, new int[]{1011, 1012, 1013}, new float[][]{new float[]{0, 0, 8}, new float[]{2, 0, 12}, new float[]{0, 0, 16}}, new int[]{0, 0, 0}, new float[]{8, 8, 8}, 3, new float[]{0, 0, 20}, 13, new float[0][], new int[0], new float[0][], new float[0][]));
 		_tuitu_step.Add(301, new _unit_of_tuitu_step(new float[]{0, 0, 0}, new float[]{0, 0, 0}, new float[0][], new int[0], new int[0], new float[0][], 301, new float[][]{new float[]{0, 180, 0}, new float[]{0, 180, 0}, new float[]{0, 180, 0}}, new int[][]{new int[0], new int[0], new int[0]}, new int[]{1, 2, 3}, new float[]{3, 3, 3}, new int[]{1012, 1011, 1013}, new float[][]{new float[]{0, 0, 8}, new float[]{2, 0, 12}, new float[]{0, 0, 16}}, new int[]{0, 0, 0}, new float[]{8, 8, 8}, 3, new float[]{0, 0, 20}, 14, new float[0][], new int[0], new float[0][], new float[0][]));
+		// The campaign scene: as the boss scene 301.
+		_tuitu_step.Add(60110, new _unit_of_tuitu_step(new float[]{0, 0, 0}, new float[]{0, 0, 0}, new float[0][], new int[0], new int[0], new float[0][], 60110, new float[][]{new float[]{0, 180, 0}, new float[]{0, 180, 0}, new float[]{0, 180, 0}}, new int[][]{new int[0], new int[0], new int[0]}, new int[]{1, 2, 3}, new float[]{3, 3, 3}, new int[]{1012, 1011, 1013}, new float[][]{new float[]{0, 0, 8}, new float[]{2, 0, 12}, new float[]{0, 0, 16}}, new int[]{0, 0, 0}, new float[]{8, 8, 8}, 3, new float[]{0, 0, 20}, 14, new float[0][], new int[0], new float[0][], new float[0][]));
 	}
 }
