@@ -7,19 +7,22 @@ using System.Collections.Generic;
 public partial class GameConfig
 {
 	/// <summary>
-	/// The configs player_level_to_expedition_monster_config picks from at level 10 (1 to 6): five
-	/// waves of monsters, each with one position a monster.
+	/// The configs player_level_to_expedition_monster_config picks from at level 10 (1 to 6), and at
+	/// levels 41 and 61 (7 to 18, laid out as those): five waves of monsters, each with one position
+	/// a monster.
 	/// </summary>
 	private static void init_base_expedition_monster_config()
 	{
-		if (GameConfigLogFun != null) GameConfigLogFun("config init : base_expedition_monster_config\tmount : 6");
-		_base_expedition_monster_config = new Dictionary<object, _unit_of_base_expedition_monster_config>(7);
+		if (GameConfigLogFun != null) GameConfigLogFun("config init : base_expedition_monster_config\tmount : 18");
+		_base_expedition_monster_config = new Dictionary<object, _unit_of_base_expedition_monster_config>(18);
 		_base_expedition_monster_config.Add(1, new _unit_of_base_expedition_monster_config(1, new int[]{3001, 3001}, new float[][]{new float[]{-2, 0, 10}, new float[]{2, 0, 10}}, new int[]{3001, 3002}, new float[][]{new float[]{-2, 0, 20}, new float[]{2, 0, 20}}, new int[]{3002, 3002}, new float[][]{new float[]{-2, 0, 30}, new float[]{2, 0, 30}}, new int[]{3001, 3002, 3002}, new float[][]{new float[]{-2, 0, 40}, new float[]{0, 0, 42}, new float[]{2, 0, 40}}, new int[]{3003}, new float[][]{new float[]{0, 0, 50}}));
 		_base_expedition_monster_config.Add(2, new _unit_of_base_expedition_monster_config(2, new int[]{3001, 3001}, new float[][]{new float[]{-2, 0, 10}, new float[]{2, 0, 10}}, new int[]{3001, 3002}, new float[][]{new float[]{-2, 0, 20}, new float[]{2, 0, 20}}, new int[]{3002, 3002}, new float[][]{new float[]{-2, 0, 30}, new float[]{2, 0, 30}}, new int[]{3001, 3002, 3002}, new float[][]{new float[]{-2, 0, 40}, new float[]{0, 0, 42}, new float[]{2, 0, 40}}, new int[]{3003}, new float[][]{new float[]{0, 0, 50}}));
 		_base_expedition_monster_config.Add(3, new _unit_of_base_expedition_monster_config(3, new int[]{3001, 3001}, new float[][]{new float[]{-2, 0, 10}, new float[]{2, 0, 10}}, new int[]{3001, 3002}, new float[][]{new float[]{-2, 0, 20}, new float[]{2, 0, 20}}, new int[]{3002, 3002}, new float[][]{new float[]{-2, 0, 30}, new float[]{2, 0, 30}}, new int[]{3001, 3002, 3002}, new float[][]{new float[]{-2, 0, 40}, new float[]{0, 0, 42}, new float[]{2, 0, 40}}, new int[]{3003}, new float[][]{new float[]{0, 0, 50}}));
 		_base_expedition_monster_config.Add(4, new _unit_of_base_expedition_monster_config(4, new int[]{3001, 3001}, new float[][]{new float[]{-2, 0, 10}, new float[]{2, 0, 10}}, new int[]{3001, 3002}, new float[][]{new float[]{-2, 0, 20}, new float[]{2, 0, 20}}, new int[]{3002, 3002}, new float[][]{new float[]{-2, 0, 30}, new float[]{2, 0, 30}}, new int[]{3001, 3002, 3002}, new float[][]{new float[]{-2, 0, 40}, new float[]{0, 0, 42}, new float[]{2, 0, 40}}, new int[]{3003}, new float[][]{new float[]{0, 0, 50}}));
 		_base_expedition_monster_config.Add(5, new _unit_of_base_expedition_monster_config(5, new int[]{3001, 3001}, new float[][]{new float[]{-2, 0, 10}, new float[]{2, 0, 10}}, new int[]{3001, 3002}, new float[][]{new float[]{-2, 0, 20}, new float[]{2, 0, 20}}, new int[]{3002, 3002}, new float[][]{new float[]{-2, 0, 30}, new float[]{2, 0, 30}}, new int[]{3001, 3002, 3002}, new float[][]{new float[]{-2, 0, 40}, new float[]{0, 0, 42}, new float[]{2, 0, 40}}, new int[]{3003}, new float[][]{new float[]{0, 0, 50}}));
 		_base_expedition_monster_config.Add(6, new _unit_of_base_expedition_monster_config(6, new int[]{3001, 3001}, new float[][]{new float[]{-2, 0, 10}, new float[]{2, 0, 10}}, new int[]{3001, 3002}, new float[][]{new float[]{-2, 0, 20}, new float[]{2, 0, 20}}, new int[]{3002, 3002}, new float[][]{new float[]{-2, 0, 30}, new float[]{2, 0, 30}}, new int[]{3001, 3002, 3002}, new float[][]{new float[]{-2, 0, 40}, new float[]{0, 0, 42}, new float[]{2, 0, 40}}, new int[]{3003}, new float[][]{new float[]{0, 0, 50}}));
+		_unit_of_base_expedition_monster_config c = _base_expedition_monster_config[1];
+		for (int id = 7; id <= 18; id++) _base_expedition_monster_config.Add(id, new _unit_of_base_expedition_monster_config(id, c.monsters_1, c.monsters_1_positions, c.monsters_2, c.monsters_2_positions, c.monsters_3, c.monsters_3_positions, c.monsters_4, c.monsters_4_positions, c.monsters_5, c.monsters_5_positions));
 	}
 
 	/// <summary>
