@@ -27,6 +27,7 @@ public class CityTests
     {
         Client.EnterCity(p =>
         {
+            p.Get<GameServer.TaskState>().Day = System.DateTime.Today; p.Get<GameServer.TaskState>().FreeDrawn = true;
             p.Level = 12; p.Vip = 3; p.Gold = 12345; p.Diamond = 678; p.Energy = 10;
             p.Missions.Add(new mission { id = 1002, state = 1, count = 5 });
             p.SendMail("公告", "欢迎", "系统", 1);
