@@ -45,4 +45,76 @@ public class CrusadeTests
         Client.Until(() => int.Parse(Client.Label("ExpeditionBattleWin(Clone)/InfoBar/RangeNum")) > 150, 60);
         Console.WriteLine(Client.Screen());
     }
+    // A run of the guard level at distance metres (stage of the next hundred), with the squad's three heroes.
+    static void Run(GameServer.Player p, uint distance)
+    {
+        CrusadeState st = CrusadeHandlers.State(p);
+        st.LevelFlag = 10;
+        st.Date.stage = distance / 100 + 1;
+        st.Date.score = st.Reached = distance;
+        st.Best[10] = st.Today[10] = distance;
+        for (int i = 0; i < 3; i++) st.Date.in_war_list.Add(new network.pb_expedtion_hero_in_war { pos = (uint)i + 1, uuid = p.Heroes[i].uuid });
+    }
+
+    static string Tips(string path) { return Client.Until(() => Program.Find(path) != null, 5) ? Program.Find(path).GetComponent<UILabel>().text ?? "" : ""; }
+
+    // J38: a chest the run has reached gives its share of the level's reward once, then tells what
+    // it holds; one not reached only tells; the reset ends the run and the flag leaves the map.
+    [Fact]
+    public void ChestsOnTheWayAndReset()
+    {
+        GameServer.Player me = Enter(p => Run(p, 650));
+        Client.Click(Icon + "CrusadeMainWin");
+        Assert.Equal("650", Client.Label(Main + "Panel/MaxBar/TextMax"));
+        Assert.Equal("650", Client.Label(Main + "Panel/NowBar/TextNow"));
+        Assert.True(Program.Find(Main + "Panel/Map/NowPoint").activeSelf);
+        ulong gold = GameData.PLAYER_DATA.Gold;
+        Client.Click(Main + "Panel/Map/Box_0");
+        Assert.Equal("恭喜你获得了", Tips("ItemTips(Clone)/Background/Content/TextTips"));
+        Assert.True(Client.Until(() => GameData.PLAYER_DATA.Gold == gold + 32000));
+        lock (GameFixture.Server.Lock) Assert.Equal(2, me.CountOf(300003));
+        Client.Click("ItemTips(Clone)/Mask");
+        Client.Click(Main + "Panel/Map/Box_0");
+        Assert.Equal("500米奖励：金币*32000，铜质宝箱*2, 铜钥匙*1", Tips("EventTips(Clone)/Tips"));
+        Client.Click(Main + "Panel/Map/Box_1");
+        Assert.True(Client.Until(() => Tips("EventTips(Clone)/Tips").StartsWith("1000米奖励")), Client.Screen());
+        Assert.Equal(gold + 32000, GameData.PLAYER_DATA.Gold);
+        Client.Click(Main + "Panel/ButtonReset");
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+        Assert.True(Client.Until(() => GameData.EXPEDITION_DATA.LevelFlag == 0 && Program.Find(Main + "Panel/Map/NowPoint") == null));
+        lock (GameFixture.Server.Lock) Assert.Equal(0u, CrusadeHandlers.State(me).LevelFlag);
+        Assert.Equal("1", Client.Label(Main + "Panel/TimesBar/TextTimes"));
+        Client.Click(Main + "Border/ButtonClose");
+    }
+
+    // J38: with no try left and no run the heroes rest; a VIP 13 buys a try (its price from
+    // times_expedition) and may go.
+    [Fact]
+    public void NoTryLeftThenBuyOne()
+    {
+        Enter(p => { p.Vip = 13; p.Diamond = 1000; CrusadeHandlers.State(p).Times = 0; });
+        Client.Click(Icon + "CrusadeMainWin");
+        Assert.Equal("0", Client.Label(Main + "Panel/TimesBar/TextTimes"));
+        Client.Click(Main + "Panel/ButtonStart/Button");
+        Assert.Equal("您的英雄需要休息，请明天再开始远征吧！", Tips("TextTips(Clone)/Background/Content/TextTips"));
+        Client.Click("TextTips(Clone)/Mask");
+        Client.Click(Main + "Panel/ButtonBuy");
+        Client.Click("BuyTips(Clone)/Background/Content/ButtonOK");
+        Assert.True(Client.Until(() => Client.Label(Main + "Panel/TimesBar/TextTimes") == "1"));
+        Assert.Equal(1000UL - (ulong)GameConfig.times_expedition[1].price, GameData.PLAYER_DATA.Diamond);
+        Client.Click(Main + "Border/ButtonClose");
+    }
+
+    // J38: the rules tell the expedition's rules and its rank rewards by level.
+    [Fact]
+    public void RulesWindow()
+    {
+        Enter();
+        Client.Click(Icon + "CrusadeMainWin");
+        Client.Click(Main + "Border/ButtonRule");
+        Assert.StartsWith("1.每次远征最多可携带4名英雄", Client.Label("RuleWin(Clone)/Background/Content/SubPanel/BattleRuleDesc/Text"));
+        Assert.Equal("第1名", Client.Label("RuleWin(Clone)/Background/Content/SubPanel/RankList/item002/TextRank"));
+        Client.Click("RuleWin(Clone)/Mask");
+        Client.Click(Main + "Border/ButtonClose");
+    }
 }
