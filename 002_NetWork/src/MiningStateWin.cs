@@ -108,7 +108,7 @@ public class MiningStateWin : MonoBehaviour
 			_guardPoints[0].SetInfo(1, Controller.MineInfo.id, 1u);
 			for(int i=2; i<4; ++i)
 			{
-				_guardPoints[i-1].SetInfo(GameData.MY_GUILD.MemberList != null ? 2 : 0, Controller.MineInfo.id, (uint)i);
+				_guardPoints[i-1].SetInfo(GameData.MY_GUILD.GuildId > 0 && GameData.MY_GUILD.MemberList != null ? 2 : 0, Controller.MineInfo.id, (uint)i);
 			}
 		}
 		// 我抢占敌方的某个矿

@@ -179,4 +179,41 @@ public class MineTests
         Shows(Event, "金币不足");
         Shows(Gold, "100");
     }
+
+    // MiningInviteWin: once the guild's members are known (the guild window), the own mine's other
+    // stations are invite slots that list the other members.
+    [Fact]
+    public void InviteSlotsListTheGuildsMembers()
+    {
+        Player mate = Rival("矿友", 40, 1);
+        GameServer.Guild g = new GameServer.Guild { Id = 9901, Name = "矿工会", MasterName = "矿友" };
+        lock (GameFixture.Server.Lock)
+        {
+            g.Members.Add(mate.Uuid);
+            g.Jobs[mate.Uuid] = 1;
+            mate.GuildId = 9901;
+            GameFixture.Server.Guilds.Add(g);
+        }
+        Client.EnterCity(p =>
+        {
+            p.Level = 40;
+            p.GuildId = 9901;
+            g.Members.Add(p.Uuid);
+            g.Jobs[p.Uuid] = 3;
+            Mining(p, 1, 1, 60);
+        });
+        Client.Click(City);
+        Client.Click(Win + "MineIcon1");
+        Assert.Null(Program.Find(State + "Content/Station2"));
+        Client.Click(State + "ButtonClose");
+        Client.Click(Win + "ButtonExit");
+        Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/GuildWin");
+        Assert.True(Client.Until(() => GameData.MY_GUILD.MemberList != null));
+        Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
+        Client.Click(City);
+        Client.Click(Win + "MineIcon1");
+        Client.Click(State + "Content/Station2");
+        Shows("MiningInviteWin(Clone)/Background/Content/SuPanel/GridList/FriendItem(Clone)/PlayerIcon/TextName", "矿友");
+        Client.Click("MiningInviteWin(Clone)/Background/ButtonClose");
+    }
 }
