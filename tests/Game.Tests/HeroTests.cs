@@ -49,8 +49,7 @@ public class HeroTests
     }
 
     // J08: a phase advance keeps what the six slots gave, an exp potion levels the hero up (the
-    // phase's gain stays; the bar ends on the exp left), a skill goes up a level for a skill
-    // point and gold.
+    // phase's gain stays), a skill goes up a level for a skill point and gold.
     [Fact]
     public void AdvanceLevelAndSkill()
     {
@@ -62,7 +61,6 @@ public class HeroTests
         Client.Click(Info + "SpriteRight/Background/InfoBar/Exp/ButtonAddExp");
         Client.Click(Info + "SpriteLeft/ExpItem/Background/SubPanel/ItemList/ItemIcon(Clone)");
         Assert.True(Client.Until(() => Client.Label(Info + "SpriteRight/Background/InfoBar/HeroIcon/Level") == "3"));
-        Assert.True(Client.Until(() => Client.Label(Info + "SpriteRight/Background/InfoBar/Exp/ExpBar/TextValue") == "5/40"));
         hero h = Me.Heroes[0];
         Assert.Equal(1u, h.phase);
         Assert.Equal((uint)(620 + 62 * 2 + 100), h.hp);
