@@ -54,6 +54,7 @@ namespace UnityEngine
             _coroutines.Clear();
             _invokes.Clear();
             _movers.Clear();
+            Physics._colliders.Clear();
             _toDestroy.Clear();
             _pendingLevel = null;
             _inFrame = false;
@@ -79,6 +80,7 @@ namespace UnityEngine
                     else _toStart.Add(b);
                 }
                 _behaviours.RemoveAll(b => b._destroyed);
+                Physics.Step();
                 foreach (MonoBehaviour b in _behaviours.ToArray())
                     if (b._started && b._isOn && b._update != null) b.Call(b._update);
                 foreach (Coroutine c in _coroutines.ToArray())

@@ -116,6 +116,8 @@ namespace UnityEngine
     public class Animation : Behaviour, IEnumerable
     {
         [NonSerialized] readonly Dictionary<string, AnimationState> _states = new Dictionary<string, AnimationState>();
+        // The clips the art gives it (copied with the object, as Unity keeps them); states come from them.
+        List<AnimationClip> _clips = new List<AnimationClip>();
         public WrapMode wrapMode = WrapMode.Default;
         public AnimationClip clip;
         public bool playAutomatically = true;
@@ -126,6 +128,8 @@ namespace UnityEngine
             get
             {
                 if (_states.TryGetValue(name, out AnimationState s)) return s;
+                AnimationClip c = _clips.Find(k => k.name == name);
+                if (c != null) { s = AddState(name, c.length); s.wrapMode = c.wrapMode; return s; }
                 if (!gameObject._placeholder) return null;
                 return AddState(name, 1f);
             }
@@ -137,9 +141,9 @@ namespace UnityEngine
             _states[name] = s;
             return s;
         }
-        public void AddClip(AnimationClip clip, string newName) { AddState(newName, clip.length).wrapMode = clip.wrapMode; }
-        public int GetClipCount() { return _states.Count; }
-        public IEnumerator GetEnumerator() { return new List<AnimationState>(_states.Values).GetEnumerator(); }
+        public void AddClip(AnimationClip clip, string newName) { _clips.Add(new AnimationClip { name = newName, length = clip.length, wrapMode = clip.wrapMode }); _states.Remove(newName); var s = this[newName]; }
+        public int GetClipCount() { foreach (AnimationClip c in _clips) { var s = this[c.name]; } return _states.Count; }
+        public IEnumerator GetEnumerator() { GetClipCount(); return new List<AnimationState>(_states.Values).GetEnumerator(); }
 
         public bool isPlaying { get { foreach (AnimationState s in _states.Values) if (s.Playing) return true; return false; } }
         public bool IsPlaying(string name) { return _states.TryGetValue(name, out AnimationState s) && s.Playing; }

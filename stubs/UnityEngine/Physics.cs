@@ -1,5 +1,8 @@
-// Stand-in for the Unity engine: colliders, rigidbodies, raycasts (hit nothing) and navigation (straight lines).
+// Stand-in for the Unity engine: colliders, rigidbodies, triggers, raycasts (hit nothing) and navigation (straight lines).
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -9,6 +12,7 @@ namespace UnityEngine
         public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody { get { return null; } }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+        internal override void OnAdded() { Physics._colliders.Add(this); }
     }
     public class BoxCollider : Collider
     {
@@ -57,6 +61,84 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
         public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
+
+        // The project's layer collision matrix: layers set apart here never meet.
+        static readonly bool[,] _ignored = new bool[32, 32];
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true) { _ignored[layer1, layer2] = _ignored[layer2, layer1] = ignore; }
+        public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return _ignored[layer1, layer2]; }
+
+        // Triggers, each frame before Update: a trigger and another collider of another body (one of
+        // them under a Rigidbody) whose volumes meet tell both objects OnTriggerEnter, and
+        // OnTriggerExit once they part. Capsules stand upright; boxes keep to the world axes.
+        internal static readonly List<Collider> _colliders = new List<Collider>();
+        static HashSet<(Collider, Collider)> _touching = new HashSet<(Collider, Collider)>();
+        internal static void Step()
+        {
+            _colliders.RemoveAll(c => c._destroyed);
+            List<Collider> live = _colliders.FindAll(c => c.enabled && c.gameObject.activeInHierarchy);
+            var now = new HashSet<(Collider, Collider)>();
+            for (int i = 0; i < live.Count; i++)
+                for (int j = i + 1; j < live.Count; j++)
+                {
+                    Collider a = live[i], b = live[j];
+                    Transform ra = Body(a), rb = Body(b);
+                    if ((a.isTrigger || b.isTrigger) && ra != rb && (ra != null || rb != null) && !_ignored[a.gameObject.layer & 31, b.gameObject.layer & 31] && Meet(a, b)) now.Add((a, b));
+                }
+            foreach (var p in now)
+                if (!_touching.Contains(p)) { Tell(p.Item1, "OnTriggerEnter", p.Item2); Tell(p.Item2, "OnTriggerEnter", p.Item1); }
+            foreach (var p in _touching)
+                if (!now.Contains(p) && live.Contains(p.Item1) && live.Contains(p.Item2)) { Tell(p.Item1, "OnTriggerExit", p.Item2); Tell(p.Item2, "OnTriggerExit", p.Item1); }
+            _touching = now;
+        }
+        static Transform Body(Collider c)
+        {
+            for (Transform t = c.transform; t != null; t = t.parent) if (t.gameObject._components.Exists(k => k is Rigidbody && !k._destroyed)) return t;
+            return null;
+        }
+        static void Tell(Collider self, string message, Collider other)
+        {
+            foreach (Component c in self.gameObject._components.ToArray())
+            {
+                MethodInfo m = c is MonoBehaviour mb && !mb._destroyed ? mb.FindMethod(message, 1) : null;
+                if (m != null && ((MonoBehaviour)c).Call(m, other) is IEnumerator e) ((MonoBehaviour)c).StartCoroutine(e);
+            }
+        }
+        // A box as its centre and half sizes, or an upright capsule (a sphere is a short one) as
+        // its axis from y0 to y1 and radius.
+        static bool Shape(Collider c, out Vector3 at, out Vector3 half, out float y0, out float y1, out float r)
+        {
+            Vector3 s = c.transform.lossyScale, p = c.transform.position;
+            s = new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z));
+            half = Vector3.zero;
+            y0 = y1 = r = 0;
+            if (c is BoxCollider box) { at = p + Vector3.Scale(box.center, s); half = Vector3.Scale(box.size, s) / 2; return true; }
+            if (c is SphereCollider sphere) { at = p + Vector3.Scale(sphere.center, s); r = sphere.radius * Mathf.Max(s.x, Mathf.Max(s.y, s.z)); y0 = y1 = at.y; return false; }
+            Vector3 centre = c is CapsuleCollider cap ? cap.center : ((CharacterController)c).center;
+            float radius = c is CapsuleCollider cap2 ? cap2.radius : ((CharacterController)c).radius;
+            float height = c is CapsuleCollider cap3 ? cap3.height : ((CharacterController)c).height;
+            at = p + Vector3.Scale(centre, s);
+            r = radius * Mathf.Max(s.x, s.z);
+            float h = Mathf.Max(height * s.y / 2 - r, 0);
+            y0 = at.y - h;
+            y1 = at.y + h;
+            return false;
+        }
+        static bool Meet(Collider a, Collider b)
+        {
+            if (!(a is BoxCollider || a is SphereCollider || a is CapsuleCollider || a is CharacterController)) return false;
+            if (!(b is BoxCollider || b is SphereCollider || b is CapsuleCollider || b is CharacterController)) return false;
+            bool boxA = Shape(a, out Vector3 pa, out Vector3 ha, out float a0, out float a1, out float rad), boxB = Shape(b, out Vector3 pb, out Vector3 hb, out float b0, out float b1, out float rbd);
+            if (boxA && boxB) return Mathf.Abs(pa.x - pb.x) <= ha.x + hb.x && Mathf.Abs(pa.y - pb.y) <= ha.y + hb.y && Mathf.Abs(pa.z - pb.z) <= ha.z + hb.z;
+            if (boxA || boxB)
+            {
+                if (boxA) { Vector3 t = pa; pa = pb; pb = t; ha = hb; a0 = b0; a1 = b1; rad = rbd; }
+                float dx = pa.x - Mathf.Clamp(pa.x, pb.x - ha.x, pb.x + ha.x), dz = pa.z - Mathf.Clamp(pa.z, pb.z - ha.z, pb.z + ha.z);
+                float dy = Mathf.Max(0, Mathf.Max(a0 - (pb.y + ha.y), (pb.y - ha.y) - a1));
+                return dx * dx + dy * dy + dz * dz <= rad * rad;
+            }
+            float gy = Mathf.Max(0, Mathf.Max(a0 - b1, b0 - a1)), ex = pa.x - pb.x, ez = pa.z - pb.z;
+            return ex * ex + ez * ez + gy * gy <= (rad + rbd) * (rad + rbd);
+        }
     }
 
     [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
