@@ -40,11 +40,13 @@ internal class GuideManager
     private bool _inBattleUpgrade;
 
     /// <summary>
-    /// Replaces the list object, so any ids added before this call are dropped from it.
+    /// Replaces the list object, so any ids added before this call are dropped from it, and drops
+    /// a guide still held from before a log out.
     /// </summary>
     public void Init()
     {
         _guide_id = GameData.PLAYER_DATA.GuideId;
+        _guide = null;
     }
 
     /// <summary>
