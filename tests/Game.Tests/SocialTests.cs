@@ -365,6 +365,7 @@ public class SocialTests
             login.password.Add(TextUtils.GetBytes("secret"));
             Write(ProtoNameIds.CS_LOGIN, login, 0);
             _key = Read<sc_login_reply>(ProtoNameIds.SC_LOGIN_REPLY).proto_key;
+            Send(ProtoNameIds.CS_COMMON_CLIENT_PROCESS, new cs_common_client_process { flag = 3, device = "" });
             Read<sc_login_proto_complete>(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE);
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the game server's login and link handling (see Server.cs): CS_LOGIN and the initial
-// state pushes the client's stores wait for, reconnection, heartbeat, operation verify, proto
-// count/clean, client process and logout.
+// state pushes the client's stores wait for (sent once the client reports the reply taken: client
+// process 3), reconnection, heartbeat, operation verify, proto count/clean, client process and logout.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -43,7 +43,10 @@ namespace GameServer
                 s.Send(ProtoNameIds.SC_COMMON_PROTO_CLEAN, new sc_common_proto_clean { count = (uint)s.Player.UlSn }));
             Handlers.On(ProtoNameIds.CS_COMMON_CLIENT_PROCESS, (Session s, cs_common_client_process req) =>
             {
-                // 6: the first battle's boss is down; 7: first entry into the main city after it.
+                // 3: the client has taken the login reply (its state follows, after the windows the
+                // reply opens, which wait for SC_LOGIN_PROTO_COMPLETE); 6: the first battle's boss is
+                // down; 7: first entry into the main city after it.
+                if (req.flag == 3) SendState(s.Player);
                 if (req.flag == 6 || req.flag == 7) s.Player.IsNew = false;
             });
             Handlers.On(ProtoNameIds.CS_LOGIN_OUT, (Session s, cs_login_out req) =>
@@ -79,7 +82,6 @@ namespace GameServer
             _random.NextBytes(p.ProtoKey);
             p.ReconnectKey = Guid.NewGuid().ToString("N");
             s.Send(ProtoNameIds.SC_LOGIN_REPLY, new sc_login_reply { result = p.IsNew ? 2u : 1u, reason = new byte[0], reconnect_key = p.ReconnectKey, proto_key = p.ProtoKey });
-            SendState(p);
         }
 
         /// <summary>Binds the session to the player; an older session of it is told of the repeat login.</summary>
