@@ -81,10 +81,12 @@ public static class Client
 
     public static string NewUser() { return "tester" + (++_accounts); }
 
-    // Back at the login window: from the game, by the settings' log out (SocketClient.Logout).
+    // At the login window as it first shows: from the game, by the settings' log out
+    // (SocketClient.Logout); from a login window already used, by the same reload.
     public static void ToLogin()
     {
         if (Program.Find("LoginWin(Clone)") == null) SocketClient.Logout(true);
+        else if (Program.Find(Win + "Main") == null) SocketClient.Logout(false);
         WaitFor(Win + "Main/RecentlyLogin/TextName", 30);
     }
 

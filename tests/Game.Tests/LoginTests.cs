@@ -46,9 +46,10 @@ public class LoginTests
         string user = Client.NewUser();
         lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false).IsNew = false;
         Client.Login(user, "wrong");
-        Assert.True(Client.Until(() => Client.Label(win + "Tips") == "密码错误"));
+        UILabel tips = Client.WaitFor("LoginWin(Clone)").transform.Find("Tips").GetComponent<UILabel>();
+        Assert.True(Client.Until(() => tips.text == "密码错误"));
         Client.Click(win + "Login/ButtonGetBack");
-        Assert.True(Client.Until(() => Client.Label(win + "Tips") == "你的密码已经成功重置，请登录邮箱查询"));
+        Assert.True(Client.Until(() => tips.text == "你的密码已经成功重置，请登录邮箱查询"));
         string password = GameFixture.Server.Players[user].Password;
         Assert.NotEqual("secret", password);
         Client.Login(user, password);

@@ -13,10 +13,13 @@ namespace GameServer
     public static class FirstBattleHandlers
     {
         public const uint TuituId = 1000000;
-        /// <summary>The heroes whose assets the first battle's resources name (H68, H4), leader first.</summary>
-        public static readonly int[] Heroes = { 6801, 401 };
+        /// <summary>
+        /// The heroes whose assets the first battle's resources name (H4, H68), leader first: the
+        /// guide has the leader cast its third active skill, as H4 has.
+        /// </summary>
+        public static readonly int[] Heroes = { 401, 6801 };
         /// <summary>Lent strong: after the battle the story has them at one star and level 1.</summary>
-        public const uint HeroLevel = 30, HeroStar = 5;
+        public const uint HeroLevel = 10, HeroStar = 5;
 
         public static void Register()
         {
@@ -30,8 +33,15 @@ namespace GameServer
                 {
                     hero h = p.NewHero(id);
                     if (h == null) continue;
+                    // At strengthen 10, as the client takes them, with the skills it opens.
                     h.lv = HeroLevel;
                     h.star = HeroStar;
+                    h.lv2 = 10;
+                    int[] skills = GameConfig.hero_category[GameConfig.heroes[id].category].skill_list;
+                    foreach (int cls in GameConfig.hero_strengthen[10].skill_cls)
+                    {
+                        if (cls <= skills.Length && !h.skills.Contains((uint)(skills[cls - 1] * 1000 + 1))) h.skills.Add((uint)(skills[cls - 1] * 1000 + 1));
+                    }
                     Player.RefreshHero(h);
                     back.list.Add(h);
                 }
