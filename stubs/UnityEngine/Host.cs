@@ -54,7 +54,7 @@ namespace UnityEngine
             _coroutines.Clear();
             _invokes.Clear();
             _movers.Clear();
-            Physics._colliders.Clear();
+            Triggers.Reset();
             _toDestroy.Clear();
             _pendingLevel = null;
             _inFrame = false;
@@ -80,7 +80,6 @@ namespace UnityEngine
                     else _toStart.Add(b);
                 }
                 _behaviours.RemoveAll(b => b._destroyed);
-                Physics.Step();
                 foreach (MonoBehaviour b in _behaviours.ToArray())
                     if (b._started && b._isOn && b._update != null) b.Call(b._update);
                 foreach (Coroutine c in _coroutines.ToArray())
@@ -101,6 +100,7 @@ namespace UnityEngine
                 _movers.RemoveAll(m => m._destroyed);
                 foreach (Behaviour m in _movers.ToArray())
                     if (m._isOn) ((IMover)m).Tick(Time.deltaTime);
+                Triggers.Step();
                 foreach (Coroutine c in _coroutines.ToArray())
                     if (!c._done && c._wait is WaitForEndOfFrame) c.Step();
                 _coroutines.RemoveAll(c => c._done);
