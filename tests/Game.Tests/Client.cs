@@ -104,6 +104,22 @@ public static class Client
         Click(Win + "Login/ButtonLogin/Button");
     }
 
+    // A test that takes a new player into the first battle, which turns the joystick on for good
+    // (FirstLevelBattleScene): the settings are put back after it, and a veteran left in the city.
+    public static void FirstBattle(Action test)
+    {
+        GameMessage m = EngineManager.GetInstance().Message;
+        string rocker = m.GetAttribute("rocker"), beatBack = m.GetAttribute("beatBack");
+        try { test(); }
+        finally
+        {
+            m.SetAttribute("rocker", rocker);
+            m.SetAttribute("beatBack", beatBack);
+            m.Save();
+            EnterCity();
+        }
+    }
+
     // A player who has played the first battle, logged in and standing in the main city; seed
     // (under the server lock) may set its state before it logs in.
     public static string EnterCity(Action<GameServer.Player> seed = null)

@@ -31,16 +31,19 @@ public class FirstBattleTests
     [Fact]
     public void FirstBattleToTheCity()
     {
-        string user = Client.NewUser();
-        lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false);
-        Client.Login(user, "secret");
-        Assert.Equal("神牛", Client.Label("StoryWin(Clone)/Background/RoleLeft/NameBar/Label"));
-        Play();
-        GameServer.Player p = GameFixture.Server.Players[user];
-        Assert.False(p.IsNew);
-        Assert.Equal(3u, p.Plot);
-        Assert.True(Client.Until(() => p.Guides.Contains(1)));
-        Assert.Equal("酒馆有很多英雄哦！出发前先去看看吧！", Client.Label("GuideWin(Clone)/TipsLeft/Text"));
+        Client.FirstBattle(() =>
+        {
+            string user = Client.NewUser();
+            lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false);
+            Client.Login(user, "secret");
+            Assert.Equal("神牛", Client.Label("StoryWin(Clone)/Background/RoleLeft/NameBar/Label"));
+            Play();
+            GameServer.Player p = GameFixture.Server.Players[user];
+            Assert.False(p.IsNew);
+            Assert.Equal(3u, p.Plot);
+            Assert.True(Client.Until(() => p.Guides.Contains(1)));
+            Assert.Equal("酒馆有很多英雄哦！出发前先去看看吧！", Client.Label("GuideWin(Clone)/TipsLeft/Text"));
+        });
     }
 
     // A new player who leaves the first battle before its end is still new: the next login starts
@@ -48,15 +51,18 @@ public class FirstBattleTests
     [Fact]
     public void LeftBattleStartsAgain()
     {
-        string user = Client.NewUser();
-        lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false);
-        Client.Login(user, "secret");
-        Client.WaitFor("StoryWin(Clone)/Mask", 40);
-        Client.Login(user, "secret");
-        Client.WaitFor("StoryWin(Clone)/Mask", 40);
-        Assert.True(GameFixture.Server.Players[user].IsNew);
-        Assert.Equal(2, MyScene.GetInstance().NowBattleScene.PlayerList.Count);
-        Assert.Equal(GameConfig.heroes[GameServer.FirstBattleHandlers.Heroes[0]].asset, MyScene.GetInstance().NowBattleScene.PlayerRole.NowModelName);
+        Client.FirstBattle(() =>
+        {
+            string user = Client.NewUser();
+            lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false);
+            Client.Login(user, "secret");
+            Client.WaitFor("StoryWin(Clone)/Mask", 40);
+            Client.Login(user, "secret");
+            Client.WaitFor("StoryWin(Clone)/Mask", 40);
+            Assert.True(GameFixture.Server.Players[user].IsNew);
+            Assert.Equal(2, MyScene.GetInstance().NowBattleScene.PlayerList.Count);
+            Assert.Equal(GameConfig.heroes[GameServer.FirstBattleHandlers.Heroes[0]].asset, MyScene.GetInstance().NowBattleScene.PlayerRole.NowModelName);
+        });
     }
 
     // The guides a player has started are kept on the server: a veteran whose recruit guide was

@@ -11,31 +11,37 @@ public class LoginTests
     [Fact]
     public void RegisterAndEnter()
     {
-        Client.ToLogin();
-        Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Main/RecentlyLogin/TextName"));
-        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
-        Client.Click(win + "Main/UserBar");
-        Client.Type(win + "SignUp/UserBar", "newcomer");
-        Client.Type(win + "SignUp/PasswordBar", "pw1");
-        Client.Type(win + "SignUp/RePasswordBar", "pw1");
-        Client.Click(win + "SignUp/ButtonRegistration/Button");
-        Client.WaitFor("StoryWin(Clone)/Mask", 40);
-        Assert.True(GameFixture.Server.Players.ContainsKey("newcomer"));
+        Client.FirstBattle(() =>
+        {
+            Client.ToLogin();
+            Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Main/RecentlyLogin/TextName"));
+            Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+            Client.Click(win + "Main/UserBar");
+            Client.Type(win + "SignUp/UserBar", "newcomer");
+            Client.Type(win + "SignUp/PasswordBar", "pw1");
+            Client.Type(win + "SignUp/RePasswordBar", "pw1");
+            Client.Click(win + "SignUp/ButtonRegistration/Button");
+            Client.WaitFor("StoryWin(Clone)/Mask", 40);
+            Assert.True(GameFixture.Server.Players.ContainsKey("newcomer"));
+        });
     }
 
     // J01: with no account typed, Enter takes a guest account, which is a new player.
     [Fact]
     public void GuestEnter()
     {
-        Client.ToLogin();
-        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
-        int before = GameFixture.Server.Players.Count;
-        Client.Type(win + "Login/UserBar", "");
-        Client.Click(win + "Main/ButtonEnter/Button");
-        Client.WaitFor("StoryWin(Clone)/Mask", 40);
-        Assert.True(GameData.PLAYER_DATA.IsTempPlayer);
-        lock (GameFixture.Server.Lock) Assert.Single(GameFixture.Server.Players.Values, p => p.IsTemp && p.Session != null);
-        Assert.Equal(before + 1, GameFixture.Server.Players.Count);
+        Client.FirstBattle(() =>
+        {
+            Client.ToLogin();
+            Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+            int before = GameFixture.Server.Players.Count;
+            Client.Type(win + "Login/UserBar", "");
+            Client.Click(win + "Main/ButtonEnter/Button");
+            Client.WaitFor("StoryWin(Clone)/Mask", 40);
+            Assert.True(GameData.PLAYER_DATA.IsTempPlayer);
+            lock (GameFixture.Server.Lock) Assert.Single(GameFixture.Server.Players.Values, p => p.IsTemp && p.Session != null);
+            Assert.Equal(before + 1, GameFixture.Server.Players.Count);
+        });
     }
 
     // J01: a wrong password shows the account service's tip; a reset password (the server's
