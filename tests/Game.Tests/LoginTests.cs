@@ -11,31 +11,37 @@ public class LoginTests
     [Fact]
     public void RegisterAndEnter()
     {
-        Client.ToLogin();
-        Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Main/RecentlyLogin/TextName"));
-        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
-        Client.Click(win + "Main/UserBar");
-        Client.Type(win + "SignUp/UserBar", "newcomer");
-        Client.Type(win + "SignUp/PasswordBar", "pw1");
-        Client.Type(win + "SignUp/RePasswordBar", "pw1");
-        Client.Click(win + "SignUp/ButtonRegistration/Button");
-        Client.WaitFor("StoryWin(Clone)/Mask", 40);
-        Assert.True(GameFixture.Server.Players.ContainsKey("newcomer"));
+        Client.FirstBattle(() =>
+        {
+            Client.ToLogin();
+            Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Main/RecentlyLogin/TextName"));
+            Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+            Client.Click(win + "Main/UserBar");
+            Client.Type(win + "SignUp/UserBar", "newcomer");
+            Client.Type(win + "SignUp/PasswordBar", "pw1");
+            Client.Type(win + "SignUp/RePasswordBar", "pw1");
+            Client.Click(win + "SignUp/ButtonRegistration/Button");
+            Client.WaitFor("StoryWin(Clone)/Mask", 40);
+            Assert.True(GameFixture.Server.Players.ContainsKey("newcomer"));
+        });
     }
 
     // J01: with no account typed, Enter takes a guest account, which is a new player.
     [Fact]
     public void GuestEnter()
     {
-        Client.ToLogin();
-        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
-        int before = GameFixture.Server.Players.Count;
-        Client.Type(win + "Login/UserBar", "");
-        Client.Click(win + "Main/ButtonEnter/Button");
-        Client.WaitFor("StoryWin(Clone)/Mask", 40);
-        Assert.True(GameData.PLAYER_DATA.IsTempPlayer);
-        lock (GameFixture.Server.Lock) Assert.Single(GameFixture.Server.Players.Values, p => p.IsTemp && p.Session != null);
-        Assert.Equal(before + 1, GameFixture.Server.Players.Count);
+        Client.FirstBattle(() =>
+        {
+            Client.ToLogin();
+            Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+            int before = GameFixture.Server.Players.Count;
+            Client.Type(win + "Login/UserBar", "");
+            Client.Click(win + "Main/ButtonEnter/Button");
+            Client.WaitFor("StoryWin(Clone)/Mask", 40);
+            Assert.True(GameData.PLAYER_DATA.IsTempPlayer);
+            lock (GameFixture.Server.Lock) Assert.Single(GameFixture.Server.Players.Values, p => p.IsTemp && p.Session != null);
+            Assert.Equal(before + 1, GameFixture.Server.Players.Count);
+        });
     }
 
     // J01: a wrong password shows the account service's tip; a reset password (the server's
@@ -46,9 +52,10 @@ public class LoginTests
         string user = Client.NewUser();
         lock (GameFixture.Server.Lock) GameFixture.Server.NewPlayer(user, "secret", false).IsNew = false;
         Client.Login(user, "wrong");
-        Assert.True(Client.Until(() => Client.Label(win + "Tips") == "密码错误"));
+        UILabel tips = Client.WaitFor("LoginWin(Clone)").transform.Find("Tips").GetComponent<UILabel>();
+        Assert.True(Client.Until(() => tips.text == "密码错误"));
         Client.Click(win + "Login/ButtonGetBack");
-        Assert.True(Client.Until(() => Client.Label(win + "Tips") == "你的密码已经成功重置，请登录邮箱查询"));
+        Assert.True(Client.Until(() => tips.text == "你的密码已经成功重置，请登录邮箱查询"));
         string password = GameFixture.Server.Players[user].Password;
         Assert.NotEqual("secret", password);
         Client.Login(user, password);
