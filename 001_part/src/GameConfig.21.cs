@@ -144,6 +144,9 @@ public partial class GameConfig
 		_effects.Add(	6064,	new _unit_of_effects(	"Effect/5064.prefab",	1f,	6064,	0,	0f,	0.15f,	0.5f,	0,	0f,	-1f,	1	));
 		_effects.Add(	6065,	new _unit_of_effects(	"Effect/5065.prefab",	1f,	6065,	0,	0f,	0.15f,	0.5f,	0,	0f,	-1f,	1	));
 		_effects.Add(	6066,	new _unit_of_effects(	"Effect/5066.prefab",	1f,	6066,	0,	0f,	0.15f,	0.5f,	0,	0f,	-1f,	1	));
+		_effects.Add(	6067,	new _unit_of_effects(	"Effect/5067.prefab",	1f,	6067,	0,	0f,	0.15f,	0.5f,	0,	0f,	-1f,	1	));
+		_effects.Add(	6068,	new _unit_of_effects(	"Effect/5068.prefab",	1f,	6068,	0,	0f,	0.15f,	0.5f,	0,	0f,	-1f,	1	));
+		_effects.Add(	6069,	new _unit_of_effects(	"Effect/5069.prefab",	1f,	6069,	0,	0f,	0.15f,	0.5f,	0,	0f,	-1f,	1	));
 		// Key 20081 combines a fourth value of 5 with a ninth value of 30f and eleventh 4. Its
 		// companion 20082 uses fourth value 1 with the sixth-to-eighth trio set instead. The two
 		// rows of a pair can differ in almost every setting, not just in the prefab.

@@ -17,13 +17,32 @@ public partial class GameConfig
 		_monsters.Add(1003, new _unit_of_monsters(15f, 1.5f, "H202", 60f, 0, 6f, 2f, 12f, 2, 1.5f, 0f, 0.05f, 0f, 0f, 2400f, 240f, "H202", 1003, true, true, 30f, 3f, 15f, 1.5f, 100f, "豺狼人首领", 0f, 0f, 3f, new int[0], 87.5f));
 	}
 	/// <summary>
-	/// The first chapter's stages: forest creatures and the boss of its last scene.
+	/// The first chapter's stages: forest creatures and the boss of its last scene; and the sides of
+	/// its battlefield (base_moba 81001): creeps, stronger creeps, tower, barracks and base of each
+	/// side, and the enemy's heroes.
 	/// </summary>
 	private static void init_monsters_1()
 	{
 		_monsters.Add(1011, new _unit_of_monsters(6f, 0.6f, "H203", 26f, 0, 2.6f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 150f, 15f, "H203", 1011, false, false, 13f, 1.3f, 6f, 0.6f, 100f, "森林狼", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(1012, new _unit_of_monsters(4f, 0.4f, "H204", 30f, 0, 3f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 120f, 12f, "H204", 1012, false, false, 15f, 1.5f, 4f, 0.4f, 100f, "森林巨魔", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(1013, new _unit_of_monsters(20f, 2f, "H205", 80f, 0, 8f, 2f, 12f, 2, 1.5f, 0f, 0.05f, 0f, 0f, 900f, 90f, "H205", 1013, true, true, 40f, 4f, 20f, 2f, 100f, "巨魔统领", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011101, new _unit_of_monsters(5f, 0.5f, "H203-B", 20f, 0, 2f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 200f, 20f, "H203-B", 3011101, false, false, 10f, 1f, 5f, 0.5f, 100f, "蓝方近战兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011102, new _unit_of_monsters(3f, 0.3f, "H212-B", 25f, 0, 2.5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 150f, 15f, "H212-B", 3011102, false, false, 12.5f, 1.25f, 3f, 0.3f, 100f, "蓝方远程兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011103, new _unit_of_monsters(10f, 1f, "H207-B", 40f, 0, 4f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 400f, 40f, "H207-B", 3011103, false, false, 20f, 2f, 10f, 1f, 100f, "蓝方精英近战兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011104, new _unit_of_monsters(6f, 0.6f, "H211-B", 50f, 0, 5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 300f, 30f, "H211-B", 3011104, false, false, 25f, 2.5f, 6f, 0.6f, 100f, "蓝方精英远程兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011105, new _unit_of_monsters(20f, 0f, "T101", 60f, 0, 0f, 8f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 2500f, 0f, "T101", 3011105, true, true, 30f, 0f, 20f, 0f, 100f, "蓝方箭塔", 0f, 0f, 3f, new int[0], 0f));
+		_monsters.Add(3011106, new _unit_of_monsters(20f, 0f, "T102", 0f, 0, 0f, 0f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 2000f, 0f, "T102", 3011106, true, true, 0f, 0f, 20f, 0f, 100f, "蓝方兵营", 0f, 0f, 3f, new int[0], 0f));
+		_monsters.Add(3011107, new _unit_of_monsters(30f, 0f, "T103", 80f, 0, 0f, 8f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 4000f, 0f, "T103", 3011107, true, true, 40f, 0f, 30f, 0f, 100f, "蓝方主基地", 0f, 0f, 3f, new int[0], 0f));
+		_monsters.Add(3011201, new _unit_of_monsters(5f, 0.5f, "H204-R", 20f, 0, 2f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 200f, 20f, "H204-R", 3011201, false, false, 10f, 1f, 5f, 0.5f, 100f, "红方近战兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011202, new _unit_of_monsters(3f, 0.3f, "H210-R", 25f, 0, 2.5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 150f, 15f, "H210-R", 3011202, false, false, 12.5f, 1.25f, 3f, 0.3f, 100f, "红方远程兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011203, new _unit_of_monsters(10f, 1f, "H213-R", 40f, 0, 4f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 400f, 40f, "H213-R", 3011203, false, false, 20f, 2f, 10f, 1f, 100f, "红方精英近战兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011204, new _unit_of_monsters(6f, 0.6f, "H225-R", 50f, 0, 5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 300f, 30f, "H225-R", 3011204, false, false, 25f, 2.5f, 6f, 0.6f, 100f, "红方精英远程兵", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(3011205, new _unit_of_monsters(20f, 0f, "T201", 60f, 0, 0f, 8f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 2500f, 0f, "T201", 3011205, true, true, 30f, 0f, 20f, 0f, 100f, "红方箭塔", 0f, 0f, 3f, new int[0], 0f));
+		_monsters.Add(3011206, new _unit_of_monsters(20f, 0f, "T202", 0f, 0, 0f, 0f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 2000f, 0f, "T202", 3011206, true, true, 0f, 0f, 20f, 0f, 100f, "红方兵营", 0f, 0f, 3f, new int[0], 0f));
+		_monsters.Add(3011207, new _unit_of_monsters(30f, 0f, "T203", 80f, 0, 0f, 8f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 4000f, 0f, "T203", 3011207, true, true, 40f, 0f, 30f, 0f, 100f, "红方主基地", 0f, 0f, 3f, new int[0], 0f));
+		_monsters.Add(19301, new _unit_of_monsters(12f, 1.2f, "H8", 45f, 0, 4.5f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 900f, 90f, "H8", 19301, false, false, 22.5f, 2.25f, 12f, 1.2f, 100f, "敌方英雄·力量", 0f, 0f, 3f, new int[0], 100f));
+		_monsters.Add(19302, new _unit_of_monsters(8f, 0.8f, "H5", 55f, 0, 5.5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 700f, 70f, "H5", 19302, false, false, 27.5f, 2.75f, 8f, 0.8f, 100f, "敌方英雄·敏捷", 0f, 0f, 3f, new int[0], 100f));
+		_monsters.Add(19303, new _unit_of_monsters(6f, 0.6f, "H12", 50f, 0, 5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 650f, 65f, "H12", 19303, false, false, 25f, 2.5f, 6f, 0.6f, 100f, "敌方英雄·智力", 0f, 0f, 3f, new int[0], 100f));
 	}
 	/// <summary>
 	/// The endless challenge's first step (base_challenge_step 20001).

@@ -3,8 +3,9 @@
  * their windows lay them out: a normal chapter has 15 stages (NormalBattleWin), an elite or nightmare
  * chapter 7 (EliteBattleWin, NightmareBattleWin); in a normal chapter every second stage from the
  * third is a boss stage (7 × 3 stars for the chapter chests), and the elite and nightmare stages
- * need the normal boss stage of their place. Chapters 1 to 11, 101 to 104 and 201 to 203 hold every
- * stage that feature, guide and items_in_scenes name.
+ * need the normal boss stage of their place; stage 14 is fought on a battlefield (base_moba 81001).
+ * Chapters 1 to 11, 101 to 104 and 201 to 203 hold every stage that feature, guide and
+ * items_in_scenes name.
  * Its passes are the scenes (tuitu_step) fought in turn; a scene places the player, the monsters
  * (monster_monsterid from the monster table, each under a scene-local monster_id) and the door.
  */
@@ -35,7 +36,7 @@ public partial class GameConfig
 		_base_tuitu.Add(11, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 11, 1, "荆棘王座", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{100004, 26}}}, new int[0]));
 		_base_tuitu.Add(12, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 12, 1, "月光林地", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 126, 1260, new Dictionary<string, int[]>{{"item", new int[]{100009, 28}}}, new int[0]));
 		_base_tuitu.Add(13, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 13, 1, "月神神殿", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 132, 1320, new Dictionary<string, int[]>{{"item", new int[]{100004, 30}}}, new int[0]));
-		_base_tuitu.Add(14, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 14, 1, "森林边缘", new int[]{102}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 138, 1380, new Dictionary<string, int[]>{{"item", new int[]{100009, 40}}}, new int[0]));
+		_base_tuitu.Add(14, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H204", 14, 1, "林间战场", new int[]{81001}, "", false, new Dictionary<string, int>{{"energy", 6}, {"times", 99}, {"player_level", 1}}, 138, 1380, new Dictionary<string, int[]>{{"item", new int[]{100009, 40}}}, new int[0]));
 		_base_tuitu.Add(15, new _unit_of_base_tuitu(1013, 1, "", new int[]{120, 60}, "H205", 15, 1, "森林之王", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 6}, {"times", 10}, {"player_level", 1}}, 144, 1440, new Dictionary<string, int[]>{{"item", new int[]{100004, 42}}}, new int[0]));
 		_base_tuitu.Add(10001, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10001, 2, "精英·巨魔营地", new int[]{201}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 3}}, 120, 1200, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
 		_base_tuitu.Add(10002, new _unit_of_base_tuitu(1013, 101, "", new int[]{120, 60}, "H205", 10002, 2, "精英·幽暗密林", new int[]{301}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 3}, {"pass_tuitu_id", 5}}, 132, 1320, new Dictionary<string, int[]>{{"item", new int[]{800004, 800068}}}, new int[0]));
