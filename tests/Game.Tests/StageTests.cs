@@ -131,6 +131,33 @@ public class StageTests
         WindowManager.GetInstance().CloseWindow("NightmareBattleWin");
     }
 
+    // J06: the chapter's battlefield stage: both sides' towers, barracks and bases on the map,
+    // creeps on the lanes and kills that raise the team's soul chests; left from the pause menu,
+    // it spends nothing and moves nothing on.
+    [Fact]
+    public void BattlefieldStage()
+    {
+        string user = Client.EnterCity(p => p.NormalId = 13);
+        OpenMap();
+        Client.Click(Map + "Map/MapItems/Item13");
+        Assert.Equal("林间战场", Client.Label(Info + "Content/TitleBar/Text"));
+        Client.Click(Info + "ButtonBar/ButtonFighting");
+        Client.Click("FightingWin(Clone)/SpriteBottom/Content/ButtonMakeSure");
+        const string moba = "MobaBattleWin(Clone)/";
+        Client.WaitFor(moba + "Map/EnemyHeadquarter(Clone)", 30);
+        foreach (string unit in new[] { "AllyTower", "AllyCamp", "AllyHeadquarter", "EnemyTower", "EnemyCamp" }) Client.WaitFor(moba + "Map/" + unit + "(Clone)");
+        Assert.Equal("0", Client.Label(moba + "ScoreBar/EnemyScore"));
+        Client.Click("BattleWin(Clone)/Background/Type2/ButtonAuto");
+        Assert.True(Client.Until(() => Client.Label("BattleWin(Clone)/InfoBar/ChestBar/Text") != "0", 60), Client.Screen());
+        Client.Click("BattleWin(Clone)/Background/ButtonExit");
+        Client.Click("BattlePauseWin(Clone)/Background/Content/ButtonExit");
+        Assert.True(Client.Until(() => Program.Find("BattleWin(Clone)") == null && Program.Find("MainScene2D(Clone)/SubPanel/Background/Icon/NormalBattleWin") != null, 30));
+        Client.Frames(1);
+        Assert.Equal(13u, Me(user).NormalId);
+        Assert.Equal(60, Me(user).Energy);
+        Assert.Equal(0, Me(user).Get<GameServer.StageState>().Battle);
+    }
+
     // J05: a stage won with three stars is swept from its info: a reward list a sweep, energy and
     // a free sweep spent; with too little energy the code's energy tip shows instead.
     [Fact]
