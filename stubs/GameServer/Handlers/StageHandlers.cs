@@ -12,10 +12,9 @@ namespace GameServer
         public readonly Dictionary<uint, uint> Times = new Dictionary<uint, uint>();
         public uint SweepsUsed;
         public DateTime Day = DateTime.UtcNow.Date;
-        /// <summary>The stage being fought (0 none), its kills rewarded so far and what they gave.</summary>
+        /// <summary>The stage being fought (0 none) and its kills answered so far.</summary>
         public int Battle;
         public readonly HashSet<uint> Killed = new HashSet<uint>();
-        public int Gold, Exp;
 
         public void NewDay()
         {
@@ -63,7 +62,6 @@ namespace GameServer
                     && p.Energy >= Row(id).requires["energy"] && TimesLeft(p, id) > 0;
                 st.Battle = ok ? id : 0;
                 st.Killed.Clear();
-                st.Gold = st.Exp = 0;
                 s.Send(ProtoNameIds.SC_TUITU_ENTER_BACK, new sc_tuitu_enter_back { tuitu_id = ok ? (uint)id : 0 });
             });
             Handlers.On(ProtoNameIds.CS_TUITU_SCENE_PASS, (Session s, cs_tuitu_scene_pass req) => { });
@@ -79,8 +77,6 @@ namespace GameServer
                 {
                     foreach (int item in Drops(row)) if (GameConfig.items[item].cls == 1401) back.add_hero++; else back.add_item++;
                 }
-                st.Gold += (int)back.add_money;
-                st.Exp += (int)back.add_exp;
                 s.Send(ProtoNameIds.SC_TUITU_KILL_MONSTER_BACK, back);
             });
             Handlers.On(ProtoNameIds.CS_TUITU_KILL_MONSTER_CHECK, (Session s, cs_tuitu_kill_monster_check req) => End(s.Player, req));
