@@ -18,6 +18,10 @@ public class GameFixture : IDisposable
     {
         if (Server != null) return;
         UnityEngine.Debug.Enabled = Environment.GetEnvironmentVariable("GAME_LOG") != null;
+        // The server stand-in shares this process and its config tables: build them all first, as
+        // their lazy getters aren't meant for several threads at once.
+        foreach (System.Reflection.PropertyInfo table in typeof(GameConfig).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            table.GetValue(null);
         Server = GameServer.Server.Start(0, 0);
         EngineManager.SettingsPath = Path.Combine(AppContext.BaseDirectory, "Settings");
         EngineManager.DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
@@ -85,7 +89,8 @@ public static class Client
     public static void ToLogin()
     {
         if (Program.Find("LoginWin(Clone)") == null) SocketClient.Logout(true);
-        WaitFor(Win + "Main/RecentlyLogin/TextName", 30);
+        // The first screen (Main), or after a log out the one ShowMain gives (Select).
+        Assert.True(Until(() => Program.Find(Win + "Main/RecentlyLogin/TextName") != null || Program.Find(Win + "Select/RecentlyLogin/TextName") != null, 30), Screen());
     }
 
     // Logs in with the login window's account panel (logging out first if in the game).
@@ -93,7 +98,7 @@ public static class Client
     {
         ToLogin();
         Until(() => Program.Find(Win + "LoadMask") == null, 10);
-        if (Program.Find(Win + "Login") == null) Click(Win + "Main/ButtonChange");
+        if (Program.Find(Win + "Login") == null) Click(Win + (Program.Find(Win + "Select") != null ? "Select/ButtonAccountLogin" : "Main/ButtonChange"));
         Type(Win + "Login/UserBar", user);
         Type(Win + "Login/PasswordBar", password);
         Click(Win + "Login/ButtonLogin/Button");

@@ -1,8 +1,8 @@
 // Stand-in for the game server's quick buys (see Server.cs): CS_PLAYER_QUICK_BUY by VIPType flag,
 // priced per purchase of the day by the times_* table BuyTipsWin reads, limited a day by base_vip
 // (the privileges its descriptions name), and a missing chest key at its item_require_param price.
-// Energy, gold (with crits), vigour and the shops' refreshes are done here; other features add what
-// a purchase of their flag gives to Effects.
+// Energy, gold (with crits), vigour, skill points and the shops' refreshes are done here; other
+// features add what a purchase of their flag gives to Effects.
 using System;
 using System.Collections.Generic;
 using network;
@@ -21,10 +21,10 @@ namespace GameServer
         public const uint Energy = 8, Gold = 9, Vigour = 10, BuyKey = 15;
         /// <summary>What buying num of a flag gives: (player, num, extra).</summary>
         public static readonly Dictionary<uint, Action<Player, int, uint>> Effects = new Dictionary<uint, Action<Player, int, uint>>();
-        /// <summary>Flag → the base_vip privilege that limits it (energy, gold, arena, skill points).</summary>
+        /// <summary>Flag → the base_vip privilege that limits it (tower tries, energy, gold, arena, expedition, skill points).</summary>
         private static readonly Dictionary<uint, Func<_unit_of_base_vip, int>> _limits = new Dictionary<uint, Func<_unit_of_base_vip, int>>
         {
-            { Energy, v => v.privilege_4 }, { Gold, v => v.privilege_6 }, { 6, v => v.privilege_7 }, { 16, v => v.privilege_16 },
+            { 3, v => v.privilege_3 }, { Energy, v => v.privilege_4 }, { Gold, v => v.privilege_6 }, { 6, v => v.privilege_7 }, { 13, v => v.privilege_5 }, { 16, v => v.privilege_16 },
         };
         /// <summary>The bought refreshes of the common shops: flag → shop_flag.</summary>
         private static readonly Dictionary<uint, uint> _refreshes = new Dictionary<uint, uint> { { 17, 1 }, { 18, 2 }, { 19, 3 }, { 20, 4 }, { 21, 5 }, { 22, 6 }, { 27, 9 } };
@@ -34,6 +34,7 @@ namespace GameServer
         {
             Effects[Energy] = (p, num, extra) => { p.AddEnergy(num); p.SendEnergy(); };
             Effects[Vigour] = (p, num, extra) => { p.AddVigour(num); p.SendVigour(); };
+            Effects[16] = (p, num, extra) => { p.SkillPoint += num; HeroHandlers.SendSkillPoint(p); };
             LoginHandlers.Pushes.Add(p => SendTimes(p, _limits.Keys));
             Handlers.On(ProtoNameIds.CS_PLAYER_QUICK_BUY, (Session s, cs_player_quick_buy req) =>
             {
@@ -103,6 +104,15 @@ namespace GameServer
         private static string Buy(Player p, uint flag, int times, uint extra)
         {
             if (flag == BuyKey) return BuyKeys(p, (int)extra, times);
+            // A rename and a PvP cooldown have the flat prices BuyTipsWin shows.
+            int flat = flag == 7 ? 100 : flag == 4 ? 5 : 0;
+            if (flat > 0 && Effects.ContainsKey(flag))
+            {
+                if (!p.PayDiamond(flat * times)) return "钻石不足";
+                Effects[flag](p, times, extra);
+                p.SendBaseInfo();
+                return null;
+            }
             Dictionary<object, times_unit> table = Table(flag);
             bool refresh = _refreshes.ContainsKey(flag) && ShopHandlers.Stocks.ContainsKey(_refreshes[flag]);
             if (table == null || !(refresh || flag == Gold || Effects.ContainsKey(flag))) return "暂不能购买";
