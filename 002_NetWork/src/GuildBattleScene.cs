@@ -249,9 +249,10 @@ public class GuildBattleScene : NormalBattleScene
         _upLoadTimer._active = false;
         base.SendExitMsg();
         cs_guild_tuitu_end msg = new cs_guild_tuitu_end();
-        // Time left = stored time minus seconds spent in the scene, e.g. 120 - 45 = 75. It is
-        // saved locally so the next visit resumes from it.
+        // Time left = stored time minus seconds spent in the scene, e.g. 120 - 45 = 75. It and the
+        // boss's HP are saved locally, so the result window and the next visit read them.
         GameData.MY_GUILD.GuildTuitu.LeftTime = _restTime - (Time.time - _enterTime);
+        GameData.MY_GUILD.GuildTuitu.BossHp = _boss.Hp;
         // Flag 1 means the boss was killed.
         msg.flag = (uint)(_boss.Hp == 0 ? 1 : 0);
         msg.boss_hp_attack = (uint)(_restHp.Value - _boss.Hp);
