@@ -382,9 +382,8 @@ public class GuildTests
         Client.Click(Building);
         Client.Click(Main + "ButtonBar/ButtonBattle");
         Client.Click(battle + "ButtonEnter");
-        Client.Click(squad + "SpriteTop/Content/PagesPanel/Pages/Now1");
+        for (int i = 1; i <= 3; i++) Client.Click(squad + "SpriteTop/Content/PagesPanel/Pages/Now" + i);
         Client.Click(squad + "SpriteBottom/Content/ButtonMakeSure");
-        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
         Client.Click("BattleWin(Clone)/Background/Type1/ButtonAuto");
         Client.WaitFor("GuildTuituResult(Clone)", 120);
         Assert.True(Client.Until(() => GameData.MY_GUILD.Prestige == 300 + 250), Client.Screen());
