@@ -390,7 +390,7 @@ public class GuildTests
         Assert.Equal("TextWin", Program.Find("GuildTuituResult(Clone)/Background/Content/TitleBar/Text").GetComponent<UISprite>().spriteName);
         lock (GameFixture.Server.Lock) Assert.Equal(0, g.BossHp);
         Client.Click("GuildTuituResult(Clone)/Background/ButtonBar/ButtonReturn");
-        Assert.Equal("[ffeba7]BOSS生命：[-]0/50000", Client.Label(battle + "HpBar/Text"));
+        Assert.True(Client.Until(() => Client.Label(battle + "HpBar/Text") == "[ffeba7]BOSS生命：[-]0/50000"), Client.Screen());
         Client.Click(battle + "ButtonEnter");
         Client.Click(squad + "SpriteTop/Content/PagesPanel/Pages/Now2");
         Client.Click(squad + "SpriteBottom/Content/ButtonMakeSure");
