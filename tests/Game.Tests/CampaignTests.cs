@@ -6,24 +6,49 @@ using Xunit;
 [Collection("Game")]
 public class CampaignTests
 {
-    const string Icon = "MainScene2D(Clone)/SubPanel/Background/Icon/", Win = "CampaignWin(Clone)/", Fight = "CampaignFightWin(Clone)/";
+    const string Icon = "MainScene2D(Clone)/SubPanel/Background/Icon/", Win = "CampaignWin(Clone)/", Fight = "CampaignFightWin(Clone)/",
+        Item = Win + "Background/Content/SubPanel/GridList/00/", Result = "CampaignResultWin(Clone)/Background/";
+
+    static string Text(string path) { GameObject go = Program.Find(path); return go == null ? "" : go.GetComponent<UILabel>().text ?? ""; }
 
     // J39: the building's menu opens the campaigns; group 1 (open every day) is entered at its first
-    // difficulty with a strength hero, fought and won; the result shows its reward.
+    // difficulty with its two strength heroes, fought and won: the result shows the draw and the
+    // exp, the group has a try less and cools down, and the energy is paid.
     [Fact]
     public void CampaignDungeonWon()
     {
-        Client.EnterCity(p => { p.Level = 25; p.NormalId = 30; });
+        GameServer.Player me = null;
+        int energy = 0;
+        CityTests.Enter(p =>
+        {
+            me = p;
+            p.Level = 25;
+            p.NormalId = 30;
+            foreach (network.hero h in p.Heroes) { h.lv = 20; GameServer.Player.RefreshHero(h); }
+            energy = p.Energy;
+        });
         Client.Click(Icon + "CampaignWin");
         Client.Click(Icon + "CampaignWin/SecondChoose(Clone)/0");
-        Client.WaitFor(Win + "Background/Content/SubPanel/GridList/00");
-        Console.WriteLine(Client.Screen());
-        Client.Click(Win + "Background/Content/SubPanel/GridList/00/ButtonEnter");
+        Assert.Equal("可进入(3/3)", Client.Label(Item + "CountDown"));
+        Client.Click(Item + "ButtonEnter");
         Client.Click("CampaignDifWin(Clone)/Background/Content/SubPanel/GridList/Difficulty1");
-        foreach (DataRole r in GameData.MY_ROLE_DATA.HeroList) Console.WriteLine(r.Name + " " + r.Type + " " + r.Level);
         Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now1");
+        Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now2");
         Client.Click(Fight + "SpriteBottom/Content/ButtonMakeSure");
-        Client.Frames(10);
-        Console.WriteLine(Client.Screen());
+        Assert.True(Client.Until(() => Text(Result + "Content/TextExp") == "[ffeba7]军团经验：[-][fff7dd]12[-]", 240), Client.Screen());
+        Assert.True(Program.Find(Result + "Content/RewardList/ItemIcon1") != null, Client.Screen());
+        lock (GameFixture.Server.Lock)
+        {
+            Assert.Equal(2, GameConfig.base_campaign_group[1].times_limit - (int)CampaignHandlers.State(me).Used[1]);
+            Assert.Equal(energy - GameConfig.base_campaign_group[1].requires["energy"], me.Energy);
+        }
+        Client.Click(Result + "ButtonBar/ButtonReward");
+        Client.WaitFor(Item + "CountDown", 30);
+        Assert.True(Client.Until(() => Text(Item + "CountDown").StartsWith("[ff0000]") && Text(Item + "CountDown").EndsWith("(2/3)[-]")), Client.Screen());
+        Client.Click(Item + "ButtonEnter");
+        Assert.Equal("副本正在冷却中，请稍等。", Client.Label("TextTips(Clone)/Background/Content/TextTips"));
+        Client.Click("TextTips(Clone)/Mask");
+        Client.Click(Win + "Background/TitleBar/ButtonClose");
+        Client.Until(() => Program.Find("BattleChangeWin(Clone)") == null, 10);
     }
 }

@@ -6,12 +6,17 @@ using Xunit;
 [Collection("Game")]
 public class CrusadeTests
 {
-    const string Icon = "MainScene2D(Clone)/SubPanel/Background/Icon/", Main = "BurningCrusade(Clone)/", Squad = "CrusadeSquad(Clone)/";
+    const string Icon = "MainScene2D(Clone)/SubPanel/Background/Icon/", Main = "BurningCrusade(Clone)/", Squad = "CrusadeSquad(Clone)/",
+        Hud = "ExpeditionBattleWin(Clone)/", Friend = "FriendWin(Clone)/Background/", Reward = "CrusadeReward(Clone)/Background/";
+
+    static int Range() { GameObject l = Program.Find(Hud + "InfoBar/RangeNum"); return l == null ? 0 : int.Parse(l.GetComponent<UILabel>().text); }
 
     // A player of the guard level (25) whose heroes are at the expedition's hero level, with a friend.
+    static GameServer.Player friend;
+
     static GameServer.Player Enter(Action<GameServer.Player> seed = null)
     {
-        GameServer.Player me = null, friend;
+        GameServer.Player me = null;
         lock (GameFixture.Server.Lock)
         {
             friend = GameFixture.Server.NewPlayer(Client.NewUser(), "secret", false);
@@ -41,9 +46,29 @@ public class CrusadeTests
         Client.Click(Main + "Panel/ButtonStart/Button");
         for (int i = 1; i <= 3; i++) Client.Click(Squad + "SpriteTop/Content/PagesPanel/Pages/Now" + i);
         Client.Click(Squad + "SpriteBottom/Content/ButtonMakeSure");
-        Client.WaitFor("ExpeditionBattleWin(Clone)/InfoBar/RangeNum", 30);
-        Client.Until(() => int.Parse(Client.Label("ExpeditionBattleWin(Clone)/InfoBar/RangeNum")) > 150, 60);
-        Console.WriteLine(Client.Screen());
+        Assert.True(Client.Until(() => Range() > 20, 60), Client.Screen());
+        Client.Click(Hud + "Background/InviteFriends");
+        Client.Click(Friend + "Content/SubPanel/GridList/FriendAddItem(Clone)/ButtonAdd");
+        Assert.Equal("取消", Client.Label(Friend + "Content/SubPanel/GridList/FriendAddItem(Clone)/ButtonAdd/Button/Text"));
+        Client.Click(Friend + "ButtonBar/ButtonAdd");
+        Assert.True(Client.Until(() => GameData.EXPEDITION_DATA.Invited.Contains(friend.Uuid) && Client.Label(Hud + "Background/InviteFriends/TextCD").Length > 0));
+        Assert.True(Client.Until(() => Range() > 100, 60), Client.Screen());
+        Client.Click(Hud + "Background/ButtonExit");
+        Client.Click("BattlePauseWin(Clone)/Background/Content/ButtonExit");
+        string far = Client.Label(Reward + "Content/NowTimeBar/Text");
+        int metres = int.Parse(far.Substring(far.IndexOf("[-]") + 3).TrimEnd('米'));
+        Assert.InRange(metres, 100, 199);
+        Assert.Equal("[ffeba7]历史最远:[-]" + metres + "米", Client.Label(Reward + "Content/HistoryBar/Text"));
+        Assert.Equal((384000 * metres / 6000).ToString(), Client.Label(Reward + "Content/RewardList/ItemIcon1/TextCount"));
+        // The reward shows while the city loads; the city brings the expedition's window back.
+        Assert.True(Client.Until(() => MyScene.GetInstance().NowBattleScene == null && Tips(Main + "Panel/NowBar/TextNow") == metres.ToString(), 30));
+        Assert.Equal("0", Client.Label(Main + "Panel/TimesBar/TextTimes"));
+        lock (GameFixture.Server.Lock) Assert.Equal(GameConfig.base_expedition[10].reward_base.reward_items[0].item_count * metres / 6000 + 20000, (int)me.Gold);
+        Client.Click(Main + "Border/ButtonRank");
+        Assert.True(Client.Until(() => Client.Label("RankWin(Clone)/Background/Content/SubPanel/RankBar/Text").EndsWith("远征距离：[fff7db]" + metres + "米[-][-]")));
+        Client.Click("RankWin(Clone)/Mask");
+        Client.Click(Main + "Border/ButtonClose");
+        Client.Until(() => Program.Find("BattleChangeWin(Clone)") == null, 10);
     }
     // A run of the guard level at distance metres (stage of the next hundred), with the squad's three heroes.
     static void Run(GameServer.Player p, uint distance)
