@@ -317,5 +317,6 @@ public partial class GameConfig
         // own and has to be changed by hand.
         _equipments_compound.Add(173, new _unit_of_equipments_compound(20000, 173, new int[1][] { new int[2] { 153, 2 } }));
         _equipments_compound.Add(1020003, new _unit_of_equipments_compound(1000, 1020003, new int[2][] { new int[2] { 1020001, 2 }, new int[2] { 1020002, 1 } }));
+        _equipments_compound.Add(0, new _unit_of_equipments_compound(1000, 0, new int[4][] { new int[2] { 5001, 1 }, new int[2] { 5002, 1 }, new int[2] { 5003, 1 }, new int[2] { 5004, 1 } }));
     }
 }

@@ -17,6 +17,7 @@ public partial class GameConfig
 		init_items_3();
 		init_items_4();
 		init_items_gear();
+		init_items_5();
 	}
 
 	/// <summary>
