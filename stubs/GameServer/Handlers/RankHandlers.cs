@@ -26,7 +26,8 @@ namespace GameServer
             Handlers.On(ProtoNameIds.CS_OFFLINE_PVP_RANK_QUERY, (Session s, cs_offline_pvp_rank_query req) =>
             {
                 sc_offline_pvp_rank_update res = new sc_offline_pvp_rank_update();
-                for (uint rank = 1; rank <= Size; rank++)
+                // The arena's own rank window shows thirty places.
+                for (uint rank = 1; rank <= 30; rank++)
                 {
                     Player q = ArenaHolder(s.Server, rank);
                     res.rank_info_list.Add(new pb_offline_pvp_rank_info { rank = rank, player_uuid = q.Uuid, player_name = Player.Bytes(q.Name), player_level = (uint)q.Level, player_icon = q.Icon, honor = q.Get<Standing>().Honor });
@@ -82,13 +83,14 @@ namespace GameServer
                     res.list.Add(new pb_mining_rank_info { rank = (uint)res.list.Count + 1, player_name = Player.Bytes(q.Name), times = q.Get<Standing>().MiningTimes, player_uuid = q.Uuid });
                 s.Player.Send(ProtoNameIds.SC_MINING_RANK_UPDATE, res);
             });
-            // The lineup of a player on a board (or of a plain opponent): the heroes at war.
+            // The lineup of a player on a board (or of a plain opponent): the heroes at war for the
+            // stages (flag 3), else the arena's defence.
             Handlers.On(ProtoNameIds.CS_OFFLINE_PVP_OBJECT_HERO_QUERY, (Session s, cs_offline_pvp_object_hero_query req) =>
             {
                 Player q = Find(s.Server, req.player_uuid);
                 if (q == null) return;
                 sc_offline_pvp_object_hero_update res = new sc_offline_pvp_object_hero_update { player_uuid = q.Uuid, player_name = Player.Bytes(q.Name), player_icon = q.Icon, player_level = (uint)q.Level, rank = q.Get<Standing>().ArenaRank };
-                foreach (hero h in Lineup(q))
+                foreach (hero h in req.flag == 3 ? Lineup(q) : ArenaHandlers.Defence(q))
                     res.list.Add(new pb_offline_pvp_object_hero { hero_uuid = h.uuid, hero_base_id = h.id, icon = h.icon, star = h.star, level = h.lv, phase = h.phase, fighting = h.fighting });
                 s.Player.Send(ProtoNameIds.SC_OFFLINE_PVP_OBJECT_HERO_UPDATE, res);
             });
