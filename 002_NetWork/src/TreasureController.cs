@@ -130,6 +130,7 @@ public class TreasureController : ControllerBase
         {
             sc_offline_rob_start_back _message = msg as sc_offline_rob_start_back;
             OpponentHeroDate.GetInstence().Enemies = _message.heroes;
+            NetWork.ProtoCallbackMgr.AddCallback(ProtoNameIds.SC_OFFLINE_ROB_END_BACK, OnBattleEndBack);
 			// Any other result starts the real fight with the enemy heroes sent by the server.
 			MyPvp.Instance.SetPvp(40001, _message.heroes, BattleType.TREASURE);
         }
@@ -139,7 +140,13 @@ public class TreasureController : ControllerBase
     {
         NetWork.ProtoCallbackMgr.RemoveCallback(ProtoNameIds.SC_OFFLINE_ROB_END_BACK, OnBattleEndBack);
         
-        WindowManager.GetInstance().OpenWindow("AttackContrastWin", new object[] { msg });
+        // The contrast window reads a battle score: own scores in scores_b, the opponent's in scores_a.
+        sc_offline_rob_end_back back = msg as sc_offline_rob_end_back;
+        sc_offline_pvp_battle_score_update score = new sc_offline_pvp_battle_score_update();
+        score.result = back.result;
+        foreach (pb_offline_rob_end_score s in back.scores_self) score.scores_b.Add(ProtoBuf.Serializer.ChangeType<pb_offline_rob_end_score, pb_offline_pvp_battle_score>(s));
+        foreach (pb_offline_rob_end_score s in back.scores_obj) score.scores_a.Add(ProtoBuf.Serializer.ChangeType<pb_offline_rob_end_score, pb_offline_pvp_battle_score>(s));
+        WindowManager.GetInstance().OpenWindow("AttackContrastWin", new object[] { score });
     }
 
     public DataRole Role
