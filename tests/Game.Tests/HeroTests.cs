@@ -49,11 +49,12 @@ public class HeroTests
     }
 
     // J08: a phase advance keeps what the six slots gave, an exp potion levels the hero up (the
-    // phase's gain stays), a skill goes up a level for a skill point and gold.
+    // phase's gain stays; the bar ends on the exp left), a skill goes up a level for a skill
+    // point and gold.
     [Fact]
     public void AdvanceLevelAndSkill()
     {
-        _user = Client.EnterCity(p => { p.NormalId = 20; Wear(p.Heroes[0]); });
+        _user = Client.EnterCity(p => { p.NormalId = 20; p.Level = 5; Wear(p.Heroes[0]); });
         OpenHero(1);
         Client.Click(Info + "SpriteRight/ButtonBar/ButtonAdvanced");
         Assert.Equal("生命         [00ff00]+100[-]\n护甲         [00ff00]+25[-]\n", Text("UpgradeResultWin(Clone)/Background/Content/LeftText"));
@@ -61,6 +62,7 @@ public class HeroTests
         Client.Click(Info + "SpriteRight/Background/InfoBar/Exp/ButtonAddExp");
         Client.Click(Info + "SpriteLeft/ExpItem/Background/SubPanel/ItemList/ItemIcon(Clone)");
         Assert.True(Client.Until(() => Client.Label(Info + "SpriteRight/Background/InfoBar/HeroIcon/Level") == "3"));
+        Assert.True(Client.Until(() => Client.Label(Info + "SpriteRight/Background/InfoBar/Exp/ExpBar/TextValue") == "5/40"));
         hero h = Me.Heroes[0];
         Assert.Equal(1u, h.phase);
         Assert.Equal((uint)(620 + 62 * 2 + 100), h.hp);
@@ -85,7 +87,7 @@ public class HeroTests
         Assert.Equal("[c8ba8c]技能点：[-][faf3db]2.0[-]", Text(Info + "SpriteLeft/Skill/Background/SubPanel/TextPoint"));
         Assert.Matches("（59:[45][0-9]）", Text(Info + "SpriteLeft/Skill/Background/SubPanel/TextTime"));
         Client.Click(Skill1 + "ButtonAdd");
-        Assert.Equal("此功能通关[ff0000]海妖巢穴[-]后开放", Tips());
+        Assert.Equal("此功能通关[ff0000]" + GameConfig.base_tuitu[20].name + "[-]后开放", Tips());
         Assert.Equal(2f, Me.SkillPoint);
     }
 
@@ -151,7 +153,7 @@ public class HeroTests
         _user = Client.EnterCity();
         OpenHero(1);
         Client.Click(Info + "SpriteRight/ButtonBar/ButtonStrengthen");
-        Assert.Equal("此功能通关[ff0000]森林入口[-]后开放", Tips());
+        Assert.Equal("此功能通关[ff0000]" + GameConfig.base_tuitu[1].name + "[-]后开放", Tips());
         _user = Client.EnterCity(p => p.NormalId = 1);
         OpenHero(1);
         Client.Click(Info + "SpriteRight/ButtonBar/ButtonStrengthen");
