@@ -118,23 +118,24 @@ public class BuyTipsController : ControllerBase
     }
 
     /// <summary>
-    /// The callback fires once with the purchase result and is then cleared, so a later purchase
-    /// cannot repeat it.
+    /// The callback is cleared, then fires once with the purchase result, so a later purchase
+    /// cannot repeat it and a prompt it opens keeps its own callback.
     /// </summary>
     void QuickBuyFun(bool resul, string msg)
     {
-        if (TipsCallBack != null)
+        TipsCallBack callBack = TipsCallBack;
+        TipsCallBack = null;
+        if (callBack != null)
         {
             if (!resul)
             {
-                TipsCallBack(false);
+                callBack(false);
             }
             else
             {
-                TipsCallBack(true);
+                callBack(true);
             }
         }
-        TipsCallBack = null;
     }
 
     public void PushOpenStack(VIPType buyId , string tips , int extra = 0 , TipsCallBack callBack = null , int buyTimes = 1 , object[] conditionParam = null)
