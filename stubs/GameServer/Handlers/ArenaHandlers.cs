@@ -280,7 +280,7 @@ namespace GameServer
             p.Send(ProtoNameIds.SC_OFFLINE_PVP_END_BACK, back);
             SendUpdate(p);
             SendOpponents(server, p);
-            if (me.ArenaRank > 0 && (st.Best == 0 || me.ArenaRank < st.Best)) Promote(p, st, me.ArenaRank);
+            if (result == 1 && me.ArenaRank > 0 && (st.Best == 0 || me.ArenaRank < st.Best)) Promote(p, st, me.ArenaRank);
         }
 
         /// <summary>A new best place: the diamonds of every base_offline_pvp_achieve place passed on the way.</summary>
@@ -304,7 +304,7 @@ namespace GameServer
             List<pb_shop_common_item_info> goods = new List<pb_shop_common_item_info>();
             for (uint i = 1; i <= 8; i++)
             {
-                _unit_of_items row = GameConfig.items[BagHandlers.Draw(c => c.cls == 1401 || c.cls == 201)];
+                _unit_of_items row = GameConfig.items[BagHandlers.Draw(c => c.cls == 201 || c.cls == 1401 && GameConfig.hero_category.ContainsKey(c.id - 800000))];
                 goods.Add(new pb_shop_common_item_info
                 {
                     id = i, left_num = 1, is_hot = i == 1, cost_type = 3, cost_num = (uint)Math.Max(1, row.star) * 50,
