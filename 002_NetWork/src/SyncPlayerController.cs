@@ -834,7 +834,6 @@ public class SyncPlayerController : PlayerController
         if (_pushDistance != 0 || _isSpecialMove)
             return;
 
-        _lastRolePosition = _role.GameView.transform.position;
         {
             float xSd =
                 Math.Abs(_role.GameView.transform.position.x - _lastRolePosition.x);

@@ -70,6 +70,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
             return;
         _synData.SyncBattleType = 2;
         WindowManager.GetInstance().CloseWindow("HighLadderLineup");
+        UploadOwnHeroes();
     }
 
     /// <summary>
@@ -82,6 +83,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
             return;
         _synData.SyncBattleType = 1;
         WindowManager.GetInstance().CloseWindow("HighLadderLineup");
+        UploadOwnHeroes();
     }
 
     private void OnOwnHeroEnterReply(object proto) {

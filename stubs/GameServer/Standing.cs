@@ -14,6 +14,8 @@ namespace GameServer
         public long Day;
         /// <summary>Gold mines robbed.</summary>
         public uint MiningTimes;
+        /// <summary>Fair PvP and the ladder: score, battles fought and the points (their shops' currency) they earned.</summary>
+        public uint FairScore, FairGames, FairPoint, LadderScore, LadderGames, LadderPoint;
 
         /// <summary>Today's records are cleared when the day changes.</summary>
         public Standing Today()

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using network;
 using Xunit;
 
@@ -363,68 +361,5 @@ public class SocialTests
             Assert.Equal(clip, File.ReadAllBytes(local));
             Client.Click(Chat + "ButtonToggle");
         }
-    }
-
-    // A second player on the server stand-in: a plain socket client with the game's own upload
-    // frame (MsgSaving) and messages (ProtoSerializer).
-    class Peer : IDisposable
-    {
-        public readonly GameServer.Player Player;
-        readonly Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp) { ReceiveTimeout = 10000 };
-        byte[] _key = new byte[1];
-        int _sn;
-
-        public Peer(Action<GameServer.Player> seed = null)
-        {
-            string user = Client.NewUser();
-            lock (GameFixture.Server.Lock)
-            {
-                Player = GameFixture.Server.NewPlayer(user, "secret", false);
-                Player.IsNew = false;
-                if (seed != null) seed(Player);
-            }
-            _socket.Connect(IPAddress.Loopback, GameFixture.Server.TcpPort);
-            cs_login login = new cs_login { uid = user, version = "", network_type = "", chnid = "", ios_idfa = "", ios_idfv = "", mac_address = "", device_type = "", server_id = 1 };
-            login.password.Add(TextUtils.GetBytes("secret"));
-            Write(ProtoNameIds.CS_LOGIN, login, 0);
-            _key = Read<sc_login_reply>(ProtoNameIds.SC_LOGIN_REPLY).proto_key;
-            Read<sc_login_proto_complete>(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE);
-        }
-
-        public void Send(ProtoNameIds id, object msg) { Write(id, msg, ++_sn); }
-
-        void Write(ProtoNameIds id, object msg, int sn)
-        {
-            MemoryStream body = new MemoryStream();
-            ProtoSerializer.Serialize(id, body, msg);
-            _socket.Send(new MsgSaving(id, body, sn).GetStreamToSend(_key).ToArray());
-        }
-
-        // The next message of that id (that match, if given; others are passed over).
-        public T Read<T>(ProtoNameIds want, Predicate<T> match = null)
-        {
-            while (true)
-            {
-                byte[] head = Take(4);
-                byte[] frame = Take(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]);
-                int sn = frame[0] << 24 | frame[1] << 16 | frame[2] << 8 | frame[3];
-                ProtoNameIds id = (ProtoNameIds)(frame[4] << 8 | frame[5]);
-                byte[] data = new byte[frame.Length - 6];
-                Array.Copy(frame, 6, data, 0, data.Length);
-                if (id != want) continue;
-                if (ProtoEncryptList.protoEncryptList.Contains(id)) data = EncryptionUtils.EncryptXor(data, (_key[0] + sn) % 255);
-                T msg = (T)ProtoSerializer.ParseFrom(id, new MemoryStream(data));
-                if (match == null || match(msg)) return msg;
-            }
-        }
-
-        byte[] Take(int n)
-        {
-            byte[] b = new byte[n];
-            for (int got = 0; got < n;) got += _socket.Receive(b, got, n - got, SocketFlags.None);
-            return b;
-        }
-
-        public void Dispose() { _socket.Close(); }
     }
 }

@@ -1,0 +1,88 @@
+using System;
+using network;
+using Xunit;
+
+[Collection("Game")]
+public class SyncPvpTests
+{
+    const string Synch = "SynchPvpWin(Clone)/Background/Content/SubPanel/", Ladder = "HighLadderWin(Clone)/Background/Content/",
+        Lineup = "HighLadderLineup(Clone)/", Battle = "SyncPvpBattleWin(Clone)/Background/", Result = "HighLadderResult(Clone)/Background/";
+
+    // Local time inside base_fair_pvp's first period (its start hour, now's minute), by the time
+    // zone, since the client and the server stand-in both read the hours as local time.
+    sealed class FairHours : IDisposable
+    {
+        readonly string _tz = Environment.GetEnvironmentVariable("TZ");
+
+        public FairHours()
+        {
+            int hour = int.Parse(GameConfig.base_fair_pvp[1].begin_time.Split(':')[0]), east = hour - DateTime.UtcNow.Hour;
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (east > 0 ? "-" : "+") + Math.Abs(east));
+            TimeZoneInfo.ClearCachedData();
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("TZ", _tz);
+            TimeZoneInfo.ClearCachedData();
+        }
+    }
+
+    // A hero of the lineup's list, confirmed.
+    static void Pick(int i)
+    {
+        Client.WaitFor(Lineup + "Lineup/Content/SubPanel/Panel");
+        UnityEngine.Transform grid = Program.Find(Lineup + "Lineup/Content/SubPanel/Panel").transform;
+        UICamera.Notify(grid.GetChild(i).gameObject, "OnClick", null);
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
+    }
+
+    [Fact]
+    public void FairPvpMatchAndBattle()
+    {
+        using (new FairHours())
+        using (Peer peer = new Peer())
+        {
+            Client.EnterCity();
+            WindowManager.GetInstance().OpenWindow("SynchPvpWin");
+            Client.Click(Synch + "FairPvp/ButtonEnter");
+            Client.WaitFor(Ladder + "Right/ButtonMatching");
+            Client.Click(Ladder + "Right/ButtonMatching");
+            Client.WaitFor("HighLadderWaitWin(Clone)/Background/TextTime");
+            Client.Frames(0.5f);
+            peer.Send(ProtoNameIds.CS_FAIR_FIGHTING_MATCH, new cs_fair_fighting_match { flag = 0 });
+            Assert.Equal(1u, peer.Read<sc_fair_fighting_match>(ProtoNameIds.SC_FAIR_FIGHTING_MATCH).result);
+            peer.Send(ProtoNameIds.CS_FAIR_PREPARE_FIGHTING, new cs_fair_prepare_fighting());
+            Client.WaitFor(Lineup + "TitleBar/TextTime", 30);
+            Assert.True(Client.Until(() => Client.Label(Lineup + "TitleBar/TextTime").StartsWith("剩余选人时间")), Client.Screen());
+            System.Collections.Generic.List<hero> mine;
+            lock (GameFixture.Server.Lock) mine = GameServer.SyncPvpHandlers.FairHeroes(peer.Player);
+            Pick(0);
+            {
+                var w = Program.Find("HighLadderLineup(Clone)").GetComponent<HighLadderLineupWin>();
+                var t = typeof(HighLadderLineupWin);
+                System.IO.File.WriteAllText("/tmp/sync-dbg.txt", t.GetField("_needChooseCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w) + " "
+                    + t.GetField("_choosedRoles", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w) + " " + (Program.Find("SelectTips(Clone)") != null) + "\n" + Client.Screen());
+            }
+            sc_update_fair_hero_in_war picks = peer.Read<sc_update_fair_hero_in_war>(ProtoNameIds.SC_UPDATE_FAIR_HERO_IN_WAR);
+            Assert.Single(picks.list);
+            cs_fair_choose_hero choose = new cs_fair_choose_hero();
+            choose.list.Add(new pb_hero_fair_pvp { uuid = mine[0].uuid, pos = 1 });
+            choose.list.Add(new pb_hero_fair_pvp { uuid = mine[1].uuid, pos = 2 });
+            peer.Send(ProtoNameIds.CS_FAIR_CHOOSE_HERO, choose);
+            Assert.True(Client.Until(() => Client.Label(Lineup + "TitleBar/TextTime").StartsWith("剩余选人时间")), Client.Screen());
+            Pick(0);
+            Pick(0);
+            Assert.Equal(3, peer.Read<sc_update_fair_hero_in_war>(ProtoNameIds.SC_UPDATE_FAIR_HERO_IN_WAR, u => u.list.Count == 3).list.Count);
+            choose.list.Add(new pb_hero_fair_pvp { uuid = mine[2].uuid, pos = 3 });
+            peer.Send(ProtoNameIds.CS_FAIR_CHOOSE_HERO, choose);
+            peer.Read<sc_fair_enter_notice>(ProtoNameIds.SC_FAIR_ENTER_NOTICE);
+            cs_enter_and_quit enter = new cs_enter_and_quit { flag = 1, leader_hero_uuid = mine[0].uuid, map_type = "", battle_type = 2 };
+            for (int i = 0; i < 3; i++) enter.hero_uuid_list.Add(mine[i].uuid);
+            peer.Send(ProtoNameIds.CS_ENTER_AND_QUIT, enter);
+            peer.Read<sc_battle_begin>(ProtoNameIds.SC_BATTLE_BEGIN);
+            Client.Frames(10);
+            System.IO.File.WriteAllText("/tmp/sync-screen.txt", Client.Screen());
+        }
+    }
+}
