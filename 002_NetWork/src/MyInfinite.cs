@@ -73,8 +73,7 @@ public class MyInfinite
     }
 
     /// <summary>
-    /// Bonuses are integer percentages divided with integer division, so 250 becomes 2 and values
-    /// below 100 add nothing.
+    /// Bonuses are percentages, as the time bar shows them: 6 becomes a ratio of 0.06.
     /// </summary>
     protected void CalculateExtraAttr()
     {
@@ -87,23 +86,23 @@ public class MyInfinite
         }
         if (addition.hp > 0)
         {
-            AddExtraAttr("hp_max1", addition.hp / 100);
+            AddExtraAttr("hp_max1", addition.hp / 100f);
         }
         if (addition.att > 0)
         {
-            AddExtraAttr("att", addition.att / 100);
+            AddExtraAttr("att", addition.att / 100f);
         }
         if (addition.arm > 0)
         {
-            AddExtraAttr("arm", addition.arm / 100);
+            AddExtraAttr("arm", addition.arm / 100f);
         }
         if (addition.ma > 0)
         {
-            AddExtraAttr("ma", addition.ma / 100);
+            AddExtraAttr("ma", addition.ma / 100f);
         }
         if (addition.md > 0)
         {
-            AddExtraAttr("md", addition.md / 100);
+            AddExtraAttr("md", addition.md / 100f);
         }
     }
 
