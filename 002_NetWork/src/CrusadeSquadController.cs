@@ -325,9 +325,10 @@ public class CrusadeSquadController : ControllerBase {
     #region 无尽
     /// <summary>
     /// Uses the current _level, so the squad must still hold the level that was sent in
-    /// CS_CHALLENGE_ENTER.
+    /// CS_CHALLENGE_ENTER; the tower's own squad window answers the replies of its requests.
     /// </summary>
     private void OnEnterBattle(object msg) {
+        if (ControlerManager.GetControler("InfiniteFightingWin").IsOpened()) return;
         sc_challenge_enter_back content = msg as sc_challenge_enter_back;
         uint dupId = content.dup_id;
 

@@ -138,11 +138,11 @@ public class InfiniteDifficultySelect : MonoBehaviour
             TipsUtils.ShowTextTips(string.Format("军团等级达到[ff0000]{0}[-]开啟", _openLevel[_selected_level - 1]), null, "关闭");
             return;
         }
-        // Inside a battle the squad window is stacked on top; otherwise it is opened normally.
+        // Inside a battle the squad window is stacked on top; otherwise the tower's own squad window is opened.
         if (MyScene.GetInstance().NowBattleScene != null)
           WindowManager.GetInstance().AddWindow("CrusadeSquadWin", CrusadeSquadController.SquadType.Infinite, _selected_level);
         else
-          WindowManager.GetInstance().OpenWindow("CrusadeSquadWin", CrusadeSquadController.SquadType.Infinite, _selected_level);
+          WindowManager.GetInstance().OpenWindow("InfiniteFightingWin", _selected_level);
     }
 
     private void OnLeaveBattle(GameObject btn)

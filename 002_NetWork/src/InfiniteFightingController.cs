@@ -60,8 +60,14 @@ public class InfiniteFightingController : ControllerBase
     protected override void Init()
     {
         base.Init();
-
+        NetWork.ProtoCallbackMgr.AddCallback(ProtoNameIds.SC_CHALLENGE_ENTER_BACK, OnEnterBattle);
         _mono_object.AddComponent<InfiniteFightingWin>();
+    }
+
+    public override void Dispose()
+    {
+        NetWork.ProtoCallbackMgr.RemoveCallback(ProtoNameIds.SC_CHALLENGE_ENTER_BACK, OnEnterBattle);
+        base.Dispose();
     }
 
     public override void SetParam(object[] param)
