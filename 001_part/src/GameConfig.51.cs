@@ -27,8 +27,9 @@ public partial class GameConfig
 	}
 	/// <summary>
 	/// The endless challenge: the first five floors of its first difficulty (base_challenge_step
-	/// 20001-20005, the fifth a boss's), the first floor of the others (21001, 22001) and the step the
-	/// client reads its last bosses from (22039).
+	/// 20001-20005, the fifth a boss's) and its eleventh (20011, the first a friend may be summoned
+	/// to), the first floor of the others (21001, 22001) and the step the client reads its last
+	/// bosses from (22039).
 	/// </summary>
 	private static void init_monsters_2()
 	{
@@ -36,10 +37,12 @@ public partial class GameConfig
 		_monsters.Add(10002, new _unit_of_monsters(10.5f, 1.05f, "H207", 42f, 0, 4.2f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 840f, 84f, "H207", 10002, false, false, 21f, 2.1f, 10.5f, 1.05f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10003, new _unit_of_monsters(11f, 1.1f, "H207", 44f, 0, 4.4f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 880f, 88f, "H207", 10003, false, false, 22f, 2.2f, 11f, 1.1f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10004, new _unit_of_monsters(11.5f, 1.15f, "H207", 46f, 0, 4.6f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 920f, 92f, "H207", 10004, false, false, 23f, 2.3f, 11.5f, 1.15f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10011, new _unit_of_monsters(15f, 1.5f, "H207", 60f, 0, 6f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1200f, 120f, "H207", 10011, false, false, 30f, 3f, 15f, 1.5f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10031, new _unit_of_monsters(12f, 1.2f, "H209", 46f, 0, 4.6f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1000f, 100f, "H209", 10031, false, false, 23f, 2.3f, 12f, 1.2f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10032, new _unit_of_monsters(12.6f, 1.26f, "H209", 48.3f, 0, 4.83f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1050f, 105f, "H209", 10032, false, false, 24.2f, 2.42f, 12.6f, 1.26f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10033, new _unit_of_monsters(13.2f, 1.32f, "H209", 50.6f, 0, 5.06f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1100f, 110f, "H209", 10033, false, false, 25.3f, 2.53f, 13.2f, 1.32f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10034, new _unit_of_monsters(13.8f, 1.38f, "H209", 52.9f, 0, 5.29f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1150f, 115f, "H209", 10034, false, false, 26.5f, 2.65f, 13.8f, 1.38f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10041, new _unit_of_monsters(18f, 1.8f, "H209", 69f, 0, 6.9f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1500f, 150f, "H209", 10041, false, false, 34.5f, 3.45f, 18f, 1.8f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10061, new _unit_of_monsters(8f, 0.8f, "H209", 50f, 0, 5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 700f, 70f, "H209", 10061, false, false, 25f, 2.5f, 8f, 0.8f, 100f, "石像鬼射手", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10091, new _unit_of_monsters(15f, 1.5f, "H209", 55f, 0, 5.5f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1200f, 120f, "H209", 10091, false, false, 27f, 2.7f, 15f, 1.5f, 100f, "石像鬼卫士", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10129, new _unit_of_monsters(40f, 4f, "H207", 160f, 0, 16f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 3200f, 320f, "H207", 10129, false, false, 80f, 8f, 40f, 4f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));

@@ -36,6 +36,8 @@ namespace GameServer
         /// <summary>The fight: its difficulty and heroes.</summary>
         public uint Level;
         public readonly List<string> Lineup = new List<string>();
+        /// <summary>Friends whose hero the run has summoned.</summary>
+        public readonly List<string> Invited = new List<string>();
     }
 
     public static class TowerHandlers
@@ -73,6 +75,62 @@ namespace GameServer
             Handlers.On(ProtoNameIds.CS_CHALLENGE_PASS, (Session s, cs_challenge_pass req) => Pass(s.Player, req));
             Handlers.On(ProtoNameIds.CS_CHALLENGE_END, (Session s, cs_challenge_end req) => End(s.Player, req));
             Handlers.On(ProtoNameIds.CS_CHALLENGE_READ_ARCHIVE, (Session s, cs_challenge_read_archive req) => ReadArchive(s.Player, req.archive));
+            // In a tower fight the friends' invites (the expedition's messages) summon a friend's best hero.
+            Handlers.Claim(ProtoNameIds.CS_EXPEDITION_QUERY_INVITE, (Session s, cs_expedition_query_invite req) =>
+            {
+                if (State(s.Player).Lineup.Count == 0) return false;
+                sc_expedition_query_invite_back back = new sc_expedition_query_invite_back();
+                foreach (Player q in Friends(s.Player))
+                {
+                    hero h = Best(q);
+                    if (h != null) back.list.Add(new pb_expedition_friend_info { player_uuid = q.Uuid, hero_icon = h.icon, hero_phase = h.phase, hero_level = h.lv, hero_star = h.star, hero_level_trengthen = h.lv2 });
+                }
+                s.Player.Send(ProtoNameIds.SC_EXPEDITION_QUERY_INVITE_BACK, back);
+                return true;
+            });
+            Handlers.Claim(ProtoNameIds.CS_EXPEDITION_INVITE_FRIEND, (Session s, cs_expedition_invite_friend req) =>
+            {
+                TowerState st = State(s.Player);
+                if (st.Lineup.Count == 0) return false;
+                Player q = Friends(s.Player).Find(f => f.Uuid == req.player_uuid);
+                // 1 summoned, 2 not a friend, 3 invited before (or no invite left).
+                uint result = q == null || Best(q) == null ? 2u : st.Invited.Contains(q.Uuid) || InvitesLeft(st) == 0 ? 3u : 1u;
+                if (result == 1)
+                {
+                    st.Invited.Add(q.Uuid);
+                    SendInvites(s.Player);
+                }
+                s.Player.Send(ProtoNameIds.SC_EXPEDITION_INVITE_FRIEND_BACK, new sc_expedition_invite_friend_back { result = result, friend_hero = result == 1 ? Best(q) : null });
+                return true;
+            });
+        }
+
+        static List<Player> Friends(Player p)
+        {
+            List<uint> ids = p.Get<FriendHandlers.FriendState>().Friends;
+            return new List<Player>(p.Session.Server.Players.Values).FindAll(q => ids.Contains(q.Id));
+        }
+
+        /// <summary>A player's strongest hero (mobs aside), null if none.</summary>
+        static hero Best(Player p)
+        {
+            hero best = null;
+            foreach (hero h in p.Heroes) if (h.cls != 4 && (best == null || h.fighting > best.fighting)) best = h;
+            return best;
+        }
+
+        /// <summary>A summon for each ten floors of the run (as the time bar tells), less those used.</summary>
+        static uint InvitesLeft(TowerState st)
+        {
+            return (uint)Math.Max(0, (int)st.Floor / 10 - st.Invited.Count);
+        }
+
+        static void SendInvites(Player p)
+        {
+            TowerState st = State(p);
+            sc_expedition_invite_friend_info info = new sc_expedition_invite_friend_info { left_times = InvitesLeft(st) };
+            info.invited_friend_uuid_list.AddRange(st.Invited);
+            p.Send(ProtoNameIds.SC_EXPEDITION_INVITE_FRIEND_INFO, info);
         }
 
         /// <summary>The player's tower, with a new day's tries.</summary>
@@ -136,10 +194,8 @@ namespace GameServer
         /// </summary>
         static sc_challenge_monster_base MonsterBase(Player p)
         {
-            hero best = null;
-            foreach (hero h in p.Heroes) if (h.cls != 4 && (best == null || h.fighting > best.fighting)) best = h;
-            sc_challenge_monster_base msg = new sc_challenge_monster_base { base_min = Boss(best, 0), base_max = Boss(best, Top) };
-            return msg;
+            hero best = Best(p);
+            return new sc_challenge_monster_base { base_min = Boss(best, 0), base_max = Boss(best, Top) };
         }
 
         static hero Boss(hero like, uint levels)
@@ -205,6 +261,7 @@ namespace GameServer
             st.Lineup.Clear();
             st.Lineup.AddRange(lineup);
             SendUpdate(p);
+            SendInvites(p);
             p.Send(ProtoNameIds.SC_CHALLENGE_ENTER_BACK, new sc_challenge_enter_back { dup_id = st.Floor + 1 });
         }
 
@@ -218,6 +275,7 @@ namespace GameServer
             st.MonsterHps.Clear();
             st.HeroHps.Clear();
             st.Won.Clear();
+            st.Invited.Clear();
         }
 
         /// <summary>A run ends (reset, or the top floor won): the stars left stay for the next run's first buff.</summary>
@@ -290,6 +348,7 @@ namespace GameServer
             }
             Record(p, st.Floor, st.StarTotal);
             Save(p, st);
+            st.Lineup.Clear();
             if (st.Floor >= Top) Finish(st);
             p.SendBaseInfo();
             SendUpdate(p);
