@@ -6,7 +6,8 @@ using Xunit;
 public class TowerTests
 {
     const string Main = "InfiniteMainWin(Clone)/Panel/", Select = "SelectTips(Clone)/Background/Content/", Buy = "BuyTips(Clone)/Background/Content/",
-        Tip = "TextTips(Clone)/Background/Content/TextTips", Level = "InfiniteDifficultySelect(Clone)/Background/Content/";
+        Tip = "TextTips(Clone)/Background/Content/TextTips", Level = "InfiniteDifficultySelect(Clone)/Background/Content/",
+        Squad = "CrusadeSquad(Clone)/SpriteBottom/Content/", Won = "InfiniteWinning(Clone)/Background/", Auto = "BattleWin(Clone)/Background/Type1/ButtonAuto";
 
     static T Server<T>(string user, Func<Player, T> read) { lock (GameFixture.Server.Lock) return read(GameFixture.Server.Players[user]); }
 
@@ -23,6 +24,18 @@ public class TowerTests
         Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/InfiniteMainWin");
         Client.WaitFor(Main + "TimesBar/TextTimes");
         return user;
+    }
+
+    // A fight of the next floor at the first difficulty from the difficulty window: the squad, then
+    // auto battle until the floor is won or lost.
+    static void Fight()
+    {
+        Client.Click(Level + "Difficulty1/Flag");
+        Client.Click(Squad + "ButtonMakeSure");
+        Client.WaitFor(Auto, 30);
+        Client.Click(Auto);
+        Assert.True(Client.Until(() => Program.Find(Won + "ButtonBar/ButtonExit") != null || Program.Find("InfiniteFailure(Clone)") != null, 120), Client.Screen());
+        Client.Frames(0.5f);
     }
 
     static string Tips(string path = Tip)
@@ -180,5 +193,96 @@ public class TowerTests
         Client.Click("ItemBuyInfo(Clone)/Background/ButtonBar/ButtonBuy");
         Assert.True(Client.Until(() => Client.Label(shop + "ButtonBar/TextMedal") == (100 - good.cost_num).ToString()));
         Assert.Equal(1, Server(user, p => p.CountOf((int)good.reward_info.content)));
+    }
+
+    // J37: floor after floor: the first from the tower's own squad window, the second from the squad
+    // window stacked on the fight; each win shows its stars by the time taken, its gold, exploit and
+    // mob, and the server keeps the run, the best and the board's record.
+    [Fact]
+    public void ClimbFloorAfterFloor()
+    {
+        string user = Open();
+        Client.Click(Main + "ButtonStart");
+        Assert.Equal("[f2e0ab]再打[ffffff] 5 [-]关可获得额外奖励[-]", Client.Label(Level + "InfoBar/ExtraRewardTip"));
+        Fight();
+        uint star = Server(user, p => p.Get<TowerState>().Star);
+        Assert.Equal(star + "×1", Client.Label(Won + "Content/TextGet"));
+        Assert.Equal(TowerHandlers.Stars(1, 1, (uint)((InfiniteMainController)ControlerManager.GetControler("InfiniteMainWin")).GetTime()), star);
+        Assert.Equal("金币", Client.Label(Won + "Content/RewardList/ItemIcon1/TextName"));
+        Assert.Equal("1000", Client.Label(Won + "Content/RewardList/ItemIcon1/TextCount"));
+        Assert.Equal(star.ToString(), Client.Label(Won + "Content/RewardList/ItemIcon2/TextCount"));
+        Assert.Equal(star, Server(user, p => p.Get<TowerState>().Exploit));
+        Client.Click(Won + "ButtonBar/ButtonGoOn");
+        Assert.Equal("[f2e0ab]累计通关：[-][ffffff]1[-]", Client.Label(Level + "InfoBar/Level"));
+        Fight();
+        Client.Click(Won + "ButtonBar/ButtonExit");
+        Assert.True(Client.Until(() => Program.Find(Main + "InfoBar/MaxLevel") != null && Client.Label(Main + "InfoBar/MaxLevel") == "2", 30), Client.Screen());
+        Assert.Matches("^友善：[1-9][0-9]*$", Client.Label(Main + "RankFlag/TextRank"));
+        Assert.Equal("0", Client.Label(Main + "TimesBar/TextTimes"));
+        Assert.Equal(2u, Server(user, p => p.Get<Standing>().TowerTodayId));
+        Assert.Equal(1u, Server(user, p => p.Get<TowerState>().SaveState));
+    }
+
+    // A lost fight kills its heroes and keeps the run: the failure window, then no one left to send.
+    [Fact]
+    public void ALostFightKillsItsHeroes()
+    {
+        string user = Open(seed: p => { foreach (network.hero h in p.Heroes) h.hp = 30; });
+        Client.Click(Main + "ButtonStart");
+        Fight();
+        Client.Click("InfiniteFailure(Clone)/Background/ButtonBar/ButtonReturn");
+        Client.WaitFor(Main + "ButtonStart", 30);
+        Assert.Equal(3, Server(user, p => p.Get<TowerState>().Failed.Count));
+        Assert.Equal(0u, Server(user, p => p.Get<TowerState>().Floor));
+        Client.Click(Main + "ButtonStart");
+        Client.Click(Level + "Difficulty1/Flag");
+        Client.Click(Squad + "ButtonMakeSure");
+        Assert.Equal("至少要有一个英雄出战", Tips());
+    }
+
+    // J37: a run's buffs raise its fighters' attributes; the fifth floor's boss gives the floor's
+    // pack and the five floors' stars in exploit.
+    [Fact]
+    public void BuffsAndTheFifthFloor()
+    {
+        string user = Open((p, t) => { t.SaveState = 1; t.Floor = 4; t.Strengthened = true; t.StarTotal = t.FiveStars = 20; t.Streng.att = 50; });
+        Client.Click(Main + "ButtonStart");
+        Client.Click(Level + "Difficulty1/Flag");
+        Client.Click(Squad + "ButtonMakeSure");
+        Client.WaitFor(Auto, 30);
+        PlayerRole fighter = MyScene.GetInstance().NowBattleScene.PlayerRole;
+        Assert.InRange(fighter.Attack.Value, GameData.MY_ROLE_DATA.GetRoleByUuid(fighter.UUID).Attack * 1.5f - 1, GameData.MY_ROLE_DATA.GetRoleByUuid(fighter.UUID).Attack * 1.5f);
+        Client.Click(Auto);
+        Assert.True(Client.Until(() => Program.Find(Won + "ButtonBar/ButtonExit") != null, 120), Client.Screen());
+        Client.Frames(0.5f);
+        Assert.Equal("战歌第5关礼包", Client.Label(Won + "Content/RewardList/ItemIcon4/TextName"));
+        uint five = 20 + Server(user, p => p.Get<TowerState>().Star);
+        Assert.Equal(five.ToString(), Client.Label(Won + "Content/RewardList/ItemIcon5/TextCount"));
+        Assert.Equal(1, Server(user, p => p.CountOf(300101)));
+        Client.Click(Won + "ButtonBar/ButtonExit");
+        Client.WaitFor(Main + "ButtonStart", 30);
+    }
+
+    // J37: from the eleventh floor of a run a friend's best hero may be summoned into the fight.
+    [Fact]
+    public void AFriendJoinsTheFight()
+    {
+        Player friend;
+        lock (GameFixture.Server.Lock) friend = GameFixture.Server.NewPlayer(Client.NewUser(), "secret", false);
+        string user = Open((p, t) => { t.SaveState = 1; t.Floor = 10; p.Get<FriendHandlers.FriendState>().Friends.Add(friend.Id); friend.Get<FriendHandlers.FriendState>().Friends.Add(p.Id); });
+        Client.Click(Main + "ButtonStart");
+        Client.Click(Level + "Difficulty1/Flag");
+        Client.Click(Squad + "ButtonMakeSure");
+        Client.WaitFor(Auto, 30);
+        Assert.True(Client.Until(() => Client.Label("InfiniteTimeBar(Clone)/InviteFriends/TextTimes") == "1", 5));
+        Client.Click("InfiniteTimeBar(Clone)/InviteFriends");
+        const string win = "FriendWin(Clone)/Background/";
+        Client.Click(win + "Content/SubPanel/GridList/FriendAddItem(Clone)/ButtonAdd");
+        Client.Click(win + "ButtonBar/ButtonAdd");
+        Assert.True(Client.Until(() => Program.Find("Player6") != null, 10), Client.Screen());
+        Assert.Equal("0", Client.Label("InfiniteTimeBar(Clone)/InviteFriends/TextTimes"));
+        Assert.Equal(friend.Uuid, Server(user, p => p.Get<TowerState>().Invited[0]));
+        MyScene.GetInstance().NowBattleScene.ExitToMain(true);
+        Client.WaitFor(Main + "ButtonStart", 30);
     }
 }
