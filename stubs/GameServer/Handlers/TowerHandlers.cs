@@ -48,6 +48,8 @@ namespace GameServer
         {
             LoginHandlers.Pushes.Add(p =>
             {
+                // A fight is over once the client starts anew.
+                State(p).Lineup.Clear();
                 SendUpdate(p);
                 SendArchives(p);
                 p.Send(ProtoNameIds.SC_CHALLENGE_MONSTER_BASE, MonsterBase(p));
