@@ -150,6 +150,8 @@ public class SyncPvpBattleScene : NormalBattleScene {
     protected void SecondInit() {
         Vector3 ownInitPos = GetPlayerInitPosition(GameData.PLAYER_DATA.PlayerUuid);
         Vector3 ownCamera = GetPlayerEulerAngles();
+        foreach (hero item in _synData.AllHeroesDic[GameData.PLAYER_DATA.PlayerUuid])
+            AddSynPvpPlayer(item, 1);
         // Camp 1 is the own side; only those roles get halo skills and can become _playerRole.
         foreach (SyncPvpRole role in _playerList) {
             if (role.Camp != 1)

@@ -46,22 +46,23 @@ public class Peer : IDisposable
         _socket.Send(new MsgSaving(id, body, sn).GetStreamToSend(_key).ToArray());
     }
 
-    // The next message of that id (that match, if given; others before it are passed over), within 10 s.
+    // The next message of that id (that match, if given; others before it are passed over), within
+    // 10 s, while the game's client runs its frames.
     public T Read<T>(ProtoNameIds want, Predicate<T> match = null)
     {
         DateTime end = DateTime.Now.AddSeconds(10);
-        lock (_frames)
+        while (true)
         {
-            while (true)
+            lock (_frames)
             {
                 while (_frames.Count > 0)
                 {
                     object msg = Decode(_frames.Dequeue(), out ProtoNameIds id);
                     if (id == want && (match == null || match((T)msg))) return (T)msg;
                 }
-                Assert.True(DateTime.Now < end && _socket.Connected, "never came: " + want);
-                Monitor.Wait(_frames, 100);
             }
+            Assert.True(DateTime.Now < end && _socket.Connected, "never came: " + want);
+            Client.Frames(0.05f);
         }
     }
 
@@ -96,11 +97,7 @@ public class Peer : IDisposable
             {
                 byte[] head = Take(4);
                 byte[] frame = Take(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]);
-                lock (_frames)
-                {
-                    _frames.Enqueue(frame);
-                    Monitor.PulseAll(_frames);
-                }
+                lock (_frames) _frames.Enqueue(frame);
             }
         }
         catch (Exception) { }

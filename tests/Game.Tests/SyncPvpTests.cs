@@ -34,6 +34,7 @@ public class SyncPvpTests
         Client.WaitFor(Lineup + "Lineup/Content/SubPanel/Panel");
         UnityEngine.Transform grid = Program.Find(Lineup + "Lineup/Content/SubPanel/Panel").transform;
         UICamera.Notify(grid.GetChild(i).gameObject, "OnClick", null);
+        Client.Frames(0.2f);
         Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
     }
 
@@ -58,12 +59,6 @@ public class SyncPvpTests
             System.Collections.Generic.List<hero> mine;
             lock (GameFixture.Server.Lock) mine = GameServer.SyncPvpHandlers.FairHeroes(peer.Player);
             Pick(0);
-            {
-                var w = Program.Find("HighLadderLineup(Clone)").GetComponent<HighLadderLineupWin>();
-                var t = typeof(HighLadderLineupWin);
-                System.IO.File.WriteAllText("/tmp/sync-dbg.txt", t.GetField("_needChooseCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w) + " "
-                    + t.GetField("_choosedRoles", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w) + " " + (Program.Find("SelectTips(Clone)") != null) + "\n" + Client.Screen());
-            }
             sc_update_fair_hero_in_war picks = peer.Read<sc_update_fair_hero_in_war>(ProtoNameIds.SC_UPDATE_FAIR_HERO_IN_WAR);
             Assert.Single(picks.list);
             cs_fair_choose_hero choose = new cs_fair_choose_hero();
@@ -81,7 +76,21 @@ public class SyncPvpTests
             for (int i = 0; i < 3; i++) enter.hero_uuid_list.Add(mine[i].uuid);
             peer.Send(ProtoNameIds.CS_ENTER_AND_QUIT, enter);
             peer.Read<sc_battle_begin>(ProtoNameIds.SC_BATTLE_BEGIN);
-            Client.Frames(10);
+            Assert.True(Client.Until(() => Client.Label(Battle + "Role1/BloodBg/TextBlood") == "100.00 %" && SyncPvpData.Instance.IsSyncPvpStart), Client.Screen());
+            // The peer's moves and hits reach the client; the client's attack reaches the peer.
+            cs_move_point move = new cs_move_point { pos_start = new pb_battle_point { pos_x = 4 }, speed = 5 };
+            move.move_path.Add(new pb_battle_point { pos_x = 1, pos_z = 2 });
+            peer.Send(ProtoNameIds.CS_MOVE_POINT, move);
+            peer.Send(ProtoNameIds.CS_USE_SKILL, new cs_use_skill { flag = 1, target_player_uuid = GameData.PLAYER_DATA.PlayerUuid });
+            Assert.True(Client.Until(() => Client.Label(Battle + "Role1/BloodBg/TextBlood") != "100.00 %"), Client.Screen());
+            Client.Click(Battle + "JoyType/ButtonNormal");
+            Assert.True(peer.Read<sc_skill_use_result>(ProtoNameIds.SC_SKILL_USE_RESULT, r => r.att_player_uuid == GameData.PLAYER_DATA.PlayerUuid).result);
+            // The peer leaves: the client wins, 3 points of score and 20 of honour.
+            peer.Send(ProtoNameIds.CS_ENTER_AND_QUIT, new cs_enter_and_quit { flag = 2 });
+            Assert.Equal("[ffeba7]积分：[-][fff6d7]+3[-]", Client.Label(Result + "Content/TextScore"));
+            Assert.Equal("[ffeba7]荣誉：[-][fff6d7]+20[-]", Client.Label(Result + "Content/TextGlory"));
+            Client.Click(Result + "ButtonBar/ButtonReturn");
+            Client.WaitFor("MainWin(Clone)", 30);
             System.IO.File.WriteAllText("/tmp/sync-screen.txt", Client.Screen());
         }
     }
