@@ -44,7 +44,7 @@ public class SyncPvpTests
         using (new FairHours())
         using (Peer peer = new Peer())
         {
-            Client.EnterCity();
+            Client.EnterCity(p => p.Get<GameServer.Standing>().FairPoint = 100);
             WindowManager.GetInstance().OpenWindow("SynchPvpWin");
             Client.Click(Synch + "FairPvp/ButtonEnter");
             Client.WaitFor(Ladder + "Right/ButtonMatching");
@@ -90,8 +90,16 @@ public class SyncPvpTests
             Assert.Equal("[ffeba7]积分：[-][fff6d7]+3[-]", Client.Label(Result + "Content/TextScore"));
             Assert.Equal("[ffeba7]荣誉：[-][fff6d7]+20[-]", Client.Label(Result + "Content/TextGlory"));
             Client.Click(Result + "ButtonBar/ButtonReturn");
-            Client.WaitFor("MainWin(Clone)", 30);
-            System.IO.File.WriteAllText("/tmp/sync-screen.txt", Client.Screen());
+            // The honour buys in the fair shop.
+            Client.Click(Ladder + "Right/ButtonShop");
+            const string shop = "FairShopWin(Clone)/Background/";
+            Assert.Equal("120", Client.Label(shop + "ButtonBar/TextMedal"));
+            int cost = (int)GameData.SHOP_DATA.FairShopItemList[0].cost_num;
+            Client.Click(shop + "Content/SubPanel/GridList/Item1");
+            Client.Click("ItemBuyInfo(Clone)/Background/ButtonBar/ButtonBuy");
+            Assert.True(Client.Until(() => Client.Label(shop + "ButtonBar/TextMedal") == (120 - cost).ToString()), Client.Screen());
+            Client.Click(shop + "TitleBar/ButtonClose");
+            Client.Click("HighLadderWin(Clone)/ButtonClose");
         }
     }
 }
