@@ -8,23 +8,32 @@ public class SyncPvpTests
     const string Synch = "SynchPvpWin(Clone)/Background/Content/SubPanel/", Ladder = "HighLadderWin(Clone)/Background/Content/",
         Lineup = "HighLadderLineup(Clone)/", Battle = "SyncPvpBattleWin(Clone)/Background/", Result = "HighLadderResult(Clone)/Background/";
 
-    // Local time inside base_fair_pvp's first period (its start hour, now's minute), by the time
-    // zone, since the client and the server stand-in both read the hours as local time.
+    // base_fair_pvp's periods, for a test, as a window that holds now (the whole day) or one that
+    // does not (half an hour, twelve hours off); both the client (TimeUtils) and the server
+    // stand-in read these rows. The rows are given back at the end.
     sealed class FairHours : IDisposable
     {
-        readonly string _tz = Environment.GetEnvironmentVariable("TZ");
+        readonly System.Collections.Generic.Dictionary<int, string[]> _was = new System.Collections.Generic.Dictionary<int, string[]>();
 
-        public FairHours()
+        public FairHours(bool open)
         {
-            int hour = int.Parse(GameConfig.base_fair_pvp[1].begin_time.Split(':')[0]), east = hour - DateTime.UtcNow.Hour;
-            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (east > 0 ? "-" : "+") + Math.Abs(east));
-            TimeZoneInfo.ClearCachedData();
+            string off = (DateTime.Now.Hour + 12) % 24 + ":";
+            foreach (int key in GameConfig.base_fair_pvp.Keys)
+            {
+                _unit_of_base_fair_pvp row = GameConfig.base_fair_pvp[key];
+                _was[key] = new[] { row.begin_time, row.end_time };
+                row.begin_time = open ? "00:00" : off + "00";
+                row.end_time = open ? "23:59" : off + "30";
+            }
         }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("TZ", _tz);
-            TimeZoneInfo.ClearCachedData();
+            foreach (var was in _was)
+            {
+                GameConfig.base_fair_pvp[was.Key].begin_time = was.Value[0];
+                GameConfig.base_fair_pvp[was.Key].end_time = was.Value[1];
+            }
         }
     }
 
@@ -41,7 +50,7 @@ public class SyncPvpTests
     [Fact]
     public void FairPvpMatchAndBattle()
     {
-        using (new FairHours())
+        using (new FairHours(true))
         using (Peer peer = new Peer())
         {
             Client.EnterCity(p => p.Get<GameServer.Standing>().FairPoint = 100);
@@ -99,7 +108,31 @@ public class SyncPvpTests
             Client.Click("ItemBuyInfo(Clone)/Background/ButtonBar/ButtonBuy");
             Assert.True(Client.Until(() => Client.Label(shop + "ButtonBar/TextMedal") == (120 - cost).ToString()), Client.Screen());
             Client.Click(shop + "TitleBar/ButtonClose");
+            // The board ranks the winner first; the loser's icon shows the heroes it fought with.
+            Assert.Equal("[521a04]青铜组：[-]3", Client.Label(Ladder + "Left/SubPanel/GridList/A_0/TextScore"));
+            Client.Click(Ladder + "Left/SubPanel/GridList/A_1/PlayerIcon");
+            Assert.Equal(mine[0].fighting.ToString(), Client.Label("HighLadderAttribute(Clone)/Background/Content/SubPanel/Panel/Power/TextPower"));
+            Client.Click("HighLadderAttribute(Clone)/Mask");
             Client.Click("HighLadderWin(Clone)/ButtonClose");
         }
+    }
+
+    // Outside base_fair_pvp's hours fair PvP shows the code's own tip; the ladder stays not open.
+    [Fact]
+    public void GatesShowTheirTips()
+    {
+        Client.EnterCity();
+        using (new FairHours(false))
+        {
+            WindowManager.GetInstance().OpenWindow("SynchPvpWin");
+            Client.Click(Synch + "FairPvp/ButtonEnter");
+            Assert.Equal("活动未开始", Client.Label("TextTips(Clone)/Background/Content/TextTips"));
+        }
+        Client.Click("TextTips(Clone)/Mask");
+        Client.Click(Synch + "HighLadder/ButtonEnter");
+        Assert.Equal("功能尚未開放！", Client.Label("TextTips(Clone)/Background/Content/TextTips"));
+        Client.Click("TextTips(Clone)/Mask");
+        Client.Click("SynchPvpWin(Clone)/ButtonClose");
+        Assert.Null(Program.Find("HighLadderWin(Clone)"));
     }
 }
