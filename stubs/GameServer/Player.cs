@@ -80,14 +80,11 @@ namespace GameServer
             Energy = MaxEnergy;
             Vigour = 20;
             EnergyAt = VigourAt = Now;
-            // The first three hero categories (by key) whose hero and skills the tables hold.
+            // The hero categories (by key) of the heroes the tavern's gold recruit draws (shop_items 1).
             List<int> categories = new List<int>();
-            foreach (KeyValuePair<object, _unit_of_hero_category> c in GameConfig.hero_category)
-            {
-                if (GameConfig.heroes.ContainsKey(c.Value.target_hero_id) && Array.TrueForAll(c.Value.skill_list, g => GameConfig._skills.ContainsKey(g))) categories.Add((int)c.Key);
-            }
+            foreach (RewardItem r in GameConfig.shop_items[1].rewards.reward_items) categories.Add(GameConfig.heroes[r.item_id].category);
             categories.Sort();
-            foreach (int category in categories.GetRange(0, Math.Min(3, categories.Count)))
+            foreach (int category in categories)
             {
                 hero h = NewHero(GameConfig.hero_category[category].target_hero_id);
                 Heroes.Add(h);
