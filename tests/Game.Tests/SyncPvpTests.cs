@@ -92,6 +92,12 @@ public class SyncPvpTests
             peer.Send(ProtoNameIds.CS_MOVE_POINT, move);
             peer.Send(ProtoNameIds.CS_USE_SKILL, new cs_use_skill { flag = 1, target_player_uuid = GameData.PLAYER_DATA.PlayerUuid });
             Assert.True(Client.Until(() => Client.Label(Battle + "Role1/BloodBg/TextBlood") != "100.00 %"), Client.Screen());
+            // A skill of the peer's leader that hurts its rival: its buffs and the hit reach the client.
+            string hit = Client.Label(Battle + "Role1/BloodBg/TextBlood");
+            uint skill = mine[0].skills.Find(k => Array.Exists(new[] { (int)k, (int)k / 1000 }, g => GameConfig._skills.ContainsKey(g) && GameConfig._skills[g].gain_rival?.Count > 0));
+            peer.Send(ProtoNameIds.CS_USE_SKILL, new cs_use_skill { flag = 2, skill_id = skill, target_player_uuid = GameData.PLAYER_DATA.PlayerUuid });
+            Assert.Equal(GameData.PLAYER_DATA.PlayerUuid, peer.Read<sc_buff_vo>(ProtoNameIds.SC_BUFF_VO).def_player_uuid);
+            Assert.True(Client.Until(() => Client.Label(Battle + "Role1/BloodBg/TextBlood") != hit), Client.Screen());
             Client.Click(Battle + "JoyType/ButtonNormal");
             Assert.True(peer.Read<sc_skill_use_result>(ProtoNameIds.SC_SKILL_USE_RESULT, r => r.att_player_uuid == GameData.PLAYER_DATA.PlayerUuid).result);
             // The peer leaves: the client wins, 3 points of score and 20 of honour.
@@ -117,9 +123,10 @@ public class SyncPvpTests
         }
     }
 
-    // Outside base_fair_pvp's hours fair PvP shows the code's own tip; the ladder stays not open.
+    // Outside base_fair_pvp's hours fair PvP shows the code's own tip; the ladder stays not open;
+    // the fair rules list the reward groups.
     [Fact]
-    public void GatesShowTheirTips()
+    public void GatesAndFairRules()
     {
         Client.EnterCity();
         using (new FairHours(false))
@@ -132,6 +139,9 @@ public class SyncPvpTests
         Client.Click(Synch + "HighLadder/ButtonEnter");
         Assert.Equal("功能尚未開放！", Client.Label("TextTips(Clone)/Background/Content/TextTips"));
         Client.Click("TextTips(Clone)/Mask");
+        Client.Click(Synch + "FairPvp/Icon");
+        Assert.Equal("传说组：", Client.Label("FairRuleWin(Clone)/Background/Content/SubPanel/RankList/item001"));
+        Client.Click("FairRuleWin(Clone)/Mask");
         Client.Click("SynchPvpWin(Clone)/ButtonClose");
         Assert.Null(Program.Find("HighLadderWin(Clone)"));
     }
