@@ -627,6 +627,7 @@ public class NormalBattleScene : SceneBase
                 UnityEngine.Object.Destroy(tmpSummon.GameView);
             }
         }
+        _battleWinCon.SetStop(false);
         _battleWinCon.Dispose();
     }
 
