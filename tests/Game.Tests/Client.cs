@@ -88,9 +88,6 @@ public static class Client
     // Back at the login window: from the game, by the settings' log out (SocketClient.Logout).
     public static void ToLogin()
     {
-        // A battle stopped by a story, guide or pause goes on first (as its own close does), as the
-        // stop would keep the game clock still after the log out.
-        if (MyScene.GetInstance().NowBattleScene != null && Time.Stopped) MyScene.GetInstance().NowBattleScene.BattleWinCon.SetStop(false);
         if (Program.Find("LoginWin(Clone)") == null) SocketClient.Logout(true);
         // The first screen (Main), or after a log out the one ShowMain gives (Select).
         Assert.True(Until(() => Program.Find(Win + "Main/RecentlyLogin/TextName") != null || Program.Find(Win + "Select/RecentlyLogin/TextName") != null, 30), Screen());
