@@ -47,7 +47,8 @@ public class FirstBattleTests
     }
 
     // A new player who leaves the first battle before its end is still new: the next login starts
-    // it again with the same two tutorial heroes.
+    // it again with the same two tutorial heroes. Left while its story stops it, the game clock
+    // still runs in the city afterwards.
     [Fact]
     public void LeftBattleStartsAgain()
     {
@@ -63,6 +64,9 @@ public class FirstBattleTests
             Assert.Equal(2, MyScene.GetInstance().NowBattleScene.PlayerList.Count);
             Assert.Equal(GameConfig.heroes[GameServer.FirstBattleHandlers.Heroes[0]].asset, MyScene.GetInstance().NowBattleScene.PlayerRole.NowModelName);
         });
+        float time = Time.time;
+        Client.Frames(0.5f);
+        Assert.True(Time.time > time);
     }
 
     // The guides a player has started are kept on the server: a veteran whose recruit guide was
