@@ -133,6 +133,8 @@ public static class Client
         }
         Login(user, "secret");
         WaitFor("MainWin(Clone)", 30);
+        // The sign-in window the city opens by itself (SignInController.LoginOpen) is closed.
+        if (ControlerManager.GetControler("SignInWin").IsOpenedOring()) Click("SignInWin(Clone)/Background/ButtonClose");
         return user;
     }
 }
