@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 [Collection("Game")]
@@ -43,6 +44,18 @@ public class FirstBattleTests
             Assert.Equal(3u, p.Plot);
             Assert.True(Client.Until(() => p.Guides.Contains(1)));
             Assert.Equal("酒馆有很多英雄哦！出发前先去看看吧！", Client.Label("GuideWin(Clone)/TipsLeft/Text"));
+            // The recruit guide: the first gold recruit opens a treasure box, then a free diamond recruit.
+            const string Tavern = "ShopWin(Clone)/Background/Content/Tavern/SubPanel/", One = "TenAndOneRecuit(Clone)/Background/Content/One/ButtonRecruit";
+            int boxes = p.Heroes.Count(h => h.cls == (uint)network.enum_hero_cls.TREASURE);
+            Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/ShopWin");
+            Client.Click(Tavern + "TavernGold/ButtonRecruit");
+            Client.Click(One);
+            Client.Click("TreasureBox(Clone)/Content/ButtonClose");
+            Client.Click(Tavern + "TavernDiamond/ButtonRecruit");
+            Client.Click(One);
+            Client.Click("HeroRecruit(Clone)/EffectBg/ButtonConfirm");
+            Client.Click("ShopWin(Clone)/Background/TitleBar/ButtonClose");
+            Assert.Equal(boxes + 1, p.Heroes.Count(h => h.cls == (uint)network.enum_hero_cls.TREASURE));
         });
     }
 

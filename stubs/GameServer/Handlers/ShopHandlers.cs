@@ -24,6 +24,8 @@ namespace GameServer
         public readonly Dictionary<uint, long> OpenUntil = new Dictionary<uint, long>();
         public uint Yunzhi;
         public bool OfferBought;
+        /// <summary>The recruit guide's first recruit comes next (client process 8): a treasure hero, shown in the box window.</summary>
+        public bool GuideBox;
     }
 
     public static class ShopHandlers
@@ -47,6 +49,7 @@ namespace GameServer
                 s.Player.Send(ProtoNameIds.SC_SHOP_BUY_RESULT, Tavern(req.id) ? Recruit(s.Player, GameConfig.shop_items[(int)req.id], req.buy_count == 10 ? 10 : 1) : Fail("商品不存在")));
             Handlers.On(ProtoNameIds.CS_SHOP_BUY, (Session s, cs_shop_buy req) =>
                 s.Player.Send(ProtoNameIds.SC_SHOP_BUY_RESULT, Tavern(req.id) ? Recruit(s.Player, GameConfig.shop_items[(int)req.id], 1) : Buy(s.Player, (int)req.id, Math.Max(1, (int)req.count))));
+            Handlers.Claim(ProtoNameIds.CS_COMMON_CLIENT_PROCESS, (Session s, cs_common_client_process req) => req.flag == 8 && (State(s.Player).GuideBox = true));
             Handlers.On(ProtoNameIds.CS_SHOP_SOUL_BUY, (Session s, cs_shop_soul_buy req) => SoulBuy(s.Player));
             Handlers.On(ProtoNameIds.CS_COMMON_CDKEY, (Session s, cs_common_cdkey req) =>
             {
@@ -219,12 +222,13 @@ namespace GameServer
 
         /// <summary>
         /// Grants a drawn hero, or its soul stones (as many as summoning it costs) when the player
-        /// has a hero of its category already; the result is what was granted.
+        /// has a hero of its category already (a treasure hero has no category row: always a hero);
+        /// the result is what was granted.
         /// </summary>
         public static pb_reward_info GrantHero(Player p, int heroId)
         {
             int category = GameConfig.heroes[heroId].category;
-            if (!p.Heroes.Exists(h => GameConfig.heroes[(int)h.id].category == category))
+            if (!GameConfig.hero_category.ContainsKey(category) || !p.Heroes.Exists(h => GameConfig.heroes[(int)h.id].category == category))
             {
                 p.AddHero(heroId);
                 return new pb_reward_info { type = 2, content = (uint)heroId, num = 1 };
@@ -274,7 +278,8 @@ namespace GameServer
             sc_shop_buy_result result = new sc_shop_buy_result { err_msg = new byte[0], tips_msg = new byte[0], tip_type = count > 1 ? 7u : 1u };
             for (int i = 0; i < count; i++)
             {
-                RewardItem item = Pick(good.rewards);
+                RewardItem item = st.GuideBox && count == 1 ? new RewardItem("hero", GuideTreasure(), 1) : Pick(good.rewards);
+                st.GuideBox = false;
                 pb_reward_info got = item.item_type == "hero" ? GrantHero(p, item.item_id) : p.Grant(item);
                 result.reward_info_s.Add(item.item_type == "hero" ? new pb_reward_info { type = 2, content = (uint)item.item_id, num = 1 } : got);
                 pb_reward_info_1_d final = new pb_reward_info_1_d();
@@ -290,6 +295,16 @@ namespace GameServer
             p.Send(ProtoNameIds.SC_UPDATE_SHOPITEMS_CONTROL, Control(p, good));
             if (count > 1) p.Send(ProtoNameIds.SC_UPDATE_SHOP_ITEMS_DISCOUNT, new sc_update_shop_items_discount { unit = Discount(p, good) });
             return result;
+        }
+
+        /// <summary>The first one-star hero of class TREASURE.</summary>
+        private static int GuideTreasure()
+        {
+            foreach (_unit_of_heroes row in GameConfig.heroes.Values)
+            {
+                if (row.cls == (int)enum_hero_cls.TREASURE && row.star == 1) return row.id;
+            }
+            return 0;
         }
 
         /// <summary>How many of a general good may be bought a day: chests by base_vip item_buy_times of their star, else no limit (-1).</summary>
