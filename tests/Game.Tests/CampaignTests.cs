@@ -12,16 +12,17 @@ public class CampaignTests
     static string Text(string path) { GameObject go = Program.Find(path); return go == null ? "" : go.GetComponent<UILabel>().text ?? ""; }
 
     // J39: the building's menu opens the campaigns; group 1 (open every day) is entered at its first
-    // difficulty with its two strength heroes, fought and won: the result shows the draw and the
+    // difficulty with its three strength heroes, fought and won: the result shows the draw and the
     // exp, the group has a try less and cools down, and the energy is paid.
     [Fact]
     public void CampaignDungeonWon()
     {
         GameServer.Player me = null;
         int energy = 0;
-        CityTests.Enter(p =>
+        Client.EnterCity(p =>
         {
             me = p;
+            p.Get<SignInState>().Last = DateTime.Today;
             p.Level = 25;
             p.NormalId = 30;
             foreach (network.hero h in p.Heroes) { h.lv = 20; GameServer.Player.RefreshHero(h); }
@@ -34,6 +35,7 @@ public class CampaignTests
         Client.Click("CampaignDifWin(Clone)/Background/Content/SubPanel/GridList/Difficulty1");
         Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now1");
         Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now2");
+        Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now3");
         Client.Click(Fight + "SpriteBottom/Content/ButtonMakeSure");
         Assert.True(Client.Until(() => Text(Result + "Content/TextExp") == "[ffeba7]军团经验：[-][fff7dd]12[-]", 240), Client.Screen());
         Assert.True(Program.Find(Result + "Content/RewardList/ItemIcon1") != null, Client.Screen());
