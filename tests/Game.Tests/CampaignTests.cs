@@ -12,7 +12,7 @@ public class CampaignTests
     static string Text(string path) { GameObject go = Program.Find(path); return go == null ? "" : go.GetComponent<UILabel>().text ?? ""; }
 
     // J39: the building's menu opens the campaigns; group 1 (open every day) is entered at its first
-    // difficulty with its three strength heroes, fought and won: the result shows the draw and the
+    // difficulty with its strength heroes, fought and won: the result shows the draw and the
     // exp, the group has a try less and cools down, and the energy is paid.
     [Fact]
     public void CampaignDungeonWon()
@@ -33,9 +33,10 @@ public class CampaignTests
         Assert.Equal("可进入(3/3)", Client.Label(Item + "CountDown"));
         Client.Click(Item + "ButtonEnter");
         Client.Click("CampaignDifWin(Clone)/Background/Content/SubPanel/GridList/Difficulty1");
-        Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now1");
-        Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now2");
-        Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now3");
+        // Every strength hero listed goes in, up to the team's three (so no "team not full" prompt).
+        Client.WaitFor(Fight + "SpriteTop/Content/PagesPanel/Pages/Now1");
+        for (int i = 1; i <= 3 && Program.Find(Fight + "SpriteTop/Content/PagesPanel/Pages/Now" + i) != null; i++)
+            Client.Click(Fight + "SpriteTop/Content/PagesPanel/Pages/Now" + i);
         Client.Click(Fight + "SpriteBottom/Content/ButtonMakeSure");
         Assert.True(Client.Until(() => Text(Result + "Content/TextExp") == "[ffeba7]军团经验：[-][fff7dd]12[-]", 240), Client.Screen());
         Assert.True(Program.Find(Result + "Content/RewardList/ItemIcon1") != null, Client.Screen());
