@@ -81,8 +81,8 @@ public class TreasureTests
         Assert.True(Client.Until(() => Client.Label(Book + "TextCount") == "1"), Client.Screen());
     }
 
-    // Without VIP 3 the rob is fought (the client's battle; its kills decide it) and its result
-    // shown over the list once back in the city.
+    // Without VIP 3 the rob is fought (the client's battle; its kills decide it), its result shown
+    // in the battle, and its close leads back to the city with the list.
     [Fact]
     public void RobIsFoughtBelowVip3()
     {
@@ -93,11 +93,11 @@ public class TreasureTests
         Assert.Null(Program.Find(Tip));
         Client.Click(List + "Map/Player1/ButtonCtrl");
         Client.WaitFor("AsynchPvpBattleWin(Clone)");
-        Assert.True(Client.Until(() => Program.Find(Contrast) != null, 200), Client.Screen());
+        Assert.True(Client.Until(() => Program.Find(Contrast + "Background/ButtonClose") != null, 60), Client.Screen());
         Assert.Equal(1, Server(() => me.CountOf(5002)));
         Assert.Equal(0, Server(() => holder.CountOf(5002)));
         Client.Click(Contrast + "Background/ButtonClose");
-        Assert.True(Client.Until(() => Program.Find("MainWin(Clone)") != null && Program.Find(List) != null, 30), Client.Screen());
+        Assert.True(Client.Until(() => Program.Find("MainWin(Clone)") != null && Program.Find(List + "Border/ButtonClose") != null, 30), Client.Screen());
     }
 
     // A shielded holder is not listed; the shield is bought for five hours; without every
