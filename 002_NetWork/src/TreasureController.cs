@@ -89,7 +89,7 @@ public class TreasureController : ControllerBase
 
         // The window exists only once Init has run; this stops a null _win on the callback
         // removal.
-        if (_mono_object != null)
+        if (_win != null)
         {
             NetWork.ProtoCallbackMgr.RemoveCallback(ProtoNameIds.SC_ITEM_COMPOUND_REPLY, _win.OnCompoundResulut);
         }
