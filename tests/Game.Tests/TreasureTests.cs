@@ -79,6 +79,8 @@ public class TreasureTests
         Assert.True(Client.Until(() => Server(() => me.CountOf(0)) == 1), Client.Screen());
         Assert.Equal(0, Server(() => me.CountOf(5002)));
         Assert.True(Client.Until(() => Client.Label(Book + "TextCount") == "1"), Client.Screen());
+        // Only the open treasure window takes the reply (no label of a closed one left loose).
+        Assert.DoesNotContain("\nCountBar/", "\n" + Client.Screen());
     }
 
     // Without VIP 3 the rob is fought (the client's battle; its kills decide it), its result shown
