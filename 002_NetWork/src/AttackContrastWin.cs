@@ -200,7 +200,7 @@ public class AttackContrastWin : MonoBehaviour
         if (MyScene.GetInstance().NowBattleScene != null)
         {
             MyScene.GetInstance().SetScene(new MainScene(1));
-            WindowManager.GetInstance().RemoveWindow(typeof(AttackContrastWin).Name);
+            WindowManager.GetInstance().CloseWindow(typeof(AttackContrastWin).Name);
         }
         else
         {
