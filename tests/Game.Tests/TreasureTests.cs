@@ -84,7 +84,7 @@ public class TreasureTests
     }
 
     // Without VIP 3 the rob is fought (the client's battle; its kills decide it), its result shown
-    // in the battle, and its close leads back to the city with the list.
+    // in the battle, and its close leads back to the city with the list (not the result again).
     [Fact]
     public void RobIsFoughtBelowVip3()
     {
@@ -100,6 +100,7 @@ public class TreasureTests
         Assert.Equal(0, Server(() => holder.CountOf(5002)));
         Client.Click(Contrast + "Background/ButtonClose");
         Assert.True(Client.Until(() => Program.Find("MainWin(Clone)") != null && Program.Find(List + "Border/ButtonClose") != null, 30), Client.Screen());
+        Assert.Null(Program.Find(Contrast + "Background"));
     }
 
     // A shielded holder is not listed; the shield is bought for five hours; without every
