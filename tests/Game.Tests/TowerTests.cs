@@ -27,10 +27,13 @@ public class TowerTests
     }
 
     // A fight of the next floor at the first difficulty from the difficulty window: the squad, then
-    // auto battle until the floor is won or lost.
+    // auto battle until the floor is won or lost. Out of a battle the squad is the tower's own
+    // window (InfiniteFightingWin), in one the squad window stacked on the fight.
     static void Fight()
     {
         Client.Click(Level + "Difficulty1/Flag");
+        Client.WaitFor(Squad + "ButtonMakeSure");
+        Assert.Equal(MyScene.GetInstance().NowBattleScene == null, ControlerManager.GetControler("InfiniteFightingWin").IsOpened());
         Client.Click(Squad + "ButtonMakeSure");
         Client.WaitFor(Auto, 30);
         Client.Click(Auto);
