@@ -45,8 +45,8 @@ public partial class GameConfig
 		_monsters.Add(19303, new _unit_of_monsters(6f, 0.6f, "H12", 50f, 0, 5f, 6f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 650f, 65f, "H12", 19303, false, false, 25f, 2.5f, 6f, 0.6f, 100f, "敌方英雄·智力", 0f, 0f, 3f, new int[0], 100f));
 	}
 	/// <summary>
-	/// The endless challenge: the first five floors of its first difficulty (base_challenge_step
-	/// 20001-20005, the fifth a boss's) and its eleventh (20011, the first a friend may be summoned
+	/// The endless challenge: the first ten floors of its first difficulty (base_challenge_step
+	/// 20001-20010, the fifth and tenth a boss's) and its eleventh (20011, the first a friend may be summoned
 	/// to), the first floor of the others (21001, 22001) and the step the client reads its last
 	/// bosses from (22039).
 	/// </summary>
@@ -66,6 +66,15 @@ public partial class GameConfig
 		_monsters.Add(10091, new _unit_of_monsters(15f, 1.5f, "H209", 55f, 0, 5.5f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1200f, 120f, "H209", 10091, false, false, 27f, 2.7f, 15f, 1.5f, 100f, "石像鬼卫士", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10129, new _unit_of_monsters(40f, 4f, "H207", 160f, 0, 16f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 3200f, 320f, "H207", 10129, false, false, 80f, 8f, 40f, 4f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
 		_monsters.Add(10201, new _unit_of_monsters(20f, 2f, "H210", 80f, 0, 8f, 2f, 12f, 2, 1.5f, 0f, 0.05f, 0f, 0f, 3600f, 360f, "H210", 10201, true, true, 40f, 4f, 20f, 2f, 100f, "石像鬼首领", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10006, new _unit_of_monsters(12.5f, 1.25f, "H207", 50f, 0, 5f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1000f, 100f, "H207", 10006, false, false, 25f, 2.5f, 12.5f, 1.25f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10036, new _unit_of_monsters(15f, 1.5f, "H209", 57.5f, 0, 5.75f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1250f, 125f, "H209", 10036, false, false, 28.75f, 2.88f, 15f, 1.5f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10007, new _unit_of_monsters(13f, 1.3f, "H207", 52f, 0, 5.2f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1040f, 104f, "H207", 10007, false, false, 26f, 2.6f, 13f, 1.3f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10037, new _unit_of_monsters(15.6f, 1.56f, "H209", 59.8f, 0, 5.98f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1300f, 130f, "H209", 10037, false, false, 29.9f, 2.99f, 15.6f, 1.56f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10008, new _unit_of_monsters(13.5f, 1.35f, "H207", 54f, 0, 5.4f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1080f, 108f, "H207", 10008, false, false, 27f, 2.7f, 13.5f, 1.35f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10038, new _unit_of_monsters(16.2f, 1.62f, "H209", 62.1f, 0, 6.21f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1350f, 135f, "H209", 10038, false, false, 31.05f, 3.1f, 16.2f, 1.62f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10009, new _unit_of_monsters(14f, 1.4f, "H207", 56f, 0, 5.6f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1120f, 112f, "H207", 10009, false, false, 28f, 2.8f, 14f, 1.4f, 100f, "石像鬼", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10039, new _unit_of_monsters(16.8f, 1.68f, "H209", 64.4f, 0, 6.44f, 2f, 12f, 0, 1.5f, 0f, 0.05f, 0f, 0f, 1400f, 140f, "H209", 10039, false, false, 32.2f, 3.22f, 16.8f, 1.68f, 100f, "石像鬼战士", 0f, 0f, 3f, new int[0], 87.5f));
+		_monsters.Add(10202, new _unit_of_monsters(24.17f, 2.42f, "H210", 96.67f, 0, 9.67f, 2f, 12f, 2, 1.5f, 0f, 0.05f, 0f, 0f, 4350f, 435f, "H210", 10202, true, true, 48.33f, 4.83f, 24.17f, 2.42f, 100f, "石像鬼首领", 0f, 0f, 3f, new int[0], 87.5f));
 	}
 	/// <summary>
 	/// The guild bosses of tiers 1 to 10 (guild_battle 90001 to 90010 pass 100013 to 100022).
