@@ -34,7 +34,8 @@ public class ShopTests
     [Fact]
     public void FreeGoldRecruit()
     {
-        string user = Client.EnterCity();
+        // Past the recruit guide, whose first recruit is a treasure box.
+        string user = Client.EnterCity(p => p.Guides.Add(1));
         int stones = Stones(user);
         OpenShop("Button1");
         Assert.Equal("[311507]今日免费[-]5/5[311507]次[-]", Client.Label(Tavern + "TavernGold/TextTimes"));
