@@ -70,6 +70,16 @@ public static class Client
         Frames(0.2f);
     }
 
+    // A tip's text once shown, then the tip closed as a tap on its mask closes it.
+    public static string Tips(string path)
+    {
+        Until(() => Program.Find(path) != null && Label(path) != "", 10);
+        string text = Label(path);
+        Click(path.Substring(0, path.IndexOf('/')) + "/Mask");
+        Until(() => Program.Find(path) == null, 5);
+        return text;
+    }
+
     public static void Type(string path, string text)
     {
         WaitFor(path, 5);

@@ -20,15 +20,6 @@ public class ShopTests
         Client.Click(Shop + "ButtonBar/" + tab);
     }
 
-    static string Tips(string path)
-    {
-        Client.Until(() => Program.Find(path) != null && Client.Label(path) != "", 10);
-        string text = Client.Label(path);
-        Client.Click(path.Substring(0, path.IndexOf('/')) + "/Mask");
-        Client.Until(() => Program.Find(path) == null, 5);
-        return text;
-    }
-
     // J19: the tavern's gold recruit is free five times a day; a drawn hero the player has turns
     // into its soul stones, as the recruit window tells.
     [Fact]
@@ -58,7 +49,7 @@ public class ShopTests
         Client.Click(Tavern + "TavernGold/ButtonRecruit");
         Assert.Equal("前三次十连抽 8 折", Client.Label(Many + "Ten/TipsBar/Label"));
         Client.Click(Many + "Ten/ButtonRecruit");
-        Assert.Equal("前三次十连抽 8 折\n本次共扣除[ffff00]80000[-]金币", Tips(Tip));
+        Assert.Equal("前三次十连抽 8 折\n本次共扣除[ffff00]80000[-]金币", Client.Tips(Tip));
         Assert.Equal(20000ul, Server(user, p => p.Gold));
         Assert.Equal(10, ((TenRecruitController)ControlerManager.GetControler("TenRecruitWin")).Rewards.Count);
         Assert.Equal(stones + 100, Stones(user));
@@ -86,7 +77,7 @@ public class ShopTests
         string user = Client.EnterCity();
         Assert.Equal(new uint[] { 0, 5 }, GameData.SHOP_DATA.ShopBuyLimitList[9]);
         SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_SHOP_BUY, new network.cs_shop_buy { id = 9, count = 6 });
-        Assert.Equal("今日购买次数已达上限", Tips(Tip));
+        Assert.Equal("今日购买次数已达上限", Client.Tips(Tip));
         SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_SHOP_BUY, new network.cs_shop_buy { id = 9, count = 5 });
         Assert.True(Client.Until(() => BagTests.Count(user, 300003) == 5));
         Assert.True(Client.Until(() => GameData.SHOP_DATA.ShopBuyLimitList[9][0] == 5));
@@ -103,14 +94,14 @@ public class ShopTests
         const string welfare = Shop + "Content/Welfare/";
         Client.Type(welfare + "CdKeyBar", "NOSUCHCODE");
         Client.Click(welfare + "ButtonMakeSure");
-        Assert.Equal("请输入正确的CD-KEY！", Tips(Tip));
+        Assert.Equal("请输入正确的CD-KEY！", Client.Tips(Tip));
         Client.Type(welfare + "CdKeyBar", "NEWBIE2015");
         Client.Click(welfare + "ButtonMakeSure");
-        Assert.Equal("中型体力药剂", Tips(Got));
+        Assert.Equal("中型体力药剂", Client.Tips(Got));
         Assert.Equal(3, BagTests.Count(user, 100102));
         Client.Type(welfare + "CdKeyBar", "NEWBIE2015");
         Client.Click(welfare + "ButtonMakeSure");
-        Assert.Equal("已领取过此礼包", Tips(Tip));
+        Assert.Equal("已领取过此礼包", Client.Tips(Tip));
     }
 
     // J19 (SlotMachineWin, gated off by GameUtils.IsComplex): 15 soul stones of top-star heroes
@@ -124,7 +115,7 @@ public class ShopTests
         WindowManager.GetInstance().OpenWindow("SlotMachineWin");
         Assert.True(Client.Until(() => Client.Label("SlotMachineWin(Clone)/Background/TextSoulStoneCount") == "[00fed7]" + stones + "[-]"));
         Client.Click("SlotMachineWin(Clone)/Background/ButtonStart");
-        Assert.Equal("恭喜你获得了", Tips("ItemTips(Clone)/Background/Content/TextTips"));
+        Assert.Equal("恭喜你获得了", Client.Tips("ItemTips(Clone)/Background/Content/TextTips"));
         Assert.Equal(stones - 15, BagTests.Count(user, stone));
     }
 
@@ -138,7 +129,7 @@ public class ShopTests
         Client.Click(item);
         network.pb_shop_common_item_info good = GameData.SHOP_DATA.MMShopItemList[0];
         Client.Click("ItemBuyInfo(Clone)/Background/ButtonBar/ButtonBuy");
-        Assert.Equal(GameConfig.items[(int)good.reward_info.content].name, Tips(Got));
+        Assert.Equal(GameConfig.items[(int)good.reward_info.content].name, Client.Tips(Got));
         Assert.True(Program.Find(item + "/Background/Selection") != null);
         Assert.Equal(good.cost_type == 1 ? 1000 - good.cost_num : 20000 - good.cost_num, Server(user, p => good.cost_type == 1 ? (uint)p.Diamond : (uint)p.Gold));
     }
@@ -164,7 +155,7 @@ public class ShopTests
         int cost = int.Parse(Client.Label(content + "CostBar2/Text"));
         Assert.Equal(cost * 2, int.Parse(Client.Label(content + "CostBar1/Text")));
         Client.Click(content + "ButtonBar/ButtonBuy");
-        string name = Tips(Got);
+        string name = Client.Tips(Got);
         Assert.StartsWith("史诗·", name);
         Assert.Equal((ulong)(1000 - cost), Server(user, p => p.Diamond));
         Assert.True(Server(user, p => p.Miraculous.Exists(m => GameConfig.items[(int)m.id].name == name)));

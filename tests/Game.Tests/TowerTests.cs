@@ -41,14 +41,7 @@ public class TowerTests
         Client.Frames(0.5f);
     }
 
-    static string Tips(string path = Tip)
-    {
-        Client.Until(() => Program.Find(path) != null && Client.Label(path) != "", 10);
-        string text = Client.Label(path);
-        Client.Click(path.Substring(0, path.IndexOf('/')) + "/Mask");
-        Client.Until(() => Program.Find(path) == null, 5);
-        return text;
-    }
+    static string Tips(string path = Tip) { return Client.Tips(path); }
 
     // J37: the day's tries spent, VIP 10 buys its one more a day at times_challenge's price, and
     // the run then goes on to the choice of difficulty.
