@@ -277,6 +277,8 @@ namespace GameServer
             p.SendBaseInfo();
             SendTimes(p);
             p.Send(ProtoNameIds.SC_TUITU_SWEEP_REWARD, reward);
+            // A sweep triggers the mystery shop (base_vip: "扫荡触发神秘商店").
+            ShopHandlers.TriggerMysteryShop(p);
         }
 
         static void SendTuitu(Player p)
