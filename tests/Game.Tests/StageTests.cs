@@ -11,11 +11,18 @@ public class StageTests
 
     static string Tips() { return Client.Until(() => Program.Find(Tip) != null && Client.Label(Tip) != "", 5) ? Client.Label(Tip) : Client.Screen(); }
 
-    // The stage map from its building in the main city (the day's sign-in, shown once a run, closed).
-    static void OpenMap()
+    // The stage map from its building in the main city (the day's sign-in, shown once a run, closed;
+    // the story that a city entry at stage 3 or 8 plays, clicked through, so none is left running).
+    static void OpenMap(bool story = false)
     {
         Client.Frames(0.5f);
         if (Program.Find("SignInWin(Clone)") != null) Client.Click("SignInWin(Clone)/Background/ButtonClose");
+        if (story) Client.WaitFor("StoryWin(Clone)/Mask");
+        Assert.True(Client.Until(() =>
+        {
+            if (Program.Find("StoryWin(Clone)/Mask") != null) Program.Execute("click StoryWin(Clone)/Mask");
+            return Program.Find("StoryWin(Clone)") == null;
+        }, 30), Client.Screen());
         Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/NormalBattleWin");
         Client.WaitFor(Map + "Border/ChestBar");
     }
@@ -123,7 +130,7 @@ public class StageTests
     public void NightmareNeedsThreeStars()
     {
         Client.EnterCity(p => { p.NormalId = 3; p.Stars[3] = 2; });
-        OpenMap();
+        OpenMap(true);
         Client.Click(Map + "Border/ButtonNightmare");
         Client.Click("NightmareBattleWin(Clone)/Map/MapItems/Item0");
         Assert.Equal("必须先三星通关普通副本[ff0000]巨魔营地[-]", Tips());
@@ -158,16 +165,19 @@ public class StageTests
         Assert.Equal(0, Me(user).Get<GameServer.StageState>().Battle);
     }
 
-    // J05: a stage won with three stars is swept from its info: a reward list a sweep, energy and
-    // a free sweep spent; with too little energy the code's energy tip shows instead.
+    // J05: a stage won with three stars is swept from its info: the mystery shop a sweep triggers
+    // opens first, then a reward list a sweep; energy and a free sweep spent; with too little
+    // energy the code's energy tip shows instead.
     [Fact]
     public void Sweep()
     {
         string user = Client.EnterCity(p => { p.NormalId = 3; p.Stars[3] = 3; p.Vip = 1; });
-        OpenMap();
+        OpenMap(true);
         Client.Click(Map + "Map/MapItems/Item2");
         Assert.Equal("免费扫荡20/20次", Client.Label(Info + "Content/TextBatch"));
         Client.Click(Info + "ButtonBar/ButtonBatch");
+        Assert.Contains("神秘商店将于", Client.Label("MMShopWin(Clone)/Background/ButtonBar/ShopText"));
+        Client.Click("MMShopWin(Clone)/Background/TitleBar/ButtonClose");
         Assert.Equal("第一次扫荡", Client.Label("RaidsWin(Clone)/Background/Content/SubPanel/GridList/RaidsItem00/TitleBar/TextTitle"));
         Assert.Contains("720", Client.Label("RaidsWin(Clone)/Background/Content/SubPanel/GridList/RaidsItem00/InfoBar/TextGold"));
         Assert.Equal(54, Me(user).Energy);
@@ -195,13 +205,21 @@ public class StageTests
         });
         OpenMap();
         Assert.Equal("×7", Client.Label(Map + "Border/ChestBar/Tips1/Count"));
+        // The chest's guide shows unless another guide holds the city (a level's guide does).
+        bool guide = Client.Until(() => Client.Screen().Contains("关卡总星级评分达到7星"), 3);
         Client.Click(Map + "Border/ChestBar/Chest1");
         Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)") != null, 10), Client.Screen());
         Assert.Equal(2u, Me(user).Chests[1007]);
         Assert.Equal(40000ul, Me(user).Gold);
+        if (guide) Client.Frames(1);
         Client.Click("ItemTips(Clone)/Mask");
         Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)") == null, 10));
-        if (Client.Until(() => Program.Find("GuideWin(Clone)/MaskUp") != null, 1)) Client.Click("GuideWin(Clone)/MaskUp");
+        if (guide)
+        {
+            Assert.True(Client.Until(() => Client.Screen().Contains("满星（21星）通关本章可以获得英雄魂石哟！"), 10), Client.Screen());
+            Client.Click("GuideWin(Clone)/MaskUp");
+            Assert.True(Client.Until(() => !Client.Screen().Contains("满星（21星）"), 5));
+        }
         Client.Click(Map + "Border/ChestBar/Chest1");
         Assert.True(Client.Until(() => Program.Find("ItemTips(Clone)/Background/Content/TextTips") != null, 10), Client.Screen());
         Assert.Equal("已领取", Client.Label("ItemTips(Clone)/Background/Content/TextTips"));
