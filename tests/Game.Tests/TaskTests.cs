@@ -59,7 +59,8 @@ public class TaskTests
     [Fact]
     public void DailyRewardsAndMonthlyCard()
     {
-        string user = Client.EnterCity(p => { p.NormalId = 1; p.Stars[1] = 3; p.AddItem(500012, 3); p.Get<SignInState>().Last = DateTime.Today; });
+        // The mystery shop already open, so the sweeps open no window over the missions.
+        string user = Client.EnterCity(p => { p.NormalId = 1; p.Stars[1] = 3; p.AddItem(500012, 3); p.Get<SignInState>().Last = DateTime.Today; ShopHandlers.State(p).OpenUntil[2] = Player.Now + 3600; });
         Client.Click("MainWin(Clone)/MainBar/Button2");
         Assert.Equal("免费体力", Client.Label(Daily + "SubPanel/GridList/TaskItem00/unAchievement/name"));
         Client.Click(Daily + "SubPanel/GridList/TaskItem00/unTag");
