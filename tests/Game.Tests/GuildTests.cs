@@ -74,6 +74,14 @@ public class GuildTests
         Assert.Fail(name + " not listed\n" + Client.Screen());
     }
 
+    // The guild chat, without the guild lines the client kept from earlier players (a line from a
+    // guild the server holds no record of carries no job, which the window can't show).
+    static void OpenChat()
+    {
+        GameData.CHAT_DATA.ClearGuildMessage();
+        Client.Click(Main + "ButtonBar/ButtonChat");
+    }
+
     static int Count(int item)
     {
         DataBag bag = GameData.BAG_DATA.GetItemInBag(item);
@@ -137,7 +145,7 @@ public class GuildTests
         Client.Login(master.User, "secret");
         Client.WaitFor("MainWin(Clone)", 30);
         Client.Click(Building);
-        Client.Click(Main + "ButtonBar/ButtonChat");
+        OpenChat();
         string apply = "GuildChatWin(Clone)/Background/Content/WordList/SubPanel/GridList/Apply(Clone)/";
         Assert.Equal(me + "  [E99C07]申请加入公会！[-]", Client.Label(apply + "UserWords"));
         Client.Click(apply + "ButtonYes");
@@ -194,7 +202,7 @@ public class GuildTests
         GameServer.Guild g = SeedGuild(NewName(), 0, 1);
         Client.EnterCity(p => Enlist(g, p, 3));
         Client.Click(Building);
-        Client.Click(Main + "ButtonBar/ButtonChat");
+        OpenChat();
         const string chat = "GuildChatWin(Clone)/Background/Content/";
         Client.Type(chat + "Input", "大家好");
         Client.Click(chat + "ButtonSend");
