@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 [Collection("Game")]
@@ -43,11 +44,24 @@ public class FirstBattleTests
             Assert.Equal(3u, p.Plot);
             Assert.True(Client.Until(() => p.Guides.Contains(1)));
             Assert.Equal("酒馆有很多英雄哦！出发前先去看看吧！", Client.Label("GuideWin(Clone)/TipsLeft/Text"));
+            // The recruit guide: the first gold recruit opens a treasure box, then a free diamond recruit.
+            const string Tavern = "ShopWin(Clone)/Background/Content/Tavern/SubPanel/", One = "TenAndOneRecuit(Clone)/Background/Content/One/ButtonRecruit";
+            int boxes = p.Heroes.Count(h => h.cls == (uint)network.enum_hero_cls.TREASURE);
+            Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/ShopWin");
+            Client.Click(Tavern + "TavernGold/ButtonRecruit");
+            Client.Click(One);
+            Client.Click("TreasureBox(Clone)/Content/ButtonClose");
+            Client.Click(Tavern + "TavernDiamond/ButtonRecruit");
+            Client.Click(One);
+            Client.Click("HeroRecruit(Clone)/EffectBg/ButtonConfirm");
+            Client.Click("ShopWin(Clone)/Background/TitleBar/ButtonClose");
+            Assert.Equal(boxes + 1, p.Heroes.Count(h => h.cls == (uint)network.enum_hero_cls.TREASURE));
         });
     }
 
     // A new player who leaves the first battle before its end is still new: the next login starts
-    // it again with the same two tutorial heroes.
+    // it again with the same two tutorial heroes. Left while its story stops it, the game clock
+    // still runs in the city afterwards.
     [Fact]
     public void LeftBattleStartsAgain()
     {
@@ -63,6 +77,9 @@ public class FirstBattleTests
             Assert.Equal(2, MyScene.GetInstance().NowBattleScene.PlayerList.Count);
             Assert.Equal(GameConfig.heroes[GameServer.FirstBattleHandlers.Heroes[0]].asset, MyScene.GetInstance().NowBattleScene.PlayerRole.NowModelName);
         });
+        float time = Time.time;
+        Client.Frames(0.5f);
+        Assert.True(Time.time > time);
     }
 
     // The guides a player has started are kept on the server: a veteran whose recruit guide was
