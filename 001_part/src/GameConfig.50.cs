@@ -18,6 +18,7 @@ public partial class GameConfig
 		init_items_4();
 		init_items_gear();
 		init_items_5();
+		init_items_wear();
 	}
 
 	/// <summary>
@@ -87,5 +88,23 @@ public partial class GameConfig
 		_items.Add(113, new _unit_of_items(new Dictionary<string, BuffVO>{{"arm", new BuffVO(5)}}, 101, "", false, 30, "E113", 113, 1, 99, "装备113", 300, new int[0], 3, false, "英雄进阶的装备", true));
 		_items.Add(116, new _unit_of_items(new Dictionary<string, BuffVO>{{"arm", new BuffVO(5)}}, 101, "", false, 30, "E116", 116, 1, 99, "装备116", 300, new int[0], 3, false, "英雄进阶的装备", true));
 		_items.Add(117, new _unit_of_items(new Dictionary<string, BuffVO>{{"hp", new BuffVO(100)}}, 101, "", false, 30, "E117", 117, 1, 99, "装备117", 300, new int[0], 3, false, "英雄进阶的装备", true));
+	}
+
+	/// <summary>
+	/// The pieces the later phases' slots name (equipments_wear_cls) and no row holds, in the form of
+	/// the equipment rows: one attribute by id, a star every two phases.
+	/// </summary>
+	private static void init_items_wear()
+	{
+		string[] attrs = { "att", "arm", "hp" };
+		foreach (_unit_of_equipments_wear_cls wear in equipments_wear_cls.Values)
+		{
+			int star = System.Math.Min(6, 1 + wear.phase / 2);
+			foreach (int id in wear.pos)
+			{
+				if (_items.ContainsKey(id)) continue;
+				_items.Add(id, new _unit_of_items(new Dictionary<string, BuffVO>{{attrs[id % 3], new BuffVO(id % 3 == 2 ? 100 * star : id % 3 == 1 ? 5 * star : 10 * star)}}, 101, "", false, 10 * star, "E" + id, id, 1, 99, "装备" + id, 100 * star, new int[0], star, false, "英雄进阶的装备", true));
+			}
+		}
 	}
 }

@@ -159,6 +159,17 @@ public class HeroTests
         Assert.Equal("请放入副卡", Tips());
     }
 
+    // A hero at a later phase, wearing none of the pieces its slots name: the list shows every card
+    // and the hero's phase panel.
+    [Fact]
+    public void LaterPhaseUnworn()
+    {
+        _user = Client.EnterCity(p => p.Heroes[0].phase = 8);
+        Client.Click("MainWin(Clone)/MainBar/Button4");
+        Client.WaitFor(Pages + "Now3");
+        OpenHero(1);
+    }
+
     // J13: a six-star hero of level 65 and phase 8 is reborn for a rebirth stone: seven stars and
     // the rebirth's gain, its worn gear back in the bag (beside the one the player had).
     [Fact]
