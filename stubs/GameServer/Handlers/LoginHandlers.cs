@@ -154,6 +154,16 @@ namespace GameServer
             p.Send(ProtoNameIds.SC_MIRACULOUS_SHOP_INFO, new sc_miraculous_shop_info { shop_id = 0, desc = "", cost_num = 0, cost_original = 0, left_time = 0 });
             foreach (Action<Player> push in Pushes) push(p);
             p.Send(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE, new sc_login_proto_complete());
+            // Said again after 1 and 3 s while the session stands: on loopback it can come before the
+            // loading window (GameInfoWin) that waits for it is up, which a remote server's delay hides.
+            Session session = p.Session;
+            foreach (int ms in new[] { 1000, 3000 })
+            {
+                System.Threading.Tasks.Task.Delay(ms).ContinueWith(_ =>
+                {
+                    lock (session.Server.Lock) if (p.Session == session) p.Send(ProtoNameIds.SC_LOGIN_PROTO_COMPLETE, new sc_login_proto_complete());
+                });
+            }
         }
     }
 }
