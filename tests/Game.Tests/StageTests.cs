@@ -165,6 +165,35 @@ public class StageTests
         Assert.Equal(0, Me(user).Get<GameServer.StageState>().Battle);
     }
 
+    // J06: the battlefield ends when a base falls: a strong lineup on auto takes the enemy's
+    // towers and base; the result shows the stage's gold and drops (no stars: not a boss stage),
+    // and the server keeps the stars, the progress and the energy spent.
+    [Fact]
+    public void BattlefieldWin()
+    {
+        string user = Client.EnterCity(p =>
+        {
+            p.NormalId = 13; p.Level = 80;
+            foreach (network.hero h in p.Heroes) { h.lv = 80; GameServer.Player.RefreshHero(h); }
+        });
+        OpenMap();
+        Client.Click(Map + "Map/MapItems/Item13");
+        Client.Click(Info + "ButtonBar/ButtonFighting");
+        Client.Click("FightingWin(Clone)/SpriteBottom/Content/ButtonMakeSure");
+        Client.WaitFor("MobaBattleWin(Clone)/Map/EnemyHeadquarter(Clone)", 30);
+        Client.Click("BattleWin(Clone)/Background/Type2/ButtonAuto");
+        Assert.True(Client.Until(() => Program.Find(Result + "ButtonBar/ButtonExit") != null, 50), Client.Screen());
+        Client.Frames(2);
+        GameServer.Player p = Me(user);
+        Assert.Equal("1380", Client.Label(Result + "Content/Win/InfoBar/TextGold"));
+        Assert.Equal("小型经验药剂", Client.Label(Result + "Content/Win/RewardList/ItemIcon1/TextName"));
+        Assert.True(p.Stars[14] >= 1);
+        Assert.Equal(14u, p.NormalId);
+        Assert.Equal(54, p.Energy);
+        Assert.Equal(21380ul, p.Gold);
+        BackToCity();
+    }
+
     // J05: a stage won with three stars is swept from its info: the mystery shop a sweep triggers
     // opens first, then a reward list a sweep; energy and a free sweep spent; with too little
     // energy the code's energy tip shows instead.
