@@ -104,7 +104,12 @@ public class HandbookTests
         CityTests.Enter(p => { p.NormalId = 30; p.Level = 30; });
         Client.Click("MainWin(Clone)/MainBar/Button7");
         Client.Click("MainWin(Clone)/AllStarBar/Button1");
-        Client.Click(Panel + "Item000");
+        // The cell of 装备13 (the list holds the pieces of every phase).
+        Client.WaitFor(Panel + "Item000");
+        string cell = null;
+        foreach (Transform c in Program.Find(Panel.TrimEnd('/')).transform)
+            if (c.Find("TextName").GetComponent<UILabel>().text == GameConfig.items[13].name) cell = c.name;
+        Client.Click(Panel + cell);
         Assert.Equal(GameConfig.items[13].name, Client.Label("AllStarEquip(Clone)/Equipment/Content/TextName"));
         Client.Click("AllStarEquip(Clone)/Equipment/ButtonBar/ButtonInfo");
         const string maps = "AllStarEquip(Clone)/Source/Output/SubPanel/GridList/Map";
