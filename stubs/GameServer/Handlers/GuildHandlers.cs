@@ -33,7 +33,7 @@ namespace GameServer
         public static void Register()
         {
             Player.Granters[PrestigeReward] = (p, id, n) => p.Get<GuildFighter>().Prestige += (uint)n;
-            ShopHandlers.Stocks[ShopFlag] = p => Goods();
+            ShopHandlers.Stocks[ShopFlag] = p => ShopHandlers.StarPriced(PrestigeCost, 100);
             ShopHandlers.Payers[PrestigeCost] = (p, n) =>
             {
                 GuildFighter f = p.Get<GuildFighter>();
@@ -458,21 +458,5 @@ namespace GameServer
             p.Send(ProtoNameIds.SC_GUILD_TUITU_BOSS_HP, BossHp(g));
         }
         #endregion
-
-        /// <summary>Eight goods among equipment, scrolls and fragments, priced in prestige by their star.</summary>
-        private static List<pb_shop_common_item_info> Goods()
-        {
-            List<pb_shop_common_item_info> goods = new List<pb_shop_common_item_info>();
-            for (uint i = 1; i <= 8; i++)
-            {
-                _unit_of_items row = GameConfig.items[BagHandlers.Draw(c => c.cls == 101 || c.cls > 200 && c.cls < 207)];
-                goods.Add(new pb_shop_common_item_info
-                {
-                    id = i, left_num = 1, is_hot = i == 1, reward_info = new pb_reward_info { type = 1, content = (uint)row.id, num = 1 },
-                    cost_type = PrestigeCost, cost_num = (uint)Math.Max(1, row.star) * 100,
-                });
-            }
-            return goods;
-        }
     }
 }

@@ -349,6 +349,22 @@ namespace GameServer
             return goods;
         }
 
+        /// <summary>Eight goods among equipment, scrolls and fragments, the first hot, priced in costType at perStar a star.</summary>
+        public static List<pb_shop_common_item_info> StarPriced(uint costType, uint perStar)
+        {
+            List<pb_shop_common_item_info> goods = new List<pb_shop_common_item_info>();
+            for (uint i = 1; i <= 8; i++)
+            {
+                _unit_of_items row = GameConfig.items[BagHandlers.Draw(c => c.cls == 101 || c.cls > 200 && c.cls < 207)];
+                goods.Add(new pb_shop_common_item_info
+                {
+                    id = i, left_num = 1, is_hot = i == 1, reward_info = new pb_reward_info { type = 1, content = (uint)row.id, num = 1 },
+                    cost_type = costType, cost_num = (uint)Math.Max(1, row.star) * perStar,
+                });
+            }
+            return goods;
+        }
+
         private static bool Open(Player p, uint flag)
         {
             long until;

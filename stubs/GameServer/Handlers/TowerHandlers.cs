@@ -56,7 +56,7 @@ namespace GameServer
             });
             Player.Granters[ExploitReward] = (p, id, n) => { State(p).Exploit += (uint)n; SendUpdate(p); };
             BuyHandlers.Effects[3] = (p, num, extra) => { State(p).Times += (uint)num; SendUpdate(p); };
-            ShopHandlers.Stocks[ShopFlag] = Goods;
+            ShopHandlers.Stocks[ShopFlag] = p => ShopHandlers.StarPriced(ExploitCost, 20);
             ShopHandlers.Payers[ExploitCost] = (p, n) =>
             {
                 TowerState st = State(p);
@@ -433,20 +433,5 @@ namespace GameServer
             p.Send(ProtoNameIds.SC_CHALLENGE_READ_ARCHIVE, new sc_challenge_read_archive { result = ok ? 0u : 1u });
         }
 
-        /// <summary>Eight goods among equipment and scrolls, for twenty exploit a star.</summary>
-        static List<pb_shop_common_item_info> Goods(Player p)
-        {
-            List<pb_shop_common_item_info> goods = new List<pb_shop_common_item_info>();
-            for (uint i = 1; i <= 8; i++)
-            {
-                _unit_of_items row = GameConfig.items[BagHandlers.Draw(c => c.cls == 101 || c.cls > 200 && c.cls < 207)];
-                goods.Add(new pb_shop_common_item_info
-                {
-                    id = i, left_num = 1, is_hot = i == 1, reward_info = new pb_reward_info { type = 1, content = (uint)row.id, num = 1 },
-                    cost_type = ExploitCost, cost_num = (uint)Math.Max(1, row.star) * 20,
-                });
-            }
-            return goods;
-        }
     }
 }
