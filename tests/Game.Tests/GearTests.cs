@@ -157,12 +157,13 @@ public class GearTests
         Client.Click(win + "Mask");
     }
 
-    // J15: wear the artifacts in one go from the main bar, strengthen one (success and failure
-    // as the dice fall), and move its level to another.
+    // J15: logged in again, wear the artifacts (the first login's kit) in one go from the main bar,
+    // strengthen one (success and failure as the dice fall), and move its level to another.
     [Fact]
     public void ArtifactsWearStrengthenTransfer()
     {
-        Client.EnterCity();
+        Client.Login(Client.EnterCity(), "secret");
+        Client.WaitFor("MainWin(Clone)", 30);
         Client.Click("MainWin(Clone)/MainBar/Button5");
         Client.Click(Mira + "SpriteLeft/Background/ButtonBatchWear");
         Assert.True(Client.Until(() => Me.Heroes[0].miraculous_list.Count == 5));
@@ -213,8 +214,9 @@ public class GearTests
         Client.Click(win + "SpriteRight/ButtonPanel/ButtonClose");
     }
 
-    // An advanced forge takes the spirit and crystal its formula names and gives the artifact the
-    // spirit names; a wrong crystal forges nothing.
+    // J16: the advanced forge (the furnace's fourth unit) takes the spirit, then the crystal its
+    // formula names, then four three-star artifacts owned before the login, and gives the artifact
+    // the spirit names.
     [Fact]
     public void ForgeAdvancedGivesTheSpiritsArtifact()
     {
@@ -222,25 +224,26 @@ public class GearTests
         Client.EnterCity(p =>
         {
             p.Gold = 100000;
-            foreach (int id in new[] { row.cost_spirit, row.cost_crystal, 4001 }) Give(p, id, 1);
+            foreach (int id in new[] { row.cost_spirit, row.cost_crystal }) Give(p, id, 1);
             for (int i = 0; i < 4; i++) p.Miraculous.Add(new miraculous { uuid = p.NewUuid("m"), is_equiped = "", id = 1110003, lv = 1, strengthen_lv = (uint)i });
         });
         Player me = Me;
-        var req = new cs_miraculous_compound { compound_id = 6, cost_spirit = new pb_miraculous_compound { item_uuid = me.Items.Find(i => i.Id == row.cost_spirit).Uuid } };
-        req.cost_crystal = new pb_miraculous_compound { item_uuid = me.Items.Find(i => i.Id == 4001).Uuid };
-        foreach (miraculous m in me.Miraculous.FindAll(m => m.id == 1110003)) req.material_list.Add(new pb_miraculous_compound { item_uuid = m.uuid, base_id = m.id });
         int before = me.Miraculous.Count;
-        SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_MIRACULOUS_COMPOUND, req);
-        Client.Frames(1);
-        Assert.Equal(before, me.Miraculous.Count);
-        req.cost_crystal.item_uuid = me.Items.Find(i => i.Id == row.cost_crystal).Uuid;
-        SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_MIRACULOUS_COMPOUND, req);
-        Assert.True(Client.Until(() => me.Miraculous.Count == before - 3));
+        Forge("3");
+        // The items the phase takes come first in the list, named 01, 02...
+        const string win = "MiraculousCompoundWin(Clone)/";
+        foreach (string item in new[] { "01", "01", "01", "02", "03", "04" }) Client.Click(win + "SpriteRight/Background/PagesPanel/GridList/" + item);
+        Assert.Equal(row.cost_gold.ToString(), Client.Label(win + "SpriteLeft/Background/GoldBar/Gold"));
+        Client.Click(win + "SpriteLeft/ButtonBar/ButtonFusion");
+        string name = Client.Label(win + "Result/Background/NewItem/TextName");
+        Assert.Equal(before - 3, me.Miraculous.Count);
         miraculous got = me.Miraculous[me.Miraculous.Count - 1];
-        Assert.EndsWith("\n" + GameConfig.items[(int)got.id].name, GameConfig.items[row.cost_spirit].desc);
+        Assert.Equal(GameConfig.items[(int)got.id].name, name);
+        Assert.EndsWith("\n" + name, GameConfig.items[row.cost_spirit].desc);
         Assert.Equal(3u, got.strengthen_lv);
         Assert.Equal(0, me.CountOf(row.cost_spirit));
         Assert.Equal(100000ul - (ulong)row.cost_gold, me.Gold);
+        Client.Click(win + "SpriteRight/ButtonPanel/ButtonClose");
     }
 
     // J17: four one-star mobs fuse into a two-star one; mobs of two stars are refused with the

@@ -122,7 +122,9 @@ namespace GameServer
             p.Send(ProtoNameIds.SC_BAG_EQUIPMENTS, equips);
             p.Send(ProtoNameIds.SC_BAG_SCROLL, scrolls);
             p.Send(ProtoNameIds.SC_BAG_OTHERS, others);
-            p.Send(ProtoNameIds.SC_BAG_MIRACULOUS, new sc_bag_miraculous());
+            sc_bag_miraculous miraculous = new sc_bag_miraculous();
+            miraculous.items.AddRange(p.Miraculous);
+            p.Send(ProtoNameIds.SC_BAG_MIRACULOUS, miraculous);
             sc_tuitu_update tuitu = new sc_tuitu_update
             {
                 tuitu_id = p.NormalId, tuitu_cls = p.NormalCls, elite_tuitu_id = p.EliteId, elite_passed_cls = p.EliteCls,
