@@ -55,7 +55,9 @@ public class TaskTests
     }
 
     // J27: the daily free energy is drawn once; three sweeps of a normal stage complete a daily
-    // mission, drawn for its reward; the feat reward is not due; the monthly card, unbought, leads to recharging.
+    // mission, drawn for its reward; the feat reward is not due till the day's other mission (an
+    // energy purchase) is drawn too, and then gives a stone for each; the monthly card, unbought,
+    // leads to recharging.
     [Fact]
     public void DailyRewardsAndMonthlyCard()
     {
@@ -75,8 +77,17 @@ public class TaskTests
         Assert.Equal(potions + 2, Read(() => Of(user).CountOf(100009)));
         Client.Click(Daily + "ButtonReceive");
         Assert.Equal("未到领奖时间！", Tip("TextTips"));
-        Assert.Equal("未购买", Client.Label(Daily + "SubPanel/GridList/TaskItem03/TextMonCDesc"));
-        Client.Click(Daily + "SubPanel/GridList/TaskItem03/btnGoto");
+        Client.Click(Daily + "SubPanel/GridList/TaskItem02/btnGoto");
+        Client.Click("BuyTips(Clone)/Background/Content/ButtonOK");
+        Client.Click(Daily + "SubPanel/GridList/TaskItem01/btnRecieve");
+        Assert.Equal("恭喜你获得了", Tip("ItemTips"));
+        Assert.Equal("[fff9d5]可领取强化石数量：[-][a6e542]2[-]", Client.Label(Daily + "TextCount"));
+        int stones = Read(() => Of(user).CountOf(500014));
+        Client.Click(Daily + "ButtonReceive");
+        Assert.Equal("恭喜你获得了", Tip("ItemTips"));
+        Assert.Equal(stones + 2, Read(() => Of(user).CountOf(500014)));
+        Assert.Equal("未购买", Client.Label(Daily + "SubPanel/GridList/TaskItem02/TextMonCDesc"));
+        Client.Click(Daily + "SubPanel/GridList/TaskItem02/btnGoto");
         Client.WaitFor("RechargeWin(Clone)");
         Client.Click("RechargeWin(Clone)/Background/TitleBar/ButtonClose");
     }

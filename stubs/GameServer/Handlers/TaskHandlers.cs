@@ -1,6 +1,6 @@
 // Stand-in for the game server's missions (see Server.cs): the mission table's main-line (type 1)
-// and daily (type 2) missions with their progress, the daily free reward, the feat progress and the
-// monthly card (bought only by a payment, which never comes here).
+// and daily (type 2) missions with their progress, the daily free reward, the feat (due once the
+// day's missions are drawn) and the monthly card (bought only by a payment, which never comes here).
 using System;
 using System.Collections.Generic;
 using network;
@@ -16,6 +16,7 @@ namespace GameServer
         /// <summary>Main-line missions drawn for good, daily ones drawn today.</summary>
         public readonly HashSet<int> Drawn = new HashSet<int>();
         public bool FreeDrawn;
+        public bool FeatDrawn;
         /// <summary>Monthly card days left (only a paid card gives any) and whether today's diamonds were drawn.</summary>
         public int MonthlyDays;
         public bool MonthlyDrawn;
@@ -24,6 +25,8 @@ namespace GameServer
     public static class TaskHandlers
     {
         const int FreeId = 1;
+        /// <summary>The feat's reward: a 神装强化石 for each daily mission drawn.</summary>
+        const int FeatStone = 500014;
 
         public static void Register()
         {
@@ -84,7 +87,19 @@ namespace GameServer
                 p.Send(ProtoNameIds.SC_DRAW_MISSION_FREE_REWARD_REPLY, reply);
             });
             Handlers.On(ProtoNameIds.CS_DRAW_FEAT_REWARDS, (Session s, cs_draw_feat_rewards req) =>
-                s.Player.Send(ProtoNameIds.SC_DRAW_FEAT_REWARDS_RESULT, new sc_draw_feat_rewards_result { result = 1 }));
+            {
+                Player p = s.Player;
+                TaskState m = State(p);
+                int total, drawn = Feat(m, out total);
+                sc_draw_feat_rewards_result reply = new sc_draw_feat_rewards_result { result = m.FeatDrawn || drawn < total ? 1u : 0u };
+                if (reply.result == 0)
+                {
+                    m.FeatDrawn = true;
+                    reply.rewards.Add(p.Grant(1, FeatStone, drawn));
+                }
+                p.Send(ProtoNameIds.SC_DRAW_FEAT_REWARDS_RESULT, reply);
+                SendFeat(p);
+            });
             Handlers.On(ProtoNameIds.CS_DRAW_MONTHLY_TICKET, (Session s, cs_draw_monthly_ticket req) =>
             {
                 Player p = s.Player;
@@ -110,6 +125,7 @@ namespace GameServer
                 m.Today.Clear();
                 m.Drawn.RemoveWhere(id => GameConfig.mission[id].type != 1);
                 m.FreeDrawn = false;
+                m.FeatDrawn = false;
                 m.MonthlyDrawn = false;
             }
             return m;
@@ -192,24 +208,33 @@ namespace GameServer
             }
         }
 
-        /// <summary>
-        /// Feat: the daily missions drawn today out of all of them and the countdown to midnight (type
-        /// 2: not due). The items table holds no strengthening stone, so no feat reward is kept.
-        /// </summary>
-        static void SendFeat(Player p)
+        /// <summary>Feat progress: the daily missions drawn today, out of all of them (total).</summary>
+        static int Feat(TaskState m, out int total)
         {
-            TaskState m = State(p);
-            int total = 0, drawn = 0;
+            int drawn = 0;
+            total = 0;
             foreach (object key in GameConfig.mission.Keys)
             {
                 if (GameConfig.mission[key].type == 1) continue;
                 total++;
                 if (m.Drawn.Contains((int)key)) drawn++;
             }
+            return drawn;
+        }
+
+        /// <summary>
+        /// Feat: its progress, the stones it holds until drawn, and the countdown to midnight; type 1
+        /// (due, no countdown) once all daily missions are drawn and it is not, type 2 (not due) otherwise.
+        /// </summary>
+        static void SendFeat(Player p)
+        {
+            TaskState m = State(p);
+            int total, drawn = Feat(m, out total);
+            bool due = drawn == total && !m.FeatDrawn;
             p.Send(ProtoNameIds.SC_FEAT_MISSION_PROGRESS, new sc_feat_mission_progress
             {
-                type = 2, progress = (uint)drawn, total = (uint)total, reward_num = 0,
-                left_time = (uint)(DateTime.Today.AddDays(1) - DateTime.Now).TotalSeconds,
+                type = due ? 1u : 2u, progress = (uint)drawn, total = (uint)total, reward_num = m.FeatDrawn ? 0u : (uint)drawn,
+                left_time = due ? 0u : (uint)(DateTime.Today.AddDays(1) - DateTime.Now).TotalSeconds,
             });
         }
 
