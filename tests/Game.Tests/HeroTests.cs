@@ -42,21 +42,24 @@ public class HeroTests
         Client.WaitFor(Info + "SpriteRight");
     }
 
-    static void Wear(hero h)
-    {
-        int[] pos = GameConfig.heroes_equipments[(int)(h.id * 1000 + h.phase)].pos;
-        for (int i = 0; i < 6; i++) h.items.Add(new pb_hero_item { id = (uint)pos[i], pos = (uint)i + 1 });
-    }
-
-    // J08: a phase advance keeps what the six slots gave, an exp potion levels the hero up (the
-    // phase's gain stays), a skill goes up a level for a skill point and gold.
+    // J08: the six pieces of the phase worn from the gear window, then a phase advance keeps what
+    // they gave (shown, power up), an exp potion levels the hero up (the phase's gain stays), a
+    // skill goes up a level for a skill point and gold.
     [Fact]
     public void AdvanceLevelAndSkill()
     {
-        _user = Client.EnterCity(p => { p.NormalId = 20; p.Level = 5; Wear(p.Heroes[0]); });
+        _user = Client.EnterCity(p => { p.NormalId = 20; p.Level = 5; foreach (int id in GameConfig.heroes_equipments[(int)p.Heroes[0].id * 1000].pos) p.AddItem(id, 1); });
         OpenHero(1);
+        string power = Text(Info + "SpriteRight/Background/InfoBar/Power/TextPower");
+        for (int i = 1; i <= 6; i++)
+        {
+            Client.Click(Info + "SpriteRight/Background/Equips/Equip" + i);
+            Client.Click("EquipWin(Clone)/Equipment/ButtonBar/ButtonCtrl");
+            Assert.True(Client.Until(() => Me.Heroes[0].items.Count == i && Program.Find("EquipWin(Clone)") == null));
+        }
         Client.Click(Info + "SpriteRight/ButtonBar/ButtonAdvanced");
         Assert.Equal("生命         [00ff00]+100[-]\n护甲         [00ff00]+25[-]\n", Text("UpgradeResultWin(Clone)/Background/Content/LeftText"));
+        Assert.True(int.Parse(Client.Label(Info + "SpriteRight/Background/InfoBar/Power/TextPower")) > int.Parse(power));
         Client.Click("UpgradeResultWin(Clone)/Mask");
         Client.Click(Info + "SpriteRight/Background/InfoBar/Exp/ButtonAddExp");
         Client.Click(Info + "SpriteLeft/ExpItem/Background/SubPanel/ItemList/ItemIcon(Clone)");

@@ -195,7 +195,7 @@ namespace GameServer
         {
             return new hero_attribute_change
             {
-                hp_inc = b.hp - a.hp, att_inc = b.att - a.att, arm_inc = b.arm - a.arm, ma_inc = b.ma - a.ma, md_inc = b.md - a.md,
+                hp_inc = (uint)Math.Max(0, (long)b.hp - a.hp), att_inc = (uint)Math.Max(0, (long)b.att - a.att), arm_inc = b.arm - a.arm, ma_inc = b.ma - a.ma, md_inc = b.md - a.md,
                 holy_attack_inc = b.holy_attack - (float)a.holy_attack, dod_inc = b.dod - (float)a.dod, dar_inc = b.dar - (float)a.dar,
                 da_inc = b.da - (float)a.da, dad_inc = b.dad - (float)a.dad, att_speed_inc = b.att_speed - (float)a.att_speed, speed_inc = b.speed - a.speed,
             };

@@ -83,7 +83,7 @@ namespace GameServer
         }
 
         #region phase
-        /// <summary>With all six slots of its phase worn, a hero keeps what they give and goes to the next phase.</summary>
+        /// <summary>With all six slots of its phase worn, a hero keeps what they give and goes to the next phase (the change told is against the hero without them).</summary>
         static void Phase(Player p, cs_hero_upgrade_phase_request req)
         {
             hero h = p.FindHero(req.uuid_main ?? "");
@@ -92,8 +92,9 @@ namespace GameServer
             sc_hero_upgrade_phase_reply reply = new sc_hero_upgrade_phase_reply { result = err == null ? 0u : 1u, err_msg = Player.Bytes(err) };
             if (err == null)
             {
-                hero before = GearHandlers.Copy(h);
                 h.items.Clear();
+                Player.RefreshHero(h);
+                hero before = GearHandlers.Copy(h);
                 h.phase++;
                 Player.RefreshHero(h);
                 reply.attribute_change = GearHandlers.Change(before, h);
