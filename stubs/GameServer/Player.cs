@@ -170,7 +170,7 @@ namespace GameServer
             return true;
         }
 
-        /// <summary>Adds player exp and levels up along player_level_upgrade (upgrade_exp to the next level).</summary>
+        /// <summary>Adds player exp and levels up along player_level_upgrade (upgrade_exp to the next level, whose row's rewards it grants).</summary>
         public void AddExp(int n)
         {
             Exp += n;
@@ -180,6 +180,7 @@ namespace GameServer
             {
                 Exp -= LevelRow.upgrade_exp;
                 Level++;
+                Grant(LevelRow.rewards);
             }
             if (Level != level) Count("player_level", 0);
         }

@@ -51,11 +51,12 @@ public class StageTests
 
     // J04: a story stage from the map: its info, the lineup, a fight of heroes and monsters from
     // the tables with a skill cast by a click, through the doors of its three scenes; the result
-    // shows the stars, gold and drops, which the server and the stores keep.
+    // shows the stars, gold and drops, which the server and the stores keep. Its exp (the energy)
+    // reaches level 2, whose row's energy the level-up window and the city show (J47).
     [Fact]
     public void NormalStageWin()
     {
-        string user = Client.EnterCity();
+        string user = Client.EnterCity(p => p.Exp = p.LevelRow.upgrade_exp - 6);
         OpenMap();
         Client.Click(Map + "Map/MapItems/Item0");
         Assert.Equal("森林入口", Client.Label(Info + "Content/TitleBar/Text"));
@@ -81,11 +82,15 @@ public class StageTests
         Assert.Equal("小型经验药剂", Client.Label(Result + "Content/Win/RewardList/ItemIcon1/TextName"));
         Assert.True(p.Stars[1] >= 1);
         Assert.Equal(20600ul, p.Gold);
-        Assert.Equal(54, p.Energy);
+        Assert.Equal(60 - 6 + 20, p.Energy);
         Assert.Equal(p.CountOf(100009), GameData.BAG_DATA.OtherBag.GetCountById(100009));
         Assert.Equal(1, GameData.BATTLE_DATA.NormalId);
+        Assert.Equal("60", Client.Label("LevelUpWin(Clone)/Background/Content/EnergyBar/OldEnergy"));
+        Assert.Equal("74", Client.Label("LevelUpWin(Clone)/Background/Content/EnergyBar/NewEnergy"));
+        Client.Click("LevelUpWin(Clone)/Mask");
         BackToCity();
         Assert.Equal("20,600", Client.Label("MainWin(Clone)/TopBar/GoldBar/Text"));
+        Assert.Contains("74/62", Client.Label("MainWin(Clone)/TopBar/EnergyBar/Text"));
     }
 
     // J04: the map's rule: a stage after the next one is locked until the one before is won.
