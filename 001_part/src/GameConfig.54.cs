@@ -60,6 +60,29 @@ public partial class GameConfig
 			int level = c.player_level_limit * 2 / 5 + 1;
 			if (c.type == 1) _base_tuitu.Add(c.battle_id, new _unit_of_base_tuitu(1013, 0, "", new int[]{120, 60}, "H205", c.battle_id, level, c.name, new int[]{60110}, "", true, new Dictionary<string, int>{{"energy", 12}, {"times", 99}}, 60 * level, 600 * level, new Dictionary<string, int[]>(), new int[0]));
 		}
+		// A stage also drops each item that the sources windows send the player there for: the stages
+		// of items_in_scenes and the Normal and Elite soul stone sources of hero_category.
+		foreach (_unit_of_items_in_scenes s in items_in_scenes.Values)
+		{
+			foreach (int id in s.scene_ids) AddDrop(id, s.id);
+		}
+		foreach (_unit_of_hero_category c in hero_category.Values)
+		{
+			foreach (string[] o in c.soul_stone_output) if (o[0] == "Normal" || o[0] == "Elite") AddDrop(int.Parse(o[1]), c.soul_stone);
+		}
+	}
+
+	/// <summary>
+	/// Adds an item (of the item table) to a stage's drops, after those it has.
+	/// </summary>
+	private static void AddDrop(int stage, int item)
+	{
+		_unit_of_base_tuitu row;
+		int[] drops;
+		if (!_base_tuitu.TryGetValue(stage, out row) || !items.ContainsKey(item)) return;
+		List<int> list = new List<int>(row.rewards_in_client.TryGetValue("item", out drops) ? drops : new int[0]);
+		if (!list.Contains(item)) list.Add(item);
+		row.rewards_in_client["item"] = list.ToArray();
 	}
 
 	/// <summary>

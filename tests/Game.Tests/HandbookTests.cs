@@ -67,7 +67,7 @@ public class HandbookTests
     }
 
     // J46: a hero the player lacks tells where its soul stones come from, and a source leads to
-    // the stage; a hero with no source says so.
+    // the stage, whose win drops the stone; a hero with no source says so.
     [Fact]
     public void SoulStoneSourcesLeadThere()
     {
@@ -75,9 +75,12 @@ public class HandbookTests
         {
             p.NormalId = 4;
             p.EliteId = 10000;
+            p.Level = 20;
             p.Heroes.RemoveRange(1, 2);
             p.InWar.Remove(2);
             p.InWar.Remove(3);
+            p.Heroes[0].lv = 20;
+            Player.RefreshHero(p.Heroes[0]);
         });
         OpenHero("神牛");
         Client.Click(Prop + "ButtonBar/ButtonHero");
@@ -85,15 +88,18 @@ public class HandbookTests
         Client.Click("TextTips(Clone)/Mask");
         WindowManager.GetInstance().CloseWindow("HeroPropertyWin");
         WindowManager.GetInstance().CloseWindow("AllStarWin");
-        OpenHero("冰女");
+        OpenHero("小黑");
         Client.Click(Prop + "ButtonBar/ButtonHero");
         const string output = "OutputWin(Clone)/Source/Output/";
-        Assert.Equal("冰女魂石", Client.Label(output + "TextName"));
+        Assert.Equal("小黑魂石", Client.Label(output + "TextName"));
         Assert.Equal("商城", Client.Label(output + "SubPanel/GridList/Map1/TextName"));
         Assert.Equal(GameConfig.base_tuitu[10001].name, Client.Label(output + "SubPanel/GridList/Map0/TextName"));
         Client.Click(output + "SubPanel/GridList/Map0");
         Client.WaitFor("FightingInfoWin(Clone)");
         Assert.True(Client.Until(() => Program.Find("OutputWin(Clone)") == null));
+        StageTests.Fight("FightingInfoWin(Clone)/Background/");
+        Assert.True(Client.Until(() => GameData.BAG_DATA.OtherBag.GetCountById(800047) == 1), Client.Screen());
+        StageTests.BackToCity();
     }
 
     // J46: an item of the handbook lists the stages it drops in; an open one leads to the stage,

@@ -29,7 +29,7 @@ public class StageTests
 
     // The stage's info, then its lineup, then the fight: auto battle, stories clicked through,
     // until the result shows.
-    static void Fight(string infoWin)
+    public static void Fight(string infoWin)
     {
         Client.Click(infoWin + "ButtonBar/ButtonFighting");
         Client.Click("FightingWin(Clone)/SpriteBottom/Content/ButtonMakeSure");
@@ -42,7 +42,7 @@ public class StageTests
         }, 120), Client.Screen());
     }
 
-    static void BackToCity()
+    public static void BackToCity()
     {
         Client.Click(Result + "ButtonBar/ButtonExit");
         Assert.True(Client.Until(() => Program.Find("BattleWin(Clone)") == null && Program.Find("MainScene2D(Clone)/SubPanel/Background/Icon/NormalBattleWin") != null, 30));
