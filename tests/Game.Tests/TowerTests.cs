@@ -26,12 +26,12 @@ public class TowerTests
         return user;
     }
 
-    // A fight of the next floor at the first difficulty from the difficulty window: the squad, then
+    // A fight of the next floor at a difficulty from the difficulty window: the squad, then
     // auto battle until the floor is won or lost. Out of a battle the squad is the tower's own
     // window (InfiniteFightingWin), in one the squad window stacked on the fight.
-    static void Fight()
+    static void Fight(int level = 1)
     {
-        Client.Click(Level + "Difficulty1/Flag");
+        Client.Click(Level + "Difficulty" + level + "/Flag");
         Client.WaitFor(Squad + "ButtonMakeSure");
         Assert.Equal(MyScene.GetInstance().NowBattleScene == null, ControlerManager.GetControler("InfiniteFightingWin").IsOpened());
         Client.Click(Squad + "ButtonMakeSure");
@@ -191,9 +191,10 @@ public class TowerTests
         Assert.Equal(1, Server(user, p => p.CountOf((int)good.reward_info.content)));
     }
 
-    // J37: floor after floor: the first from the tower's own squad window, the second from the squad
-    // window stacked on the fight; each win shows its stars by the time taken, its gold, exploit and
-    // mob, and the server keeps the run, the best and the board's record.
+    // J37: floor after floor: the first from the tower's own squad window, the second at the second
+    // difficulty from the squad window stacked on the fight; each win shows its stars by the time
+    // taken (times the difficulty), its gold, exploit and mob, and the server keeps the run, the
+    // best and the board's record.
     [Fact]
     public void ClimbFloorAfterFloor()
     {
@@ -210,7 +211,9 @@ public class TowerTests
         Assert.Equal(star, Server(user, p => p.Get<TowerState>().Exploit));
         Client.Click(Won + "ButtonBar/ButtonGoOn");
         Assert.Equal("[f2e0ab]累计通关：[-][ffffff]1[-]", Client.Label(Level + "InfoBar/Level"));
-        Fight();
+        Fight(2);
+        Assert.Equal((Server(user, p => p.Get<TowerState>().Star) - star) / 2 + "×2", Client.Label(Won + "Content/TextGet"));
+        Assert.Equal("2000", Client.Label(Won + "Content/RewardList/ItemIcon1/TextCount"));
         Client.Click(Won + "ButtonBar/ButtonExit");
         Assert.True(Client.Until(() => Program.Find(Main + "InfoBar/MaxLevel") != null && Client.Label(Main + "InfoBar/MaxLevel") == "2", 30), Client.Screen());
         Assert.Matches("^友善：[1-9][0-9]*$", Client.Label(Main + "RankFlag/TextRank"));
@@ -259,13 +262,14 @@ public class TowerTests
         Client.WaitFor(Main + "ButtonStart", 30);
     }
 
-    // J37: from the eleventh floor of a run a friend's best hero may be summoned into the fight.
+    // J37: from the eleventh floor of a run a friend's best hero may be summoned into the fight; the
+    // twelfth is won with it.
     [Fact]
     public void AFriendJoinsTheFight()
     {
         Player friend;
         lock (GameFixture.Server.Lock) friend = GameFixture.Server.NewPlayer(Client.NewUser(), "secret", false);
-        string user = Open((p, t) => { t.SaveState = 1; t.Floor = 10; p.Get<FriendHandlers.FriendState>().Friends.Add(friend.Id); friend.Get<FriendHandlers.FriendState>().Friends.Add(p.Id); });
+        string user = Open((p, t) => { t.SaveState = 1; t.Floor = 11; p.Get<FriendHandlers.FriendState>().Friends.Add(friend.Id); friend.Get<FriendHandlers.FriendState>().Friends.Add(p.Id); });
         Client.Click(Main + "ButtonStart");
         Client.Click(Level + "Difficulty1/Flag");
         Client.Click(Squad + "ButtonMakeSure");
@@ -278,7 +282,10 @@ public class TowerTests
         Assert.True(Client.Until(() => Program.Find("Player6") != null, 10), Client.Screen());
         Assert.Equal("0", Client.Label("InfiniteTimeBar(Clone)/InviteFriends/TextTimes"));
         Assert.Equal(friend.Uuid, Server(user, p => p.Get<TowerState>().Invited[0]));
-        MyScene.GetInstance().NowBattleScene.ExitToMain(true);
+        Client.Click(Auto);
+        Assert.True(Client.Until(() => Program.Find(Won + "ButtonBar/ButtonExit") != null, 120), Client.Screen());
+        Assert.Equal(12u, Server(user, p => p.Get<TowerState>().Floor));
+        Client.Click(Won + "ButtonBar/ButtonExit");
         Client.WaitFor(Main + "ButtonStart", 30);
     }
 }
