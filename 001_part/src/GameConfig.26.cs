@@ -221,6 +221,7 @@ init_heroes_0();
 init_heroes_1();
 init_heroes_2();
 init_heroes_3();
+init_heroes_4();
 init_heroes_mobs();
 		}
 }

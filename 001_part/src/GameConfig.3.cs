@@ -87,6 +87,7 @@ public partial class GameConfig
 		init__skills_2();
 		init__skills_3();
 		init__skills_4();
+		init__skills_6();
 		init__skills_5();
 	}
 	/// <summary>
