@@ -19,16 +19,24 @@ public class HandbookTests
         Assert.Equal(name, Client.Label("HeroPropertyWin(Clone)/SpriteLeft/Card/Background/Flag/Name"));
     }
 
-    // J45: a hero of the handbook shows its stats by star; its forum takes a comment and a like,
-    // which warms the hero's heat.
+    // J45: a hero of the handbook shows its stats by star (剑圣 first comes at three stars, 白虎 at
+    // one) and its forum; the forum takes a comment and a like, which warms the hero's heat.
     [Fact]
     public void HeroCardAndForum()
     {
-        Client.EnterCity(p => p.Level = 25);
-        OpenHero("人马");
-        Client.Click(Prop + "Background/StarBar/Star6");
-        Assert.StartsWith("[f6c94f]" + GameConfig.heroes[306].hp + "[-]", Client.Label(Prop + "Background/PropertyBar/LeftProperty/Property1"));
-        Client.Click(Prop + "ButtonBar/ButtonEvaluate");
+        Client.EnterCity(p => { p.Level = 25; p.Heroes.Add(p.NewHero(4301)); });
+        foreach ((string name, int category) in new[] { ("剑圣", 37), ("白虎", 43) })
+        {
+            foreach (string win in new[] { "HeroForumWin", "HeroPropertyWin", "AllStarWin" }) WindowManager.GetInstance().CloseWindow(win);
+            OpenHero(name);
+            for (int star = 1; star <= 6; star++)
+            {
+                Client.Click(Prop + "Background/StarBar/Star" + star);
+                Assert.StartsWith("[f6c94f]" + (int)GameConfig.heroes[category * 100 + star].hp + "[-]", Client.Label(Prop + "Background/PropertyBar/LeftProperty/Property1"));
+            }
+            Client.Click(Prop + "ButtonBar/ButtonEvaluate");
+            Assert.Equal(name, Client.Label(Forum + "InfoPanel/HeroName"));
+        }
         string heat = Client.Label(Forum + "InfoPanel/HeroHeat/Heat");
         Client.Type(Forum + "Input", "冲锋陷阵");
         Client.Click(Forum + "ButtonSend");

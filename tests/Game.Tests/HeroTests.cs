@@ -159,14 +159,14 @@ public class HeroTests
         Assert.Equal("请放入副卡", Tips());
     }
 
-    // A hero at a later phase, wearing none of the pieces its slots name: the list shows every card
-    // and the hero's phase panel.
+    // A hero at a later phase, wearing none of the pieces its slots name, and 幻刺 (category 57): the
+    // list shows every card and the hero's phase panel.
     [Fact]
     public void LaterPhaseUnworn()
     {
-        _user = Client.EnterCity(p => p.Heroes[0].phase = 8);
+        _user = Client.EnterCity(p => { p.Heroes[0].phase = 8; p.Heroes.Add(p.NewHero(5701)); });
         Client.Click("MainWin(Clone)/MainBar/Button4");
-        Client.WaitFor(Pages + "Now3");
+        Assert.Equal("幻刺", Text(Pages + "Now4/NameBar/TextName"));
         OpenHero(1);
     }
 
