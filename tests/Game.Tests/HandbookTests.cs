@@ -96,17 +96,17 @@ public class HandbookTests
         Client.Click("TextTips(Clone)/Mask");
         WindowManager.GetInstance().CloseWindow("HeroPropertyWin");
         WindowManager.GetInstance().CloseWindow("AllStarWin");
-        OpenHero("小黑");
+        OpenHero("白虎");
         Client.Click(Prop + "ButtonBar/ButtonHero");
         const string output = "OutputWin(Clone)/Source/Output/";
-        Assert.Equal("小黑魂石", Client.Label(output + "TextName"));
+        Assert.Equal("白虎魂石", Client.Label(output + "TextName"));
         Assert.Equal("商城", Client.Label(output + "SubPanel/GridList/Map1/TextName"));
         Assert.Equal(GameConfig.base_tuitu[10001].name, Client.Label(output + "SubPanel/GridList/Map0/TextName"));
         Client.Click(output + "SubPanel/GridList/Map0");
         Client.WaitFor("FightingInfoWin(Clone)");
         Assert.True(Client.Until(() => Program.Find("OutputWin(Clone)") == null));
         StageTests.Fight("FightingInfoWin(Clone)/Background/");
-        Assert.True(Client.Until(() => GameData.BAG_DATA.OtherBag.GetCountById(800047) == 1), Client.Screen());
+        Assert.True(Client.Until(() => GameData.BAG_DATA.OtherBag.GetCountById(800043) == 1), Client.Screen());
         StageTests.BackToCity();
     }
 
