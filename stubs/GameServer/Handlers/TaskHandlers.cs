@@ -90,8 +90,8 @@ namespace GameServer
             {
                 Player p = s.Player;
                 TaskState m = State(p);
-                int total, drawn = Feat(m, out total);
-                sc_draw_feat_rewards_result reply = new sc_draw_feat_rewards_result { result = m.FeatDrawn || drawn < total ? 1u : 0u };
+                int drawn, total;
+                sc_draw_feat_rewards_result reply = new sc_draw_feat_rewards_result { result = Feat(m, out drawn, out total) ? 0u : 1u };
                 if (reply.result == 0)
                 {
                     m.FeatDrawn = true;
@@ -208,10 +208,10 @@ namespace GameServer
             }
         }
 
-        /// <summary>Feat progress: the daily missions drawn today, out of all of them (total).</summary>
-        static int Feat(TaskState m, out int total)
+        /// <summary>Feat progress: the daily missions drawn today, out of all of them (total); due once all are and it is not.</summary>
+        static bool Feat(TaskState m, out int drawn, out int total)
         {
-            int drawn = 0;
+            drawn = 0;
             total = 0;
             foreach (object key in GameConfig.mission.Keys)
             {
@@ -219,7 +219,7 @@ namespace GameServer
                 total++;
                 if (m.Drawn.Contains((int)key)) drawn++;
             }
-            return drawn;
+            return drawn == total && !m.FeatDrawn;
         }
 
         /// <summary>
@@ -229,8 +229,8 @@ namespace GameServer
         static void SendFeat(Player p)
         {
             TaskState m = State(p);
-            int total, drawn = Feat(m, out total);
-            bool due = drawn == total && !m.FeatDrawn;
+            int drawn, total;
+            bool due = Feat(m, out drawn, out total);
             p.Send(ProtoNameIds.SC_FEAT_MISSION_PROGRESS, new sc_feat_mission_progress
             {
                 type = due ? 1u : 2u, progress = (uint)drawn, total = (uint)total, reward_num = m.FeatDrawn ? 0u : (uint)drawn,
