@@ -85,8 +85,10 @@ public class StageTests
         Assert.Equal(60 - 6 + 20, p.Energy);
         Assert.Equal(p.CountOf(100009), GameData.BAG_DATA.OtherBag.GetCountById(100009));
         Assert.Equal(1, GameData.BATTLE_DATA.NormalId);
-        Assert.Equal("60", Client.Label("LevelUpWin(Clone)/Background/Content/EnergyBar/OldEnergy"));
-        Assert.Equal("74", Client.Label("LevelUpWin(Clone)/Background/Content/EnergyBar/NewEnergy"));
+        const string up = "LevelUpWin(Clone)/Background/Content/EnergyBar/";
+        Assert.True(Client.Until(() => Program.Find(up + "OldEnergy") != null && Client.Label(up + "OldEnergy") != ""), Client.Screen());
+        Assert.Equal("60", Client.Label(up + "OldEnergy"));
+        Assert.Equal("74", Client.Label(up + "NewEnergy"));
         Client.Click("LevelUpWin(Clone)/Mask");
         BackToCity();
         Assert.Equal("20,600", Client.Label("MainWin(Clone)/TopBar/GoldBar/Text"));

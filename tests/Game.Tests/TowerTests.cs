@@ -180,14 +180,14 @@ public class TowerTests
     [Fact]
     public void TheShopSellsForExploit()
     {
-        string user = Open((p, t) => t.Exploit = 100);
+        string user = Open((p, t) => t.Exploit = 1000);
         Client.Click(Main + "ButtonShop");
         const string shop = "InfiniteShopWin(Clone)/Background/";
-        Assert.Equal("100", Client.Label(shop + "ButtonBar/TextMedal"));
+        Assert.Equal("1000", Client.Label(shop + "ButtonBar/TextMedal"));
         network.pb_shop_common_item_info good = Server(user, p => ShopHandlers.State(p).Shops[TowerHandlers.ShopFlag][0]);
         Client.Click(shop + "Content/SubPanel/GridList/Item1");
         Client.Click("ItemBuyInfo(Clone)/Background/ButtonBar/ButtonBuy");
-        Assert.True(Client.Until(() => Client.Label(shop + "ButtonBar/TextMedal") == (100 - good.cost_num).ToString()));
+        Assert.True(Client.Until(() => Client.Label(shop + "ButtonBar/TextMedal") == (1000 - good.cost_num).ToString()));
         Assert.Equal(1, Server(user, p => p.CountOf((int)good.reward_info.content)));
     }
 
