@@ -32,6 +32,11 @@ public class StageTests
     public static void Fight(string infoWin)
     {
         Client.Click(infoWin + "ButtonBar/ButtonFighting");
+        Lineup();
+    }
+
+    static void Lineup()
+    {
         Client.Click("FightingWin(Clone)/SpriteBottom/Content/ButtonMakeSure");
         Client.WaitFor(Battle + "ButtonAuto", 30);
         Client.Click(Battle + "ButtonAuto");
@@ -225,6 +230,82 @@ public class StageTests
         Assert.StartsWith("你没有足够的体力", Client.Label("BuyTips(Clone)/Background/Content/TextTips"));
         Client.Click("BuyTips(Clone)/Background/Content/ButtonCancel");
         WindowManager.GetInstance().CloseWindow("FightingInfoWin");
+        WindowManager.GetInstance().CloseWindow("NormalBattleWin");
+    }
+
+    // J22: a story stage's own purchases, at the times_* prices: with no attempts left a normal
+    // stage sells one, which is fought and won; an elite stage sells three, priced by that stage's
+    // own count (the second at the next row, the count shown); a ten-sweep short of sweeps buys
+    // the rest and runs; short of diamonds the client offers the recharge and nothing is bought.
+    [Fact]
+    public void BuyAttemptsAndSweeps()
+    {
+        const string buy = "BuyTips(Clone)/Background/Content/", elite = "EliteBattleWin(Clone)/Map/MapItems/Item0", raids = "RaidsWin(Clone)/Background/";
+        string user = Client.EnterCity(p =>
+        {
+            p.Level = 25; p.Vip = 5; p.Diamond = 1000; p.Energy = 500; p.NormalId = 15; p.NormalCls = 2; p.EliteId = 10001;
+            p.Stars[3] = 3; p.Stars[5] = 3; p.Stars[10001] = 3;
+            foreach (network.hero h in p.Heroes) { h.lv = 25; GameServer.Player.RefreshHero(h); }
+            GameServer.StageState st = p.Get<GameServer.StageState>();
+            st.Times[3] = 10; st.Times[10001] = 3; st.SweepsUsed = 55;
+        });
+        OpenMap();
+        Client.Click(Map + "Border/ToggleLeft");
+        Client.Click(Map + "Map/MapItems/Item2");
+        Assert.Equal("0/10", Client.Label(Info + "Content/CostBar/TextTimes"));
+        Client.Click(Info + "ButtonBar/ButtonFighting");
+        Assert.Equal("战斗剩余次数不足，是否花费5钻石购买1次战斗次数？\n（今日已购买0次）", Client.Label(buy + "TextTips"));
+        Client.Click(buy + "ButtonOK");
+        Lineup();
+        Assert.Equal(995ul, Me(user).Diamond);
+        Client.WaitFor(Result + "Content/Win/InfoBar/TextGold");
+        Assert.Equal(0, GameServer.StageHandlers.TimesLeft(Me(user), 3));
+        BackToCity();
+        Assert.Equal("995", Client.Label("MainWin(Clone)/TopBar/DiamondBar/Text"));
+
+        OpenMap();
+        Client.Click(Map + "Border/ButtonElite");
+        Client.Click(elite);
+        Client.Click(Info + "ButtonBar/ButtonFighting");
+        Assert.Equal("战斗剩余次数不足，是否花费20钻石购买3次战斗次数？\n（今日已购买0次）", Client.Label(buy + "TextTips"));
+        Client.Click(buy + "ButtonOK");
+        Client.WaitFor("FightingWin(Clone)/SpriteBottom/Content/ButtonMakeSure");
+        Assert.Equal(3, GameData.BATTLE_DATA.GetBattleTimesById(10001));
+        Assert.Equal(975ul, Me(user).Diamond);
+        WindowManager.GetInstance().CloseWindow("FightingWin");
+        WindowManager.GetInstance().CloseWindow("FightingInfoWin");
+        // The three bought attempts swept (five free sweeps left), then the stage's next purchase.
+        Client.Click(elite);
+        Client.Click(Info + "ButtonBar/ButtonBatchTen");
+        Client.Click("MMShopWin(Clone)/Background/TitleBar/ButtonClose");
+        Client.WaitFor(raids + "Content/SubPanel/GridList/RaidsItem02");
+        Client.Click(raids + "ButtonClose");
+        Client.Click(elite);
+        Assert.Equal("0/3", Client.Label(Info + "Content/CostBar/TextTimes"));
+        Client.Click(Info + "ButtonBar/ButtonFighting");
+        Assert.Equal("战斗剩余次数不足，是否花费40钻石购买3次战斗次数？\n（今日已购买1次）", Client.Label(buy + "TextTips"));
+        lock (GameFixture.Server.Lock) { Me(user).Diamond = 30; Me(user).SendBaseInfo(); }
+        Client.Frames(1);
+        Client.Click(buy + "ButtonOK");
+        Assert.Equal("钻石不足,是否前往储值？", Client.Label("SelectTips(Clone)/Background/Content/TextTips"));
+        Client.Click("SelectTips(Clone)/Background/Content/ButtonCancel");
+        Assert.Equal(30ul, Me(user).Diamond);
+        Assert.Equal(0, GameServer.StageHandlers.TimesLeft(Me(user), 10001));
+        WindowManager.GetInstance().CloseWindow("FightingInfoWin");
+        WindowManager.GetInstance().CloseWindow("EliteBattleWin");
+
+        // Ten sweeps of a boss stage with two free sweeps and no tickets: eight bought, ten run.
+        OpenMap();
+        Client.Click(Map + "Border/ToggleLeft");
+        Client.Click(Map + "Map/MapItems/Item4");
+        Assert.Equal("免费扫荡2/60次", Client.Label(Info + "Content/TextBatch"));
+        Client.Click(Info + "ButtonBar/ButtonBatchTen");
+        Assert.Equal("你没有足够的扫荡次数,是否花费8钻石购买8次？", Client.Label(buy + "TextTips"));
+        Client.Click(buy + "ButtonOK");
+        Client.WaitFor(raids + "Content/SubPanel/GridList/RaidsItem09");
+        Assert.Equal(22ul, Me(user).Diamond);
+        Assert.Equal(0, GameServer.StageHandlers.TimesLeft(Me(user), 5));
+        Client.Click(raids + "ButtonClose");
         WindowManager.GetInstance().CloseWindow("NormalBattleWin");
     }
 

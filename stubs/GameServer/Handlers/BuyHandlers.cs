@@ -5,6 +5,7 @@
 // features add what a purchase of their flag gives to Effects.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using network;
 
 namespace GameServer
@@ -14,17 +15,19 @@ namespace GameServer
     {
         public long Day;
         public readonly Dictionary<uint, int> Used = new Dictionary<uint, int>();
+        /// <summary>Elite attempts bought today, by stage: each stage is priced and limited on its own.</summary>
+        public readonly Dictionary<uint, int> Elite = new Dictionary<uint, int>();
     }
 
     public static class BuyHandlers
     {
-        public const uint Energy = 8, Gold = 9, Vigour = 10, BuyKey = 15;
+        public const uint EliteStage = 2, Energy = 8, Gold = 9, Vigour = 10, BuyKey = 15;
         /// <summary>What buying num of a flag gives: (player, num, extra).</summary>
         public static readonly Dictionary<uint, Action<Player, int, uint>> Effects = new Dictionary<uint, Action<Player, int, uint>>();
-        /// <summary>Flag → the base_vip privilege that limits it (tower tries, energy, gold, arena, expedition, skill points).</summary>
+        /// <summary>Flag → the base_vip privilege that limits it (elite attempts a stage, tower tries, energy, gold, arena, expedition, skill points).</summary>
         private static readonly Dictionary<uint, Func<_unit_of_base_vip, int>> _limits = new Dictionary<uint, Func<_unit_of_base_vip, int>>
         {
-            { 3, v => v.privilege_3 }, { Energy, v => v.privilege_4 }, { Gold, v => v.privilege_6 }, { 6, v => v.privilege_7 }, { 13, v => v.privilege_5 }, { 16, v => v.privilege_16 },
+            { EliteStage, v => v.privilege_18 }, { 3, v => v.privilege_3 }, { Energy, v => v.privilege_4 }, { Gold, v => v.privilege_6 }, { 6, v => v.privilege_7 }, { 13, v => v.privilege_5 }, { 16, v => v.privilege_16 },
         };
         /// <summary>The bought refreshes of the common shops: flag → shop_flag.</summary>
         private static readonly Dictionary<uint, uint> _refreshes = new Dictionary<uint, uint> { { 17, 1 }, { 18, 2 }, { 19, 3 }, { 20, 4 }, { 21, 5 }, { 22, 6 }, { 27, 9 } };
@@ -35,7 +38,7 @@ namespace GameServer
             Effects[Energy] = (p, num, extra) => { p.AddEnergy(num); p.SendEnergy(); };
             Effects[Vigour] = (p, num, extra) => { p.AddVigour(num); p.SendVigour(); };
             Effects[16] = (p, num, extra) => { p.SkillPoint += num; HeroHandlers.SendSkillPoint(p); };
-            LoginHandlers.Pushes.Add(p => SendTimes(p, _limits.Keys));
+            LoginHandlers.Pushes.Add(p => SendTimes(p, _limits.Keys.Union(State(p).Used.Keys)));
             Handlers.On(ProtoNameIds.CS_PLAYER_QUICK_BUY, (Session s, cs_player_quick_buy req) =>
             {
                 string error = Buy(s.Player, req.flag, (int)Math.Max(1, req.times), req.extra);
@@ -78,6 +81,7 @@ namespace GameServer
             {
                 st.Day = Player.Now / 86400;
                 st.Used.Clear();
+                st.Elite.Clear();
             }
             return st;
         }
@@ -96,6 +100,10 @@ namespace GameServer
                 int used;
                 State(p).Used.TryGetValue(flag, out used);
                 update.list.Add(new pb_player_vip_buy_times { flag = flag, times = (uint)used, times_total = Max(p, flag) });
+            }
+            foreach (KeyValuePair<uint, int> stage in State(p).Elite)
+            {
+                update.tuitu_elite_list.Add(new pb_player_vip_buy_times { flag = stage.Key, times = (uint)stage.Value, times_total = Max(p, EliteStage) });
             }
             p.Send(ProtoNameIds.SC_PLAYER_VIP_BUY_TIMES_UPDATE, update);
         }
@@ -116,8 +124,11 @@ namespace GameServer
             Dictionary<object, times_unit> table = Table(flag);
             bool refresh = _refreshes.ContainsKey(flag) && ShopHandlers.Stocks.ContainsKey(_refreshes[flag]);
             if (table == null || !(refresh || flag == Gold || Effects.ContainsKey(flag))) return "暂不能购买";
+            // An elite stage's attempts are counted by the stage (extra), the rest by flag.
+            Dictionary<uint, int> counts = flag == EliteStage ? State(p).Elite : State(p).Used;
+            uint key = flag == EliteStage ? extra : flag;
             int used, max = Max(p, flag);
-            State(p).Used.TryGetValue(flag, out used);
+            counts.TryGetValue(key, out used);
             if (max >= 0 && used + times > max) return "今日购买次数已用完";
             int cost = 0;
             List<times_unit> units = new List<times_unit>();
@@ -127,7 +138,7 @@ namespace GameServer
                 cost += units[i - 1].price;
             }
             if (!p.PayDiamond(cost)) return "钻石不足";
-            State(p).Used[flag] = used + times;
+            counts[key] = used + times;
             SendTimes(p, new[] { flag });
             if (flag == Energy) p.Count("buy_energy", times);
             if (flag == Gold)

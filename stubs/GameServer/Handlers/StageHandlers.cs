@@ -1,5 +1,6 @@
 // Stand-in for the game server's story stages (see Server.cs): the lineup, entering a stage, its
-// kills and end (stars, rewards, progress, attempts, energy), sweeps and the chapter star chests.
+// kills and end (stars, rewards, progress, attempts, energy), sweeps, the chapter star chests and the
+// attempts and sweeps bought (BuyTipsWin's flags 1, 2 and 11).
 using System;
 using System.Collections.Generic;
 using network;
@@ -8,9 +9,9 @@ namespace GameServer
 {
     public class StageState
     {
-        /// <summary>Attempts used today by stage (all nightmare stages count under 12001), and free sweeps used.</summary>
+        /// <summary>Attempts used today by stage (all nightmare stages count under 12001), and free sweeps used and bought.</summary>
         public readonly Dictionary<uint, uint> Times = new Dictionary<uint, uint>();
-        public uint SweepsUsed;
+        public uint SweepsUsed, SweepsBought;
         public DateTime Day = DateTime.UtcNow.Date;
         /// <summary>The stage being fought (0 none) and its kills answered so far.</summary>
         public int Battle;
@@ -21,7 +22,7 @@ namespace GameServer
             if (Day == DateTime.UtcNow.Date) return;
             Day = DateTime.UtcNow.Date;
             Times.Clear();
-            SweepsUsed = 0;
+            SweepsUsed = SweepsBought = 0;
         }
     }
 
@@ -32,6 +33,23 @@ namespace GameServer
         public static void Register()
         {
             LoginHandlers.Pushes.Add(p => { p.Get<StageState>().NewDay(); SendTimes(p); });
+            // A normal or elite stage's bought attempts (extra the stage) give back attempts used; bought sweeps are free sweeps.
+            BuyHandlers.Effects[1] = BuyHandlers.Effects[BuyHandlers.EliteStage] = (p, num, extra) =>
+            {
+                StageState st = p.Get<StageState>();
+                st.NewDay();
+                uint used;
+                st.Times.TryGetValue(TimesKey((int)extra), out used);
+                st.Times[TimesKey((int)extra)] = (uint)Math.Max(0, (int)used - num);
+                SendTimes(p);
+            };
+            BuyHandlers.Effects[11] = (p, num, extra) =>
+            {
+                StageState st = p.Get<StageState>();
+                st.NewDay();
+                st.SweepsBought += (uint)num;
+                SendTimes(p);
+            };
             Handlers.On(ProtoNameIds.CS_HERO_IN_WAR_LIST_REQUEST, (Session s, cs_hero_in_war_list_request req) =>
             {
                 Player p = s.Player;
@@ -249,7 +267,7 @@ namespace GameServer
             st.NewDay();
             uint star;
             string err = null;
-            int free = Math.Max(0, (GameConfig.base_vip.ContainsKey(p.Vip) ? GameConfig.base_vip[p.Vip].tuitu_sweep_times : 0) - (int)st.SweepsUsed);
+            int free = FreeSweeps(p);
             if (times < 1 || !GameConfig.base_tuitu.ContainsKey(id) || !p.Stars.TryGetValue((uint)id, out star) || star < 3) err = "获得3星才能扫荡";
             else if (p.Energy < times * Row(id).requires["energy"]) err = "体力不足";
             else if (TimesLeft(p, id) < times) err = "剩余次数不足";
@@ -299,8 +317,15 @@ namespace GameServer
             sc_tuitu_times_update times = new sc_tuitu_times_update();
             foreach (KeyValuePair<uint, uint> kv in st.Times) times.times_list.Add(new pb_tuitu_times { tuitu_id = kv.Key, times = kv.Value });
             p.Send(ProtoNameIds.SC_TUITU_TIMES_UPDATE, times);
+            p.Send(ProtoNameIds.SC_TUITU_SWEEP_TIMES, new sc_tuitu_sweep_times { times = (uint)FreeSweeps(p) });
+        }
+
+        /// <summary>The VIP level's free sweeps and those bought, less those used today.</summary>
+        static int FreeSweeps(Player p)
+        {
+            StageState st = p.Get<StageState>();
             int free = GameConfig.base_vip.ContainsKey(p.Vip) ? GameConfig.base_vip[p.Vip].tuitu_sweep_times : 0;
-            p.Send(ProtoNameIds.SC_TUITU_SWEEP_TIMES, new sc_tuitu_sweep_times { times = (uint)Math.Max(0, free - (int)st.SweepsUsed) });
+            return Math.Max(0, free + (int)st.SweepsBought - (int)st.SweepsUsed);
         }
     }
 }
