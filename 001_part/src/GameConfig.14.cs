@@ -98,7 +98,7 @@ public partial class GameConfig{
 		_base_fair_pvp_reward_3 = new Dictionary<object, _unit_of_base_fair_pvp_reward_3>(10);
 		// Ids continue at 19. This table's ranges cover scores 1 to 45, ending where the second
 		// table starts at 46. The lookup uses the int pair, not the text label.
-		_base_fair_pvp_reward_3.Add(19, new _unit_of_base_fair_pvp_reward_3(19, "青铜9段（第41--55分）", new int[] {41, 45}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 130)}, new float[] {1}))); 
+		_base_fair_pvp_reward_3.Add(19, new _unit_of_base_fair_pvp_reward_3(19, "青铜9段（第41--45分）", new int[] {41, 45}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 130)}, new float[] {1}))); 
 		_base_fair_pvp_reward_3.Add(20, new _unit_of_base_fair_pvp_reward_3(20, "青铜8段（第36--40分）", new int[] {36, 40}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 120)}, new float[] {1}))); 
 		_base_fair_pvp_reward_3.Add(21, new _unit_of_base_fair_pvp_reward_3(21, "青铜7段（第31--35分）", new int[] {31, 35}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 110)}, new float[] {1}))); 
 		_base_fair_pvp_reward_3.Add(22, new _unit_of_base_fair_pvp_reward_3(22, "青铜6段（第26--30分）", new int[] {26, 30}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 100)}, new float[] {1}))); 
@@ -123,7 +123,7 @@ public partial class GameConfig{
 		_base_fair_pvp_reward_legend.Add(3, new _unit_of_base_fair_pvp_reward_legend(3, "第6-20名", new int[] {6, 20}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 1650)}, new float[] {1}))); 
 		_base_fair_pvp_reward_legend.Add(4, new _unit_of_base_fair_pvp_reward_legend(4, "第21--50名", new int[] {21, 50}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 1500)}, new float[] {1}))); 
 		// The pair starts at 51, so position 50 is counted only in row 4.
-		_base_fair_pvp_reward_legend.Add(5, new _unit_of_base_fair_pvp_reward_legend(5, "第50--200名", new int[] {51, 200}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 1350)}, new float[] {1}))); 
+		_base_fair_pvp_reward_legend.Add(5, new _unit_of_base_fair_pvp_reward_legend(5, "第51--200名", new int[] {51, 200}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 1350)}, new float[] {1}))); 
 		_base_fair_pvp_reward_legend.Add(6, new _unit_of_base_fair_pvp_reward_legend(6, "第201--1000名", new int[] {201, 1000}, new RewardEntry("random_simple", new RewardItem[] {new RewardItem("fair_honor", 0, 1200)}, new float[] {1}))); 
 		// The upper bound of -1 means a plain low ≤ x ≤ high test would match no position at all.
 		// Code that reads this row must treat -1 as open-ended to cover every position past 1000.
