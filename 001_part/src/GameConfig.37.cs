@@ -46,7 +46,7 @@ public partial class GameConfig
         _story.Add(1, new _unit_of_story(str_1, 1, 1000000, 1));
         Dictionary<int, Dialog> str_2 = new Dictionary<int, Dialog>();
         str_2.Add(1, new Dialog(1, "B4", "神牛", "唉！为什么大反派总是喜欢先派一些小喽啰来送死，难道亲自出手很丢人吗？"));
-        str_2.Add(2, new Dialog(2, "B23", "冰女", "小心！他冲过来了！！"));
+        str_2.Add(2, new Dialog(2, "B68", "冰女", "小心！他冲过来了！！"));
         _story.Add(2, new _unit_of_story(str_2, 2, 1000000, 4));
         Dictionary<int, Dialog> str_3 = new Dictionary<int, Dialog>();
         str_3.Add(1, new Dialog(2, "B23", "死骑", "就算战胜了我，又能怎样！你们依然无法阻止寒霜领域的扩散！！"));
