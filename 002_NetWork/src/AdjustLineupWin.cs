@@ -140,7 +140,7 @@ public class AdjustLineupWin : MonoBehaviour {
                 HeroIcon ni = itemList[i].GetComponent<HeroIcon>();
                 // A chosen marker on this tile's previous hero is removed before the tile takes a
                 // new hero, so markers follow heroes rather than tiles.
-                if (ni.Role != null && _chosenList.ContainsKey(ni.Role.Uuid)) {
+                if (ni.Role != null && _chosenList.ContainsKey(ni.Role.Uuid) && _chosenList[ni.Role.Uuid].transform.parent == itemList[i].transform) {
                     NGUITools.Destroy(_chosenList[ni.Role.Uuid]);
                     _chosenList.Remove(ni.Role.Uuid);
                 }
@@ -165,8 +165,10 @@ public class AdjustLineupWin : MonoBehaviour {
     private void OnItemClick(GameObject item, DataRole role) {
         if (_fightingList.Contains(role.Uuid)) {
             SoundManager.GetInstance().PlaySound("CSSound/Other/icon-in.mp3", false);
-            NGUITools.Destroy(_chosenList[role.Uuid]);
-            _chosenList.Remove(role.Uuid);
+            if (_chosenList.ContainsKey(role.Uuid)) {
+                NGUITools.Destroy(_chosenList[role.Uuid]);
+                _chosenList.Remove(role.Uuid);
+            }
             _fightingList[_fightingList.IndexOf(role.Uuid)] = string.Empty;
             SetFightingIcon(_fightingList);
         } else {
@@ -265,9 +267,9 @@ public class AdjustLineupWin : MonoBehaviour {
         if (count == 0) {
             TipsUtils.ShowTextTips("至少要有一个英雄出战", null, "关闭");
         } else if (count < needNum) {
-            // A short lineup asks for confirmation only when enough candidates exist to fill it;
-            // otherwise the battle starts at once.
-            if (_nowInfo.Count >= needNum) {
+            // A short lineup asks for confirmation only when enough candidates exist to fill it,
+            // whatever the type filter; otherwise the battle starts at once.
+            if (GetDataList(0).Count >= needNum) {
                 TipsUtils.ShowSelectTips(string.Format("队伍出战不足{0}人，是否继续战斗", needNum), StartAndFight, "好的", "取消");
             } else {
                 StartAndFight(true);
