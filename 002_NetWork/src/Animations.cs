@@ -56,9 +56,9 @@ public class Animations
 			return this._action;
 		}
 		set {
-            // Run effects stop on any action other than Run or Dash. The sword light only stays on
+            // Run effects stop on any action other than Run, RunDirect or Dash. The sword light only stays on
             // through Attack and Attidle.
-            if (value != RoleAnimations.Run && value != RoleAnimations.Dash && this._role.RunEffectActing)
+            if (value != RoleAnimations.Run && value != RoleAnimations.RunDirect && value != RoleAnimations.Dash && this._role.RunEffectActing)
             {
                 this._role.RunEffectActing = false;
             }
