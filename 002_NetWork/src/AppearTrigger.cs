@@ -5,9 +5,9 @@ public class AppearTrigger : MonoBehaviour {
     public List<HiddenMonster> _monsters = new List<HiddenMonster>();
 
     private void OnTriggerEnter(Collider other) {
-        // Assumes every collider entering carries BaseData; anything without it throws here.
+        // Colliders entering without BaseData are ignored.
         BaseData data = other.gameObject.GetComponent<BaseData>();
-        if (data._objBase is PlayerRole) {
+        if (data != null && data._objBase is PlayerRole) {
             foreach (HiddenMonster item in _monsters) {
                 item.ShowSelf();
             }
