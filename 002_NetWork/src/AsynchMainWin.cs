@@ -165,9 +165,9 @@ public class AsynchMainWin : MonoBehaviour {
 	public void InitPlayerGrid() {
 		_rankLst = new Hashtable();
         _nameHt = new Hashtable();
-		for (var idx = 0; idx < 3; idx++) {
-			// This assumes OppList holds at least three entries; OnLineUp checks the count, but
-			// this loop does not.
+		for (var idx = 0; idx < 3 && idx < GameData.OFFLINE_DATA.OppList.Count; idx++) {
+			// OppList may hold fewer than three entries; like OnLineUp, this loop checks the
+			// count.
 			var data = GameData.OFFLINE_DATA.OppList[idx];
 			var icon = _playerIcons[idx].transform.Find("HeroIcon/Icon")
 				.GetComponent<UISprite>();
