@@ -442,7 +442,7 @@ public class AsynchPvpBattleWin : BattleWin {
             _player[ready] = oldRole;
 
             DataRole oldDataRole = _heroIcons[dead].Role;
-            _heroIcons[dead].SetInfo(_heroIcons[ready].Role, null, true, true, true);
+            _heroIcons[dead].SetInfo(_heroIcons[ready].Role, OnRoleClick, true, true, true);
             _heroIcons[ready].SetInfo(oldDataRole, null, false, false, false);
 
             // A reserve never becomes captain, so the captain mark is hidden on slot 0.
