@@ -93,12 +93,13 @@ public class AttributeBase
     }
 
     /// <summary>
-    /// Clears the coefficients but leaves the ratio as it was.
+    /// Clears the coefficients and resets the ratio to 1.
     /// </summary>
     public virtual void Clean()
     {
         _modified = 0;
         _coeffs.Clear();
+        _ratio = 1.0f;
         CalculateFinal();
     }
 
