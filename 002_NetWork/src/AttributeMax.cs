@@ -20,6 +20,7 @@ public class AttributeMax : AttributeBase {
 		{
 			_others = new List<float>(others);
 		}
+		CalculateFinal();
 	}
 	
 	protected override void CalculateFinal ()
