@@ -1047,6 +1047,10 @@ public class BattleWin : MonoBehaviour
         _player.Clear();
         foreach(PlayerRole role in MyScene.GetInstance().NowBattleScene.PlayerList)
         {
+            if (role.Camp != (int)CampType.CAMP_TYPE_FRIEND || _player.Count >= _heroIcon.Count)
+            {
+                break;
+            }
             if(!role.isDead)
             {
                 _player.Add(role);
