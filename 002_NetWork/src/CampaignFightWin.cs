@@ -82,7 +82,7 @@ public class CampaignFightWin : MonoBehaviour {
         {
             DataRole dr = GameData.MY_CAMPAIGN_DATA.GetFightByIndex(_controller.Type, i + 1);
             string uuid = string.Empty;
-            if (dr != null && _fightType.IndexOf(dr.Type) != -1)
+            if (dr != null && (_fightType.IndexOf(0) != -1 || _fightType.IndexOf(dr.Type) != -1))
             {
                 uuid = dr.Uuid;
             }
@@ -109,7 +109,7 @@ public class CampaignFightWin : MonoBehaviour {
         // Toggle names are "Button" plus type; Substring(6) gives the type, where 0 is the
         // all-allowed tab.
         int type = int.Parse(button.name.Substring(6));
-        if (type != 0 && _fightType.IndexOf(type) == -1)
+        if (type != 0 && _fightType.IndexOf(0) == -1 && _fightType.IndexOf(type) == -1)
         {
             string label = StringUtils.FightTypeToIndex(type);
             TipsUtils.ShowTextTips(string.Format("该副本不能使用{0}伙伴", label), null, "关闭");
@@ -145,7 +145,7 @@ public class CampaignFightWin : MonoBehaviour {
             if (isAct)
             {
                 HeroIcon hi = itemList[i].GetComponent<HeroIcon>();
-				if (hi.Role != null && _chosenList.ContainsKey(hi.Role.Uuid))
+				if (hi.Role != null && _chosenList.ContainsKey(hi.Role.Uuid) && _chosenList[hi.Role.Uuid].transform.parent == itemList[i].transform)
                 {
 					NGUITools.Destroy(_chosenList[hi.Role.Uuid]);
 					_chosenList.Remove(hi.Role.Uuid);
@@ -273,8 +273,8 @@ public class CampaignFightWin : MonoBehaviour {
         }
         else if (count < SceneConstant.MAX_CAMPAIGN_ROLE)
         {
-            // Asks for confirmation only when the filtered list could have filled every slot.
-            if (_nowInfo.Count >= SceneConstant.MAX_CAMPAIGN_ROLE)
+            // Asks for confirmation only when the allowed heroes could have filled every slot.
+            if (GetDataList(0).Count >= SceneConstant.MAX_CAMPAIGN_ROLE)
             {
                 TipsUtils.ShowSelectTips(string.Format("队伍出战不足{0}人，是否继续战斗", SceneConstant.MAX_CAMPAIGN_ROLE), StartAndFight, "好的", "取消");
             } 
