@@ -192,6 +192,7 @@ public class CampaignResultWin : UnityEngine.MonoBehaviour
 		int count = Mathf.Min(result.reward_list.Count, 5);
 		for(int i = 0; i < 5; ++i) {
 			if(i < count) {
+				_rewardList[i].gameObject.SetActive(true);
 				_rewardList[i].SetInfo(result.reward_list[i]);
 			}
 			else {
