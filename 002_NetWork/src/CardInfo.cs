@@ -48,8 +48,9 @@ public class CardInfo : MonoBehaviour
     bool _isStart = false;
     void Start()
     {
-        // Start without a role returns early and leaves _isStart false, so the first SetInfo only
-        // stores the role; it is drawn once Unity calls Start.
+        // Start marks the card as started before checking the role, so a SetInfo that comes after
+        // a Start without a role still draws the card at once.
+        _isStart = true;
         if (_role == null) return;
 
         _border.color = ColorUtils.GetPhaseColor(_role.Phase);
