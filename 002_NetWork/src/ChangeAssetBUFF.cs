@@ -4,6 +4,7 @@ public class ChangeAssetBUFF : BUFFBase
 {
     #region Constructor
     private string _asset;
+    private bool _modelChanged;
 
     public ChangeAssetBUFF(StatusVO status) :
         base(status)
@@ -17,8 +18,8 @@ public class ChangeAssetBUFF : BUFFBase
     {
         base.Buff();
 
-        // Asset is set from outside; if it was set before Buff ran, the model is swapped only now.
-        if (_asset != null)
+        // Asset is set from outside; if the setter has not swapped the model yet, it is swapped only now.
+        if (_asset != null && !_modelChanged)
         {
             Asset = _asset;
         }
@@ -56,6 +57,7 @@ public class ChangeAssetBUFF : BUFFBase
 
             _target.ChangeModel(_asset);
             _keepEffectBar = _target.AddKeepEffect(_time);
+            _modelChanged = true;
         }
     }
 }
