@@ -410,14 +410,15 @@ public class ChatWin : MonoBehaviour
         int line = 0;
         if (_smallChatItems.Count > 0)
         {
+            line = _smallChatItems[_smallChatItems.Count - 1].LineCount;
             // Starts one before the last, so the newest entry is always kept even if it alone
             // fills both lines.
             for (int i = _smallChatItems.Count - 2; i >= 0; i--)
             {
                 ChatItem item = _smallChatItems[i];
-                // Uses >=, so an older entry is dropped once the lines below it already reach the
-                // limit. With a two-line newest entry, every older entry is removed.
-                if (line + item.LineCount >= MaxLineSmallWin)
+                // An older entry is dropped when it no longer fits with the lines below it. With a
+                // two-line newest entry, every older entry is removed.
+                if (line + item.LineCount > MaxLineSmallWin)
                 {
                     GameObject.Destroy(item.gameObject);
                     _smallChatItems.RemoveAt(i);
