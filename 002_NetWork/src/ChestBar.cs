@@ -80,9 +80,12 @@ internal class ChestBar : MonoBehaviour
             this._tips2.text = string.Format("×{0}", list[1].ToString());
             this._tips3.text = string.Format("×{0}", list[2].ToString());
         }
-        // Adjust also runs when no info was returned, reusing the previous thresholds and states
-        // (all zero on first use).
-        this.Adjust();
+        // Adjust also runs when no info was returned, reusing the previous thresholds and states,
+        // but is skipped while no thresholds are known yet (all zero on first use).
+        if (this._chestStar[2] > 0)
+        {
+            this.Adjust();
+        }
     }
 
     private void Adjust()
