@@ -40,9 +40,8 @@ public class ClickEffectManager
         }
         else
         {
-            // A newly created marker starts at the zero vector, not at the clicked position; only
-            // later clicks move it.
-            _groundEffect = EffectManager.CreateEffect(5020, null, new UnityEngine.Vector3(), null);
+            // A newly created marker starts at the clicked position; later clicks move it.
+            _groundEffect = EffectManager.CreateEffect(5020, null, position, null);
         }
     }
 
