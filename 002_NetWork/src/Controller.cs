@@ -326,7 +326,7 @@ public class Controller<T> where T : RoleBase
             }
             else if (this._pushSpeed * deltaTime > UnityEngine.Mathf.Abs(this._pushDistance))
             {
-                this._role.NavMeshA.Move(UnityEngine.Vector3.Normalize(this._pushVector) * this._pushDistance);
+                this._role.NavMeshA.Move(UnityEngine.Vector3.Normalize(this._pushVector) * UnityEngine.Mathf.Abs(this._pushDistance));
                 this._pushDistance = 0f;
             }
             else
@@ -659,12 +659,18 @@ public class Controller<T> where T : RoleBase
                             UnityEngine.Debug.LogError(ex.ToString());
                             UnityEngine.Debug.Log(this._role.Id);
                             UnityEngine.Debug.Log(this._gameObject.transform.position);
-                            UnityEngine.Debug.Log(this._order._target.Id);
-                            UnityEngine.Debug.Log(this._order._target.GameView.transform.position);
+                            if (this._order._target != null)
+                            {
+                                UnityEngine.Debug.Log(this._order._target.Id);
+                                if (this._order._target.GameView != null)
+                                {
+                                    UnityEngine.Debug.Log(this._order._target.GameView.transform.position);
+                                }
+                            }
                         }
                         // The distance is measured edge to edge, so large bodies attack from
                         // farther away.
-                        num -= this._role.Radius.Value + this._order._target.Radius.Value;
+                        num -= this._role.Radius.Value + (this._order._target != null ? this._order._target.Radius.Value : 0f);
                         float num2 = Time.time;
                         // A role already attacking stays in place within one extra unit until its
                         // cooldown ends. This stops it from jittering between Run and Attack at
