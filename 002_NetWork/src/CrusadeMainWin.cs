@@ -371,9 +371,10 @@ public class CrusadeMainWin : MonoBehaviour {
     /// </summary>
     private void OnBuy(GameObject btn) {
         SoundManager.GetInstance().PlaySound("CSSound/Other/button-click.mp3", false);
-        // Passes no callback, so the attempts label is not refreshed after buying from this
-        // button.
-        TipsUtils.ShowBuyTips(VIPType.TBC, "是否花费||cost||购买||num||次战斗次数？（今日已购买||times||次）", 0, null);
+        // The callback refreshes the attempts label after buying from this button.
+        TipsUtils.ShowBuyTips(VIPType.TBC, "是否花费||cost||购买||num||次战斗次数？（今日已购买||times||次）", 0, result => {
+            _todayChallenge.text = "" + GameData.EXPEDITION_DATA.ExpedInfor.Times;
+        });
     }
     /// <summary>
     /// 关闭界面
