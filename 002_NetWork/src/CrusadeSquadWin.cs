@@ -146,7 +146,7 @@ public class CrusadeSquadWin : MonoBehaviour {
 				// The icon may still hold the marker of the hero it showed on the previous page.
 				// That marker is destroyed before the icon is reassigned, so it can't linger on
 				// the wrong hero.
-				if(item.Role != null && _chosenList.ContainsKey(item.Role.Uuid))
+				if(item.Role != null && _chosenList.ContainsKey(item.Role.Uuid) && _chosenList[item.Role.Uuid].transform.parent == itemList[i].transform)
 				{
 					NGUITools.Destroy(_chosenList[item.Role.Uuid]);
 					_chosenList.Remove(item.Role.Uuid);
@@ -230,7 +230,7 @@ public class CrusadeSquadWin : MonoBehaviour {
 		for(int i = 0; i < _maxCount; i++)
 		{
 			// Only one hero per Category may be in the team.
-			if(_fightingList[i] != string.Empty && GameData.MY_ROLE_DATA.GetRoleByUuid(_fightingList[i]).Category == role.Category)
+			if(_fightingList[i] != string.Empty && GameData.MY_ROLE_DATA.GetRoleByUuid(_fightingList[i]) != null && GameData.MY_ROLE_DATA.GetRoleByUuid(_fightingList[i]).Category == role.Category)
 			{
 				TipsUtils.ShowTextTips(string.Format("已经有另一个 {0} 上阵了", role.Name), null, "关闭");
 				return;
