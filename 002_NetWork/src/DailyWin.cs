@@ -251,15 +251,15 @@ public class DailyWin : MonoBehaviour
         {
             return data1.Id.CompareTo(data2.Id);
         }
-        if (data2.State != 0)
+        if (data1.State == 0)
         {
             return 1;
         }
-        if (data1.State != 0)
+        if (data2.State == 0)
         {
             return -1;
         }
-        return 0;
+        return data1.Id.CompareTo(data2.Id);
     }
 
     private void OnReceive(ulong id)
