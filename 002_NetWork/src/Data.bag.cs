@@ -498,11 +498,15 @@ public class MyBagData
             dItem.UUId = eItem.uuid;
             dItem.Exp = eItem.exp;
             dItem.Count = eItem.count;
+            if (_itemFromBag.ContainsKey(dItem.UUId) && _itemFromBag[dItem.UUId] == _equipBag.Id)
+            {
+                _equipBag.RemoveItem(dItem.UUId);
+            }
             _equipBag.AddItem(dItem);
 
-            // Dictionary.Add throws on a UUID that is already tracked, so a repeated full list
-            // without a delete first would throw partway through.
-            _itemFromBag.Add(dItem.UUId, _equipBag.Id);
+            // A UUID that is already tracked replaces its earlier entry, so a repeated full list
+            // without a delete first leaves one copy of each item.
+            _itemFromBag[dItem.UUId] = _equipBag.Id;
         }
         HeroControler c = (HeroControler)ControlerManager.GetControler("HeroWin");
         c.CanEquipSign();
@@ -560,9 +564,13 @@ public class MyBagData
             DataItem dItem = new DataItem((int)oItem.id);
             dItem.UUId = oItem.uuid;
             dItem.Count = oItem.count;
+            if (_itemFromBag.ContainsKey(dItem.UUId) && _itemFromBag[dItem.UUId] == _otherBag.Id)
+            {
+                _otherBag.RemoveItem(dItem.UUId);
+            }
             _otherBag.AddItem(dItem);
 
-            _itemFromBag.Add(dItem.UUId, _otherBag.Id);
+            _itemFromBag[dItem.UUId] = _otherBag.Id;
             // Types 1400 to 1499 are hero fragments; each one triggers a hero creation and
             // star-upgrade check.
             if (1400 <= dItem.Type && dItem.Type <= 1499)//武将碎片
@@ -627,9 +635,13 @@ public class MyBagData
             DataItem dItem = new DataItem((int)sItem.id);
             dItem.UUId = sItem.uuid;
             dItem.Count = sItem.count;
+            if (_itemFromBag.ContainsKey(dItem.UUId) && _itemFromBag[dItem.UUId] == _scrollBag.Id)
+            {
+                _scrollBag.RemoveItem(dItem.UUId);
+            }
             _scrollBag.AddItem(dItem);
 
-            _itemFromBag.Add(dItem.UUId, _scrollBag.Id);
+            _itemFromBag[dItem.UUId] = _scrollBag.Id;
         }
     }
     //卷轴添加
