@@ -156,8 +156,8 @@ public class DataItem : IComparable
     public DataItem(int id)
     {
         _id = id;
-        // If the Id is unknown, _itemConf stays null and every config-backed property throws on
-        // access.
+        // If the Id is unknown, _itemConf stays null and every config-backed property except Type
+        // and Star throws on access.
         if (!GameConfig.items.ContainsKey(id))
         {
             UnityEngine.Debug.LogError("ID为 " + id + " 的物品找不到，是不是没填表？");
@@ -187,7 +187,7 @@ public class DataItem : IComparable
 
     public int Type
     {
-        get { return _itemConf.cls; }
+        get { return _itemConf == null ? 0 : _itemConf.cls; }
     }
 
     public string Name
@@ -207,7 +207,7 @@ public class DataItem : IComparable
 
     public int Star
     {
-        get { return _itemConf.star; }
+        get { return _itemConf == null ? 0 : _itemConf.star; }
     }
 
     public int Price
