@@ -62,7 +62,7 @@ public class DataRole : IComparable
 
     /// <summary>
     /// Sort order: heroes in the battle team come first, then by team slot, then power (only when
-    /// IsComplex and Type is not 4), star, level and exp, all highest first.
+    /// IsComplex and neither Type is 4), star, level and exp, all highest first.
     /// </summary>
     public int CompareTo(object obj)
     {
@@ -92,7 +92,7 @@ public class DataRole : IComparable
                     {
                         ii = item.Key;
                     }
-                    else if (item.Value == role.Uuid)
+                    if (item.Value == role.Uuid)
                     {
                         jj = item.Key;
                     }
@@ -108,7 +108,7 @@ public class DataRole : IComparable
         #endregion
 
 
-        if (GameUtils.IsComplex() && Type != 4)
+        if (GameUtils.IsComplex() && Type != 4 && role.Type != 4)
         {
             ret = role.Power.CompareTo(Power);
             if (ret != 0)
@@ -316,15 +316,15 @@ public class DataRole : IComparable
     {
         get
         {
-            // Sorts the live server list in place on each read; equal pos returns 1 in both
-            // directions, so their order is not kept consistent.
+            // Sorts the live server list in place on each read; equal pos compare as equal,
+            // so their relative order is not guaranteed.
             _msg.enchant_info.Sort((hei1, hei2) =>
             {
                 if (hei1.pos.CompareTo(hei2.pos) != 0)
                 {
                     return hei1.pos.CompareTo(hei2.pos);
                 }
-                return 1;
+                return 0;
             });
 
             return _msg.enchant_info;
