@@ -63,7 +63,7 @@ public class EffectBehaviour
 
     public void Play()
     {
-        if (_shakingType != 0)
+        if (_shakingType != 0 && !_isShaking)
         {
             // Stops any earlier delay timer so a replay does not start a second shake.
             if (_shakingTimer != null) _shakingTimer._active = false;
@@ -221,8 +221,7 @@ public class EffectBehaviour
     }
     private void RemoveCameraShakingWhenSwitch()
     {
-        // The handler is not removed here, so it runs again on later scene switches and logs once
-        // the shake is already stopped.
+        // The handler is not removed here; MyScene.LoadComplete clears SwitchFunc after running it.
         if (_isShaking)
         {
             SceneController._nowSceneManager._roleCamera.RemoveShaking(_shakingType, _shakingRange);
