@@ -191,7 +191,7 @@ public class TriggerMono : MonoBehaviour
     {
         BaseData data = other.gameObject.GetComponent<BaseData>();
 
-        if (_inTrigger.Contains(data._objBase))
+        if (data != null && _inTrigger.Contains(data._objBase))
         {
             _inTrigger.Remove(data._objBase);
             if (_exitFunc != null)
