@@ -150,7 +150,7 @@ public class EnabledUtils : MonoBehaviour {
         // can leave items outside the range enabled.
         if (lsCount > _nowCount)
         {
-            for (int i = _endN; i < EndN; i++)
+            for (int i = _endN; i < Mathf.Min(EndN, EnabledItems.Count); i++)
             {
                 EnabledToUISprite(EnabledItems[i], false);
                 EnabledToCollider(ColliderItems[i], false);
