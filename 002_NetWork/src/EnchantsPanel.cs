@@ -165,6 +165,10 @@ public class EnchantsPanel : MonoBehaviour
 	/// <param name="index">位置</param>
 	public void SetItem(DataItem item, DataRole role, int index)
 	{
+		if (_nowItem == null || _nowItem.UUId != item.UUId || _index != index)
+		{
+			_oldLevel = -1;
+		}
 		_nowItem = item;
 		_role = role;
 		_index = index;
@@ -206,6 +210,8 @@ public class EnchantsPanel : MonoBehaviour
             _expBar.value = (float)dr.EnchantInfo[equipController._index - 1].exp / GameConfig.equip_levelup_base[(int)dr.EnchantInfo[equipController._index - 1].level].exp;
             _expText.text = dr.EnchantInfo[equipController._index - 1].exp + "/" + GameConfig.equip_levelup_base[(int)dr.EnchantInfo[equipController._index - 1].level].exp;
 		}
+		_btnEnch.SetActive(true);
+		_canEnchat = true;
 		// A fresh map on every refresh drops any selection made before the refresh.
 		_matItemDic = new Dictionary<string, cs_hero_enchant_request_item>();
 	}
@@ -217,6 +223,7 @@ public class EnchantsPanel : MonoBehaviour
 	{
 		// 清空table
 		_itemGrid.transform.RemoveChildren();
+		_itemDic.Clear();
 		// The atlas has to be loaded before CreateReduce runs, because the cancel sprite takes it
 		// from this field.
 		_baseAtlas =
@@ -233,8 +240,7 @@ public class EnchantsPanel : MonoBehaviour
 			child.AddComponent<UIDragScrollView>().scrollView = child.transform.parent.parent.GetComponent<UIScrollView>();
 			UIEventListener.Get(child).onClick = OnItemClick;
 			UIEventListener.Get(child).onPress = OnItemPress;
-			// Entries are added and never removed, while the grid children are deleted above; a
-			// destroyed widget stays here as a key.
+			// Entries are cleared together with the grid children above.
 			_itemDic.Add(child, item);
 		}
 		_itemGrid.repositionNow = true;
@@ -420,6 +426,10 @@ public class EnchantsPanel : MonoBehaviour
 	private void OnEnchants(GameObject btn)
 	{
 		SoundManager.GetInstance().PlaySound("CSSound/Other/button-click.mp3", false);
+		if (_matItemDic == null || _matItemDic.Count == 0)
+		{
+			return;
+		}
         // The gold check must use the same formula as the cost label so the preview and the check
         // agree.
         if (!GameUtils.CheckCondition((GetTotalExp() - (int)dr.EnchantInfo[equipController._index - 1].exp) * 10, 1, true))
@@ -521,6 +531,7 @@ public class EnchantsPanel : MonoBehaviour
 	public void Reset()
 	{
 		// 溢出的星和经验值
+		_canEnchat = true;
 		exceedStar = 0;
 		exceed = 0;
 	}
