@@ -470,7 +470,7 @@ public class EquipWin : MonoBehaviour
                                                     new string[]{"dod",attr.dod_inc.ToString()},
                                                     new string[]{"dar",attr.dar_inc.ToString()},
                                                     new string[]{"da",attr.da_inc.ToString()},
-                                                    new string[]{"dad",attr.dod_inc.ToString()},
+                                                    new string[]{"dad",attr.dad_inc.ToString()},
                                                     new string[]{"att_speed",attr.att_speed_inc.ToString()},
                                                     new string[]{"speed",attr.speed_inc.ToString()},
                                                 };          
@@ -482,10 +482,11 @@ public class EquipWin : MonoBehaviour
 
 	private void OnFlyTimer()
 	{
-        // Only the head of the list is shown and nothing is removed here.
+        // Only the head of the list is shown, then removed.
         if (_attriList.Count > 0)
 		{
             CreateFlyText(StringUtils.ConvertAttributes(_attriList[0][0]) + "+" + _attriList[0][1]);
+            _attriList.RemoveAt(0);
 		}
 		else
 		{
