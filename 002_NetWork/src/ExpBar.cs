@@ -222,6 +222,11 @@ public class ExpBar : MonoBehaviour
 		_incLv += incLv;
 		_desRate = desRate;
 		
+		if (!_activeFlag)
+		{
+			_curRate = curRate;
+		}
+		
 		// 计算增加百分比
 		if (_type == Type.IncRate)
 		{
@@ -501,9 +506,8 @@ public class ExpBar : MonoBehaviour
 				_textValue.text = (int)_expFrom + "/" + _expMax;
 			}
 			
-			// Computed with the increase formula for both directions, so for a drain the shown
-			// amount differs from the amount drained.
-			int expToAdd = (int)(expFromToExpMax + _expTo - _expFrom);
+			// Computed per direction, so for a drain the shown amount is the amount drained.
+			int expToAdd = (_type == Type.DecHeroExp || _type == Type.DecEquipExp) ? (int)(expFromToExpMax + _expFrom - _expTo) : (int)(expFromToExpMax + _expTo - _expFrom);
 			if(expToAdd == 0)
 			{
 				if(_type == Type.IncHeroExp || _type == Type.DecHeroExp)
@@ -811,7 +815,6 @@ public class ExpBar : MonoBehaviour
 			// 未到达目标等级
 			else if (_lvFrom > _lvTo)
 			{
-				_expFrom += _expMax;
 				_lvFrom--;
 				
 				if (_lvFrom < _lvTo)
@@ -829,6 +832,8 @@ public class ExpBar : MonoBehaviour
 				{
 					_expMax = GameConfig.equip_levelup_base[_lvFrom].exp;
 				}
+				
+				_expFrom += _expMax;
 				
 				if (_lvLabel != null)
 				{
