@@ -397,8 +397,8 @@ public class ExpeditionBattleScene : NormalBattleScene
     protected void RandomAndLoadMonsters(MyResourceManager.LoadResourceComplete complete)
     {
         // Run length depends on the unlocked function level: below 1 the run stops loading after
-        // stage 30, below 2 after stage 50, then the config limit applies. ContinueRunning uses 60
-        // for the second level, so stages 51 to 60 load nothing and the run waits.
+        // stage 30, below 2 after stage 50, then the config limit applies. ContinueRunning uses 50
+        // for the second level too, so the run ends once no further stage loads.
         if (GameData.PLAYER_DATA.CommonFucntionControl < 1)
         {
             if (30 < _nextStage.Value)
@@ -627,7 +627,7 @@ public class ExpeditionBattleScene : NormalBattleScene
         }
         else if (GameData.PLAYER_DATA.CommonFucntionControl < 2)
         {
-            if (60 < _nextStage.Value)
+            if (50 < _nextStage.Value)
             {
                 endExpedition = true;
             }
