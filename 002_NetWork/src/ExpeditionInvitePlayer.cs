@@ -7,6 +7,7 @@ using network;
 public class ExpeditionInvitePlayer : ExpeditionPlayer
 {
 	private float _creatTime;
+	private bool _hasDied;
 
 	public ExpeditionInvitePlayer (Vector3 position, int id, hero data, float cdOffset, ExpeditionRoleData oldData, Vector3 eulerAngles = new Vector3(), uint titleId = 0) : base(position, id, data, 0, null, eulerAngles, titleId)
 	{
@@ -36,6 +37,8 @@ public class ExpeditionInvitePlayer : ExpeditionPlayer
 	
 	protected void KillSelf()
 	{
+		if (_hasDied || GameView == null)
+			return;
 		// Clearing FalseDie forces a real death rather than any feigned one.
 		FalseDie = false;
 		_hp.Value = 0;
@@ -44,6 +47,7 @@ public class ExpeditionInvitePlayer : ExpeditionPlayer
 
 	public override void Die()
 	{
+		_hasDied = true;
 		base.Die ();
 
 		if (EngineManager.LoadWay == true)
