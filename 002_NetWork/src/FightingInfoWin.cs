@@ -197,7 +197,6 @@ public class FightingInfoWin : MonoBehaviour
         if (GameConfig.base_tuitu[_id].rewards_in_client.Count > 3)
         {
             TipsUtils.ShowTextTips("客户端显示的掉落物品超过3个了");
-            return;
         }
         int index = 0;
         foreach (KeyValuePair<string, int[]> kvp in GameConfig.base_tuitu[_id].rewards_in_client)
@@ -346,6 +345,16 @@ public class FightingInfoWin : MonoBehaviour
         // A declined purchase leaves the popup open and does nothing else.
         if (isBuy)
         {
+            if (!GameUtils.CheckCondition(_energy, 2, false))
+            {
+                TipsUtils.ShowBuyTips(VIPType.Energy, "你没有足够的体力,是否花费||cost||购买||num||点体力？\n（今日已购买||times||次）", 0, TipsCallBackForEnter, 1);
+                return;
+            }
+            if (!GameUtils.CheckCondition(_level, 3, true))
+            {
+                return;
+            }
+            WindowManager.GetInstance().CloseWindow("FightingInfoWin");
             WindowManager.GetInstance().OpenWindow("FightingWin", _id);
         }
     }
@@ -356,8 +365,8 @@ public class FightingInfoWin : MonoBehaviour
         {
             cs_tuitu_sweep value = new cs_tuitu_sweep();
             value.tuitu_id = (uint)_id;
-            // _batchTimes is at least 1 on every path through Batch, because OnBatchTen's button
-            // is hidden when no attempts remain.
+            // _batchTimes is at least 1 on every path through Batch, because OnBatchTen asks for
+            // at least one sweep.
             value.times = (uint)_batchTimes;
             SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_TUITU_SWEEP, value, UnLockBatch);
             // The wait window stays up until the server reply runs UnLockBatch.
@@ -424,8 +433,8 @@ public class FightingInfoWin : MonoBehaviour
         {
             if (GameData.BATTLE_DATA.GetBattleTimesById(_id) < 10)
             {
-                // The sweep count is the smaller of the remaining attempts and 10.
-                Batch(GameData.BATTLE_DATA.GetBattleTimesById(_id));
+                // The sweep count is the smaller of the remaining attempts and 10, and at least 1.
+                Batch(Math.Max(GameData.BATTLE_DATA.GetBattleTimesById(_id), 1));
             }
             else
             {
@@ -478,7 +487,14 @@ public class FightingInfoWin : MonoBehaviour
     {
         // Updates _times along with the label, so EnterBattle sees the new count without
         // reopening.
-        _textTimes.text = GameData.BATTLE_DATA.GetBattleTimesById(_id) + "/" + GameConfig.base_tuitu[_id].requires["times"];
+        if (GameData.BATTLE_DATA.isBattleNightmare(_id))
+        {
+            _textTimes.text = GameData.BATTLE_DATA.GetBattleTimesById(_id) + "/" + 10;
+        }
+        else
+        {
+            _textTimes.text = GameData.BATTLE_DATA.GetBattleTimesById(_id) + "/" + GameConfig.base_tuitu[_id].requires["times"];
+        }
         _times = GameData.BATTLE_DATA.GetBattleTimesById(_id);
     }
 
