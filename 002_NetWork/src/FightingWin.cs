@@ -149,7 +149,7 @@ public class FightingWin : MonoBehaviour
 				// Page items are reused across pages, so the marker of the hero this item showed
 				// before is destroyed first. Otherwise it would stay on a hero that is no longer
 				// shown here.
-				if(icon.Role != null && _chosenList.ContainsKey(icon.Role.Uuid) == true)
+				if(icon.Role != null && _chosenList.ContainsKey(icon.Role.Uuid) == true && _chosenList[icon.Role.Uuid].transform.parent == itemList[i].transform)
 				{
 					NGUITools.Destroy(_chosenList[icon.Role.Uuid]);
 					_chosenList.Remove(icon.Role.Uuid);
@@ -308,10 +308,10 @@ public class FightingWin : MonoBehaviour
 		}
 		else if(fightCount < SceneConstant.MAX_BATTLE_ROLE)
 		{
-			// The short-lineup prompt appears only when the current list holds at least
+			// The short-lineup prompt appears only when the player owns at least
 			// MAX_BATTLE_ROLE heroes. With fewer owned heroes a short lineup is expected, so the
 			// battle starts without asking.
-			if(_nowInfo.Count >= SceneConstant.MAX_BATTLE_ROLE)
+			if(GameData.MY_ROLE_DATA.HeroList.Count >= SceneConstant.MAX_BATTLE_ROLE)
 			{
 				TipsUtils.ShowSelectTips(string.Format("队伍出战不足{0}人，是否继续战斗",SceneConstant.MAX_BATTLE_ROLE),StartAndFight,"好的","取消");
 			}
