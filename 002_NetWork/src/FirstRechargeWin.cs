@@ -152,7 +152,7 @@ public class FirstRechargeWin : MonoBehaviour
                 }
                 else if (unit.Id == uint.MaxValue)
                 {
-                    unit.SetInfo(unit.Id, VIP_DATA.FirstRechargeState == 1, "VIP特赠", ChangePage);
+                    unit.SetInfo(unit.Id, VIP_DATA.VipRewardInfo.flag == 0, "VIP特赠", ChangePage);
                 }
                 else if (unit.Id == 100000000)
                 {
@@ -932,6 +932,7 @@ public class FirstRechargeWin : MonoBehaviour
         if (_mainScene != null)
         {
             CameraUtils.Disable3DCamera();
+            CameraUtils.AdjustUIModleCamera(_thisAngle);
             Destroy(_mainScene);
         }
     }
