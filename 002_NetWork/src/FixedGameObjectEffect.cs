@@ -122,13 +122,13 @@ public class FixedRoleEffect : TimeEffect
                 break;
             case FixedRolePosition.FRONT:
                 trans.rotation = _target.GameView.transform.rotation;
-                float angle = trans.rotation.eulerAngles.y;
+                float angle = trans.rotation.eulerAngles.y * Mathf.Deg2Rad;
                 trans.position = new Vector3((float)Math.Cos(angle) * _target.Radius.Value, _target.Height.Value / 2, (float)(0 - Math.Sin(angle)) * _target.Radius.Value) + _target.GameView.transform.position;
                 trans.parent = _target.GameView.transform;
                 break;
             case FixedRolePosition.BACK:
                 trans.rotation = _target.GameView.transform.rotation;
-                angle = trans.rotation.eulerAngles.y;
+                angle = trans.rotation.eulerAngles.y * Mathf.Deg2Rad;
                 trans.position = new Vector3((float)(0 - Math.Cos(angle)) * _target.Radius.Value, _target.Height.Value / 2, (float)Math.Sin(angle) * _target.Radius.Value) + _target.GameView.transform.position;
                 trans.parent = _target.GameView.transform;
                 break;
@@ -221,7 +221,8 @@ public class GameObjectToPointStretchEffect : MovingEffect
         if (IsKeepPos)
         {
             _eff_trans.position = _origin + new Vector3(0, _role.Height.Value * 0.5f, 0);
-            _pRenderer.lengthScale = Vector3.Distance(_eff_trans.position, _lastPostion) * (_scale != -1 ? _scale : 0.9f);
+            if (_pRenderer != null)
+                _pRenderer.lengthScale = Vector3.Distance(_eff_trans.position, _lastPostion) * (_scale != -1 ? _scale : 0.9f);
             _eff_trans.LookAt(_lastPostion);
             return;
         }
@@ -232,7 +233,8 @@ public class GameObjectToPointStretchEffect : MovingEffect
     {
         Vector3 _target_position = _role.GameView.transform.position + new Vector3(0, _role.Height.Value * 0.5f, 0);
         _eff_trans.position = _origin + new Vector3(0, _role.Height.Value * 0.5f, 0);
-        _pRenderer.lengthScale = Vector3.Distance(_eff_trans.position, _target_position) * (_scale != -1 ? _scale : 0.9f);
+        if (_pRenderer != null)
+            _pRenderer.lengthScale = Vector3.Distance(_eff_trans.position, _target_position) * (_scale != -1 ? _scale : 0.9f);
         _eff_trans.LookAt(_target_position);
         _lastPostion = _target_position;
     }
