@@ -161,9 +161,8 @@ public class FlutterWord : MonoBehaviour
 		labeGo.text = content;
 		labeGo.trueTypeFont = _font;
 		coinGo.transform.parent = go.transform;
-		// This sets world position, not localPosition as the sprites do, so the label's place
-		// depends on where the parent is.
-		coinGo.transform.position = new Vector3(5, 22, 0);
+		// This sets localPosition, as the sprites do, so the label sits beside its icon.
+		coinGo.transform.localPosition = new Vector3(5, 22, 0);
 		if (chest > 0)
 		{
 		
@@ -184,7 +183,7 @@ public class FlutterWord : MonoBehaviour
 		labeGo.text = content;
 		labeGo.trueTypeFont = _font;
 		coinGo.transform.parent = go.transform;
-		coinGo.transform.position = new Vector3(5, 0, 0);
+		coinGo.transform.localPosition = new Vector3(5, 0, 0);
 		}
 		go.transform.localScale = new Vector3(1, 1, 1);
 		// Pinned to the given world position rather than following a unit.
