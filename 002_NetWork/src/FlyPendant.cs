@@ -163,7 +163,7 @@ public class FlyPendant : MonoBehaviour
 		_flyPendant.parent = _parent.transform;
 		
 		_unit_of_art_roles artRole = GameConfig.art_roles[_roleAsset];
-		_nowPoint = _originPoint = VectorUtils.ConvertFloatsToVector3(artRole.small_model_point);
+		_nowPoint = _nextPoint = _originPoint = VectorUtils.ConvertFloatsToVector3(artRole.small_model_point);
 		_flyPendant.localPosition = _originPoint;
 		_flyPendant.localRotation = new Quaternion();
 		
@@ -229,8 +229,8 @@ public class FlyPendant : MonoBehaviour
 			case Type.LEISURE:
 				// 到指定点后，等待一会，再继续下一点
 				if ((_nowPoint.x <= _nextPoint.x + 0.1f && _nowPoint.x >= _nextPoint.x - 0.1f)
-					|| (_nowPoint.y <= _nextPoint.y + 0.1f && _nowPoint.y >= _nextPoint.y - 0.1f)
-					|| (_nowPoint.z <= _nextPoint.z + 0.1f && _nowPoint.z >= _nextPoint.z - 0.1f))
+					&& (_nowPoint.y <= _nextPoint.y + 0.1f && _nowPoint.y >= _nextPoint.y - 0.1f)
+					&& (_nowPoint.z <= _nextPoint.z + 0.1f && _nowPoint.z >= _nextPoint.z - 0.1f))
 				{
 					_flyPendantAction.CrossFade("idle");
 					
