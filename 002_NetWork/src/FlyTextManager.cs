@@ -73,8 +73,10 @@ public class FlyTextManager
             catch (System.Exception e)
             {
                 Debug.Log("Effect Error: ");
-                Debug.Log(e.Data);
+                Debug.Log(e.ToString());
+                FlyTextBase broken = _foreverFlyTexts[i];
                 _foreverFlyTexts.RemoveAt(i);
+                broken.Destroy();
             }
         }
 	}
