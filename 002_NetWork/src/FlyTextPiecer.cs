@@ -52,10 +52,10 @@ public class FlyTextPiecer
         for (i = 0; i < MIN_WIDTH; i++)
             emptyColor[i] = empty;
 
-        // Blank square templates of 32, 64, 128 and 256 pixels; CreateTexture clones the smallest
+        // Blank square templates of 32, 64, 128, 256 and 512 pixels; CreateTexture clones the smallest
         // one that fits.
-        _formalEmptyTextures = new Texture2D[4];
-        for (i = 0; i < 4; i++)
+        _formalEmptyTextures = new Texture2D[5];
+        for (i = 0; i < 5; i++)
         {
             int count = MIN_WIDTH << i;
             // Uses _plus's texture format, so InitializeNumbers1 has to run first.
@@ -255,7 +255,7 @@ public class FlyTextPiecer
 
     /// <summary>
     /// Picks the power-of-two template that fits the width: width 100 gives floor(log2 99)+1 = 7,
-    /// which is template 2 at 128 pixels. Widths of 32 or less, or over 256, fall outside the four
+    /// which is template 2 at 128 pixels. Widths of 16 or less, or over 512, fall outside the five
     /// templates.
     /// </summary>
     public static Texture2D CreateTexture(int width, int height, out int x, out int y)
@@ -478,7 +478,7 @@ public class FlyTextPiecer
             _width = width;
             _height = height;
             _xEnd = xStart + width;
-            _yEnd = _xEnd + height;
+            _yEnd = _yStart + height;
         }
 
         public Color[] GetPixels()
