@@ -205,9 +205,9 @@ public class GameData
 		{
 			sc_player_reward_notice protoEx = _rewardNotices.Pop ();
 			GameEvent.TipsCallBack callBack = ShowNewSection;
-			// The check is "> 1" and is done after the pop. With two notices cached, the first
-			// popup chains to ShowNewSection, and the second notice stays on the stack.
-			if( _rewardNotices.Count > 1 )
+			// The check is done after the pop, so any notice still on the stack chains to
+			// another popup before the rate prompt or the new-section screen.
+			if( _rewardNotices.Count > 0 )
 			{
 				callBack = ShowCacheNotice;
 			}
@@ -241,7 +241,7 @@ public class GameData
 
 	/// <summary>
 	/// True while the prompt is pending or a cached-reward chain has started. _showingCacheNotice
-	/// is never reset once the last reward popup closes, so this can stay true.
+	/// is reset when the chain reaches the new-section screen.
 	/// </summary>
 	public static bool CheckShowCacheNotice()
 	{
@@ -265,6 +265,7 @@ public class GameData
 
     private static void ShowNewSection(bool result)
     {
+        _showingCacheNotice = false;
         (ControlerManager.GetControler("NormalBattleWin") as NormalBattleController).ShowNewSection();
     }
 
