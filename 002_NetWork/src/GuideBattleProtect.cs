@@ -108,8 +108,8 @@ class GuideBattleProtect : WindowGuide
             return;
 
         (ControlerManager.GetControler("ChatWin") as ChatController).ShowSmallWin();
-        // Steps 2, 4 and 20 pause the battle while the player is pointed somewhere. The step after
-        // each one (3, 5, 21) resumes it.
+        // Steps 2, 4 and 20 pause the battle while the player is pointed somewhere. Steps 3, 5 and
+        // 22 resume it.
         switch (_current_step)
         {
             case 2:
@@ -119,7 +119,7 @@ class GuideBattleProtect : WindowGuide
                 break;
             case 3:
             case 5:
-            case 21:
+            case 22:
                 (ControlerManager.GetControler("BattleWin") as BattleControler).SetStop(false);
                 break;
         }
