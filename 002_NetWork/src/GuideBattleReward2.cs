@@ -52,7 +52,7 @@ class GuideBattleReward2 : WindowGuide
             return;
 
         //有足够（10个）英雄魂石才可以生成英雄
-        if (_current_step == 3 && GameData.BAG_DATA.OtherBag.GetCountById(800036) != 10)
+        if (_current_step == 3 && GameData.BAG_DATA.OtherBag.GetCountById(800036) < 10)
             Dispose();
     }
 }
