@@ -77,7 +77,7 @@ class GuideExperience : WindowGuide
     public static void CheckGuide()
     {
         //如果已经有了3个英雄，则完成过经验引导
-        if (GameData.MY_ROLE_DATA.HeroList.Count == 3)
+        if (GameData.MY_ROLE_DATA.HeroList.Count >= 3)
             _hasGuide = true;
     }
 }
