@@ -427,8 +427,8 @@ public class GuideWin : MonoBehaviour {
 		float rootHeight = _root.height;
 
 		position3.x = position < 4 ? -rootWidth * 0.5f - 10 : rootWidth * 0.5f - textWidth;
-		// Width is recorded only for slots 5 and 6, so slot 4 is never re-placed by Update.
-		if(position > 4)
+		// Width is recorded for the right-side slots 4-6, so Update re-places them only when it changes.
+		if(position >= 4)
 		{
 			_recordRightWorldWidth = role.transform.Find("Text").GetComponent<UILabel>().width;
 		}
