@@ -14,6 +14,7 @@ public class GuildBattleScene : NormalBattleScene
     private float _restTime;
     private _unit_of_guild_battle _sceneInfo;
     private Timer _upLoadTimer;
+    private Timer _timeOutTimer;
     private EncodeInt _restHp;
     private List<string> _dieUuids;
 
@@ -80,7 +81,7 @@ public class GuildBattleScene : NormalBattleScene
         // SendExitMsg and Dispose or it keeps sending.
         _upLoadTimer = new PeriodicTimer(5, new TimerEvent(UploadInfo), 5, 1);
         // Scene timeout uses the stored time left, not a fixed limit.
-        new Timer(_restTime, new TimerEvent(TimeOut), 1);
+        _timeOutTimer = new Timer(_restTime, new TimerEvent(TimeOut), 1);
     }
 
 
@@ -240,6 +241,7 @@ public class GuildBattleScene : NormalBattleScene
     public override void Dispose()
     {
         _upLoadTimer._active = false;
+        _timeOutTimer._active = false;
         base.Dispose();
     }
 
