@@ -56,14 +56,14 @@ public class GuildChatController : ControllerBase
     }
 
     /// <summary>
-    /// A second notice for a name that is already pending throws in Dictionary.Add.
+    /// A second notice for a name that is already pending replaces the stored request.
     /// </summary>
     private void OnGuildJoinNotice(object msg)
     {
         sc_guild_join_notice cs = (sc_guild_join_notice)msg;
 
-        _applyers.Add(cs.player_name, cs.player_uuid);
-        _applyState.Add(cs.player_name, 0);
+        _applyers[cs.player_name] = cs.player_uuid;
+        _applyState[cs.player_name] = 0;
 
         if (_win != null) _win.AddApply(cs.player_name);
     }
