@@ -301,7 +301,7 @@ public class GuildChatWin : MonoBehaviour
         _controller.SendMessage(_lbInput.text);
 
         // Cleared only after the send call; rejected input stays for editing.
-        _lbInput.text = String.Empty;
+        _lbInput.transform.parent.GetComponent<UIInput>().value = String.Empty;
     }
 
     /// <summary>

@@ -208,6 +208,7 @@ public class GuildTests
         Client.Click(chat + "ButtonSend");
         Assert.True(Client.Until(() => Array.Exists(Program.Find(chat + "WordList/SubPanel/GridList").GetComponentsInChildren<UILabel>(),
             l => l.text == "[E9FE00]【会员】[-][F03705]" + GameData.PLAYER_DATA.Name + "[-]")), Client.Screen());
+        Assert.Equal("", Program.Find(chat + "Input").GetComponent<UIInput>().value);
         Client.Click("GuildChatWin(Clone)/Background/TitleBar/ButtonClose");
         Client.Click(Main + "ButtonBar/ButtonExit");
         Assert.Equal("您确认要退出公会吗？", Client.Label("SelectTips(Clone)/Background/Content/TextTips"));
