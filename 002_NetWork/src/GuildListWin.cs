@@ -139,6 +139,7 @@ public class GuildListWin : MonoBehaviour
         // An empty search goes back to page 1 of the full list, without the click sound.
         if (_textSearch.value.Trim() == string.Empty)
         {
+            _controller.NowPage = 1;
             GameData.MY_GUILD.GetGuildList(1);
             return;
         }
