@@ -63,6 +63,9 @@ public class HaemalStrands : MonoBehaviour {
         texture.SetPixels(12, 54, width, 20, _hs_Green.GetPixels(12, 54, width, 20));
         texture.Apply();
 
+        if (_mat_filter.mainTexture != null && _mat_filter.mainTexture != _hs_filer) {
+            Destroy(_mat_filter.mainTexture);
+        }
         _mat_filter.mainTexture = texture;
         _parti_sys.renderer.material = _mat_filter;
     }
