@@ -244,6 +244,8 @@ public class HeroAltarWin : MonoBehaviour
         {
             // Returns early if the weekly hero has not been set yet, and skips indexes past its
             // skill list.
+            if (_weekHotHero == null)
+                return;
             if (index < _weekHotHero.SkillList.Count)
                 TipsUtils.ShowSkillTips(_weekHotHero.SkillList[index], new Vector3(), !_weekHotHero.LearnSkill(_weekHotHero.SkillList[index].Id));
         }
