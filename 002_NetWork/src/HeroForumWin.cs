@@ -226,10 +226,11 @@ public class HeroForumWin : MonoBehaviour
             {
                 break;
             }
-            // This step adds no OFFSET, unlike the layout in UpdateForumList.
-            positionY -= _comments[j]._self.height;
+            // This step adds OFFSET, like the layout in UpdateForumList.
+            positionY -= _comments[j]._self.height + OFFSET;
         }
 
+        int insertAt = j;
         GameObject go = NGUITools.AddChild(_subPanel, _comment);
         go.name = string.Format("Comment{0:00}", 0);
         go.transform.localPosition = new Vector3(0, positionY);
@@ -257,9 +258,9 @@ public class HeroForumWin : MonoBehaviour
             positionY -= MORE_HEIGHT;
         }
 
-        // Added at the end of the list while shown in the middle, so list order and screen order
-        // can differ.
-        _comments.Add(cb);
+        // Inserted at the same place in the list as on screen, so list order and screen order
+        // match.
+        _comments.Insert(insertAt, cb);
     }
 
     void OnSkillTips(GameObject button, bool isPressed)
