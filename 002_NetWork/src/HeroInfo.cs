@@ -31,17 +31,16 @@ public class HeroInfo : MonoBehaviour
 		// Soul stones are counted from the other bag by the stone id of the hero's category.
 		int curCount = GameData.BAG_DATA.OtherBag.GetCountById(GameConfig.hero_category[_role.Category].soul_stone);
 		
-		// The upgrade table key is the hero id minus category * 100, e.g. id 1203 in category 12
-		// gives 3.
-		_unit_of_hero_upgrade_star info = GameConfig.hero_upgrade_star[_role.Id - _role.Category * 100];
+		// The upgrade table is keyed by the hero's current star, e.g. a 3-star hero uses entry 3.
+		_unit_of_hero_upgrade_star info = GameConfig.hero_upgrade_star[_role.Star];
 		int needCount = info.soul_stone_cost;
 		
 		// A cost of zero means no further upgrade, so the bar shows full with "Max".
 		if(needCount != 0)
 		{
-			// The ratio is capped at 1; integer division only checks overflow, e.g. 30/20 gives 1
-			// so 1.5 shows, 50/20 gives 2 so it caps at 1.
-			_soulStoneBar.value = curCount / needCount <= 1? (float)curCount / (float)needCount : 1;
+			// The ratio is capped at 1, e.g. 10/20 shows 0.5, while 30/20 and 50/20
+			// both show 1.
+			_soulStoneBar.value = (float)curCount / (float)needCount <= 1? (float)curCount / (float)needCount : 1;
 			_soulStoneText.text = curCount + "/" + needCount;
 		}
 		else
