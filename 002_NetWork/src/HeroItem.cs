@@ -322,19 +322,18 @@ public class HeroItem : MonoBehaviour
 			else
 			{
 				int count = GameData.BAG_DATA.OtherBag.GetCountById(GameConfig.hero_category[_role.Category].soul_stone);
-				// The star table is indexed by Id - Category*100. For example, Id 305 in category
-				// 3 uses entry 5. The dot check above indexes the same table by Star instead.
-				_unit_of_hero_upgrade_star starData = GameConfig.hero_upgrade_star[_role.Id - _role.Category * 100];
+				// The star table is indexed by Star, as in the dot check above. Unowned heroes do
+				// not use it.
+				_unit_of_hero_upgrade_star starData = _role.Star > 0 ? GameConfig.hero_upgrade_star[_role.Star] : default(_unit_of_hero_upgrade_star);
 				// Unowned heroes measure progress against the summon cost. Owned heroes measure it
 				// against the star-up cost.
 				int soulStoneCost = _role.Star > 0 ? starData.soul_stone_cost : GameConfig.hero_category[_role.Category].soul_stone_cost;
 				// A zero cost would divide by zero, so it is shown as a full bar reading "Max".
 				if (soulStoneCost != 0)
 				{
-					// The integer division only caps the fill. For example, 7/10 gives 0 and the
-					// fill is 0.7, while 25/10 gives 2 and the fill is 1. The value is still
-					// clamped whenever the count reaches twice the cost.
-					_soulStoneExpSlider.value = count / soulStoneCost <= 1 ? (float)count / (float)soulStoneCost : 1f;
+					// The fill is capped at 1. For example, 7/10 fills 0.7, while 15/10 and 25/10
+					// both fill 1.
+					_soulStoneExpSlider.value = (float)count / (float)soulStoneCost <= 1 ? (float)count / (float)soulStoneCost : 1f;
 					if (_soulStoneExpText != null)
 					{
 						_soulStoneExpText.text = count < soulStoneCost ? (count + "/" + soulStoneCost) : "点击召唤";
