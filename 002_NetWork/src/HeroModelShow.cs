@@ -117,12 +117,7 @@ public class HeroModelShow : MonoBehaviour
     {
         if (this.gameObject.GetComponent<FlyPendant>() != null) Destroy(this.gameObject.GetComponent<FlyPendant>());
         string oldRoleAsset = _roleAsset;
-        _roleAsset = roleAsset;
-        _roleTalentCount = 0;
-        _target = target;
-        _module = module;
-        _playOnStart = playOnStart;
-        if (oldRoleAsset != _roleAsset)
+        if (oldRoleAsset != roleAsset)
         {
             // The old model and its resources are released only when a non-blank asset was shown
             // before.
@@ -131,6 +126,19 @@ public class HeroModelShow : MonoBehaviour
                 _target.transform.RemoveChildren();
                 ReleaseResource();
             }
+            _role = null;
+            _strengthenLevel = 0;
+            _hangsEffects.Clear();
+            _effects.Clear();
+            _loadCompleteEffectCount = 0;
+        }
+        _roleAsset = roleAsset;
+        _roleTalentCount = 0;
+        _target = target;
+        _module = module;
+        _playOnStart = playOnStart;
+        if (oldRoleAsset != _roleAsset)
+        {
             MyResourceManager.GetInstance().LoadResources(GetAssetPath(), module, LoadComplete);
         }
     }
