@@ -42,7 +42,7 @@ public class HidingBUFF : BUFFBase
     private void AddEvent()
     {
         // A nonzero _num means stealth cannot be broken by acting; it lasts until the buff ends.
-        if (_num == 0f) {
+        if (_num == 0f && !_disposed) {
             _target.AttackFunc += AttackFunc;
             _target.SkillFunc += SkillFunc;
             _target.BeHitFunc += BeHitFunc;
