@@ -43,6 +43,7 @@ public class HighLadderLastRankInfo : MonoBehaviour
         {
             _nameText.text = "虛位以待";
             _scoreText.text = string.Empty;
+            _playerIcon.spriteName = string.Empty;
         }
     }
 
