@@ -224,9 +224,13 @@ public class HighLadderLineupWin : MonoBehaviour
             // 重复英雄
             if (IsPresentHero(_allHeroIcons[i].Role.Id))
             {
-                // The "Present" marker is only ever switched on here, so a reused icon keeps it
-                // from an earlier fill.
+                // The "Present" marker is switched on here and off otherwise, so a reused icon does
+                // not keep it from an earlier fill.
                 _allHeroIcons[i].gameObject.transform.Find("Present").gameObject.SetActive(true);
+            }
+            else
+            {
+                _allHeroIcons[i].gameObject.transform.Find("Present").gameObject.SetActive(false);
             }
             
         }
