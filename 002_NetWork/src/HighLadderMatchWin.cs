@@ -69,6 +69,7 @@ public class HighLadderMatchWin : MonoBehaviour
             SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_FAIR_FIGHTING_MATCH, cs);
         }
 
+        _timer._active = false;
         WindowManager.GetInstance().RemoveWindow("HighLadderMatchWin");
     }
 }
