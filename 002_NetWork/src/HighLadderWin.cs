@@ -92,18 +92,26 @@ public class HighLadderWin : MonoBehaviour {
         {
             cs_query_ladder_info send = new cs_query_ladder_info();
             send.page = page;
-            SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_QUERY_LADDER_INFO, send, OnRequestCallBack);
+            SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_QUERY_LADDER_INFO, send, () => OnPageCallBack(page));
         }
         else
         {
             cs_query_fair_info send = new cs_query_fair_info();
             send.page = page;
-            SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_QUERY_FAIR_INFO, send, OnRequestCallBack);
+            SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_QUERY_FAIR_INFO, send, () => OnPageCallBack(page));
         }
-        // The page is recorded as requested before the reply arrives, so a failed request is never
-        // retried while this window is open.
-        this._requestPages.Add(page);
+        // The page is recorded as fetched only once its reply has filled the cache, so a failed
+        // request is sent again on the next visit.
         TipsUtils.ShowWaitWin("HighLadderWin", string.Empty);
+    }
+
+    private void OnPageCallBack(uint page)
+    {
+        if (!this._requestPages.Contains(page) && this._rankData.CurrentRankInfo.ContainsKey((page - 1) * this.EACH_PAGE_COUNT + 1))
+        {
+            this._requestPages.Add(page);
+        }
+        OnRequestCallBack();
     }
 
     private void OnRequestCallBack()
