@@ -226,6 +226,10 @@ public class InfiniteBattleScene : InfiniteBattleSceneBase
             // Dead heroes are saved at 0 so they start dead in the next run.
             GameData.INFINITE_DATA.HeroHps[(role as PlayerRole).UUID] = 0;
         }
+        else
+        {
+            GameData.INFINITE_DATA.HeroHps.Add((role as PlayerRole).UUID, 0);
+        }
 
         foreach (PlayerRole player in _playerList)
         {
@@ -312,7 +316,8 @@ public class InfiniteBattleScene : InfiniteBattleSceneBase
             }
         }
 
-        // The callback is removed only in onPass. Reaching here twice registers it again.
+        // Any earlier registration is dropped first, so the callback is registered at most once.
+        NetWork.ProtoCallbackMgr.RemoveCallback(ProtoNameIds.SC_CHALLENGE_PASS_BACK, onPass);
         NetWork.ProtoCallbackMgr.AddCallback(ProtoNameIds.SC_CHALLENGE_PASS_BACK, onPass);
         
         
