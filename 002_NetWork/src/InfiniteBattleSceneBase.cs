@@ -209,6 +209,8 @@ public class InfiniteBattleSceneBase : NormalBattleScene {
             //杀完了怪且没有待刷新怪=胜利
             _battleEnded = true;
             _win = true;
+            // Respawns still queued are dropped, so no monster reappears after the win.
+            _refresh_list.Clear();
             new Timer(1.7f, EndBattle);
             if (_playerRole != null)
             {
