@@ -106,6 +106,7 @@ public class InfiniteDifficultySelect : MonoBehaviour
 
       int extraRewardTip = 0;
       int extraBuffTip = 0;
+      bool extraBuffFound = false;
       // Searches only beyond the cleared count up to MaxLevel; the first match sets each counter,
       // and a counter stays 0 when none is found.
       for (int i = _level_id + 1; i <= GameData.INFINITE_DATA.MaxLevel; i++)
@@ -115,8 +116,11 @@ public class InfiniteDifficultySelect : MonoBehaviour
               if (GameConfig.base_challenge[i].reward_extra_tip == 1 && extraRewardTip == 0)
                   extraRewardTip = i - _level_id;
 
-              if (GameConfig.base_challenge[i].extra_buff.Length > 0 && extraBuffTip == 0)
+              if (GameConfig.base_challenge[i].extra_buff.Length > 0 && !extraBuffFound)
+              {
                   extraBuffTip = i - _level_id - 1; // buff是打完下一关后，加成
+                  extraBuffFound = true;
+              }
           }
       }
       _lbExtraBuffTip.text = string.Format("[f2e0ab]再打[ffffff] {0} [-]关可加强属性[-]",extraBuffTip);

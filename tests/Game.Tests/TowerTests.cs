@@ -126,6 +126,7 @@ public class TowerTests
         Assert.Equal("剩余得星不足，请选择其他加成效果", Client.Label("EventTips(Clone)/Tips"));
         Client.Click(add + "Icon2/Flag");
         Assert.Equal("5", Client.Label(Level + "InfoBar/Star1"));
+        Assert.Equal("[f2e0ab]再打[ffffff] 0 [-]关可加强属性[-]", Client.Label(Level + "InfoBar/ExtraBuffTip"));
         TowerState st = Server(user, p => p.Get<TowerState>());
         Assert.Equal(5u, st.Streng.hp + st.Streng.att + st.Streng.arm + st.Streng.ma + st.Streng.md);
         Assert.True(st.Strengthened);
