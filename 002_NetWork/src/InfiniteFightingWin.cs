@@ -153,7 +153,7 @@ public class InfiniteFightingWin : MonoBehaviour
 
 				// Grid items are reused across pages, so the marker left by the hero shown here
 				// before is destroyed before the new hero is bound.
-				if (iconScript.Role != null && _chosenList.ContainsKey(iconScript.Role.Uuid))
+				if (iconScript.Role != null && _chosenList.ContainsKey(iconScript.Role.Uuid) && _chosenList[iconScript.Role.Uuid].transform.parent == itemList[i].transform)
 				{
 					NGUITools.Destroy(_chosenList[iconScript.Role.Uuid]);
 					_chosenList.Remove(iconScript.Role.Uuid);
@@ -363,7 +363,7 @@ public class InfiniteFightingWin : MonoBehaviour
 		{
 			// The under-strength prompt appears only when enough living heroes exist to fill every
 			// slot; otherwise the battle starts with the partial team at once.
-			if (_nowInfo.Count - GameData.INFINITE_DATA.FailedHeros.Count >= SceneConstant.MAX_INFINITE_ROLE)
+			if (GetDataList(0).Count - GameData.INFINITE_DATA.FailedHeros.Count >= SceneConstant.MAX_INFINITE_ROLE)
 			{
 				TipsUtils.ShowSelectTips(string.Format("队伍出战不足{0}人，是否继续战斗", SceneConstant.MAX_INFINITE_ROLE), StartAndFight, "好的", "取消");
 			}
