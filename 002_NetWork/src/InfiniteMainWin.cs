@@ -102,7 +102,7 @@ public class InfiniteMainWin : MonoBehaviour
 		}
 
 		// The save-archive window opens only at level 40 or more or VIP 8 or more; BuyTimes checks
-		// VIP 9 for the same step.
+		// VIP 8 for the same step.
 		if (GameData.INFINITE_DATA.SaveState == 0 && (GameData.PLAYER_DATA.Level >= 40 || GameData.VIP_DATA.Level >= 8) &&
 			GameData.INFINITE_DATA.ArchiveList != null && GameData.INFINITE_DATA.ArchiveList.Count > 0)
 		{
@@ -125,7 +125,7 @@ public class InfiniteMainWin : MonoBehaviour
 	{
 		if (result)
 		{
-			if (GameData.INFINITE_DATA.SaveState == 0 && (GameData.PLAYER_DATA.Level >= 40 || GameData.VIP_DATA.Level >= 9) &&
+			if (GameData.INFINITE_DATA.SaveState == 0 && (GameData.PLAYER_DATA.Level >= 40 || GameData.VIP_DATA.Level >= 8) &&
 				GameData.INFINITE_DATA.ArchiveList != null && GameData.INFINITE_DATA.ArchiveList.Count > 0)
 			{
 				WindowManager.GetInstance().OpenWindow("InfiniteSaveWin");
