@@ -307,6 +307,7 @@ public class InfiniteTimeBar : MonoBehaviour
         _flyTextList.Add(flyText);
         // Each new message replaces the hide timer, so the 2 s countdown restarts from the latest
         // message.
+        TimerManager.GetInstance().RemoveTimer(_hideKillMsgTimer);
         _hideKillMsgTimer = new Timer(2.0f, new TimerEvent(VanishKillMessage), 1, true);
     }
 
