@@ -57,6 +57,7 @@ public class InfiniteWinning : MonoBehaviour
 
         int rewardNotice = 0;
         int attrbuffNotice = 0;
+        bool attrbuffFound = false;
         // Finds the nearest upcoming level with an extra reward and with an extra buff; the buff
         // count is one less, e.g. buff at level 8 from level 5 reads 2.
         for (int i = _level_id + 1; i <= GameData.INFINITE_DATA.MaxLevel; ++i)
@@ -67,9 +68,10 @@ public class InfiniteWinning : MonoBehaviour
                 {
                     rewardNotice = i - _level_id;
                 }
-                if (GameConfig.base_challenge[i].extra_buff.Length > 0 && attrbuffNotice == 0)
+                if (GameConfig.base_challenge[i].extra_buff.Length > 0 && !attrbuffFound)
                 {
                     attrbuffNotice = i - _level_id - 1;
+                    attrbuffFound = true;
                 }
             }
         }
