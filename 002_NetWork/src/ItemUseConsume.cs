@@ -144,7 +144,18 @@ public class ItemUseConsume : MonoBehaviour {
     }
 
     void UseItem() {
-        // Reads Def_Item directly, so repeats skip the used-up stack check done on tap.
+        // Repeats apply the same used-up stack check as tap, and stop once nothing is left.
+        if (GameData.Def_Item.Count == 0) {
+            if (GameData.Def_Item.Bag.GetItemById(GameData.Def_Item.Id) == null) {
+                if (_pressTimer != null) {
+                    _pressTimer._active = false;
+                }
+                TipsUtils.ShowTextTips(string.Format("{0}已使用完",GameData.Def_Item.Name), null, "关闭");
+                return;
+            } else {
+                GameData.Def_Item = GameData.Def_Item.Bag.GetItemById(GameData.Def_Item.Id);
+            }
+        }
         GameData.BAG_DATA.SendUseItem(GameData.Def_Item.Id, _lastPressingUuid, false, _mark);
     }
 
