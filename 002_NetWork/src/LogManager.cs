@@ -45,6 +45,10 @@ public class LogManager
         {
             DownLoad();
         }
+        else
+        {
+            _content = File.ReadAllText(DirectoryURL + LOG_FILE);
+        }
     }
 
     private void DownLoad(WWW www = null)
