@@ -189,6 +189,7 @@ public class LoginMono : MonoBehaviour
             // it is, and the next frame retries through loginNextFlame.
             if (EngineManager.GetInstance().GetSDKId() == 29)
             {
+                EngineManager.GetInstance().SDKState(string.Empty);
                 TipsUtils.ShowSelectTipsImportant("登陆失败，是否重试登录", SetLoginNextFlame, "退出遊戏", "重试");
             }
             else
@@ -210,7 +211,8 @@ public class LoginMono : MonoBehaviour
     {
         if (result == false)
         {
-            loginNextFlame = true;
+            EngineManager.GetInstance().LoginSDK();
+            loginController.ShowTips("重新连接登录");
         }
         else
         {
