@@ -304,6 +304,7 @@ public class LoginWin : MonoBehaviour
 	{
 		if (BaseConfig.UpdateAnnouncementUrl == null || "".Equals(BaseConfig.UpdateAnnouncementUrl.Trim()))
 		{
+			TipsUtils.HideWaitWin("UpdateNotice");
 			yield break;
 		}
 		// The random value makes every request URL different, so a cached copy of the notice is
