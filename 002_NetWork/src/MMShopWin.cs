@@ -4,8 +4,7 @@ using UnityEngine;
 using network;
 
 /// <summary>
-/// One shop cell; _data is only set when the reward type is 1, so Data stays null for any other
-/// entry.
+/// One shop cell; _data is set for every entry, whatever its reward type.
 /// </summary>
 internal class MMItem : MonoBehaviour
 {
@@ -54,8 +53,9 @@ internal class MMItem : MonoBehaviour
 
     public void SetInfo(pb_shop_common_item_info pscii)
     {
-        // Only reward type 1 fills the name and Data; other types still get an icon and cost but
-        // no name, and OnItem would fail on the null Data.
+        // Data is kept for every type; only reward type 1 fills the name, other types still get an
+        // icon and cost but no name.
+        _data = pscii;
         if (pscii.reward_info.type == 1)
         {
             _data = pscii;
