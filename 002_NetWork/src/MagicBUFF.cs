@@ -93,7 +93,7 @@ public class MagicBUFF : BUFFBase
             return;
         }
         
-        float baseAp = _apVo.value + _role.Attack.Base;
+        float baseAp = _apVo.value + _role.Attack.Value;
         // Example: baseAp 100 against armor 30 gives 20 + 50 + up to 10 random, times percent.
         float volatility = _apVo.percent * (baseAp * 0.2f+ Math.Max(0, baseAp * 0.8f - _target.Armor.Value) + UnityEngine.Random.value * baseAp * 0.1f);
         
