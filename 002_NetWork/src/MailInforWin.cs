@@ -80,7 +80,7 @@ public class MailInforWin : MonoBehaviour
         string tag = string.Empty;
         // Captures text inside a final "{...}" at the end of the content; a tag starting with
         // "PVP" marks a battle report.
-        MatchCollection result = Regex.Matches(content, @"(?<={)(?<tag>[\s\S]+)(?=}$)");
+        MatchCollection result = Regex.Matches(content, @"(?<={)(?<tag>[^{]+)(?=}$)");
         if (result.Count > 1)
         {
             // With several matches the first starting with "PVP" wins.
