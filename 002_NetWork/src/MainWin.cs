@@ -761,7 +761,7 @@ public class MainWin : MonoBehaviour
             // the game is paused. The tick fires once at least a second has passed; for example,
             // with _nowTime at 10.0 the next decrement happens on the first frame at or after
             // 11.0.
-            if (Time.realtimeSinceStartup - 1f >= _nowTime)
+            if (GameData.PLAYER_DATA.EnergyTime > 0 && Time.realtimeSinceStartup - 1f >= _nowTime)
             {
                 _nowTime = Time.realtimeSinceStartup;
                 // The countdown is decremented in the shared player data, not in a local copy.
