@@ -3,7 +3,10 @@ using UnityEngine;
 public static class MathUtils {
 
     public static string SeparatedStr(string str) {
-        for (int n = str.Length; n > 3; n -= 3) {
+        int end = str.IndexOf('.');
+        if (end < 0) end = str.Length;
+        int start = (str.StartsWith("-") || str.StartsWith("+")) ? 1 : 0;
+        for (int n = end; n - start > 3; n -= 3) {
             str = str.Insert(n - 3, ",");
         }
         return str;
