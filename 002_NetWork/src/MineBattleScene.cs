@@ -49,9 +49,8 @@ public class MineBattleScene : PvpBattleSceneBase
 		{
 			myZero = 1;
 		}
-		// Reads five uuids by index, so _myHeroUuids must hold at least five entries or this
-		// throws.
-		for(int i = 1; i < 6; i++)
+		// Reads up to five uuids by index, stopping early when _myHeroUuids holds fewer.
+		for(int i = 1; i < 6 && i <= _myHeroUuids.Count; i++)
 		{
 			DataRole role = GameData.MY_ROLE_DATA.GetRoleByUuid(_myHeroUuids[i-1]);
 			if(role != null)
