@@ -184,6 +184,9 @@ public class MineData {
             if (_mineEnergy == 30) {
                 _energyRecoveryTime = 0;
             }
+        } else if (_mineEnergy >= 30) {
+            _energyRecoveryTime = 0;
+            _lastUpdateRobSustainTimeMilli = Time.realTimeMilli;
         }
     }
     protected void HideHintInMain() {
