@@ -148,7 +148,7 @@ public class MineIcon : MonoBehaviour {
 		}
 		
 		// Can rob
-		if ((0 == GameData.MY_MINE.EnemyMineData.RobbingId 
+		if (null != _mineInfoForRob && (0 == GameData.MY_MINE.EnemyMineData.RobbingId 
 			|| GameData.MY_MINE.EnemyMineData.RobbingId == _mineInfoForRob.id)
 			&& _occupyType > 0 && !_occupyComplete) {
 			CreateCanRobEffect();
@@ -222,6 +222,8 @@ public class MineIcon : MonoBehaviour {
 		} else {
 			// Fires again when the seconds part of the count runs out, just as the shown minute
 			// changes.
+			if (_updateTimer != null)
+				_updateTimer._active = false;
 			_updateTimer = new Timer(second + 1, UpdateTimeAndReward, 0, true);
 			if (1 == _type) {
 				if (hour > 0) {
