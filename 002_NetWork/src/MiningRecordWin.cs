@@ -47,8 +47,8 @@ public class MiningRecordWin : MonoBehaviour {
 		
 		string time = string.Empty;
 		
-		// Seconds since 1970 from local time; rob_time is compared in the same seconds.
-		System.TimeSpan st = System.DateTime.Now - new System.DateTime(1970, 1, 1);
+		// Seconds since 1970 from UTC time; rob_time is compared in the same seconds.
+		System.TimeSpan st = System.DateTime.UtcNow - new System.DateTime(1970, 1, 1);
 		// Adding 60 seconds rounds up, so a raid 30 s ago reads 1 minute. 60 minutes and more show
 		// whole hours.
 		int minute = (int)((st.TotalSeconds - (double)record.rob_time + 60.0d) / 60.0);

@@ -346,11 +346,11 @@ namespace GameServer
                 if (InBattle(st, hp.uuid)) st.Hps[hp.uuid] = Math.Min(1000, hp.hp);
             bool won = guards.TrueForAll(h => Hp(st, h.uuid) == 0), lost = st.Fighting.TrueForAll(u => Hp(st, u) == 0);
             sc_mine_rob_battle_end_back res = new sc_mine_rob_battle_end_back { result = won ? 1u : lost ? 2u : 3u };
-            // rob_time: seconds since 1970 on the local clock, as MiningRecordWin counts them.
+            // rob_time: seconds since 1970 (UTC), as MiningRecordWin counts them.
             pb_single_mine_rob_record record = new pb_single_mine_rob_record
             {
                 player_icon = p.Icon, player_name = p.Name, server_id = Server.ServerId.ToString(), is_success = won && Running(m), occupy_type = m.Type,
-                rob_time = (uint)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds,
+                rob_time = (uint)Player.Now,
             };
             st.Fighting.Clear();
             if (record.is_success)
