@@ -153,6 +153,10 @@ public class MiningStateWin : MonoBehaviour
 		CreateMiningEffect();
 
 		// 创建新更新块
+		if(_updateTimer != null)
+		{
+			_updateTimer._active = false;
+		}
 		_updateTimer = new Timer(seconds + 1, UpdateTime);
 		
 		// 显示剩余时间
