@@ -43,6 +43,9 @@ public class MiningWin : MonoBehaviour
 	// 更新数据计数
 	protected int _updateCounter;
 
+	// 抢夺结束提示已弹出
+	protected bool _robEndTipShown;
+
 	// 飞的奖励
 	protected GameObject _flyTextUnit;
 
@@ -128,7 +131,7 @@ public class MiningWin : MonoBehaviour
 		// This mirrors the left cloud on the right edge.
 		_rightCloud.transform.localPosition = new Vector3(image.width / 2 + uiWidth, 0.0f);
 		_rightCloud.from = _rightCloud.transform.localPosition;
-		_rightCloud.to = new Vector3(image.width / 2 - Screen.width / 5, 0.0f);
+		_rightCloud.to = new Vector3(image.width / 2 - uiWidth * 2 / 5, 0.0f);
 
 		// 更新按钮显示
 		// 有新获取到的数据和抢占点数
@@ -196,6 +199,13 @@ public class MiningWin : MonoBehaviour
 			GameData.MY_MINE.UpdateMineInfoCallback -= UpdateMineInfo;
 			GameData.MY_MINE.UpdateMineRobSustainCallback -= UpdateRobSusbantInfo;
 		}
+
+		if(type != 1 && Controller.Type == 1)
+		{
+			NetWork.ProtoCallbackMgr.RemoveCallback(ProtoNameIds.SC_DRAW_REWARD, GotDrawReward);
+		}
+
+		_robEndTipShown = false;
 
 		// 修改状态,handle会根据状态自动重置所有数据
 		Controller.Type = type;
@@ -286,7 +296,11 @@ public class MiningWin : MonoBehaviour
 		if(minutes == 0)
 		{
 			_timeBarNumber1.spriteName = "No0";
-			TipsUtils.ShowTextTips("抢夺结束！", ChangeToType1, "退出");
+			if(!_robEndTipShown)
+			{
+				_robEndTipShown = true;
+				TipsUtils.ShowTextTips("抢夺结束！", ChangeToType1, "退出");
+			}
 		}
 	}
 
