@@ -282,8 +282,14 @@ public class MiraculousCompoundWin : MonoBehaviour
         _result.transform.Find("ShowEquip").gameObject.SetActive(true);
         Transform contentTransform = _result.transform.Find("ShowEquip/AttributePanel/Content");
 
-        // Adds a new ItemIcon component on every call to the same object.
-        contentTransform.Find("ItemIcon").gameObject.AddComponent<ItemIcon>().SetInfo(_item.Id, _item.Strengthen);
+        // Reuses the ItemIcon component on the object, adding it only the first time.
+        GameObject itemIconObj = contentTransform.Find("ItemIcon").gameObject;
+        ItemIcon itemIcon = itemIconObj.GetComponent<ItemIcon>();
+        if (itemIcon == null)
+        {
+            itemIcon = itemIconObj.AddComponent<ItemIcon>();
+        }
+        itemIcon.SetInfo(_item.Id, _item.Strengthen);
         contentTransform.Find("TextName").GetComponent<UILabel>().text = _item.Name;//神装名字
         string str = string.Empty;
         switch (_item.Type-111)
