@@ -112,6 +112,7 @@ public class MiraculousShopWin : MonoBehaviour
         if (leftTime <= 0)
         {
             WindowManager.GetInstance().CloseWindow(GetType().Name);
+            return;
         }
         // Splits seconds into fields with no zero padding, e.g. 3725 becomes 1:2:5.
         int hour = leftTime / 3600;
