@@ -137,11 +137,14 @@ public class MyMission {
     }
 
     /// <summary>
-    /// Appends without clearing, so a repeated full snapshot duplicates entries in both lists and
-    /// would leave stale ids in the hint sets.
+    /// Clears both lists and hint sets first, so a repeated full snapshot replaces the old state.
     /// </summary>
     private void OnMissionCallBack(object msg) {
         network.sc_mission unPackinfo = (network.sc_mission)msg;
+        _taskMissionList.Clear();
+        _dailyMissionList.Clear();
+        _taskRec.Clear();
+        _dailyRec.Clear();
         List<network.mission> missionarr = unPackinfo.missions;
         for (int i = 0, len = missionarr.Count; i < len; i++) {
             MissionData mission = new MissionData (missionarr [i].id);
@@ -212,9 +215,9 @@ public class MyMission {
     }
     private void OnFreeReward(object msg) {
         network.sc_mission_free_rewards unPackInfo = (network.sc_mission_free_rewards)msg;
-        // Replaces the whole list with the message's list; it may be null if the message carries
+        // Replaces the whole list with the message's list, or an empty list if the message carries
         // none.
-        _freeList = unPackInfo.mission_free_reward_unit_s;
+        _freeList = unPackInfo.mission_free_reward_unit_s ?? new List<network.mission_free_reward_unit>();
         FreeHint();
     }
     private void OnAddFreeReward(object msg) {
