@@ -845,9 +845,9 @@ public class MobaBattleScene : NormalBattleScene
 
 	protected void ExitFountain(int camp, ObjectBase obj)
 	{
-		// The heal flag is per camp, not per hero. Any active hero leaving clears it, even if a
-		// teammate is still inside.
-		if (obj is PlayerRole && obj.Active)
+		// The heal flag is per camp, not per hero. Any active hero of that camp leaving clears it,
+		// even if a teammate is still inside.
+		if (camp == obj.Camp && obj is PlayerRole && obj.Active)
 		{
 			_heroCampInTheirFountain.Remove(camp);
 		}
