@@ -46,7 +46,7 @@ public class MobaMonsterAI : MonsterAI
 				{
 					// Until a non-tower is found, only the nearest tower is tracked. The first
 					// non-tower resets nearest to its own distance, and after that only later
-					// candidates, towers included, can replace it.
+					// non-tower candidates can replace it.
 					if(target2 == null)
 					{
 						if(entity.Value is Tower)
@@ -69,7 +69,7 @@ public class MobaMonsterAI : MonsterAI
 					else
 					{
 						float d = VectorUtils.Distance2D(v.GameView.transform.position, _role.GameView.transform.position) - v.Radius.Value;;
-						if(d < nearest)
+						if(d < nearest && !(v is Tower))
 						{
 							nearest = d;
 							target2 = v;
