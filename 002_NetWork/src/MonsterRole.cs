@@ -204,7 +204,10 @@ public class MonsterRole : RoleBase
 	{
 		// Targets are cleared before base disposal; the nav mesh is turned off after, only if a
 		// controller exists.
-		AI.CleanTargets();
+		if (AI != null)
+		{
+			AI.CleanTargets();
+		}
 		base.Dispose ();
 		if (Controller != null)
 		{
