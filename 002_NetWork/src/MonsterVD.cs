@@ -11,7 +11,7 @@ public class MonsterVD : MonoBehaviour
     void OnTriggerEnter(Collider other)
     {
         BaseData data = other.gameObject.GetComponent<BaseData>();
-        RoleBase role = data._objBase as RoleBase;
+        RoleBase role = data != null ? data._objBase as RoleBase : null;
         if (role != null && role.Camp != _role.Camp && role.Camp != CampEnum.neutral)
         {
             _role.AI.GoIntoView(role);
@@ -21,7 +21,7 @@ public class MonsterVD : MonoBehaviour
     void OnTriggerExit(Collider other)
     {
         BaseData data = other.gameObject.GetComponent<BaseData>();
-        RoleBase role = data._objBase as RoleBase;
+        RoleBase role = data != null ? data._objBase as RoleBase : null;
         // On exit from view only hiding enemies are removed; visible ones stay tracked until they
         // leave the detection trigger.
         if (role != null && _role.AI._targetsInHD.ContainsKey(role.Id) && role.Hiding)
