@@ -74,7 +74,8 @@ public class MoreAttackBUFF : BUFFBase
     private void DisposeBuff()
     {
         foreach (BUFFBase buff in _buffs) {
-            buff.KillBuff();
+            if (buff != null)
+                buff.KillBuff();
         }
         
         _buffs.Clear();
