@@ -318,9 +318,9 @@ public class MyCamera : MonoBehaviour {
                 centerTemp = _heroCenter;
             }
         } else {
-            // No heroes means monsters alone drive the camera, and the early return above
-            // guarantees the count is above zero.
-            centerTemp = monsterCenter / _monsters.Count;
+            // No heroes means fixed positions, or else monsters alone, drive the camera, and the
+            // early return above guarantees the monster count is above zero.
+            centerTemp = _positions.Count > 0 ? positionCenter / _positions.Count : monsterCenter / _monsters.Count;
         }
         Vector3 ToPos = centerTemp + new Vector3(0, heightOfTargets / 2, 0) + _cameraVector * distanceTemp;
         Vector3 direct_vec = ToPos - transform.position;
