@@ -282,12 +282,6 @@ public class MyChat
         unit.Words = guildNotice.msg;
         AddMessage(unit);
         SaveLocalMessage();
-
-        // AddMessage already raised AddChatMessage, so listeners get this notice twice.
-        if (AddChatMessage != null)
-        {
-            AddChatMessage(5, unit);
-        }
     }
 
     private void OnSystemAnnounce(object msg)
@@ -302,10 +296,6 @@ public class MyChat
             unit.PlayerIcon = "H0";
             AddMessage(unit);
             SaveLocalMessage();
-            if (AddChatMessage != null)
-            {
-                AddChatMessage(1, unit);
-            }
         }
     }
 

@@ -21,6 +21,9 @@ public class NoticeTests
         Assert.True(Client.Until(() => info.text == "维护通知"));
         Assert.Equal((ControlerManager.GetControler("SystemCtrlWin") as SystemCtrlController).Notice, info.gameObject.activeSelf);
         Assert.Contains(GameData.CHAT_DATA.WorldMessages, m => m.Words == "维护通知");
+        // The chat shows it once.
+        Client.Frames(0.5f);
+        Assert.Single(Program.Find("ChatWin(Clone)").GetComponentsInChildren<UILabel>(), l => l.text.Contains("维护通知"));
 
         GameServer.Player p = GameFixture.Server.Players[user];
         ulong diamonds = p.Diamond;
