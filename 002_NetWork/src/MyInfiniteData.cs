@@ -256,7 +256,7 @@ public class MyInfiniteData
         // Config floors for the endpoints come from the first monster of step 1 of level 1 and
         // step 3 of the last unlocked level. MaxLevel therefore has to be at least 1 here.
         int id1 = GameConfig.base_challenge_step[GameConfig.base_challenge[1].step_id[1]].monsters[0];
-        int id2 = GameConfig.base_challenge_step[GameConfig.base_challenge[MaxLevel - 1].step_id[3]].monsters[0];
+        int id2 = GameConfig.base_challenge_step[GameConfig.base_challenge[MaxLevel].step_id[3]].monsters[0];
 
         _unit_of_monsters monBase1 = GameConfig.monsters[id1];
         _unit_of_monsters monBase2 = GameConfig.monsters[id2];
