@@ -92,8 +92,8 @@ public class MyLevel
             nextScene.PlayerList = oldScene.PlayerList;
             nextScene.PlayerRole = oldScene.PlayerRole;
             nextScene.SummonList = oldScene.PlayerSummons;
-			// MaxRoleId is taken from the old scene's next-scene id.
-			nextScene.MaxRoleId = oldScene._nextSceneId;
+			// MaxRoleId is carried over from the old scene.
+			nextScene.MaxRoleId = oldScene.MaxRoleId;
             nextScene._isFirstScene = false;
             nextScene.Killcount = oldScene.Killcount;
         }
