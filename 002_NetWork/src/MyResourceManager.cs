@@ -119,16 +119,33 @@ public class MyResourceManager
 		}
 
 		string[] tPaths = DependenciesData.GetInstance().CalculateRealityPaths(paths);
+		List<string> tKeep = new List<string>();
 		foreach (string tPath in tPaths)
 		{
 			if (tList.Contains(tPath))
 			{
 				tList.Remove(tPath);
+				tKeep.Add(tPath);
 			}
 		}
 		
 		//unload 差集
-		UnloadResources(tList.ToArray(), sign, gc);
+		UnloadResources(tList.ToArray(), sign, false);
+		foreach (string tPath in tKeep)
+		{
+			if (!_cites.ContainsKey(tPath))
+			{
+				_cites.Add(tPath, new List<string>());
+			}
+			if (!_cites[tPath].Contains(sign))
+			{
+				_cites[tPath].Add(sign);
+			}
+		}
+		if (gc)
+		{
+			UnloadUnusedResources(false);
+		}
 		
 		LoadResources(paths, sign, complete);
 	}
@@ -355,6 +372,8 @@ public class MyResourceManager
 		if (assets == null)
 		{
 			Debug.LogError("resource is null :" + path);
+			_loadingPaths.Remove(path);
+			LoadNextResource();
 			return;
 		}
 		// A duplicate arrival is dropped but still cleared from loading, so the queue keeps
@@ -387,8 +406,11 @@ public class MyResourceManager
 	}
 
 	private void LoadError(string error, string path) {
+		path = BundlePathToResourcePath(path);
 		Debug.LogError("loadError: " + path + "  " + error);
 		TipsUtils.ShowTextTips("loadError: " + path, null, "关闭");
+		_loadingPaths.Remove(path);
+		LoadNextResource();
 	}
 	
 	public void PrintWaitingPath()
