@@ -212,7 +212,8 @@ public class MyRoleData
 	    {
 		    showString.Add(s);
 	    }
-        TipsUtils.ShowLabelTips(showString, new Vector3(0, 170, 0), 0.4f, 2.0f);
+        if (upgradeInfo.result == 0)
+            TipsUtils.ShowLabelTips(showString, new Vector3(0, 170, 0), 0.4f, 2.0f);
 
         if (upgradeInfo.result != 0)
             TipsUtils.ShowEventTips(TextUtils.GetString(upgradeInfo.err_msg), new Vector3(0, -15), 2.0f);
