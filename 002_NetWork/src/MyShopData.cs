@@ -58,6 +58,7 @@ public class MyShopData
         _fieldShopItemList = new List<pb_shop_common_item_info>();
         _honorShopItemList = new List<pb_shop_common_item_info>();
         _infiniteShopItemList = new List<pb_shop_common_item_info>();
+        _scoreShopItemList = new List<pb_shop_common_item_info>();
         _fairShopItemList = new List<pb_shop_common_item_info>();
         _highLadderShopItemList = new List<pb_shop_common_item_info>();
 
@@ -496,7 +497,7 @@ public class MyShopData
                 UpdateHighLadderShopItemCallBack();
                 break;
             case 9:
-                UpdateShopItem(item, _guildShopItemList);
+                UpdateShopItem(item, GuildShopItemList);
                 UpdateGuildShopItemCallBack();
                 break;
             default:
