@@ -194,7 +194,13 @@ public class MyVIP
         // only on the step that brings it to zero.
         if (_onlineBonusTime > 0)
         {
-            _onlineBonusTime--;
+            long now = Time.realTimeMilli;
+            _onlineBonusTime -= now - _onlineBonusLastTime;
+            _onlineBonusLastTime = now;
+            if (_onlineBonusTime < 0)
+            {
+                _onlineBonusTime = 0;
+            }
             OnlineBonusTimeUpdate();
 
             if (_onlineBonusTime == 0)
