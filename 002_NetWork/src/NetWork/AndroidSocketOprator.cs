@@ -206,7 +206,7 @@ namespace NetWork
             int tBytesRead;
             try
             {
-                // A zero-byte read starts no new receive, so reading stops there.
+                // A zero-byte read means the server closed the link, so it disconnects below.
                 tBytesRead = tHandler.EndReceive(ar);
             }
             catch (SocketException e)
@@ -281,7 +281,7 @@ namespace NetWork
 
                                 // The login reply supplies the reconnect key and the key later
                                 // used for both decrypting and sending.
-                                if (tProtoType == ProtoNameIds.SC_LOGIN_REPLY)
+                                if (tProtoType == ProtoNameIds.SC_LOGIN_REPLY && tProto != null)
                                 {
                                     _reconnectKey = (tProto as network.sc_login_reply).reconnect_key;
                                     _encryptKey = (tProto as network.sc_login_reply).proto_key;
@@ -294,7 +294,8 @@ namespace NetWork
 
                                 // Constructing queues the packet for the main thread, so handlers
                                 // never run on this socket thread.
-                                new ProtoToMainThreadCallback(tProtoType, tProto);
+                                if (tProto != null)
+                                    new ProtoToMainThreadCallback(tProtoType, tProto);
                             }
                             else
                             {
@@ -354,7 +355,12 @@ namespace NetWork
                 catch (Exception e)
                 {
                     Debug.LogException(e);
+                    Disconnect();
                 }
+            }
+            else
+            {
+                Disconnect();
             }
         }
 
