@@ -29,15 +29,16 @@ namespace NetWork
         webRequest.Method = "GET";
         webRequest.ContentType = "text/html;charset=UTF-8";
 
-        HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
+        using (HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse())
+        using (Stream responseStream = response.GetResponseStream())
+        using (StreamReader sr = new StreamReader(responseStream, System.Text.Encoding.GetEncoding("utf-8")))
+        {
+            string retString = sr.ReadToEnd();
+            sr.Close();
+            responseStream.Close();
 
-        Stream responseStream = response.GetResponseStream();
-        StreamReader sr = new StreamReader(responseStream, System.Text.Encoding.GetEncoding("utf-8"));
-        string retString = sr.ReadToEnd();
-        sr.Close();
-        responseStream.Close();
-
-        return retString;
+            return retString;
+        }
     }
 
 	public static Http GetInstance()
@@ -72,10 +73,15 @@ namespace NetWork
                 byte[] tPostBytes = Encoding.UTF8.GetBytes(tData);
                 //将用来设置header的属性值，传入
                 tWebRequest.ContentLength = tPostBytes.Length;
-                Stream tNewStream = tWebRequest.GetRequestStream();
-                //将postBytes放到webrequest对象里的stream里进行传输。
-                //write方法用来放入需要传输的内容
-                tNewStream.Write(tPostBytes, 0, tPostBytes.Length);
+                using (Stream tNewStream = tWebRequest.GetRequestStream())
+                {
+                    //将postBytes放到webrequest对象里的stream里进行传输。
+                    //write方法用来放入需要传输的内容
+                    tNewStream.Write(tPostBytes, 0, tPostBytes.Length);
+                }
+                using (WebResponse tResponse = tWebRequest.GetResponse())
+                {
+                }
                 break;
             }
             catch (Exception)
