@@ -33,8 +33,8 @@ public class NewEquipItem : MonoBehaviour {
         // throws.
         _bg.color = ColorUtils.ItemColors[item.Star - 1];
         IconUtils.SetIcon(_icon, item.Icon);
-        // Counts of 2 or less show no number.
-        _count.text = item.Count > 2 ? item.Count.ToString() : string.Empty;
+        // Counts of 1 or less show no number.
+        _count.text = item.Count > 1 ? item.Count.ToString() : string.Empty;
     }
 
     void OnItemClick(GameObject go) {
