@@ -120,6 +120,9 @@ public class NewEquipWin : MonoBehaviour {
     
     void OnButtonCtrlClick(GameObject button) {
         SoundManager.GetInstance().PlaySound("CSSound/Other/button-click.mp3");
+        if (_selectItem == null) {
+            return;
+        }
         switch (_selectType) {
             case 0: /* 穿戴 */
                 // Equip path: the level check and the duplicate check both run before the window
@@ -203,7 +206,7 @@ public class NewEquipWin : MonoBehaviour {
         }
         var _list = GameData.BAG_DATA.GetItemListByType(MyBagData.Bag.EquipBag, 102);
         foreach (var item in _list) {
-            if (item.Id == _selectItem.Id) {
+            if (_selectItem != null && item.Id == _selectItem.Id) {
                 _equipment.NowType = 0;
                 UpdateEquipShow(item);
                 break;
