@@ -1087,11 +1087,11 @@ public class NormalBattleScene : SceneBase
             {
                 NavMeshHit hit;
                 // When the nav agent is disabled, the death point is snapped to the nav mesh
-                // within 5 units using area mask 1. SamplePosition's result is not checked, so a
-                // failed sample leaves the default hit position.
-                NavMesh.SamplePosition(obj.GameView.transform.position, out hit, 5, 1);
-                _dieOn = hit.position;
-                _dieBody = hit.position;
+                // within 5 units using area mask 1. If the sample fails, the object's own
+                // position is used.
+                bool sampled = NavMesh.SamplePosition(obj.GameView.transform.position, out hit, 5, 1);
+                _dieOn = sampled ? hit.position : obj.GameView.transform.position;
+                _dieBody = _dieOn;
             }
             else
             {
