@@ -489,6 +489,7 @@ public class ObjectBase
             BeHitFunc(attacker, this, damage, attackSpecial);
 		}
 		// The fraction is truncated; a hit of 99.9 removes 99.
+		bool wasReallyDead=isReallyDead;
 		Hp-=(int)damage;
 		if(_hurtSound!=null)
 		{
@@ -496,7 +497,7 @@ public class ObjectBase
 		}
 
         // The kill callback fires only for a real death, never for a false one.
-        if (isReallyDead)
+        if (isReallyDead && !wasReallyDead)
         {
             attacker._killBack(this);
         }
@@ -576,9 +577,10 @@ public class ObjectBase
 		_model.transform.rotation=_gameView.transform.rotation;
 		_model.transform.parent=_gameView.transform;
 		_model.transform.localScale=new Vector3(_modelScale,_modelScale,_modelScale);
-		_artInfo=GameData.art_roles[modelName.Split('-')[0]];
+		string artKey=modelName.Split('-')[0];
+		_artInfo=GameData.art_roles.ContainsKey(artKey)?GameData.art_roles[artKey]:new _unit_of_art_roles();
 
-        if (_artInfo.sound_attack.Length > 0)
+        if (!string.IsNullOrEmpty(_artInfo.sound_attack))
         {
             _attackSound = _artInfo.sound_attack;
         }
@@ -586,7 +588,7 @@ public class ObjectBase
         {
             _attackSound = null;
         }
-        if (_artInfo.sound_hurted.Length > 0)
+        if (!string.IsNullOrEmpty(_artInfo.sound_hurted))
         {
             _hurtSound = _artInfo.sound_hurted;
         }
@@ -594,7 +596,7 @@ public class ObjectBase
         {
             _hurtSound = null;
         }
-        if (_artInfo.sound_dead.Length > 0)
+        if (!string.IsNullOrEmpty(_artInfo.sound_dead))
         {
             _dieSound = _artInfo.sound_dead;
         }
