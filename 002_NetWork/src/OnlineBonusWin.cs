@@ -74,8 +74,8 @@ public class OnlineBonusWin : MonoBehaviour {
                 _items[i].gameObject.SetActive(count > i);
             }
         } else {
-            // Adds grid children without clearing old ones, so this branch assumes it runs once
-            // per window.
+            // Clears old grid children before adding the current rewards.
+            _gridList.transform.RemoveChildren();
             for (int i = 0; i < count; i++) {
                 GameObject item = NGUITools.AddChild(_gridList.gameObject, _itemIcon);
                 RewardIcon reward = item.AddComponent<RewardIcon>();
