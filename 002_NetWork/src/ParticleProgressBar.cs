@@ -195,7 +195,7 @@ public class ParticleProgressBar
                 _roleObj._hpEvent += UpdateBloodBar;
                 break;
             case ParticleProgressBarType.SUMMONEXPEDITIONBAR:
-                _summonBar = new BarLoader(_texture, _textures[2], _textureSizes[2], _textures[3], _textureSizes[3], (_texture.height + _textureSizes[1][1]) >> 1);
+                _summonBar = new BarLoader(_texture, _textures[2], _textureSizes[2], _textures[3], _textureSizes[3], (_texture.height + _textureSizes[5][1]) >> 1);
                 UpdateExpeditionSummonBar(0);
                 (_roleObj as ExpeditionInvitePlayer).Controller.UpdateEvent += UpdateExpeditionSummonBar;
 
@@ -248,12 +248,17 @@ public class ParticleProgressBar
 
     /// <summary>
     /// Calling this more than once is harmless because of the _destoryed flag. Event handlers added
-    /// in InitTextrue are not removed here.
+    /// in InitTextrue are removed here.
     /// </summary>
     public virtual void Destroy()
     {
         if (_destoryed) return;
         _destoryed = true;
+        _roleObj._hpEvent -= UpdateBloodBar;
+        SummonRole summon = _roleObj as SummonRole;
+        if (summon != null) summon.Controller.UpdateEvent -= UpdateSummonBar;
+        ExpeditionInvitePlayer invite = _roleObj as ExpeditionInvitePlayer;
+        if (invite != null) invite.Controller.UpdateEvent -= UpdateExpeditionSummonBar;
         _roleObj = null;
 
         // Errors during teardown are swallowed so the destroyed flag stays set even if the objects
@@ -261,6 +266,8 @@ public class ParticleProgressBar
         try
         {
             UnityEngine.Object.Destroy(_texture);
+            UnityEngine.Object.Destroy(_partSys.renderer.material);
+            UnityEngine.Object.Destroy(_sha);
             _partSys.transform.parent = null;
             UnityEngine.Object.Destroy(_partSys.gameObject);
         }
