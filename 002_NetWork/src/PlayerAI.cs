@@ -408,7 +408,7 @@ public class PlayerAI : RoleAI<PlayerRole>
                     }
                     else
                     {
-                        if (VectorUtils.SamePositionOnXZ(_role.GameView.transform.position, _targetVector))
+                        if (state == 4 || VectorUtils.SamePositionOnXZ(_role.GameView.transform.position, _targetVector))
                         {
                             nextState = 0;
                         }
