@@ -130,6 +130,7 @@ public class PlayerController : Controller<PlayerRole>
             if (System.Math.Abs(MoveSpeed - speed) > 0.01)
             {
                 MoveSpeed = speed;
+                ResetRunActionSpeed();
             }
         }
         else if (MoveSpeed != _role.Speed.Value)
