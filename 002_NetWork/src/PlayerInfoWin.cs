@@ -32,6 +32,7 @@ public class PlayerInfoWin : MonoBehaviour {
 	private GameObject _privilegeContent;			// vip特权
 	private UILabel _privilege;  					// vip特权
 	private GameObject _pointUnit;					// vip特权的一个点
+	private List<GameObject> _points = new List<GameObject>();	// 已创建的vip特权点
 	
 	private string _icon;							// 要更换的玩家头像
 	private string _name;							// 要更换的玩家名字
@@ -169,10 +170,15 @@ public class PlayerInfoWin : MonoBehaviour {
 		// Points sit 11 units left of the text and are centred on the first line's height.
 		int relatedX = (int)_privilege.transform.localPosition.x - 11;
 		int relatedY = (int)_privilege.transform.localPosition.y - _privilege.fontSize / 2 + 2;
+		foreach (GameObject oldPoint in _points) {
+			Destroy(oldPoint);
+		}
+		_points.Clear();
 		// One point per newline-separated privilege; the Y step depends on how many lines that
 		// entry wraps to.
 		for (int i = 0; i < privileges.Length; ++i) {
 			GameObject point = (GameObject)NGUITools.AddChild(_privilegeContent, _pointUnit);
+			_points.Add(point);
 			point.transform.localPosition = new Vector3(relatedX, relatedY, 0);
 			int length = 0;
 			for (int j = 0; j < privileges[i].Length; ++j) {
