@@ -37,8 +37,8 @@ public class PlayerRole : RoleBase
 		_extraSkill=extraSkill;
         _titleId = titleId;
 
-        // An error while building shows a tip instead of throwing, so the role may be left partly
-        // set up.
+        // An error while building shows a tip and is then thrown again, so no partly set up role
+        // is returned.
         try
         {
             GenerateHeroData(data);
@@ -57,6 +57,7 @@ public class PlayerRole : RoleBase
         {
             Debug.LogException(ex);
             TipsUtils.ShowTextTipsImportant(ex.ToString(), null, "关闭");
+            throw;
         }
 	}
 
