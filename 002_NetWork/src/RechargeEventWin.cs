@@ -166,6 +166,11 @@ public class RechargeEventWin : MonoBehaviour
         }
     }
 
+    private void OnDestroy()
+    {
+        CameraUtils.AdjustUIModleCamera(_thisAngle);
+    }
+
     public RechargeEventController Controller
     {
         get { return _controller; }
