@@ -67,8 +67,10 @@ public class RegisterAndLoginUtils
         {
             if (e.Error == null)
             {
-                StreamReader reader = new StreamReader(e.Result);
-                result = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(e.Result))
+                {
+                    result = reader.ReadToEnd();
+                }
                 Console.WriteLine(result);
             }
             else if (e.Error is WebException)
@@ -82,6 +84,7 @@ public class RegisterAndLoginUtils
         catch (System.Exception ex)
         {
             Debug.LogException(ex);
+            result = ex.Message;
         }
 			
 		lock (locker) {
