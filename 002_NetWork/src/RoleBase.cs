@@ -1634,10 +1634,10 @@ public class RoleBase : ObjectBase
             try
             {
                 // If the named mount point does not exist, the exception is swallowed and
-                // _outgoing keeps its previous value.
+                // _outgoing is cleared.
                 _outgoing = HangTrans[model.outgoing];
             }
-            catch { }
+            catch { _outgoing = null; }
         }
 
         return model;
