@@ -58,11 +58,11 @@ public class SC_shakeCamera : MonoBehaviour
                     frameTime = 0;
                     // Each axis offset is maxRange * R / 2, so at most 0.5*0.25/2 = 0.0625 units
                     // from the base.
-                    float R1X = Random.Range(0.0f, 0.25f);
+                    float R1X = Random.Range(0, 2);
                     float R1 = Random.Range(0.0f, 0.25f);
-                    float R2X = Random.Range(0.0f, 0.25f);
+                    float R2X = Random.Range(0, 2);
                     float R2 = Random.Range(0.0f, 0.25f);
-                    float R3X = Random.Range(0.0f, 0.25f);
+                    float R3X = Random.Range(0, 2);
                     float R3 = Random.Range(0.0f, 0.25f);
                     foreach (var cam in _cams)
                     {
