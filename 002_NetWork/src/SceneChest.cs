@@ -71,10 +71,10 @@ public class SceneChest
 		_gameObject.transform.eulerAngles = new Vector3 (0, angel - addAngel, 0);
 		_gameObject.animation.Play(animationName); // 播放跳的动画
 		_dis = UnityEngine.Random.Range (0.5f, 2f); // 计算出跳的距离
-		// Math.Sin and Math.Cos take radians, yet angel is in degrees, so the travel direction is
-		// not the facing set above. Dividing by the clip length makes the jump end with the
+		// Math.Sin and Math.Cos take radians, so angel is converted from degrees to follow the
+		// facing set above. Dividing by the clip length makes the jump end with the
 		// animation, e.g. 1.5 units over a 0.75 s clip gives speed 2.
-		_speedVect = new Vector3 ((float)Math.Sin (angel) * _dis, 0, (float)Math.Cos (angel) * _dis) / _gameObject.animation [animationName].length; // 计算出跳的速度
+		_speedVect = new Vector3 ((float)Math.Sin (angel * Mathf.Deg2Rad) * _dis, 0, (float)Math.Cos (angel * Mathf.Deg2Rad) * _dis) / _gameObject.animation [animationName].length; // 计算出跳的速度
 		_speed = _dis / _gameObject.animation [animationName].length; // 速度数度
 		_state = 0;
 		// When the scene has already ended, the jump is skipped in effect: PickUp moves straight
