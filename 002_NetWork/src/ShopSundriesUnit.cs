@@ -101,6 +101,7 @@ public class ShopSundriesUnit : MonoBehaviour
         _unit_of_shop_items shopItem = GameConfigManager.shop_items[_id];
         uint nowCount = GameData.SHOP_DATA.ShopBuyLimitList[(uint)shopItem.id][1] -
                             GameData.SHOP_DATA.ShopBuyLimitList[(uint)shopItem.id][0];
+        _countBar.SetInfo((int)nowCount, false);
         _textCount.text = nowCount.ToString();
 
         // Keeps the chosen quantity within the picker's current maximum.
