@@ -301,10 +301,15 @@ public class ShopWin : MonoBehaviour
 
     /// <summary>
     /// Returns true when the timer for the item's mode has run out. Any other mode never counts as
-    /// free. Unlike the text helpers, it does not check ContainsKey first.
+    /// free. Like the text helpers, a mode 2 or 3 item with no timer entry counts as free.
     /// </summary>
     private bool CheckFreeTimes(_unit_of_shop_items item)
     {
+        if (!GameData.SHOP_DATA.GetItemTimerList.ContainsKey(item.id))
+        {
+            return item.mode == 2 || item.mode == 3;
+        }
+
         ShopItem ts = GameData.SHOP_DATA.GetItemTimerList[item.id];
         if (item.mode == 2)
         {
