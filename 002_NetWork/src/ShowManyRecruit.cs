@@ -84,7 +84,7 @@ public class ShowManyRecruit : MonoBehaviour
 			}
 		}
 		else
-			str = string.Format("[311507]今日免费[-]{0}/{1}[311507]次[-]", GameData.SHOP_DATA.GetItemTimerList[_cruitItem.id].Times, GameConfig.shop_items[_cruitItem.id].mode2_free_times);
+			str = string.Format("[311507]今日免费[-]{0}/{1}[311507]次[-]", GameConfig.shop_items[_cruitItem.id].mode2_free_times, GameConfig.shop_items[_cruitItem.id].mode2_free_times);
 
 		_stuOne.SetTimeText(str);
 	}
@@ -135,7 +135,9 @@ public class ShowManyRecruit : MonoBehaviour
 
 	private bool CheckFreeTimes(_unit_of_shop_items item)
 	{
-		// Indexes the timer list directly, so an item id with no timer entry is not handled here.
+		// An item id with no timer entry counts as free, matching what the window shows.
+		if (!GameData.SHOP_DATA.GetItemTimerList.ContainsKey(item.id))
+			return item.mode == 2 || item.mode == 3;
 		ShopItem data = GameData.SHOP_DATA.GetItemTimerList[item.id];
 		if (item.mode == 2)     //mode2 随机几秒免费
 		{
