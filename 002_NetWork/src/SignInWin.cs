@@ -170,7 +170,12 @@ public class SignInWin : MonoBehaviour
 			// While a reward is still claimable the current icon is child record_id (day record_id
 			// + 1); otherwise it is the one just claimed.
 			if (msg.can_receive_normal || msg.can_receive_vip)
+			{
 				icon = _gridList.transform.GetChild((int)msg.record_id).gameObject;
+				for (int i = 0; i < _gridList.transform.childCount; ++i)
+					UIEventListener.Get(_gridList.transform.GetChild(i).gameObject).onPress -= OnPressSign;
+				UIEventListener.Get(icon).onPress += OnPressSign;
+			}
 			else
 				icon = _gridList.transform.GetChild((int)msg.record_id - 1).gameObject;
 
