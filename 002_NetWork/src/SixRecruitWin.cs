@@ -116,9 +116,9 @@ public class SixRecruitWin : MonoBehaviour
     private int RandShowIndex()
     {
         if (_UsedIndex == null) _UsedIndex = new List<int>();
-        // Picks unused indexes in 0..5; with six rewards all indexes are used exactly once.
-        int index = Random.Range(0, 6);
-        while (_UsedIndex.Contains(index)) index = Random.Range(0, 6);
+        // Picks unused indexes below the reward count; each reward index is used exactly once.
+        int index = Random.Range(0, _count);
+        while (_UsedIndex.Contains(index)) index = Random.Range(0, _count);
         _UsedIndex.Add(index);
         return index;
     }
