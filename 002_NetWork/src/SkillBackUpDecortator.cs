@@ -30,7 +30,7 @@ public class SkillBackUpDecortator : SkillDecorator {
         if (Target == null)
             return;
 
-		PlayerRole role=_role as PlayerRole;
+		PlayerRole role=Role as PlayerRole;
 		if(role!=null){
 			Vector3 dir=Vector3.Normalize(Role.GameView.transform.position-Target.GameView.transform.position);
 			// The vertical part is removed after normalizing, so the push is flat and weaker when
@@ -38,7 +38,7 @@ public class SkillBackUpDecortator : SkillDecorator {
 			dir.y=0;
 			role.Controller.Push(dir*SceneConstant.IMPULSE_SPEED,SceneConstant.IMPULSE_DISTANCE);
 		}
-		MonsterRole monsterRole=_role as MonsterRole;
+		MonsterRole monsterRole=Role as MonsterRole;
 		if(monsterRole!=null){
 			Vector3 dir=Vector3.Normalize(Role.GameView.transform.position-Target.GameView.transform.position);
 			dir.y=0;
