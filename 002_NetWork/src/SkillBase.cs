@@ -127,8 +127,8 @@ public class SkillBase
     }
     public virtual void PlayTargetEffect(RoleBase target)
     {
-        // The height offset comes from the target, but the base position is the caster's.
-        Vector3 end = _role.GameView.transform.position + new Vector3(0, target.Height.Value / 2, 0);
+        // The height offset and the base position both come from the target.
+        Vector3 end = target.GameView.transform.position + new Vector3(0, target.Height.Value / 2, 0);
         int[] effect = GameConfig.skills[Id].effect_target;
         if (effect != null && effect.Length > 0)
         {
