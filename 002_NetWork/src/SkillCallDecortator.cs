@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Places summons in front of the caster. Nothing is summoned in synced PvP scenes.
@@ -9,6 +10,7 @@ public class SkillCallDecortator : SkillDecorator {
 	
 	private bool _isKeep;
     private SummonRole _sumonRole;
+    private List<SummonRole> _sumonRoles = new List<SummonRole>();
 	public SkillCallDecortator(SkillBase skillbase):base(skillbase)
     {	
 	}
@@ -48,6 +50,7 @@ public class SkillCallDecortator : SkillDecorator {
             v.x += Mathf.Sin((angle / 180f) * Mathf.PI) * radius;
             v.z += Mathf.Cos((angle / 180f) * Mathf.PI) * radius;
 			_sumonRole=MyScene.GetInstance().NowBattleScene.addSummon(v,sumonId,15,Role,keepTime);
+            _sumonRoles.Add(_sumonRole);
             if(skillConfig.call_params.Length >4){
                 Vector3 effPos = _sumonRole.GameView.transform.position + new Vector3(0,_sumonRole.Height.Value/2,0);
                 EffectManager.CreateEffect((int)skillConfig.call_params[4],_sumonRole,effPos,null,-2);
@@ -66,9 +69,9 @@ public class SkillCallDecortator : SkillDecorator {
                 _sumonRole.Armor.Base = Role.Armor.Base * skillConfig.call_params[7];
             }
             angle -= 90;
-			// After the summons at indexes 5, 10 and so on, the ring radius doubles and the angle
+			// After the summons at indexes 3, 7 and so on, the ring radius doubles and the angle
 			// resets to facing plus 45.
-			if(i>0 && i%5==0){
+			if(i%4==3){
                 radius += radius;
 				angle=Role.GameView.transform.rotation.eulerAngles.y+45;
 				
@@ -78,9 +81,16 @@ public class SkillCallDecortator : SkillDecorator {
 	
 	public override void KillSkill (bool isDie)
     {
-        // Only the last summon created is kept, so this kills just that one.
-        if (_isKeep && _sumonRole != null)
-            _sumonRole.KillSelf();
+        // Every summon created is kept, so this kills all of them.
+        if (_isKeep)
+        {
+            foreach (SummonRole summon in _sumonRoles)
+            {
+                if (summon != null)
+                    summon.KillSelf();
+            }
+        }
+        _sumonRoles.Clear();
 		base.KillSkill (isDie);
 	}
 }
