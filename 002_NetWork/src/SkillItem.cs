@@ -39,6 +39,7 @@ public class SkillItem : MonoBehaviour
 
 		if (_role.LearnSkill(_skill.Id)) 
 		{
+			_goldIcon.SetActive(true);
 			// Upgrade rows are keyed by row number times 1000 plus current level, e.g. the second
 			// row at level 7 reads key 2007; a negative gold value marks the last level.
 			int pointNum = GameConfig.skill_upgrade [(_index+1) * 1000 + _skill.Level].gold;
