@@ -37,8 +37,8 @@ using UnityEngine;
 		{
 			_unit_of_skills us = GameConfig.skills[(int)Id];
 			// Heal is other_params[2] plus other_params[3] times max HP; example: 50 + 0.1 × 1000
-			// = 150. Needs at least four params though only length above 2 is checked.
-			if(us.other_params.Length > 2)
+			// = 150. Needs at least four params, so length above 3 is checked.
+			if(us.other_params.Length > 3)
 			{
 				float value = us.other_params[2] + us.other_params[3] * Role.HpMax.Value;
 				Status.ChangeStatus(new StatusVO("ahp", Role, new BuffVO(value), Role, this));
