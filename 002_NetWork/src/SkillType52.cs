@@ -391,7 +391,7 @@ using UnityEngine;
 		private void SwapIn()
 		{
 			PlayerRole player = _role as PlayerRole;
-			if(player != null){
+			if(player != null && _target != null){
 				
 				Vector3 pos;
 				pos = new Vector3();
@@ -494,7 +494,7 @@ using UnityEngine;
 		
 		private void HpEvent(ObjectBase body)
 		{
-			if(_role.Hp <= 0 && _role.FalseDie){
+			if(_role.Hp <= 0 && _role.FalseDie && _delayTimer == null){
 				base.PlayMyEffect();
 				_delayTimer = new Timer(_time,Revive,1,false);
 			}
