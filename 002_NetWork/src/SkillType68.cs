@@ -38,8 +38,8 @@ public class SkillType68 : SkillBase
         }
 
         UpdateTarget(_target);
-        // Checks Length > 2 yet reads index 3, so the table needs four values here.
-        if (skillUnit.other_params.Length > 2)
+        // Reads indices 2 and 3, so the table needs four values here.
+        if (skillUnit.other_params.Length > 3)
         {
             _hp_percent = skillUnit.other_params[3];
             float ahp = _hp_percent * _target.Hp + skillUnit.other_params[2];
