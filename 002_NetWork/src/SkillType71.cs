@@ -35,7 +35,7 @@ public class SkillType71 : SkillTypeArea
                 }
                 else
                 {
-                    Status.ChangeStatus(new StatusVO(type, _role, gain_rivals[type], _target, this));
+                    Status.ChangeStatus(new StatusVO(type, _role, gain_rivals[type], roleBase, this));
                 }
             }
 
