@@ -148,6 +148,10 @@ public class SkillType802 : SkillTypeMany
 
     public void NextJump()
     {
+        if (_jumpEnded)
+        {
+            return;
+        }
         Jump();
     }
 
