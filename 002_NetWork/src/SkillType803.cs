@@ -28,10 +28,9 @@ public class SkillType803 : SkillTypeMany
     /// </summary>
     protected static Dictionary<int, EffectShowBase[]> _roleIllusions = new Dictionary<int, EffectShowBase[]>(); // 虚影
     /// <summary>
-    /// Static and shared by every instance of this type. KillEffect on any instance destroys and
-    /// clears all of them.
+    /// Held per instance. KillEffect destroys and clears only this instance's effects.
     /// </summary>
-    protected static List<EffectShowBase> _selfEffects = new List<EffectShowBase>();
+    protected List<EffectShowBase> _selfEffects = new List<EffectShowBase>();
 
     public override void Init()
     {
@@ -282,9 +281,9 @@ public class SkillType803 : SkillTypeMany
 
     private void ForceStopSkill()
     {
+        RemoveIllusion();
         RealKillSkill();
         RevertModel();
-        RemoveIllusion();
     }
 
     protected void RealKillSkill()
