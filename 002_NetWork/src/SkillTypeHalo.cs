@@ -33,6 +33,11 @@ public class SkillTypeHalo : SkillTypeMany
             RemoveBuff(roleBase as RoleBase);
             _enemieList.Remove(roleBase as RoleBase);
         }
+        else if (_playList.IndexOf(roleBase as RoleBase) != -1)
+        {
+            RemoveBuff(roleBase as RoleBase);
+            _playList.Remove(roleBase as RoleBase);
+        }
     }
 
     public override void KillSkill(bool isDie)
