@@ -38,6 +38,7 @@ public abstract class SocketOperator
     protected string _reconnectKey;
     protected abstract void Send(MemoryStream stream);
     protected float _stopSavingAccel = 1f;
+    protected bool _accelSaved;
     protected SocketOperator()
     {
         _reConnectTryTimes = 0;
@@ -347,9 +348,13 @@ public abstract class SocketOperator
         {
             TipsUtils.ShowSelectTipsImportant("大妖王干扰了网络连接，请检查网络后重试！", Reconnect, "重新登录", "重试");
             TipsUtils.ShowWaitWin("reconnect", string.Empty);
-            // In a running battle the speed is saved and set to 0. ReconnectSuccess restores it
-            // only if that battle is still running.
-            _stopSavingAccel = Time.BattleAccel;
+            // In a running battle the speed is saved once and set to 0. ReconnectSuccess restores
+            // it only if that battle is still running.
+            if (!_accelSaved)
+            {
+                _stopSavingAccel = Time.BattleAccel;
+                _accelSaved = true;
+            }
             Time.BattleAccel = 0.0f;
         }
     }
@@ -466,6 +471,7 @@ public abstract class SocketOperator
                 SendAllMsgBlock();
             }
             _reconnecting = false;
+            _accelSaved = false;
             if (Application.loadedLevelName != "Load" && Application.loadedLevelName != "Level1" && MyScene.GetInstance().NowBattleScene != null &&
                 !MyScene.GetInstance().NowBattleScene.Disposed)
             {
@@ -590,7 +596,7 @@ public abstract class SocketOperator
         set
         {
             _dlSn = value;
-            if (_dlSn % 10 == 0 && _sendDlSnCleanTimer != null)
+            if (_dlSn % 10 == 0 && _sendDlSnCleanTimer == null)
             {
                 _sendDlSnCleanTimer = new Timer(0.0f, SendDlSnClean, 0, false);
             }
@@ -623,7 +629,7 @@ public abstract class SocketOperator
 
     public void SetSendDlProtoCount()
     {
-        if (_sendDlSnCountTimer != null)
+        if (_sendDlSnCountTimer == null)
         {
             _sendDlSnCountTimer = new Timer(0.0f, SendDlSnCount, 0, false);
         }
@@ -631,7 +637,7 @@ public abstract class SocketOperator
 
     private void SendDlSnCount()
     {
-        _sendDlSnCleanTimer = null;
+        _sendDlSnCountTimer = null;
         network.cs_common_proto_count count = new network.cs_common_proto_count();
         count.count = (uint)_dlSn;
         SendProtoMsg(ProtoNameIds.CS_COMMON_PROTO_COUNT, count);

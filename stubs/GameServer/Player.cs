@@ -24,6 +24,8 @@ namespace GameServer
         public Session Session;
         public int DlSn;
         public int UlSn;
+        // The last UlSn confirmed by SC_COMMON_PROTO_CLEAN.
+        public int UlCleaned;
         public byte[] ProtoKey;
         public string ReconnectKey;
 

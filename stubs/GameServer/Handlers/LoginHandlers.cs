@@ -39,8 +39,14 @@ namespace GameServer
                 s.Send(ProtoNameIds.SC_OPERATION_VERIFY_REPLY, new sc_operation_verify_reply { code = req.code }));
             Handlers.On(ProtoNameIds.CS_COMMON_PROTO_COUNT, (Session s, cs_common_proto_count req) =>
                 s.Send(ProtoNameIds.SC_COMMON_PROTO_COUNT, new sc_common_proto_count { count = (uint)s.Player.UlSn }));
+            // The client drops its saved messages up to the count and takes a count it has dropped
+            // already as an error, so only messages not confirmed before are confirmed.
             Handlers.On(ProtoNameIds.CS_COMMON_PROTO_CLEAN, (Session s, cs_common_proto_clean req) =>
-                s.Send(ProtoNameIds.SC_COMMON_PROTO_CLEAN, new sc_common_proto_clean { count = (uint)s.Player.UlSn }));
+            {
+                if (s.Player.UlSn == s.Player.UlCleaned) return;
+                s.Player.UlCleaned = s.Player.UlSn;
+                s.Send(ProtoNameIds.SC_COMMON_PROTO_CLEAN, new sc_common_proto_clean { count = (uint)s.Player.UlSn });
+            });
             Handlers.On(ProtoNameIds.CS_COMMON_CLIENT_PROCESS, (Session s, cs_common_client_process req) =>
             {
                 // 3: the client has taken the login reply (its state follows, after the windows the
@@ -77,7 +83,7 @@ namespace GameServer
             p.Tick(Player.Now, false);
             Attach(s, p);
             p.DlSn = 0;
-            p.UlSn = 0;
+            p.UlSn = p.UlCleaned = 0;
             p.ProtoKey = new byte[8];
             _random.NextBytes(p.ProtoKey);
             p.ReconnectKey = Guid.NewGuid().ToString("N");
