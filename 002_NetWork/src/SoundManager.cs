@@ -79,6 +79,7 @@ public class SoundManager
         {
             EffectPath = String.Empty;
             EffectASource.Stop();
+            MyResourceManager.GetInstance().UnloadResources(path, "SoundPlayer");
             return true;
         }
         return false;
@@ -183,7 +184,8 @@ public class SoundManager
 
 
 /// <summary>
-/// Loads one clip and plays it, then releases the resource after the clip's length.
+/// Loads one clip and plays it, then releases the resource after the clip's length, or, for a
+/// looped effect, when it is stopped or replaced.
 /// </summary>
 public class SoundPlayer
 {
@@ -206,19 +208,23 @@ public class SoundPlayer
         }
 
         // A looped effect replaces the current effect clip unless that same path is already
-        // looping. A repeat request for the path falls into neither branch, yet the timer below
-        // still unloads it.
+        // looping. Only a one-shot effect is unloaded after its length.
         if (_loop && SoundManager.GetInstance().EffectPath != _path)
         {
+            string previous = SoundManager.GetInstance().EffectPath;
             SoundManager.GetInstance().EffectAudioSource.clip = audio;
             SoundManager.GetInstance().EffectAudioSource.Play();
             SoundManager.GetInstance().EffectPath = _path;
+            if (!String.IsNullOrEmpty(previous))
+            {
+                MyResourceManager.GetInstance().UnloadResources(previous, "SoundPlayer");
+            }
         }
         else if (!_loop)
         {
             SoundManager.GetInstance().EffectAudioSource.PlayOneShot(audio);
+            new Timer(audio.length, ReleaseSoundResource, 0, false);
         }
-        new Timer(audio.length, ReleaseSoundResource, 0, false);
     }
 
     private void ReleaseSoundResource()
@@ -259,15 +265,17 @@ public class RoleSoundPlayer
             return;
         }
         int index = UnityEngine.Random.Range(0, art_roles.sounds.Length);
-        _path = art_roles.sounds[index];
-        MyResourceManager.GetInstance().LoadResources(_path, "RoleSoundPlayer", RoleSoundLoaderComplete);
+        string path = art_roles.sounds[index];
+        _path = path;
+        MyResourceManager.GetInstance().LoadResources(path, "RoleSoundPlayer", () => { _path = path; RoleSoundLoaderComplete(); });
     }
 
     private void RoleSoundLoaderComplete()
     {
         _audio = (AudioClip)MyResourceManager.GetInstance().GetResource(_path);
         SoundManager.GetInstance().EffectAudioSource.PlayOneShot(_audio);
-        new Timer(_audio.length, ReleaseSoundResource, 0, false);
+        string path = _path;
+        new Timer(_audio.length, () => { _path = path; ReleaseSoundResource(); }, 0, false);
         // Playback is blocked until the clip ends plus 500 ms. For example, a 2.0 s clip blocks
         // for 2500 ms.
         _nextPlayTimeLine = Time.realTimeMilli + 500L + (long)(_audio.length * 1000);
