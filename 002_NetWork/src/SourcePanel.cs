@@ -250,9 +250,13 @@ public class SourcePanel : MonoBehaviour {
         }
         else
         {
-            // Items with no scene entry leave the map slots as they were from the previous item.
+            // Items with no scene entry hide all the map slots.
             if (!GameConfig.items_in_scenes.ContainsKey (_nowItem.Id)) 
             {
+                for(int i = 0; i < 4; i++)
+                {
+                    _mapItemList[i].gameObject.SetActive(false);
+                }
                 TipsUtils.ShowTextTips(string.Format("ID为{0}的物品暂无产出",_nowItem.Id));
                 return;
             }
