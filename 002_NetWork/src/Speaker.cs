@@ -125,7 +125,7 @@ public class Speaker
 
     public static byte[] AudioClipToBytes(AudioClip clip, int useTime, int clipTime)
     {
-        int length = clip.samples * useTime / clipTime;
+        int length = (int)((long)clip.samples * useTime / clipTime);
 
         float[] data = new float[length * clip.channels];
         clip.GetData(data, 0);
