@@ -203,6 +203,10 @@ public class StrengthenWin : MonoBehaviour
             {
                 NGUITools.Destroy(_chosenList[_minorList[index-1]]);
             }
+            if (GameData.MY_ROLE_DATA.PvpDict.ContainsValue(_minorList[index - 1]))
+            {
+                _pickUpInPvp--;
+            }
             _chosenList.Remove(_minorList[index - 1]);
             _minorList.RemoveAt(index - 1);
             SetMinorIcon(_minorList);
@@ -223,7 +227,7 @@ public class StrengthenWin : MonoBehaviour
                 HeroIcon item = itemList[i].GetComponent<HeroIcon>();
                 // Icons are reused across pages, so the marker of the hero the icon showed before
                 // is destroyed first.
-                if (item.Role != null && _chosenList.ContainsKey(item.Role.Uuid))
+                if (item.Role != null && _chosenList.ContainsKey(item.Role.Uuid) && _chosenList[item.Role.Uuid].transform.parent == itemList[i].transform)
                 {
                     NGUITools.Destroy(_chosenList[item.Role.Uuid]);
                     _chosenList.Remove(item.Role.Uuid);
@@ -335,8 +339,9 @@ public class StrengthenWin : MonoBehaviour
         _mainPoint = GameConfig.hero_strengthen[_controller.Role.StrengthenLevel].point;//主英雄强化等级对应强化积分
         // The luck bonus is half of Exp2 as a share of the level's points. For example, 30 of 100
         // gives 15%. Fractions below 1 are floored to 1 and the value is capped at 100.
-        _lucky = (int)((float)_controller.Role.Exp2 / _mainPoint * 0.5 * 100);
-        if (_lucky < 1 && _lucky > 0)
+        double lucky = (float)_controller.Role.Exp2 / _mainPoint * 0.5 * 100;
+        _lucky = (int)lucky;
+        if (lucky < 1 && lucky > 0)
         {
             _lucky = 1;
         }
@@ -365,8 +370,9 @@ public class StrengthenWin : MonoBehaviour
         {
             // The success rate is the sacrificed points over the main hero's level points. For
             // example, 40 of 200 gives 20%, clamped to 1..100 like the luck bonus.
-            int successRate = (int)(point / _mainPoint * 100);
-            if (successRate < 1 && successRate > 0)
+            float rate = point / _mainPoint * 100;
+            int successRate = (int)rate;
+            if (rate < 1 && rate > 0)
             {
                 successRate = 1;
             }
