@@ -67,7 +67,8 @@ public class StretchEffect : MovingEffect {
         Vector3 target_pos = _target.GameView.transform.position + new Vector3(0, _target.Height.Value / 2, 0);
         // Example: distance 5, radius 1, scale 0.5 gives a length of 2. The beam is shortened by
         // the role radius so it starts at the role's edge.
-        _pRenderer.lengthScale =  (Vector3.Distance(_eff_trans.position, target_pos) - _role.Radius.Value) * ( _scale!=-1?_scale:0.9f);//控制贴图长度
+        if (_pRenderer != null)
+            _pRenderer.lengthScale =  (Vector3.Distance(_eff_trans.position, target_pos) - _role.Radius.Value) * ( _scale!=-1?_scale:0.9f);//控制贴图长度
         _eff_trans.LookAt(target_pos);
     }
 
