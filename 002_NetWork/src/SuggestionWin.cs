@@ -55,11 +55,14 @@ public class SuggestionWin : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends one row per record without clearing old rows, so calling it again duplicates
-    /// entries.
+    /// Removes old rows, then adds one row per record.
     /// </summary>
     public void UpdateList()
     {
+        for (int i = _gridList.transform.childCount - 1; i >= 0; --i)
+        {
+            NGUITools.Destroy(_gridList.transform.GetChild(i).gameObject);
+        }
 		foreach(network.pb_common_bug_feedback_record_info entry in _controller.RewardList)
         {
             GameObject element = NGUITools.AddChild(_gridList.gameObject, _rewardItem);
