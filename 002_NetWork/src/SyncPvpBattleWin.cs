@@ -548,6 +548,10 @@ public class SyncPvpBattleWin : MonoBehaviour
                     continue;
                 }
                 UISprite border = playerRoleBtn.transform.FindChild("Border").GetComponent<UISprite>();
+                if (border != null)
+                {
+                    border.color = ColorUtils.GetPhaseColor(phase);
+                }
                 GameObject levelObj = playerRoleBtn.transform.FindChild("Level").gameObject;
                 if (levelObj != null)
                 {
