@@ -147,6 +147,10 @@ public class SyncPvpManager
                 }
             }
         }
+        if (attacker == null)
+        {
+            return;
+        }
         //收到的是敌方的攻击
         if (result.att_player_uuid != GameData.PLAYER_DATA.PlayerUuid)
         {
@@ -226,7 +230,7 @@ public class SyncPvpManager
             // defender.
             if (attacker.SkillIds.IndexOf((int)result.skill_id) == -1)
             {
-                SkillManager.Release((int)result.skill_id, attacker, beAttacker, beAttacker.GameView.transform.position);
+                if (beAttacker != null) SkillManager.Release((int)result.skill_id, attacker, beAttacker, beAttacker.GameView.transform.position);
             }
             else
             {
@@ -235,7 +239,7 @@ public class SyncPvpManager
                 {
                     if (beAttacker != null) ((SyncPvpRole)attacker).Skill((int)result.skill_id, beAttacker);
                 }
-                else
+                else if (attacker is PlayerRole)
                 {
                     ((SyncPvpRole)attacker).IsSkill = true;
                     ((PlayerRole)attacker).AI.EndSkill();//停下现有的行为
@@ -508,9 +512,9 @@ public class SyncPvpManager
         {
             PlayerRole att = _synData.RoleViewsDic[msg.att_player_uuid] as PlayerRole;
             PlayerRole def = null;
-            if (!string.IsNullOrEmpty(msg.def_uuid))
+            if (!string.IsNullOrEmpty(msg.def_uuid) && _synData.RoleViewsDic.ContainsKey(msg.def_uuid))
             {
-                // Assumes def_uuid is in the dictionary; the indexer throws if it is not.
+                // Only a def_uuid found in the dictionary is looked up.
                 def = _synData.RoleViewsDic[msg.def_uuid] as PlayerRole;
             }
             Vector3 pos = new Vector3(msg.pos_list[0].pos_x, msg.pos_list[0].pos_y, msg.pos_list[0].pos_z);
