@@ -200,7 +200,6 @@ public class SyncPvpRole : PlayerRole
 						Radius.Modified += attr.value;
 						break;
 					default:
-						CreateFlutterWord(msg);
 						break;
 				}
 				
