@@ -192,11 +192,19 @@ public class SyncSkillType802 : SkillTypeMany
 
     public void NextJump()
     {
+        if (this._ended)
+        {
+            return;
+        }
         Jump();
     }
 
     protected void Arrive()
     {
+        if (this._ended)
+        {
+            return;
+        }
         RevertModel();
         _nowJumpingIdx++;
         if (_nowJumpingIdx < _points.Count)
