@@ -11,12 +11,12 @@ public class SyncSkillType803 : SkillTypeMany
 {
     protected int _nowJumpingIdx;
     /// <summary>
-    /// Both are static and shared across all instances. Illusions are keyed by caster id, so one
+    /// The illusion map is static and shared across all instances. Illusions are keyed by caster id, so one
     /// caster can hold only one active set.
     /// </summary>
     protected static Dictionary<int, EffectShowBase[]> _roleIllusions = new Dictionary<int, EffectShowBase[]>();
     private EffectShowBase _explodeEffect;
-    protected static List<EffectShowBase> _selfEffects = new List<EffectShowBase>();
+    protected List<EffectShowBase> _selfEffects = new List<EffectShowBase>();
 
     protected List<Vector3> _points;
 
@@ -276,11 +276,11 @@ public class SyncSkillType803 : SkillTypeMany
         }
 
         // ForceStopSkill can be reached from a caught exception partway through the skill.
-        // RealKillSkill has already removed the illusion entry, so RemoveIllusion then returns
-        // immediately.
+        // RemoveIllusion runs before RealKillSkill removes the illusion entry, so the remaining
+        // illusions are destroyed.
         RevertModel();
-        RealKillSkill();
         RemoveIllusion();
+        RealKillSkill();
     }
 
     protected void RealKillSkill()
