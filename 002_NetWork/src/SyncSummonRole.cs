@@ -82,7 +82,6 @@ class  SyncSummonRole : SummonRole
 						Radius.Modified += attr.value;
 						break;
 					default:
-						CreateFlutterWord(msg);
 						break;
 				}
 			}
