@@ -79,6 +79,12 @@ public class TalentElf
                     Action = "run";
                 }
             }
+            else if (_action == "run")
+            {
+                _elfTrans.rotation = _parent.transform.rotation;
+                _elfTrans.position = _lockPointTrans.position;
+                Action = "idle";
+            }
         }
     }
 
