@@ -272,9 +272,11 @@ public class TalentWin : MonoBehaviour
     private void OnTruceResult()
     {
         _controller.HideWaitingIcon();
-        // After removal nothing is selected. The hero display is not refreshed here.
+        // After removal nothing is selected and the slot is cleared.
+        _talentIcon.atlas = null;
         ChooseId = 0;
         ChooseCount = 0;
+        DestroyChooseIcon();
         UpdataTalentList();
     }
 
