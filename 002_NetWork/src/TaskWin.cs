@@ -93,15 +93,15 @@ public class TaskWin : MonoBehaviour
         {
             return data1.Id.CompareTo(data2.Id);
         }
-        if (data2.State != 0)
+        if (data1.State == 0)
         {
             return 1;
         }
-        if (data1.State != 0)
+        if (data2.State == 0)
         {
             return -1;
         }
-        return 0;
+        return data1.Id.CompareTo(data2.Id);
     }
 
     private void OnGeneralOperator(ulong id, MissionState state)
