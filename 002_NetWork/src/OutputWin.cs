@@ -52,9 +52,9 @@ public class OutputWin : MonoBehaviour {
         _textName.text = items.name;
         if (_textNum != null) {
             int num = GameData.BAG_DATA.OtherBag.GetCountById(category.soul_stone);
-            // Star-cost rows are keyed by the id minus category times 100, e.g. id 1203 in
-            // category 12 gives key 3. Unstarred heroes use the category cost instead.
-            _unit_of_hero_upgrade_star star = GameConfig.hero_upgrade_star[role.Id - role.Category * 100];
+            // Star-cost rows are keyed by the hero's star. Unstarred heroes use the category cost
+            // instead.
+            _unit_of_hero_upgrade_star star = role.Star > 0 ? GameConfig.hero_upgrade_star[role.Star] : null;
             int need = role.Star > 0 ? star.soul_stone_cost : GameConfig.hero_category[role.Category].soul_stone_cost;
             // A need of 0 means no more stones are needed, shown as Max.
             if (need != 0)
