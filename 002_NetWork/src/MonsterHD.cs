@@ -14,9 +14,8 @@ public class MonsterHD : MonoBehaviour
 
     void OnTriggerExit(Collider other)
     {
-        // Assumes every collider reaching this trigger carries a BaseData component.
         BaseData data = other.gameObject.GetComponent<BaseData>();
-        RoleBase role = data._objBase as RoleBase;
+        RoleBase role = data != null ? data._objBase as RoleBase : null;
 
         if (role != null && role.Camp != _role.Camp && role.Camp != CampEnum.neutral)
         {
