@@ -19,7 +19,8 @@ class PullEffect : StretchEffect {
         // not subtracted.
         Vector3 target_pos = _target.GameView.transform.position + new Vector3(0, _target.Height.Value / 2, 0);
         // Length grows with distance; _scale stays -1 here if no ParticleSystem was found.
-        _pRenderer.lengthScale = Vector3.Distance(_eff_trans.position, target_pos) * _scale;//控制贴图长度
+        if (_pRenderer != null)
+            _pRenderer.lengthScale = Vector3.Distance(_eff_trans.position, target_pos) * _scale;//控制贴图长度
         _eff_trans.LookAt(target_pos);
     }
 }
