@@ -319,25 +319,39 @@ public class FightingInfoWin : MonoBehaviour
         }
 
 
+        if (!OpenFighting())
+        {
+            return;
+        }
+
+        SoundManager.GetInstance().PlaySound("CSSound/Other/battle-button.mp3", false);
+
+    }
+
+    /// <summary>
+    /// The energy and level checks, then the battle window in place of this popup; false where a
+    /// check stops it. EnterBattle runs it after the attempts check, a purchase from its prompts
+    /// once bought.
+    /// </summary>
+    private bool OpenFighting()
+    {
         // The energy check comes after the attempts check, so a player short on both is offered
         // attempts first.
         if (!GameUtils.CheckCondition(_energy, 2, false))
         {
             TipsUtils.ShowBuyTips(VIPType.Energy, "你没有足够的体力,是否花费||cost||购买||num||点体力？\n（今日已购买||times||次）", 0, TipsCallBackForEnter, 1);
-            return;
+            return false;
         }
 
         if (!GameUtils.CheckCondition(_level, 3, true))
         {
-            return;
+            return false;
         }
 
         // The popup is closed before the battle window opens.
         WindowManager.GetInstance().CloseWindow("FightingInfoWin");
         WindowManager.GetInstance().OpenWindow("FightingWin", _id);
-
-        SoundManager.GetInstance().PlaySound("CSSound/Other/battle-button.mp3", false);
-
+        return true;
     }
 
     private void TipsCallBackForEnter(bool isBuy)
@@ -345,17 +359,7 @@ public class FightingInfoWin : MonoBehaviour
         // A declined purchase leaves the popup open and does nothing else.
         if (isBuy)
         {
-            if (!GameUtils.CheckCondition(_energy, 2, false))
-            {
-                TipsUtils.ShowBuyTips(VIPType.Energy, "你没有足够的体力,是否花费||cost||购买||num||点体力？\n（今日已购买||times||次）", 0, TipsCallBackForEnter, 1);
-                return;
-            }
-            if (!GameUtils.CheckCondition(_level, 3, true))
-            {
-                return;
-            }
-            WindowManager.GetInstance().CloseWindow("FightingInfoWin");
-            WindowManager.GetInstance().OpenWindow("FightingWin", _id);
+            OpenFighting();
         }
     }
 
