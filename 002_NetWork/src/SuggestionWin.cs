@@ -59,10 +59,7 @@ public class SuggestionWin : MonoBehaviour
     /// </summary>
     public void UpdateList()
     {
-        for (int i = _gridList.transform.childCount - 1; i >= 0; --i)
-        {
-            NGUITools.Destroy(_gridList.transform.GetChild(i).gameObject);
-        }
+        _gridList.transform.RemoveChildren();
 		foreach(network.pb_common_bug_feedback_record_info entry in _controller.RewardList)
         {
             GameObject element = NGUITools.AddChild(_gridList.gameObject, _rewardItem);
