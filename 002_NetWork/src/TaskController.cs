@@ -122,10 +122,11 @@ public class DailyController : ControllerBase
     void OnResultCallBack(object msg)
     {
         int result = (int)((sc_draw_mission_result_reply)msg ).result;
-		// Any positive result shows the error, and the reward tips are still shown afterward.
+		// Any positive result shows the error, and the reward tips are not shown.
 		if(result > 0)
 		{
 			TipsUtils.ShowTextTips(StringUtils.toUtf8(((sc_draw_mission_result_reply)msg).err_msg), null, "关闭");
+			return;
 		}
 		TipsUtils.ShowItemTips(((sc_draw_mission_result_reply)msg).reward_info_s,null,null,"恭喜你获得了");
     }
@@ -289,10 +290,11 @@ public class TaskController : ControllerBase
     void OnResultCallBack(object msg)
     {
         int result = (int)((sc_draw_mission_result_reply)msg ).result;
-		// A positive result shows the error, and the reward tips still follow.
+		// A positive result shows the error, and the reward tips do not follow.
 		if(result > 0)
 		{
 			TipsUtils.ShowTextTips(StringUtils.toUtf8(((sc_draw_mission_result_reply)msg).err_msg), null, "关闭");
+			return;
 		}
 		TipsUtils.ShowItemTips(((sc_draw_mission_result_reply)msg).reward_info_s,null,null,"恭喜你获得了");
     }

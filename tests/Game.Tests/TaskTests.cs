@@ -127,7 +127,7 @@ public class TaskTests
         SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_DRAW_MISSION_REQUEST, new network.cs_draw_mission_request { id = 1002 });
         Client.Frames(0.5f);
         Assert.Equal("任务尚未完成", Tip("TextTips"));
-        Tip("ItemTips");
+        Assert.Null(Program.Find("ItemTips(Clone)"));
         Assert.Equal(200ul, Read(() => Of(user).Diamond));
         Client.Click("TaskWin(Clone)/Background/ButtonClose");
     }
