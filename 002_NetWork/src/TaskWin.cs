@@ -143,9 +143,8 @@ public class TaskWin : MonoBehaviour
             _taskList.Remove(comp);
             comp.gameObject.SetActive(false);
             Destroy(comp.gameObject);
-            // The reposition is requested directly here, so NoTask is not shown even when the last
-            // row is removed.
-            _taskGrid.repositionNow = true;
+            // AfterGridUpdate repositions the rows, or shows NoTask when the last row is removed.
+            AfterGridUpdate();
         }
     }
 
