@@ -64,12 +64,12 @@ public class TenRecruitWin : MonoBehaviour
         if (costInfo.diamond_cost > 0)
         {
             _costIcon.spriteName = "Diamond";
-            _lblCost.text = costInfo.diamond_cost.ToString();
+            _lblCost.text = (costInfo.eight_discount_flag != 0 ? (int)costInfo.diamond_cost * 4 / 5 : (int)costInfo.diamond_cost).ToString();
         }
         else if (costInfo.gold_cost > 0)
         {
             _costIcon.spriteName = "Gold";
-            _lblCost.text = costInfo.gold_cost.ToString();
+            _lblCost.text = (costInfo.eight_discount_flag != 0 ? (int)costInfo.gold_cost * 4 / 5 : (int)costInfo.gold_cost).ToString();
         }
         AddCardObject();
     }

@@ -52,6 +52,9 @@ public class ShopTests
         Assert.Equal("前三次十连抽 8 折\n本次共扣除[ffff00]80000[-]金币", Client.Tips(Tip));
         Assert.Equal(20000ul, Server(user, p => p.Gold));
         Assert.Equal(10, ((TenRecruitController)ControlerManager.GetControler("TenRecruitWin")).Rewards.Count);
+        // The next ten-draw is still at 80%, and the window's cost bar (shown once the cards are
+        // turned) holds that price.
+        Assert.Equal("80000", Client.WaitFor("TenRecruit(Clone)").transform.Find("Background/Content/CostBar/Label").GetComponent<UILabel>().text);
         Assert.Equal(stones + 100, Stones(user));
     }
 
