@@ -16,6 +16,7 @@ public class TextTipsImportantController : TextTipsController
     {
         base.Init();
         // Moves the window to y = 1000, apart from the ordinary text tip at the default spot.
-        _mono_object.transform.position = new Vector3(0, 1000, 0);
+        if (_mono_object != null)
+            _mono_object.transform.position = new Vector3(0, 1000, 0);
     }
 }
