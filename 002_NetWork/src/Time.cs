@@ -84,7 +84,6 @@ public class Time
         }
         public static void SceneChanged()
         {
-                time += deltaTime;
         	// Restarting the measure here keeps scene-change time out of the next delta.
         	_lastGetTime = UnityEngine.Time.time;
 		deltaTime = 0;
