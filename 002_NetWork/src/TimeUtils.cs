@@ -9,7 +9,7 @@ public static class TimeUtils
         int hour = int.Parse(a[0]);
         int min = int.Parse(a[1]);
         DateTime timeNow = DateTime.Now;
-        return new DateTime(timeNow.Year, timeNow.Month, timeNow.Day, hour, min, 0).ToFileTimeUtc();
+        return new DateTime(timeNow.Year, timeNow.Month, timeNow.Day, hour, min, 0, DateTimeKind.Local).ToFileTimeUtc();
     }
 
     public static bool betweenTime(string stringTime1, string stringTime2)// stringTime1<当前时间<stringTime2 
