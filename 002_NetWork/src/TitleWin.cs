@@ -106,9 +106,13 @@ class TitleWin : MonoBehaviour
     {
         if(GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle != null && GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id != 0)
         {
-            // Throws if the chosen title is not in the current list, e.g. filtered out or missing
-            // from config.
-            _titles[GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id].ChooseIt(true);
+            // Nothing is marked if the chosen title is not in the current list, e.g. filtered out or
+            // missing from config.
+            TitleUnit chosen;
+            if(_titles.TryGetValue(GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id, out chosen))
+            {
+                chosen.ChooseIt(true);
+            }
         }
         else
         {
