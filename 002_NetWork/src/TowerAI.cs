@@ -41,9 +41,8 @@ public class TowerAI : MonsterAI {
 		{
 			if (!this._role.InAttackRange(target))
 			{
-				// The loop stops at the first enemy out of range, so later enemies in the list are
-				// never checked, even ones in range.
-				break;
+				// Enemies out of range are skipped, so later enemies in the list are still checked.
+				continue;
 			}
 			// A monster in range is returned at once. Otherwise the first other enemy in range is
 			// kept as a fallback.
@@ -153,10 +152,13 @@ public class TowerAI : MonsterAI {
 			}
 			else
 			{
-				// During recovery the target is picked again each update, so the next attack can
-				// switch to a better enemy.
+				// During recovery the target is picked again each update, unless locked onto a hero's
+				// attacker, so the next attack can switch to a better enemy.
 				newState = 2; //后摇
-				this._target = GetATarget();
+				if (!_attackingSomeOneDamageHero)
+				{
+					this._target = GetATarget();
+				}
 			}
 			break;
 		default:
