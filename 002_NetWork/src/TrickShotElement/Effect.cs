@@ -12,6 +12,8 @@ namespace TrickShotElement
 
         public HashSet<SingleEffect> all = new HashSet<SingleEffect>();
 
+        private bool disposed;
+
         public Effect(TrickCameraBase skillCam, _unit_of_skill_camera skillCamInfo)
         {
             father = skillCam;
@@ -39,6 +41,7 @@ namespace TrickShotElement
 
         public void Dispose()
         {
+            disposed = true;
             foreach(var singleEffect in all)
             {
                 singleEffect.Dispose();
@@ -105,14 +108,17 @@ namespace TrickShotElement
             /// </summary>
             protected void AddEffect()
             {
+                if (father.disposed) return;
                 Start();
                 father.all.Add(this);
             }
 
             protected void RemoveEffect()
             {
-                Dispose();
-                father.all.Remove(this);
+                if (father.all.Remove(this))
+                {
+                    Dispose();
+                }
             }
         }
     }
