@@ -101,12 +101,12 @@ public class UpdateUtils : MonoBehaviour {
 	/// 逐个拷贝文件
 	/// </summary>
 	private void DownLoadRes(){
+		num++;
 		if(uiProgressBar!=null){
-			// num starts at -1, so the first call shows a negative value; the bar reaches 1 when
+			// num starts at -1 and is incremented first, so the first call shows 0; the bar reaches 1 when
 			// num equals the count.
 			uiProgressBar.value=(float)num/(float)CopyVersion.Count;
 		}
-		num++;
 		//资源完成
 		if(num>=CopyVersion.Count){
 			DownStateFun(0);
@@ -208,6 +208,7 @@ public class UpdateUtils : MonoBehaviour {
 				if(!list.Contains(v[0])){
 					list.Add(v[0]);
 				}
+				DicVersion[v[0]]=v[1];
 			}
 		}
 		return;
