@@ -57,7 +57,7 @@ public class ArenaTests
         Assert.Equal("1001", Client.Label(Win + "ButtonBar/TextRank"));
         Assert.Equal("5/5", Client.Label(Win + "SpriteBottom/Info/CountBar/Text"));
         uint foe = Rank(Foe + "1/TextRank");
-        Assert.InRange(foe, 901u, 950u);
+        Assert.InRange(foe, 902u, 951u);
         Fight();
         Assert.True(Client.Until(() => Program.Find("AsynchResult(Clone)") != null, 200), Client.Screen());
         Assert.Equal("20", Text("AsynchResult(Clone)/Background/Content/RewardList/ItemIcon1/TextCount"));
