@@ -47,7 +47,7 @@ public class ArenaTests
         Client.Click(Lineup + "ButtonMakeSure");
     }
 
-    // J35: three opponents above the player; a won fight takes the opponent's place, costs a try
+    // Three opponents above the player; a won fight takes the opponent's place, costs a try
     // and starts the cooldown; the result shows the honour won, and a new best place past a
     // milestone (1000) pays its diamonds.
     [Fact]

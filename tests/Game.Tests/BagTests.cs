@@ -25,7 +25,7 @@ public class BagTests
         Client.WaitFor(Grid);
     }
 
-    // J18: an energy potion used from the bag gives the energy its tips name; exp potions sold
+    // An energy potion used from the bag gives the energy its tips name; exp potions sold
     // bring their price in gold.
     [Fact]
     public void UseAndSell()
@@ -47,7 +47,7 @@ public class BagTests
         Assert.Null(Row(100009));
     }
 
-    // J18 (ItemUseConsume): an exp potion given to a hero levels it along hero_level, up to the
+    // ItemUseConsume: an exp potion given to a hero levels it along hero_level, up to the
     // player's level (60 exp at level 2: 25 to level 2, 35 kept).
     [Fact]
     public void ExpPotionOnAHero()
@@ -70,7 +70,7 @@ public class BagTests
         Client.Click("ConsumeWin(Clone)/ButtonPanel/ButtonClose");
     }
 
-    // J18 bulk use: five chests with five keys open in one go, the client sending a use a reply
+    // Bulk use: five chests with five keys open in one go, the client sending a use a reply
     // (each use is answered by SC_USE_ITEM_REPLY).
     [Fact]
     public void BulkUseOpensEachChest()
@@ -106,7 +106,7 @@ public class BagTests
         Assert.True(Client.Until(() => Count(user, 300003) == 0 && Count(user, 200003) == 0));
     }
 
-    // J18 compound: equipment used up stays in the bag at 0 and offers to be compounded from its
+    // Compound: equipment used up stays in the bag at 0 and offers to be compounded from its
     // materials, for their gold.
     [Fact]
     public void CompoundFromTheBag()

@@ -11,7 +11,7 @@ public class CampaignTests
 
     static string Text(string path) { GameObject go = Program.Find(path); return go == null ? "" : go.GetComponent<UILabel>().text ?? ""; }
 
-    // J39: the building's menu opens the campaigns; group 1 (open every day) is entered at its first
+    // The building's menu opens the campaigns; group 1 (open every day) is entered at its first
     // difficulty with its strength heroes, fought and won: the result shows the draw and the
     // exp, the group has a try less and cools down, and the energy is paid.
     [Fact]

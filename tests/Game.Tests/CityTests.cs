@@ -20,7 +20,7 @@ public class CityTests
 
     static void CloseTips() { Client.Click("TextTips(Clone)/Mask"); Client.Until(() => Program.Find(Tip) == null, 5); }
 
-    // J03: the status bar shows the player's state, the energy counts down to the next point,
+    // The status bar shows the player's state, the energy counts down to the next point,
     // a claimable task and an unread mail light their dots, and the buildings' titles follow the gates.
     [Fact]
     public void StatusBarBuildingsAndDots()
@@ -50,7 +50,7 @@ public class CityTests
         Assert.False(Shown(Icon + "AllRankWin/Title"));
     }
 
-    // J03: a building opens its window, or tells the gate that keeps it shut; a full player
+    // A building opens its window, or tells the gate that keeps it shut; a full player
     // (no VIP, full energy, no task done) shows "Max", no VIP badge and no task dot.
     [Fact]
     public void BuildingsOpenOrTellTheirGate()
@@ -74,7 +74,7 @@ public class CityTests
         Client.WaitFor("FurnaceWin(Clone)");
     }
 
-    // J03: the stage that opens the arena opens its building; the main bar opens its windows, the
+    // The stage that opens the arena opens its building; the main bar opens its windows, the
     // last one through the handbook submenu; an activity icon opens its window.
     [Fact]
     public void OpenedFeatureAndMainBar()

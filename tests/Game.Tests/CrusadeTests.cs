@@ -34,7 +34,7 @@ public class CrusadeTests
         return me;
     }
 
-    // J38: the building opens the expedition; a squad of three goes out, walks some way, asks a
+    // The building opens the expedition; a squad of three goes out, walks some way, asks a
     // friend's hero to join, leaves; the reward window tells the distance and the gold.
     [Fact]
     public void ExpeditionWithAFriendsHero()
@@ -83,7 +83,7 @@ public class CrusadeTests
 
     static string Tips(string path) { return Client.Until(() => Program.Find(path) != null, 5) ? Program.Find(path).GetComponent<UILabel>().text ?? "" : ""; }
 
-    // J38: a chest the run has reached gives its share of the level's reward once, then tells what
+    // A chest the run has reached gives its share of the level's reward once, then tells what
     // it holds; one not reached only tells; the reset ends the run and the flag leaves the map.
     [Fact]
     public void ChestsOnTheWayAndReset()
@@ -112,7 +112,7 @@ public class CrusadeTests
         Client.Click(Main + "Border/ButtonClose");
     }
 
-    // J38: with no try left and no run the heroes rest; a VIP 13 buys a try (its price from
+    // With no try left and no run the heroes rest; a VIP 13 buys a try (its price from
     // times_expedition) and may go.
     [Fact]
     public void NoTryLeftThenBuyOne()
@@ -130,7 +130,7 @@ public class CrusadeTests
         Client.Click(Main + "Border/ButtonClose");
     }
 
-    // J38: the rules tell the expedition's rules and its rank rewards by level.
+    // The rules tell the expedition's rules and its rank rewards by level.
     [Fact]
     public void RulesWindow()
     {

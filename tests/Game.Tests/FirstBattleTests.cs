@@ -26,7 +26,7 @@ public class FirstBattleTests
         }, 120), Client.Screen());
     }
 
-    // J02: a new player's first battle, from the opening story through both scenes and the guide to
+    // A new player's first battle, from the opening story through both scenes and the guide to
     // the result; the stories and guides are recorded on the server, the player is no longer new,
     // and the main city starts the recruit guide.
     [Fact]

@@ -42,7 +42,7 @@ public class GearTests
         Client.Click(Furnace + "/SecondChoose(Clone)/" + unit);
     }
 
-    // J10: wear the starting gear on the hero whose slot takes it, then enchant it with spare gear.
+    // Wear the starting gear on the hero whose slot takes it, then enchant it with spare gear.
     [Fact]
     public void WearAndEnchant()
     {
@@ -99,7 +99,7 @@ public class GearTests
         Assert.Equal(10, me.CountOf(110));
     }
 
-    // J10 at the forge: pick a hero and a worn piece, add a material and enchant.
+    // At the forge: pick a hero and a worn piece, add a material and enchant.
     [Fact]
     public void ForgeEnchant()
     {
@@ -127,7 +127,7 @@ public class GearTests
         Client.Click(win + "ButtonClose");
     }
 
-    // J12: wear a gem in the first new-equipment slot, then compound a 紫晶石 from the rest.
+    // Wear a gem in the first new-equipment slot, then compound a 紫晶石 from the rest.
     [Fact]
     public void NewEquipWearAndCompound()
     {
@@ -157,7 +157,7 @@ public class GearTests
         Client.Click(win + "Mask");
     }
 
-    // J15: logged in again, wear the artifacts (the first login's kit) in one go from the main bar,
+    // Logged in again, wear the artifacts (the first login's kit) in one go from the main bar,
     // strengthen one (success and failure as the dice fall), and move its level to another.
     [Fact]
     public void ArtifactsWearStrengthenTransfer()
@@ -196,7 +196,7 @@ public class GearTests
         Client.Click(Mira + "SpriteRight/ButtonClose");
     }
 
-    // J16: forge five one-star artifacts into a two-star one at the furnace's third unit.
+    // Forge five one-star artifacts into a two-star one at the furnace's third unit.
     [Fact]
     public void ForgeNormal()
     {
@@ -214,7 +214,7 @@ public class GearTests
         Client.Click(win + "SpriteRight/ButtonPanel/ButtonClose");
     }
 
-    // J16: the advanced forge (the furnace's fourth unit) takes the spirit, then the crystal its
+    // The advanced forge (the furnace's fourth unit) takes the spirit, then the crystal its
     // formula names, then four three-star artifacts owned before the login, and gives the artifact
     // the spirit names.
     [Fact]
@@ -246,7 +246,7 @@ public class GearTests
         Client.Click(win + "SpriteRight/ButtonPanel/ButtonClose");
     }
 
-    // J17: four one-star mobs fuse into a two-star one; mobs of two stars are refused with the
+    // Four one-star mobs fuse into a two-star one; mobs of two stars are refused with the
     // client's own message.
     [Fact]
     public void FurnaceFusesMobs()

@@ -94,7 +94,7 @@ public class GuildTests
         return info == null ? 0 : info.job;
     }
 
-    // J41: from the guild building a player without a guild gets the list; an empty name, then a
+    // From the guild building a player without a guild gets the list; an empty name, then a
     // taken one, show the server's tip; a new name makes the guild, whose window opens.
     [Fact]
     public void CreateGuild()
@@ -122,7 +122,7 @@ public class GuildTests
         Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J41: a guild found by its name is asked to join; its master, logging in, sees the request in
+    // A guild found by its name is asked to join; its master, logging in, sees the request in
     // the guild chat and accepts it: the player is then a member.
     [Fact]
     public void ApplyAndAccept()
@@ -157,7 +157,7 @@ public class GuildTests
         Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J41: the master makes a member deputy, kicks another, then disbands the guild: every member
+    // The master makes a member deputy, kicks another, then disbands the guild: every member
     // is then out of it.
     [Fact]
     public void AppointKickAndDisband()
@@ -194,7 +194,7 @@ public class GuildTests
         Client.Click("GuildListWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J41: a member leaves (a member may not disband); a line said in the guild chat shows with the
+    // A member leaves (a member may not disband); a line said in the guild chat shows with the
     // sayer's job.
     [Fact]
     public void ChatAndLeave()
@@ -242,7 +242,7 @@ public class GuildTests
         return g;
     }
 
-    // J42: the guild's boss, fought with the squad's heroes until the time is up: the damage shows
+    // The guild's boss, fought with the squad's heroes until the time is up: the damage shows
     // in the result and is taken from the boss the guild shares; the fight earns prestige.
     [Fact]
     public void FightTheBoss()
@@ -268,7 +268,7 @@ public class GuildTests
         Assert.True(Client.Until(() => Program.Find("GuildTuituResult(Clone)") == null), Client.Screen());
     }
 
-    // J42: the boss can't be fought outside its hours, nor with no fight time left today; the rules
+    // The boss can't be fought outside its hours, nor with no fight time left today; the rules
     // window opens and closes.
     [Fact]
     public void BossRefusals()
@@ -301,7 +301,7 @@ public class GuildTests
         Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J42: the guild shop sells for the prestige the boss gives: an item bought goes to the bag, one
+    // The guild shop sells for the prestige the boss gives: an item bought goes to the bag, one
     // too dear shows the code's tip.
     [Fact]
     public void GuildShop()
@@ -340,7 +340,7 @@ public class GuildTests
         return new network.pb_shop_common_item_info { id = id, left_num = 1, reward_info = new network.pb_reward_info { type = 1, content = (uint)item, num = 1 }, cost_type = 8, cost_num = cost };
     }
 
-    // J41: a guild anyone may join takes a player at once, a full one refuses; a third deputy is
+    // A guild anyone may join takes a player at once, a full one refuses; a third deputy is
     // refused (base_guild vice_max).
     [Fact]
     public void JoinAtOnceAndLimits()
@@ -376,7 +376,7 @@ public class GuildTests
         Client.Click("GuildMainWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J42: the blow that downs the boss ends the fight as a win and earns the killer's reward too;
+    // The blow that downs the boss ends the fight as a win and earns the killer's reward too;
     // the downed boss can't be fought again today.
     [Fact]
     public void KillTheBoss()

@@ -19,7 +19,7 @@ public class HandbookTests
         Assert.Equal(name, Client.Label("HeroPropertyWin(Clone)/SpriteLeft/Card/Background/Flag/Name"));
     }
 
-    // J45: a hero of the handbook shows its stats by star (剑圣 first comes at three stars, 白虎 at
+    // A hero of the handbook shows its stats by star (剑圣 first comes at three stars, 白虎 at
     // one) and its forum; the forum takes a comment and a like, which warms the hero's heat.
     [Fact]
     public void HeroCardAndForum()
@@ -74,7 +74,7 @@ public class HandbookTests
         Assert.Equal("军团等级达到25且拥有此英雄才能进行点评", Client.Label(Tip));
     }
 
-    // J46: a hero the player lacks tells where its soul stones come from, and a source leads to
+    // A hero the player lacks tells where its soul stones come from, and a source leads to
     // the stage, whose win drops the stone; a hero with no source says so.
     [Fact]
     public void SoulStoneSourcesLeadThere()
@@ -110,7 +110,7 @@ public class HandbookTests
         StageTests.BackToCity();
     }
 
-    // J46: an item of the handbook lists the stages it drops in; an open one leads to the stage,
+    // An item of the handbook lists the stages it drops in; an open one leads to the stage,
     // one beyond the player's progress is shown shut.
     [Fact]
     public void ItemSourcesLeadThere()

@@ -42,7 +42,7 @@ public class HeroTests
         Client.WaitFor(Info + "SpriteRight");
     }
 
-    // J08: the six pieces of the phase worn from the gear window, then a phase advance keeps what
+    // The six pieces of the phase worn from the gear window, then a phase advance keeps what
     // they gave (shown, power up), an exp potion levels the hero up (the phase's gain stays), a
     // skill goes up a level for a skill point and gold.
     [Fact]
@@ -75,7 +75,7 @@ public class HeroTests
         Assert.Equal(20000ul - (ulong)GameConfig.skill_upgrade[1001].gold, Me.Gold);
     }
 
-    // J08: skill points come back one an hour up to ten; below the 20th stage the upgrade tells
+    // Skill points come back one an hour up to ten; below the 20th stage the upgrade tells
     // its gate; without all six slots worn there is no advance.
     [Fact]
     public void SkillPointsAndGates()
@@ -92,7 +92,7 @@ public class HeroTests
         Assert.Equal(2f, Me.SkillPoint);
     }
 
-    // J09: ten soul stones summon 小鹿 (category 69); twenty raise 人马 to two stars.
+    // Ten soul stones summon 小鹿 (category 69); twenty raise 人马 to two stars.
     [Fact]
     public void SummonAndRaiseStar()
     {
@@ -114,7 +114,7 @@ public class HeroTests
         Assert.Contains(me.Heroes, h => h.id == 6901);
     }
 
-    // J09: too few stones to raise a star tells so; too few to summon shows where to get them.
+    // Too few stones to raise a star tells so; too few to summon shows where to get them.
     [Fact]
     public void TooFewSoulStones()
     {
@@ -127,7 +127,7 @@ public class HeroTests
         Client.WaitFor("OutputWin(Clone)");
     }
 
-    // J11: the four one-star mobs of the furnace's starting kit (400 points, the level's 400)
+    // The four one-star mobs of the furnace's starting kit (400 points, the level's 400)
     // strengthen for sure: +10% hp, the next skill named; the mobs are gone.
     [Fact]
     public void Strengthen()
@@ -147,7 +147,7 @@ public class HeroTests
         Assert.Equal(20000ul - 1000, me.Gold);
     }
 
-    // J11: strengthening opens after the first stage; with no mob fed it asks for one.
+    // Strengthening opens after the first stage; with no mob fed it asks for one.
     [Fact]
     public void StrengthenGateAndNoMob()
     {
@@ -173,7 +173,7 @@ public class HeroTests
         OpenHero(1);
     }
 
-    // J13: a six-star hero of level 65 and phase 8 is reborn for a rebirth stone: seven stars and
+    // A six-star hero of level 65 and phase 8 is reborn for a rebirth stone: seven stars and
     // the rebirth's gain, its worn gear back in the bag (beside the one the player had).
     [Fact]
     public void Reborn()
@@ -205,7 +205,7 @@ public class HeroTests
         Assert.Equal(0, me.CountOf(500013));
     }
 
-    // J13: a hero short of the conditions sees them.
+    // A hero short of the conditions sees them.
     [Fact]
     public void RebornConditions()
     {
@@ -215,7 +215,7 @@ public class HeroTests
         Assert.Equal("等级：65级", Text("HeroRebornConditionWin(Clone)/Background/Content/Level"));
     }
 
-    // J14: a six-star hero with a talent in the bag opens the talents; one is chosen, then taken off.
+    // A six-star hero with a talent in the bag opens the talents; one is chosen, then taken off.
     [Fact]
     public void ChooseAndRemoveTalent()
     {

@@ -6,7 +6,7 @@ public class LoginTests
 {
     const string win = "LoginWin(Clone)/";
 
-    // J01: register an account on the login window and enter the game with it (a new player:
+    // Register an account on the login window and enter the game with it (a new player:
     // the first battle).
     [Fact]
     public void RegisterAndEnter()
@@ -26,7 +26,7 @@ public class LoginTests
         });
     }
 
-    // J01: with no account typed, Enter takes a guest account, which is a new player.
+    // With no account typed, Enter takes a guest account, which is a new player.
     [Fact]
     public void GuestEnter()
     {
@@ -44,7 +44,7 @@ public class LoginTests
         });
     }
 
-    // J01: a wrong password shows the account service's tip; a reset password (the server's
+    // A wrong password shows the account service's tip; a reset password (the server's
     // "mail") logs in.
     [Fact]
     public void WrongPasswordThenReset()
@@ -62,7 +62,7 @@ public class LoginTests
         Client.WaitFor("MainWin(Clone)", 30);
     }
 
-    // J01: the server list opens from the login window, refreshes and its entry is chosen.
+    // The server list opens from the login window, refreshes and its entry is chosen.
     [Fact]
     public void ServerListRefreshAndChoose()
     {

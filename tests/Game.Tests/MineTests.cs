@@ -43,7 +43,7 @@ public class MineTests
         Assert.True(Client.Until(() => Program.Find(path) != null && Program.Find(path).GetComponent<UILabel>().text == text), path + " is not " + text + "\n" + Client.Screen());
     }
 
-    // J40: a finished mine is drawn for its gold; an empty one is occupied with a guard for the
+    // A finished mine is drawn for its gold; an empty one is occupied with a guard for the
     // type chosen, and its state shows the yield an hour.
     [Fact]
     public void DrawAFinishedMineAndOccupyAnother()
@@ -80,7 +80,7 @@ public class MineTests
         Client.Until(() => Program.Find(Tip) == null, 5);
     }
 
-    // J40: a search finds a player mining; a scouted guard shows its heroes, the plunder is a
+    // A search finds a player mining; a scouted guard shows its heroes, the plunder is a
     // battle whose win takes part of the yield, and the robbed player reads it in the records.
     [Fact]
     public void RobAMineInBattle()

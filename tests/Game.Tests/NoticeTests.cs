@@ -5,7 +5,7 @@ using Xunit;
 [Collection("Game")]
 public class NoticeTests
 {
-    // J47: the announcement reopened from the main city, a system announcement the server pushes,
+    // The announcement reopened from the main city, a system announcement the server pushes,
     // the reward window of the Facebook comment reward and the level-up window.
     [Fact]
     public void AnnouncementRewardAndLevelUp()
@@ -16,7 +16,7 @@ public class NoticeTests
         Client.Click("UpdateNoticeWin(Clone)/Background/ButtonBar/ButtonMakeSure");
 
         new HttpClient().GetStringAsync(GameFixture.Server.Url("/sys_notice?text=" + System.Uri.EscapeDataString("维护通知"))).GetAwaiter().GetResult();
-        // Shown while notices are on in the settings (J33); taken from the queue either way.
+        // Shown while notices are on in the settings; taken from the queue either way.
         UILabel info = Client.WaitFor("SystemAnnounce(Clone)").transform.Find("TextInfo").GetComponent<UILabel>();
         Assert.True(Client.Until(() => info.text == "维护通知"));
         Assert.Equal((ControlerManager.GetControler("SystemCtrlWin") as SystemCtrlController).Notice, info.gameObject.activeSelf);

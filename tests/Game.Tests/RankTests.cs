@@ -29,7 +29,7 @@ public class RankTests
         return q;
     }
 
-    // J44: the leaderboard building opens the boards; each tab ranks the players the server holds
+    // The leaderboard building opens the boards; each tab ranks the players the server holds
     // (the arena ladder with plain opponents below), and a row shows that player's lineup.
     [Fact]
     public void BoardsRankThePlayersHeld()

@@ -26,7 +26,7 @@ public class RewardTests
         Client.Frames(0.5f);
     }
 
-    // J23: the diamond bar opens the recharge window; a pack goes to the SDK, which answers unpaid,
+    // The diamond bar opens the recharge window; a pack goes to the SDK, which answers unpaid,
     // so nothing is credited; the privileges pages show base_vip.
     [Fact]
     public void RechargeIsUnpaidAndPrivilegesShow()
@@ -48,7 +48,7 @@ public class RewardTests
         Client.Click("RechargeWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J24: the first-recharge and VIP-gift tabs need a payment: their button leads to recharging,
+    // The first-recharge and VIP-gift tabs need a payment: their button leads to recharging,
     // and a claim sent anyway is refused with nothing granted.
     [Fact]
     public void PaidRewardsStayLocked()
@@ -71,7 +71,7 @@ public class RewardTests
         Client.Click("RechargeWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J24: the festival gift is claimed once; a second claim gets the code's "already" tip.
+    // The festival gift is claimed once; a second claim gets the code's "already" tip.
     [Fact]
     public void FestivalGiftOnce()
     {
@@ -88,7 +88,7 @@ public class RewardTests
         Client.Click("FestivalWin(Clone)/Mask");
     }
 
-    // J24: the growth plan is bought from VIP 1 only; unbought, no step may be drawn.
+    // The growth plan is bought from VIP 1 only; unbought, no step may be drawn.
     [Fact]
     public void GrowthPlanNeedsVipAndPurchase()
     {
@@ -104,7 +104,7 @@ public class RewardTests
         Client.Click("GrowUpWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J25: today's day is signed once and its reward kept; day 1 owes VIP 2 a second half, which a
+    // Today's day is signed once and its reward kept; day 1 owes VIP 2 a second half, which a
     // lower VIP is told of.
     [Fact]
     public void SignInOnceADay()
@@ -121,7 +121,7 @@ public class RewardTests
         Client.Click("SignInWin(Clone)/Background/ButtonClose");
     }
 
-    // J25: a day without a VIP half is done once signed, and the next day's sign waits for tomorrow;
+    // A day without a VIP half is done once signed, and the next day's sign waits for tomorrow;
     // a VIP half not drawn by its day lapses.
     [Fact]
     public void SignedDayWaitsForTomorrow()
@@ -145,7 +145,7 @@ public class RewardTests
         Client.Click("SignInWin(Clone)/Background/ButtonClose");
     }
 
-    // J26: once its time is up the online bonus is drawn, and the next step's countdown shows.
+    // Once its time is up the online bonus is drawn, and the next step's countdown shows.
     [Fact]
     public void OnlineBonusWhenDue()
     {
@@ -160,7 +160,7 @@ public class RewardTests
         Client.Click(win + "ButtonCancel");
     }
 
-    // J26: before its time OK only closes the window, and a claim sent anyway gets nothing.
+    // Before its time OK only closes the window, and a claim sent anyway gets nothing.
     [Fact]
     public void OnlineBonusNotBeforeTime()
     {

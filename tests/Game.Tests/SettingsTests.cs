@@ -3,7 +3,7 @@ using Xunit;
 [Collection("Game")]
 public class SettingsTests
 {
-    // J33: a settings toggle is kept in GameMessage; log out goes back to the login window, and
+    // A settings toggle is kept in GameMessage; log out goes back to the login window, and
     // the same process logs in again.
     [Fact]
     public void ToggleLogOutAndLogInAgain()

@@ -20,7 +20,7 @@ public class ShopTests
         Client.Click(Shop + "ButtonBar/" + tab);
     }
 
-    // J19: the tavern's gold recruit is free five times a day; a drawn hero the player has turns
+    // The tavern's gold recruit is free five times a day; a drawn hero the player has turns
     // into its soul stones, as the recruit window tells.
     [Fact]
     public void FreeGoldRecruit()
@@ -39,7 +39,7 @@ public class ShopTests
         Assert.True(Client.Until(() => Client.Label(Tavern + "TavernGold/TextTimes") == "[311507]今日免费[-]4/5[311507]次[-]"));
     }
 
-    // J19: a ten-draw costs ten draws at 80% for the first three, as the tip after it tells.
+    // A ten-draw costs ten draws at 80% for the first three, as the tip after it tells.
     [Fact]
     public void TenDrawAtEightyPercent()
     {
@@ -58,7 +58,7 @@ public class ShopTests
         Assert.Equal(stones + 100, Stones(user));
     }
 
-    // J19: a good of the general shop costs its price and gives its item.
+    // A good of the general shop costs its price and gives its item.
     [Fact]
     public void BuyInTheGeneralShop()
     {
@@ -87,7 +87,7 @@ public class ShopTests
         Assert.Equal(150ul, Server(user, p => p.Diamond));
     }
 
-    // J19: a known gift code gives its novice_card once; an unknown or used one is refused with the
+    // A known gift code gives its novice_card once; an unknown or used one is refused with the
     // code's tip.
     [Fact]
     public void GiftCodes()
@@ -107,7 +107,7 @@ public class ShopTests
         Assert.Equal("已领取过此礼包", Client.Tips(Tip));
     }
 
-    // J19 (SlotMachineWin, gated off by GameUtils.IsComplex): 15 soul stones of top-star heroes
+    // SlotMachineWin (gated off by GameUtils.IsComplex): 15 soul stones of top-star heroes
     // turn the wheel, which stops on the slot the server drew and shows its reward.
     [Fact]
     public void SoulStoneWheel()
@@ -122,7 +122,7 @@ public class ShopTests
         Assert.Equal(stones - 15, BagTests.Count(user, stone));
     }
 
-    // J20: the neutral shop (its building) sells a good once for its price: it shows sold.
+    // The neutral shop (its building) sells a good once for its price: it shows sold.
     [Fact]
     public void NeutralShop()
     {
@@ -137,7 +137,7 @@ public class ShopTests
         Assert.Equal(good.cost_type == 1 ? 1000 - good.cost_num : 20000 - good.cost_num, Server(user, p => good.cost_type == 1 ? (uint)p.Diamond : (uint)p.Gold));
     }
 
-    // J20: a triggered mystery shop opens itself on its page, closing within the hour.
+    // A triggered mystery shop opens itself on its page, closing within the hour.
     [Fact]
     public void MysteryShopOpensWhenTriggered()
     {
@@ -148,7 +148,7 @@ public class ShopTests
         Client.Click("MMShopWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J20: the limited artifact offer sells today's artifact at half price, once.
+    // The limited artifact offer sells today's artifact at half price, once.
     [Fact]
     public void ArtifactOffer()
     {
@@ -165,7 +165,7 @@ public class ShopTests
         Assert.Null(Program.Find("MiraculousShopWin(Clone)"));
     }
 
-    // J21: an altar summons six heroes for five diamond recruits' price; short of diamonds, the
+    // An altar summons six heroes for five diamond recruits' price; short of diamonds, the
     // code's recharge tip shows.
     [Fact]
     public void HeroAltar()
@@ -185,7 +185,7 @@ public class ShopTests
         Assert.Equal(stones + 60, Stones(user));
     }
 
-    // J22: energy from the status bar costs times_energy's price, twice a day at VIP 0 (base_vip).
+    // Energy from the status bar costs times_energy's price, twice a day at VIP 0 (base_vip).
     [Fact]
     public void BuyEnergy()
     {
@@ -204,7 +204,7 @@ public class ShopTests
         Client.Click(Buy + "ButtonCancel");
     }
 
-    // J22: gold bought in the gold crit window shows each purchase with its crit.
+    // Gold bought in the gold crit window shows each purchase with its crit.
     [Fact]
     public void GoldCrit()
     {
@@ -221,7 +221,7 @@ public class ShopTests
         Client.Click(win + "SpriteRight/ButtonClose");
     }
 
-    // J22: without the diamonds a purchase shows the code's recharge tip and buys nothing.
+    // Without the diamonds a purchase shows the code's recharge tip and buys nothing.
     [Fact]
     public void NotEnoughDiamonds()
     {

@@ -21,7 +21,7 @@ public class SocialTests
         Client.Until(() => Program.Find("TextTips(Clone)") == null, 5);
     }
 
-    // J28: the welcome mail's attachments go into the purse; the drawn mail is then deleted.
+    // The welcome mail's attachments go into the purse; the drawn mail is then deleted.
     [Fact]
     public void ReadMailDrawAndDelete()
     {
@@ -43,7 +43,7 @@ public class SocialTests
         Client.Click(Mail + "ButtonClose");
     }
 
-    // J28: a battle report mail shows its text without the report's sign, and its link opens the
+    // A battle report mail shows its text without the report's sign, and its link opens the
     // report (the heroes' damage), as the server kept it with the mail.
     [Fact]
     public void BattleReportMail()
@@ -66,7 +66,7 @@ public class SocialTests
         Client.Click(Mail + "ButtonClose");
     }
 
-    // J28: a drawn mail can't be drawn twice (the server's answer), and a friend's gift is a user
+    // A drawn mail can't be drawn twice (the server's answer), and a friend's gift is a user
     // mail whose energy is drawn from the user tab.
     [Fact]
     public void FriendGiftMailGivesEnergy()
@@ -92,7 +92,7 @@ public class SocialTests
         Client.Click(Mail + "ButtonClose");
     }
 
-    // J31: a line another player says in the world shows in the chat, with its emoticon; a line
+    // A line another player says in the world shows in the chat, with its emoticon; a line
     // typed here (an emoticon picked from the panel) reaches that player, in the world and in the
     // guild channel.
     [Fact]
@@ -132,7 +132,7 @@ public class SocialTests
         }
     }
 
-    // J34: a bug report is sent from the feedback window; once the staff reward it, the reward comes
+    // A bug report is sent from the feedback window; once the staff reward it, the reward comes
     // by mail and the window lists it. A second report right after is asked to wait.
     [Fact]
     public void BugReportAndItsReward()
@@ -159,7 +159,7 @@ public class SocialTests
         Client.Click(win + "ButtonClose");
     }
 
-    // J29: a player found by name is asked and accepts; energy is given to that friend; a request
+    // A player found by name is asked and accepts; energy is given to that friend; a request
     // from another player is agreed to in the request tab; a friend is deleted.
     [Fact]
     public void FindAddGiftAcceptDelete()
@@ -201,7 +201,7 @@ public class SocialTests
         }
     }
 
-    // J30: from level 15 a player has a code to copy; a player who enters it counts for the
+    // From level 15 a player has a code to copy; a player who enters it counts for the
     // inviter's task, whose reward is then drawn; an unknown code is refused.
     [Fact]
     public void InvitationCode()
@@ -234,7 +234,7 @@ public class SocialTests
         Client.Click("InvitationCodeWin(Clone)/Background/ButtonClose");
     }
 
-    // J32: the avatar is changed to a hero's; a taken name shows the code's tip and a rolled name
+    // The avatar is changed to a hero's; a taken name shows the code's tip and a rolled name
     // is taken with a rename card; a title the player owns (VIP 4) is chosen.
     [Fact]
     public void EditProfile()
@@ -274,7 +274,7 @@ public class SocialTests
         Client.Click(win + "Background/ButtonClose");
     }
 
-    // J29: a request to no such player, to oneself or to a player offline is refused with the code's tip.
+    // A request to no such player, to oneself or to a player offline is refused with the code's tip.
     [Fact]
     public void FriendRequestsRefused()
     {
@@ -293,7 +293,7 @@ public class SocialTests
         Client.Click(Friend + "ButtonClose");
     }
 
-    // J30: under level 15 there is no code to copy; from level 30 a code is no longer taken.
+    // Under level 15 there is no code to copy; from level 30 a code is no longer taken.
     [Fact]
     public void InvitationCodeLevels()
     {
@@ -321,7 +321,7 @@ public class SocialTests
         Client.Click("InvitationCodeWin(Clone)/Background/ButtonClose");
     }
 
-    // J32: a name of other than letters and digits is refused with the code's tip.
+    // A name of other than letters and digits is refused with the code's tip.
     [Fact]
     public void BadNameRefused()
     {
@@ -337,7 +337,7 @@ public class SocialTests
         Client.Click(win + "Background/ButtonClose");
     }
 
-    // J31: a voice clip uploaded as ChatWin uploads it is fetched and played by another player's
+    // A voice clip uploaded as ChatWin uploads it is fetched and played by another player's
     // chat (ChatSound), and kept locally.
     [Fact]
     public void VoiceClipPlays()

@@ -54,10 +54,10 @@ public class StageTests
         Client.Frames(1);
     }
 
-    // J04: a story stage from the map: its info, the lineup, a fight of heroes and monsters from
+    // A story stage from the map: its info, the lineup, a fight of heroes and monsters from
     // the tables with a skill cast by a click, through the doors of its three scenes; the result
     // shows the stars, gold and drops, which the server and the stores keep. Its exp (the energy)
-    // reaches level 2, whose row's energy the level-up window and the city show (J47).
+    // reaches level 2, whose row's energy the level-up window and the city show.
     [Fact]
     public void NormalStageWin()
     {
@@ -100,7 +100,7 @@ public class StageTests
         Assert.Contains("74/62", Client.Label("MainWin(Clone)/TopBar/EnergyBar/Text"));
     }
 
-    // J04: the map's rule: a stage after the next one is locked until the one before is won.
+    // The map's rule: a stage after the next one is locked until the one before is won.
     [Fact]
     public void LockedStage()
     {
@@ -112,7 +112,7 @@ public class StageTests
         WindowManager.GetInstance().CloseWindow("NormalBattleWin");
     }
 
-    // J04: an elite stage opens once its normal boss stage is won; the win spends one of its
+    // An elite stage opens once its normal boss stage is won; the win spends one of its
     // three attempts and moves the elite progress on.
     [Fact]
     public void EliteStageWin()
@@ -137,7 +137,7 @@ public class StageTests
         BackToCity();
     }
 
-    // J04: a nightmare stage needs its normal boss stage won with three stars.
+    // A nightmare stage needs its normal boss stage won with three stars.
     [Fact]
     public void NightmareNeedsThreeStars()
     {
@@ -150,7 +150,7 @@ public class StageTests
         WindowManager.GetInstance().CloseWindow("NightmareBattleWin");
     }
 
-    // J06: the chapter's battlefield stage: both sides' towers, barracks and bases on the map,
+    // The chapter's battlefield stage: both sides' towers, barracks and bases on the map,
     // creeps on the lanes and kills that raise the team's soul chests; left from the pause menu,
     // it spends nothing and moves nothing on.
     [Fact]
@@ -177,7 +177,7 @@ public class StageTests
         Assert.Equal(0, Me(user).Get<GameServer.StageState>().Battle);
     }
 
-    // J06: the battlefield ends when a base falls: a strong lineup on auto takes the enemy's
+    // The battlefield ends when a base falls: a strong lineup on auto takes the enemy's
     // towers and base; the result shows the stage's gold and drops (no stars: not a boss stage),
     // and the server keeps the stars, the progress and the energy spent.
     [Fact]
@@ -206,7 +206,7 @@ public class StageTests
         BackToCity();
     }
 
-    // J05: a stage won with three stars is swept from its info: the mystery shop a sweep triggers
+    // A stage won with three stars is swept from its info: the mystery shop a sweep triggers
     // opens first, then a reward list a sweep; energy and a free sweep spent; with too little
     // energy the code's energy tip shows instead.
     [Fact]
@@ -233,7 +233,7 @@ public class StageTests
         WindowManager.GetInstance().CloseWindow("NormalBattleWin");
     }
 
-    // J22: a story stage's own purchases, at the times_* prices: with no attempts left a normal
+    // A story stage's own purchases, at the times_* prices: with no attempts left a normal
     // stage sells one, which is fought and won; an elite stage sells three, priced by that stage's
     // own count (the second at the next row, the count shown); a ten-sweep short of sweeps buys
     // the rest and runs; short of diamonds the client offers the recharge and nothing is bought.
@@ -309,7 +309,7 @@ public class StageTests
         WindowManager.GetInstance().CloseWindow("NormalBattleWin");
     }
 
-    // J07: a chapter's star chest opens when its boss stages' stars reach it (the guide to it
+    // A chapter's star chest opens when its boss stages' stars reach it (the guide to it
     // followed); the reward is kept and shown, and the chest can't be drawn twice.
     [Fact]
     public void ChapterChest()

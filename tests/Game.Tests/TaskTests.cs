@@ -20,7 +20,7 @@ public class TaskTests
         return text;
     }
 
-    // J27: the main-line missions show their progress; a won first stage completes 1001, whose
+    // The main-line missions show their progress; a won first stage completes 1001, whose
     // reward is drawn and which then leaves the list.
     [Fact]
     public void MainLineMissionDrawn()
@@ -38,7 +38,7 @@ public class TaskTests
         Client.Click("TaskWin(Clone)/Background/ButtonClose");
     }
 
-    // J27: a level-up while playing completes the player_level mission at once.
+    // A level-up while playing completes the player_level mission at once.
     [Fact]
     public void LevelUpCompletesMission()
     {
@@ -54,7 +54,7 @@ public class TaskTests
         Client.Click("TaskWin(Clone)/Background/ButtonClose");
     }
 
-    // J27: the daily free energy is drawn once; three sweeps of a normal stage complete a daily
+    // The daily free energy is drawn once; three sweeps of a normal stage complete a daily
     // mission, drawn for its reward; the feat reward is not due till the day's other mission (an
     // energy purchase) is drawn too, and then gives a stone for each; the monthly card, unbought,
     // leads to recharging.
@@ -92,7 +92,7 @@ public class TaskTests
         Client.Click("RechargeWin(Clone)/Background/TitleBar/ButtonClose");
     }
 
-    // J27: a mission's go-to button opens the window its condition names (TaskPath); energy bought
+    // A mission's go-to button opens the window its condition names (TaskPath); energy bought
     // there counts for the buy_energy mission.
     [Fact]
     public void GotoLeadsToTheCondition()
@@ -110,7 +110,7 @@ public class TaskTests
         Client.Click("DailyWin(Clone)/Background/ButtonClose");
     }
 
-    // J27: a mission not yet done is not drawn, and drawn daily missions come back the next day.
+    // A mission not yet done is not drawn, and drawn daily missions come back the next day.
     [Fact]
     public void UnfinishedRefusedAndDailyReset()
     {

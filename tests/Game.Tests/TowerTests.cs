@@ -43,7 +43,7 @@ public class TowerTests
 
     static string Tips(string path = Tip) { return Client.Tips(path); }
 
-    // J37: the day's tries spent, VIP 10 buys its one more a day at times_challenge's price, and
+    // The day's tries spent, VIP 10 buys its one more a day at times_challenge's price, and
     // the run then goes on to the choice of difficulty.
     [Fact]
     public void BuyATryWhenNoneIsLeft()
@@ -76,7 +76,7 @@ public class TowerTests
         Assert.Equal("战歌峡谷每日只开放1次，团长大人请明日再来！", Tips());
     }
 
-    // J37: a reset ends the run on the server; the result shows the floors and stars it made and
+    // A reset ends the run on the server; the result shows the floors and stars it made and
     // the stars kept for the next run's first buff.
     [Fact]
     public void ResetEndsTheRun()
@@ -95,7 +95,7 @@ public class TowerTests
         Assert.Equal("战歌峡谷每日只开放1次，团长大人请明日再来！", Tips());
     }
 
-    // J37: the stars left from the last run become a first buff of two thirds of them.
+    // The stars left from the last run become a first buff of two thirds of them.
     [Fact]
     public void StarsLeftBecomeTheFirstBuff()
     {
@@ -112,7 +112,7 @@ public class TowerTests
         Assert.Equal(0u, Server(user, p => p.Get<TowerState>().Star));
     }
 
-    // J37: before a floor with buffs (every third) a run buys one for three stars a percent; a
+    // Before a floor with buffs (every third) a run buys one for three stars a percent; a
     // buff it can't pay for is refused with the window's own tip.
     [Fact]
     public void FloorBuffCostsThreeStarsAPercent()
@@ -132,7 +132,7 @@ public class TowerTests
         Assert.True(st.Strengthened);
     }
 
-    // J37: a player of level 40 with a save of floor 10 starts a new run from it for 50 diamonds.
+    // A player of level 40 with a save of floor 10 starts a new run from it for 50 diamonds.
     [Fact]
     public void ASaveStartsARunFromItsFloor()
     {
@@ -152,7 +152,7 @@ public class TowerTests
         Assert.Equal(7u, Server(user, p => p.Get<TowerState>().Streng.hp));
     }
 
-    // J37: the board of the player's level bracket lists the furthest runs of today, and the main
+    // The board of the player's level bracket lists the furthest runs of today, and the main
     // window tells the player's own place.
     [Fact]
     public void TheBoardRanksTodaysRuns()
@@ -176,7 +176,7 @@ public class TowerTests
         Client.Click("InfiniteRankWin(Clone)/Mask");
     }
 
-    // J37: the tower's shop sells for exploit (the tower's medals); without enough the buy window
+    // The tower's shop sells for exploit (the tower's medals); without enough the buy window
     // says so.
     [Fact]
     public void TheShopSellsForExploit()
@@ -192,7 +192,7 @@ public class TowerTests
         Assert.Equal(1, Server(user, p => p.CountOf((int)good.reward_info.content)));
     }
 
-    // J37: floor after floor: the first from the tower's own squad window, the second at the second
+    // Floor after floor: the first from the tower's own squad window, the second at the second
     // difficulty from the squad window stacked on the fight; each win shows its stars by the time
     // taken (times the difficulty), its gold, exploit and mob, and the server keeps the run, the
     // best and the board's record.
@@ -240,7 +240,7 @@ public class TowerTests
         Assert.Equal("至少要有一个英雄出战", Tips());
     }
 
-    // J37: a run's buffs raise its fighters' attributes; the fifth floor's boss gives the floor's
+    // A run's buffs raise its fighters' attributes; the fifth floor's boss gives the floor's
     // pack and the five floors' stars in exploit.
     [Fact]
     public void BuffsAndTheFifthFloor()
@@ -263,7 +263,7 @@ public class TowerTests
         Client.WaitFor(Main + "ButtonStart", 30);
     }
 
-    // J37: from the eleventh floor of a run a friend's best hero may be summoned into the fight; the
+    // From the eleventh floor of a run a friend's best hero may be summoned into the fight; the
     // twelfth is won with it.
     [Fact]
     public void AFriendJoinsTheFight()

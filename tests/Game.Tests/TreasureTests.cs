@@ -54,7 +54,7 @@ public class TreasureTests
         Client.WaitFor(List + "Map/Player1/TextName");
     }
 
-    // J36: a VIP 3 robber skips the fight, which the stronger lineup wins, and takes the fragment
+    // A VIP 3 robber skips the fight, which the stronger lineup wins, and takes the fragment
     // from its holder (who is told by mail); with all four fragments the book is compounded.
     [Fact]
     public void RobAndCompound()
