@@ -85,7 +85,7 @@ public class GuildTests
     static int Count(int item)
     {
         DataBag bag = GameData.BAG_DATA.GetItemInBag(item);
-        return bag == null ? 0 : (int)bag.ItemCountDict[item];
+        return bag == null ? 0 : bag.ItemCountDict[item];
     }
 
     static uint JobIn(string uuid)
