@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GameServer;
 using Xunit;
-using Mine = GameServer.MineHandlers;
 
 [Collection("Game")]
 public class MineTests
@@ -11,10 +10,10 @@ public class MineTests
         Squad = "CrusadeSquad(Clone)/", Tip = "TextTips(Clone)/Background/Content/TextTips", Event = "EventTips(Clone)/Tips";
 
     // A mine occupied `ago` seconds ago (type 1 to 3 gold, 4 to 6 skill points) guarded by one hero.
-    static Mine.Mine Mining(Player p, uint id, uint type, long ago, int hero = 0)
+    static MineHandlers.Mine Mining(Player p, uint id, uint type, long ago, int hero = 0)
     {
-        Mine.Mine m = p.Get<Mine.State>().Mines[id];
-        Mine.Occupy(p, m, type, new List<string> { p.Heroes[hero].uuid });
+        MineHandlers.Mine m = p.Get<MineHandlers.State>().Mines[id];
+        MineHandlers.Occupy(p, m, type, new List<string> { p.Heroes[hero].uuid });
         m.Start -= ago;
         m.End -= ago;
         return m;
@@ -66,7 +65,7 @@ public class MineTests
         lock (GameFixture.Server.Lock)
         {
             Player p = GameFixture.Server.Players[user];
-            Assert.Equal(new List<string> { p.Heroes[0].uuid }, p.Get<Mine.State>().Mines[1].Guards);
+            Assert.Equal(new List<string> { p.Heroes[0].uuid }, p.Get<MineHandlers.State>().Mines[1].Guards);
         }
         Client.Click(State + "ButtonClose");
         Client.Click(Win + "ButtonRule");
@@ -107,7 +106,7 @@ public class MineTests
         float robbed;
         lock (GameFixture.Server.Lock)
         {
-            robbed = rival.Get<Mine.State>().Mines[3].Robbed;
+            robbed = rival.Get<MineHandlers.State>().Mines[3].Robbed;
             Assert.True(robbed >= 1200, "robbed " + robbed);
             Assert.Equal(20000 - 200 + (ulong)robbed, GameFixture.Server.Players[user].Gold);
             Assert.Equal(1u, GameFixture.Server.Players[user].Get<Standing>().MiningTimes);
@@ -150,7 +149,7 @@ public class MineTests
     public void SearchesCostMoreAndRobbingNeedsEnergy()
     {
         Rival("矿霸", 40, 1);
-        Client.EnterCity(p => { p.Level = 40; p.Gold = 1700; p.Get<Mine.State>().Energy = 4; });
+        Client.EnterCity(p => { p.Level = 40; p.Gold = 1700; p.Get<MineHandlers.State>().Energy = 4; });
         Client.Click(City);
         Client.Click(Win + "ButtonSearch");
         Shows(Win + "ButtonSearch/TextGold", "400");
