@@ -32,13 +32,13 @@ public class GuildTests
             GameServer.Guild g = new GameServer.Guild { Id = 9000 + (ulong)(++_guilds), Name = name, Icon = "G2", Monitorial = monitorial };
             foreach (uint job in jobs)
             {
-                GameServer.Player q = GameFixture.Server.NewPlayer(Client.NewUser(), "secret", false);
-                q.IsNew = false;
-                q.Level = 30;
-                q.GuildId = (uint)g.Id;
-                g.Members.Add(q.Uuid);
-                g.Jobs[q.Uuid] = job;
-                if (job == 1) g.MasterName = q.Name;
+                GameServer.Player member = GameFixture.Server.NewPlayer(Client.NewUser(), "secret", false);
+                member.IsNew = false;
+                member.Level = 30;
+                member.GuildId = (uint)g.Id;
+                g.Members.Add(member.Uuid);
+                g.Jobs[member.Uuid] = job;
+                if (job == 1) g.MasterName = member.Name;
             }
             GameFixture.Server.Guilds.Add(g);
             return g;

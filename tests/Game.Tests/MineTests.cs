@@ -23,17 +23,17 @@ public class MineTests
     {
         lock (GameFixture.Server.Lock)
         {
-            Player q = GameFixture.Server.NewPlayer(name, "x", false);
-            q.Name = name;
-            q.IsNew = false;
-            q.Level = level;
-            foreach (network.hero h in q.Heroes)
+            Player rival = GameFixture.Server.NewPlayer(name, "x", false);
+            rival.Name = name;
+            rival.IsNew = false;
+            rival.Level = level;
+            foreach (network.hero h in rival.Heroes)
             {
                 h.lv = (uint)heroLevel;
                 Player.RefreshHero(h);
             }
-            Mining(q, 3, 1, 3600);
-            return q;
+            Mining(rival, 3, 1, 3600);
+            return rival;
         }
     }
 

@@ -9,24 +9,24 @@ public class RankTests
     // A player whose records top every board (the server holds the players of other tests too).
     static Player Rival(string name, int level)
     {
-        Player q;
+        Player rival;
         lock (GameFixture.Server.Lock)
         {
-            q = GameFixture.Server.NewPlayer(name, "x", false);
-            q.Name = name;
-            q.Level = level;
-            q.Heroes[0].fighting = 9000000;
-            Standing st = q.Get<Standing>();
+            rival = GameFixture.Server.NewPlayer(name, "x", false);
+            rival.Name = name;
+            rival.Level = level;
+            rival.Heroes[0].fighting = 9000000;
+            Standing st = rival.Get<Standing>();
             st.ArenaRank = 1;
             st.MiningTimes = 100000;
             st.ExpeditionBest = 900000;
             st.TowerId = 90000;
             st.TowerStars = 3;
             GameServer.Guild g = new GameServer.Guild { Id = 777, Name = "榜首公会", MasterName = name };
-            for (int i = 0; i < 40; i++) g.Members.Add(q.Uuid + "_" + i);
+            for (int i = 0; i < 40; i++) g.Members.Add(rival.Uuid + "_" + i);
             GameFixture.Server.Guilds.Add(g);
         }
-        return q;
+        return rival;
     }
 
     // The leaderboard building opens the boards; each tab ranks the players the server holds

@@ -15,12 +15,12 @@ public class TreasureTests
     {
         lock (GameFixture.Server.Lock)
         {
-            Player q = GameFixture.Server.NewPlayer(Client.NewUser(), "x", false);
-            q.IsNew = false;
-            q.Name = name;
-            q.AddItem(fragment, 1);
-            q.Get<TreasureState>().ProtectUntil = shieldUntil;
-            return q;
+            Player holder = GameFixture.Server.NewPlayer(Client.NewUser(), "x", false);
+            holder.IsNew = false;
+            holder.Name = name;
+            holder.AddItem(fragment, 1);
+            holder.Get<TreasureState>().ProtectUntil = shieldUntil;
+            return holder;
         }
     }
 
