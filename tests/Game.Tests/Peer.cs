@@ -66,19 +66,6 @@ public class Peer : IDisposable
         }
     }
 
-    // Every message come so far, in order, without waiting.
-    public void Drain(Action<ProtoNameIds, object> take)
-    {
-        lock (_frames)
-        {
-            while (_frames.Count > 0)
-            {
-                object msg = Decode(_frames.Dequeue(), out ProtoNameIds id);
-                take(id, msg);
-            }
-        }
-    }
-
     object Decode(byte[] frame, out ProtoNameIds id)
     {
         int sn = frame[0] << 24 | frame[1] << 16 | frame[2] << 8 | frame[3];
