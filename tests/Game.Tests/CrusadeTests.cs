@@ -61,7 +61,7 @@ public class CrusadeTests
         Assert.Equal("[ffeba7]历史最远:[-]" + metres + "米", Client.Label(Reward + "Content/HistoryBar/Text"));
         Assert.Equal((384000 * metres / 6000).ToString(), Client.Label(Reward + "Content/RewardList/ItemIcon1/TextCount"));
         // The reward shows while the city loads; the city brings the expedition's window back.
-        Assert.True(Client.Until(() => MyScene.GetInstance().NowBattleScene == null && Tips(Main + "Panel/NowBar/TextNow") == metres.ToString(), 30));
+        Assert.True(Client.Until(() => MyScene.GetInstance().NowBattleScene == null && Text(Main + "Panel/NowBar/TextNow") == metres.ToString(), 30));
         Assert.Equal("0", Client.Label(Main + "Panel/TimesBar/TextTimes"));
         lock (GameFixture.Server.Lock) Assert.Equal(GameConfig.base_expedition[10].reward_base.reward_items[0].item_count * metres / 6000 + 20000, (int)me.Gold);
         Client.Click(Main + "Border/ButtonRank");
@@ -81,7 +81,7 @@ public class CrusadeTests
         for (int i = 0; i < 3; i++) st.Date.in_war_list.Add(new network.pb_expedtion_hero_in_war { pos = (uint)i + 1, uuid = p.Heroes[i].uuid });
     }
 
-    static string Tips(string path) { return Client.Until(() => Program.Find(path) != null, 5) ? Program.Find(path).GetComponent<UILabel>().text ?? "" : ""; }
+    static string Text(string path) { return Client.Until(() => Program.Find(path) != null, 5) ? Program.Find(path).GetComponent<UILabel>().text ?? "" : ""; }
 
     // A chest the run has reached gives its share of the level's reward once, then tells what
     // it holds; one not reached only tells; the reset ends the run and the flag leaves the map.
@@ -95,14 +95,14 @@ public class CrusadeTests
         Assert.True(Program.Find(Main + "Panel/Map/NowPoint").activeSelf);
         ulong gold = GameData.PLAYER_DATA.Gold;
         Client.Click(Main + "Panel/Map/Box_0");
-        Assert.Equal("恭喜你获得了", Tips("ItemTips(Clone)/Background/Content/TextTips"));
+        Assert.Equal("恭喜你获得了", Text("ItemTips(Clone)/Background/Content/TextTips"));
         Assert.True(Client.Until(() => GameData.PLAYER_DATA.Gold == gold + 32000));
         lock (GameFixture.Server.Lock) Assert.Equal(2, me.CountOf(300003));
         Client.Click("ItemTips(Clone)/Mask");
         Client.Click(Main + "Panel/Map/Box_0");
-        Assert.Equal("500米奖励：金币*32000，铜质宝箱*2, 铜钥匙*1", Tips("EventTips(Clone)/Tips"));
+        Assert.Equal("500米奖励：金币*32000，铜质宝箱*2, 铜钥匙*1", Text("EventTips(Clone)/Tips"));
         Client.Click(Main + "Panel/Map/Box_1");
-        Assert.True(Client.Until(() => Tips("EventTips(Clone)/Tips").StartsWith("1000米奖励")), Client.Screen());
+        Assert.True(Client.Until(() => Text("EventTips(Clone)/Tips").StartsWith("1000米奖励")), Client.Screen());
         Assert.Equal(gold + 32000, GameData.PLAYER_DATA.Gold);
         Client.Click(Main + "Panel/ButtonReset");
         Client.Click("SelectTips(Clone)/Background/Content/ButtonOK");
@@ -121,7 +121,7 @@ public class CrusadeTests
         Client.Click(Icon + "CrusadeMainWin");
         Assert.Equal("0", Client.Label(Main + "Panel/TimesBar/TextTimes"));
         Client.Click(Main + "Panel/ButtonStart/Button");
-        Assert.Equal("您的英雄需要休息，请明天再开始远征吧！", Tips("TextTips(Clone)/Background/Content/TextTips"));
+        Assert.Equal("您的英雄需要休息，请明天再开始远征吧！", Text("TextTips(Clone)/Background/Content/TextTips"));
         Client.Click("TextTips(Clone)/Mask");
         Client.Click(Main + "Panel/ButtonBuy");
         Client.Click("BuyTips(Clone)/Background/Content/ButtonOK");
