@@ -11,9 +11,9 @@ public class CrusadeTests
 
     static int Range() { GameObject l = Program.Find(Hud + "InfoBar/RangeNum"); return l == null ? 0 : int.Parse(l.GetComponent<UILabel>().text); }
 
-    // A player of the guard level (25) whose heroes are at the expedition's hero level, with a friend.
     static GameServer.Player friend;
 
+    // A player of the guard level (25) whose heroes are at the expedition's hero level, with a friend.
     static GameServer.Player Enter(Action<GameServer.Player> seed = null)
     {
         GameServer.Player me = null;
