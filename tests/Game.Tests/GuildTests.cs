@@ -288,8 +288,7 @@ public class GuildTests
         CloseTips();
         lock (GameFixture.Server.Lock)
         {
-            int hour = DateTime.Now.Hour;
-            g.RaidFrom = (hour + 1) % 24 * 3600;
+            g.RaidFrom = (DateTime.Now.Hour + 1) % 24 * 3600;
             g.RaidTo = g.RaidFrom + 3600;
         }
         Client.Click(battle + "ButtonEnter");
