@@ -29,9 +29,9 @@ public class TowerTests
     // A fight of the next floor at a difficulty from the difficulty window: the squad, then
     // auto battle until the floor is won or lost. Out of a battle the squad is the tower's own
     // window (InfiniteFightingWin), in one the squad window stacked on the fight.
-    static void Fight(int level = 1)
+    static void Fight(int difficulty = 1)
     {
-        Client.Click(Level + "Difficulty" + level + "/Flag");
+        Client.Click(Level + "Difficulty" + difficulty + "/Flag");
         Client.WaitFor(Squad + "ButtonMakeSure");
         Assert.Equal(MyScene.GetInstance().NowBattleScene == null, ControlerManager.GetControler("InfiniteFightingWin").IsOpened());
         Client.Click(Squad + "ButtonMakeSure");
