@@ -15,12 +15,12 @@ public class TreasureTests
     {
         lock (GameFixture.Server.Lock)
         {
-            Player q = GameFixture.Server.NewPlayer(Client.NewUser(), "x", false);
-            q.IsNew = false;
-            q.Name = name;
-            q.AddItem(fragment, 1);
-            q.Get<TreasureState>().ProtectUntil = shieldUntil;
-            return q;
+            Player holder = GameFixture.Server.NewPlayer(Client.NewUser(), "x", false);
+            holder.IsNew = false;
+            holder.Name = name;
+            holder.AddItem(fragment, 1);
+            holder.Get<TreasureState>().ProtectUntil = shieldUntil;
+            return holder;
         }
     }
 
@@ -54,7 +54,7 @@ public class TreasureTests
         Client.WaitFor(List + "Map/Player1/TextName");
     }
 
-    // J36: a VIP 3 robber skips the fight, which the stronger lineup wins, and takes the fragment
+    // A VIP 3 robber skips the fight, which the stronger lineup wins, and takes the fragment
     // from its holder (who is told by mail); with all four fragments the book is compounded.
     [Fact]
     public void RobAndCompound()
