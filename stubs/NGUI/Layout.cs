@@ -11,7 +11,7 @@ public static class NGUITools
 
     public static GameObject AddChild(this GameObject parent, GameObject prefab)
     {
-        return Attach(parent, Object.Instantiate(prefab) as GameObject);
+        return Attach(parent, Object.Instantiate(prefab));
     }
 
     // Under parent, on its layer, with the local transform reset.

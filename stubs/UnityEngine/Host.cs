@@ -75,7 +75,7 @@ namespace UnityEngine
                 foreach (MonoBehaviour b in starting)
                 {
                     // One destroyed in the frame it was made in is gone before its Start, as in Unity.
-                    if (b._destroyed || _toDestroy.Exists(d => d.Value <= Time.time && (d.Key == (Object)b || d.Key == (Object)b.gameObject))) continue;
+                    if (b._destroyed || _toDestroy.Exists(d => d.Value <= Time.time && (d.Key == b || d.Key == b.gameObject))) continue;
                     if (b._isOn) b.RunStart();
                     else _toStart.Add(b);
                 }

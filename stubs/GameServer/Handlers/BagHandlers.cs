@@ -22,7 +22,7 @@ namespace GameServer
                 Player p = s.Player;
                 int id = (int)req.item_base_id;
                 if (req.count == 0 || !GameConfig.items.ContainsKey(id) || !p.TakeItem(id, (int)req.count)) return;
-                p.AddGold((long)GameConfig.items[id].price * req.count);
+                p.AddGold(GameConfig.items[id].price * req.count);
                 p.SendBaseInfo();
             });
         }

@@ -185,7 +185,7 @@ namespace GameServer
             List<pb_reward_info> rewards = new List<pb_reward_info>();
             foreach (RewardItem item in row.reward_base.reward_items)
             {
-                if (item.item_type == "gold" && score > st.Paid) rewards.Add(p.Grant(3, 0, (int)((long)item.item_count * (score - st.Paid) / Limit(st))));
+                if (item.item_type == "gold" && score > st.Paid) rewards.Add(p.Grant(3, 0, (int)(item.item_count * (score - st.Paid) / Limit(st))));
             }
             st.Paid = Math.Max(st.Paid, score);
             if (flag == 2 || !sitting)

@@ -135,7 +135,7 @@ namespace GameServer
 
         static uint TimesKey(int id)
         {
-            return id >= Nightmare ? (uint)Nightmare : (uint)id;
+            return id >= Nightmare ? Nightmare : (uint)id;
         }
 
         public static int TimesLeft(Player p, int id)

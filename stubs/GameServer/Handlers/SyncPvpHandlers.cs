@@ -654,7 +654,7 @@ namespace GameServer
                 Standing st = side.P.Get<Standing>();
                 bool won = side == winner;
                 uint old = Score(side.P, m.Type);
-                int score = won ? WinScore : -(int)Math.Min(old, (uint)LoseScore);
+                int score = won ? WinScore : -(int)Math.Min(old, LoseScore);
                 uint point = won ? (uint)WinPoint : LosePoint;
                 if (m.Type == Fair)
                 {
