@@ -220,9 +220,8 @@ namespace GameServer
         private static void Start(Player p, uint rank)
         {
             ArenaState st = State(p);
-            Player foe;
             string error = Tries + st.Bought - st.Used <= 0 ? "挑战次数不足" : st.CdUntil > Player.Now ? "竞技场CD中"
-                : Attack(p).Count == 0 ? "至少要有一个英雄出战" : !st.Offered.TryGetValue(rank, out foe) ? "对手已变化，请刷新" : null;
+                : Attack(p).Count == 0 ? "至少要有一个英雄出战" : !st.Offered.ContainsKey(rank) ? "对手已变化，请刷新" : null;
             if (error != null)
             {
                 p.Tips(error);
