@@ -76,7 +76,7 @@ namespace GameServer
                 StageState st = p.Get<StageState>();
                 st.NewDay();
                 int id = (int)req.tuitu_id;
-                bool ok = id != 1000000 && GameConfig.base_tuitu.ContainsKey(id) && CanEnter(p, id)
+                bool ok = id != FirstBattleHandlers.TuituId && GameConfig.base_tuitu.ContainsKey(id) && CanEnter(p, id)
                     && p.Energy >= Row(id).requires["energy"] && TimesLeft(p, id) > 0;
                 st.Battle = ok ? id : 0;
                 st.Killed.Clear();
