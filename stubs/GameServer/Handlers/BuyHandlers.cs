@@ -30,7 +30,7 @@ namespace GameServer
             { EliteStage, v => v.privilege_18 }, { 3, v => v.privilege_3 }, { Energy, v => v.privilege_4 }, { Gold, v => v.privilege_6 }, { 6, v => v.privilege_7 }, { 13, v => v.privilege_5 }, { 16, v => v.privilege_16 },
         };
         /// <summary>The bought refreshes of the common shops: flag → shop_flag.</summary>
-        private static readonly Dictionary<uint, uint> _refreshes = new Dictionary<uint, uint> { { 17, 1 }, { 18, 2 }, { 19, 3 }, { 20, 4 }, { 21, 5 }, { 22, 6 }, { 27, 9 } };
+        private static readonly Dictionary<uint, uint> _refreshes = new Dictionary<uint, uint> { { 17, 1 }, { 18, 2 }, { 19, 3 }, { 20, 4 }, { 21, TowerHandlers.ShopFlag }, { 22, 6 }, { 27, GuildHandlers.ShopFlag } };
         private static readonly Random _random = new Random();
 
         public static void Register()
@@ -52,12 +52,12 @@ namespace GameServer
             switch (flag)
             {
                 case 1: return GameConfig.times_tuitu;
-                case 2: return GameConfig.times_tuitu_elite;
+                case EliteStage: return GameConfig.times_tuitu_elite;
                 case 3: return GameConfig.times_challenge;
                 case 6: return GameConfig.times_offline_pvp;
-                case 8: return GameConfig.times_energy;
-                case 9: return GameConfig.times_gold;
-                case 10: return GameConfig.times_vigour;
+                case Energy: return GameConfig.times_energy;
+                case Gold: return GameConfig.times_gold;
+                case Vigour: return GameConfig.times_vigour;
                 case 11: return GameConfig.times_tuitu_sweep;
                 case 13: return GameConfig.times_expedition;
                 case 14: return GameConfig.times_offline_rob_protect;
