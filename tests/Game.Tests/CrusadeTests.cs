@@ -75,10 +75,10 @@ public class CrusadeTests
     {
         CrusadeState st = CrusadeHandlers.State(p);
         st.LevelFlag = 10;
-        st.Date.stage = distance / 100 + 1;
-        st.Date.score = st.Reached = distance;
+        st.Saved.stage = distance / 100 + 1;
+        st.Saved.score = st.Reached = distance;
         st.Best[10] = st.Today[10] = distance;
-        for (int i = 0; i < 3; i++) st.Date.in_war_list.Add(new network.pb_expedtion_hero_in_war { pos = (uint)i + 1, uuid = p.Heroes[i].uuid });
+        for (int i = 0; i < 3; i++) st.Saved.in_war_list.Add(new network.pb_expedtion_hero_in_war { pos = (uint)i + 1, uuid = p.Heroes[i].uuid });
     }
 
     static string Tips(string path) { return Client.Until(() => Program.Find(path) != null, 5) ? Program.Find(path).GetComponent<UILabel>().text ?? "" : ""; }

@@ -17,7 +17,7 @@ namespace GameServer
         public readonly Dictionary<uint, uint> Best = new Dictionary<uint, uint>(), Today = new Dictionary<uint, uint>();
         /// <summary>The run: its level (0 none), what the client saved of it, the metres reached and paid, chests drawn, friends invited; a sitting on.</summary>
         public uint LevelFlag;
-        public pb_expedition_in_war_date Date = new pb_expedition_in_war_date();
+        public pb_expedition_in_war_date Saved = new pb_expedition_in_war_date();
         public uint Reached, Paid;
         public readonly List<uint> Drawn = new List<uint>();
         public readonly List<string> Invited = new List<string>();
@@ -36,7 +36,7 @@ namespace GameServer
             {
                 State(p).Fighting = false;
                 SendUpdate(p);
-                p.Send(ProtoNameIds.SC_EXPEDITION_IN_WAR_UPDATE, new sc_expedition_in_war_update { level_flag = State(p).LevelFlag, date = State(p).Date });
+                p.Send(ProtoNameIds.SC_EXPEDITION_IN_WAR_UPDATE, new sc_expedition_in_war_update { level_flag = State(p).LevelFlag, date = State(p).Saved });
             });
             Handlers.On(ProtoNameIds.CS_EXPEDITION_IN_WAR, (Session s, cs_expedition_in_war req) =>
             {
@@ -47,8 +47,8 @@ namespace GameServer
                     s.Player.Tips(err);
                     return;
                 }
-                st.Date.in_war_list.Clear();
-                st.Date.in_war_list.AddRange(req.in_war_list);
+                st.Saved.in_war_list.Clear();
+                st.Saved.in_war_list.AddRange(req.in_war_list);
             });
             Handlers.On(ProtoNameIds.CS_EXPEDITION_START, (Session s, cs_expedition_start req) =>
             {
@@ -56,14 +56,14 @@ namespace GameServer
                 CrusadeState st = State(p);
                 bool resume = st.LevelFlag != 0;
                 uint level = RankHandlers.Bracket(p.Level);
-                bool ok = st.Date.in_war_list.Count > 0 && (resume ? req.level_flag == st.LevelFlag
+                bool ok = st.Saved.in_war_list.Count > 0 && (resume ? req.level_flag == st.LevelFlag
                     : req.level_flag == level && GameConfig.base_expedition.ContainsKey((int)level) && st.Times > 0 && req.stage == StartStage(st, level));
                 if (ok && !resume)
                 {
                     st.Times--;
                     st.LevelFlag = level;
-                    st.Date.stage = req.stage;
-                    st.Date.score = st.Reached = req.stage * 100 - 100;
+                    st.Saved.stage = req.stage;
+                    st.Saved.score = st.Reached = req.stage * 100 - 100;
                 }
                 st.Fighting = ok;
                 p.Send(ProtoNameIds.SC_EXPEDITION_START_BACK, new sc_expedition_start_back { result = ok });
@@ -73,7 +73,7 @@ namespace GameServer
             {
                 CrusadeState st = State(s.Player);
                 if (st.LevelFlag == 0 || req.date == null || Lineup(s.Player, st, req.date.in_war_list, false) != null) return;
-                st.Date = req.date;
+                st.Saved = req.date;
                 st.Reached = Math.Max(st.Reached, Math.Min(req.date.score, Limit(st)));
             });
             Handlers.On(ProtoNameIds.CS_EXPEDITION_END, (Session s, cs_expedition_end req) => End(s.Player, req.flag, req.score));
@@ -155,7 +155,7 @@ namespace GameServer
                 hero h = p.FindHero(w.uuid);
                 if (h == null || w.pos < 1 || w.pos > 4 || !places.Add(w.pos) || !heroes.Add(w.uuid)) return "英雄不存在";
                 if (h.lv < row.hero_level_limit) return string.Format("{0}级以上的英雄才能参加！", row.hero_level_limit);
-                if (chosen && st.Date.hero_list.Exists(i => i.uuid == w.uuid && i.hp == 0)) return "该伙伴已经死亡！";
+                if (chosen && st.Saved.hero_list.Exists(i => i.uuid == w.uuid && i.hp == 0)) return "该伙伴已经死亡！";
             }
             return null;
         }
@@ -172,7 +172,7 @@ namespace GameServer
             bool sitting = st.Fighting;
             st.Fighting = false;
             _unit_of_base_expedition row = GameConfig.base_expedition[(int)st.LevelFlag];
-            score = Math.Min(score, Math.Min(Limit(st), st.Date.stage * 100));
+            score = Math.Min(score, Math.Min(Limit(st), st.Saved.stage * 100));
             st.Reached = Math.Max(st.Reached, score);
             uint best, today;
             st.Best.TryGetValue(st.LevelFlag, out best);
@@ -191,7 +191,7 @@ namespace GameServer
             if (flag == 2 || !sitting)
             {
                 st.LevelFlag = 0;
-                st.Date = new pb_expedition_in_war_date();
+                st.Saved = new pb_expedition_in_war_date();
                 st.Reached = st.Paid = 0;
                 st.Drawn.Clear();
                 st.Invited.Clear();
