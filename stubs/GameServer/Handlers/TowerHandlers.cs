@@ -34,7 +34,7 @@ namespace GameServer
         public readonly List<pb_reward_info> Won = new List<pb_reward_info>();
         public readonly SortedDictionary<uint, pb_challenge_archive> Archives = new SortedDictionary<uint, pb_challenge_archive>();
         /// <summary>The fight: its difficulty and heroes.</summary>
-        public uint Level;
+        public uint Difficulty;
         public readonly List<string> Lineup = new List<string>();
         /// <summary>Friends whose hero the run has summoned.</summary>
         public readonly List<string> Invited = new List<string>();
@@ -259,7 +259,7 @@ namespace GameServer
                 Begin(st);
                 st.Times--;
             }
-            st.Level = req.step_type;
+            st.Difficulty = req.step_type;
             st.Lineup.Clear();
             st.Lineup.AddRange(lineup);
             SendUpdate(p);
@@ -294,10 +294,10 @@ namespace GameServer
         }
 
         /// <summary>Stars of a floor won in seconds: one over grade[0], two over grade[1], else three; times the difficulty.</summary>
-        public static uint Stars(int floor, uint level, uint seconds)
+        public static uint Stars(int floor, uint difficulty, uint seconds)
         {
-            int[] grade = GameConfig.base_challenge[floor].grade[(int)level];
-            return (seconds > grade[0] ? 1u : seconds > grade[1] ? 2u : 3u) * level;
+            int[] grade = GameConfig.base_challenge[floor].grade[(int)difficulty];
+            return (seconds > grade[0] ? 1u : seconds > grade[1] ? 2u : 3u) * difficulty;
         }
 
         /// <summary>A mob (hero of class 4) of a star, the first the table holds; 0 if none.</summary>
@@ -315,7 +315,7 @@ namespace GameServer
             TowerState st = State(p);
             if (st.SaveState == 0 || st.Lineup.Count == 0) return;
             int floor = (int)st.Floor + 1;
-            uint star = Stars(floor, st.Level, req.total_time);
+            uint star = Stars(floor, st.Difficulty, req.total_time);
             st.Floor++;
             st.Star += star;
             st.StarTotal += star;
@@ -332,9 +332,9 @@ namespace GameServer
             }
             // A floor gives gold by its difficulty, its stars in exploit and a mob of its grade.
             sc_challenge_pass_back back = new sc_challenge_pass_back { flag = 1, award_star = star };
-            back.award.Add(p.Grant(3, 0, 1000 * (int)st.Level));
+            back.award.Add(p.Grant(3, 0, 1000 * (int)st.Difficulty));
             back.award.Add(p.Grant(ExploitReward, 0, (int)star));
-            int mob = Mob(star / st.Level);
+            int mob = Mob(star / st.Difficulty);
             if (mob != 0) back.award.Add(p.Grant(2, mob, 1));
             st.Won.AddRange(back.award);
             // Every fifth floor: its gift pack and the five floors' stars in exploit and gold.
