@@ -80,7 +80,7 @@ namespace GameServer
         }
 
         /// <summary>The last place of the ladder: the last band of the rank rewards.</summary>
-        public static uint Ladder
+        public static uint LastPlace
         {
             get
             {
@@ -95,7 +95,7 @@ namespace GameServer
         {
             foreach (_unit_of_base_offline_pvp_rank_reward row in GameConfig.base_offline_pvp_rank_reward.Values)
                 if (rank == row.rank || row.rank_range.Length > 1 && rank >= row.rank_range[0] && rank <= row.rank_range[1]) return row.rank;
-            return (int)Ladder;
+            return (int)LastPlace;
         }
 
         /// <summary>How many heroes may fight: 3, the 4th from level 10, the 5th from 15 (as the lineup's locks tell).</summary>
@@ -186,7 +186,7 @@ namespace GameServer
         public static void SendOpponents(Server server, Player p)
         {
             ArenaState st = State(p);
-            uint rank = p.Get<Standing>().ArenaRank, place = rank == 0 ? Ladder + 1 : rank;
+            uint rank = p.Get<Standing>().ArenaRank, place = rank == 0 ? LastPlace + 1 : rank;
             List<uint> ranks = new List<uint>();
             if (place <= 4)
             {
@@ -285,7 +285,7 @@ namespace GameServer
         /// <summary>A new best place: the diamonds of every base_offline_pvp_achieve place passed on the way.</summary>
         private static void Promote(Player p, ArenaState st, uint rank)
         {
-            uint from = st.Best == 0 ? Ladder + 1 : st.Best;
+            uint from = st.Best == 0 ? LastPlace + 1 : st.Best;
             int diamonds = 0;
             foreach (_unit_of_base_offline_pvp_achieve row in GameConfig.base_offline_pvp_achieve.Values)
                 if (row.id >= rank && row.id < from) diamonds += row.reward_content.reward_items[0].item_count;
