@@ -105,7 +105,7 @@ namespace GameServer
         #endregion
 
         #region skills
-        /// <summary>Regains skill points by time; with send, tells the client the points and the countdown.</summary>
+        /// <summary>Regains skill points by time and tells the client the countdown; with send, the points too.</summary>
         public static void SendSkillPoint(Player p, bool send = true)
         {
             State st = p.Get<State>();
