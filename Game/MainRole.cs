@@ -167,7 +167,7 @@ public class MainRole : MonoBehaviour {
         {
 
             DataRole role = roleData[i];
-            Transform Hero = ((GameObject)Object.Instantiate(_roleRes)).transform;
+            Transform Hero = Object.Instantiate(_roleRes).transform;
             Hero.parent = transform;
             Hero.localPosition = rolesPos[i];
             Hero.gameObject.AddComponent<HeroModelShow>().SetInfo(role, Hero.Find("Mox"), "MainRole", false);

@@ -563,7 +563,7 @@ public class MainWin : MonoBehaviour
                 {
                     // The effect is cloned from the "Effect" template that sits next to the bar
                     // under TopBar, then parented to the unit and centred on it.
-                    Transform child_effect = (Instantiate(_activityBar.transform.parent.Find("Effect").gameObject) as GameObject).transform;
+                    Transform child_effect = Instantiate(_activityBar.transform.parent.Find("Effect").gameObject).transform;
                     child_effect.parent = go.transform;
                     child_effect.localPosition = new Vector3();
                     child_effect.gameObject.SetActive(true);
@@ -617,7 +617,7 @@ public class MainWin : MonoBehaviour
                 //首充效果
                 if (GameData.VIP_DATA.HasClickedWonderful[1] == false)
                 {
-                    Transform child_effect = (Instantiate(_activityBar.transform.parent.Find("Effect").gameObject) as GameObject).transform;
+                    Transform child_effect = Instantiate(_activityBar.transform.parent.Find("Effect").gameObject).transform;
                     child_effect.parent = go.transform;
                     child_effect.localPosition = new Vector3();
                     child_effect.gameObject.SetActive(true);
@@ -668,7 +668,7 @@ public class MainWin : MonoBehaviour
             // GrowUp keeps its glow for every visible status except 3.
             if ("GrowUp" == _activityItem[i] && GameData.VIP_DATA.GrowUpStatus != 3)
             {
-                Transform child_effect = (Instantiate(_activityBar.transform.parent.Find("Effect").gameObject) as GameObject).transform;
+                Transform child_effect = Instantiate(_activityBar.transform.parent.Find("Effect").gameObject).transform;
                 child_effect.parent = go.transform;
                 child_effect.localPosition = new Vector3();
                 child_effect.gameObject.SetActive(true);
@@ -694,7 +694,7 @@ public class MainWin : MonoBehaviour
             //在线奖励的效果特殊处理
             if (GameData.VIP_DATA.OnlineBonusTime == 0 && ("OnlineBonus" == _activityItemLeft[i] || "MiraculousShop" == _activityItemLeft[i]))
             {
-                Transform child_effect = (Instantiate(_activityBar.transform.parent.Find("Effect").gameObject) as GameObject).transform;
+                Transform child_effect = Instantiate(_activityBar.transform.parent.Find("Effect").gameObject).transform;
                 child_effect.parent = go.transform;
                 child_effect.localPosition = new Vector3();
                 child_effect.gameObject.SetActive(true);
@@ -725,14 +725,14 @@ public class MainWin : MonoBehaviour
             Debug.Log("ActivityBar2___" + t.gameObject.name);
             if (t.gameObject.name == "FaceBook" && EngineManager.GetInstance().IsFBOpen())
             {
-                Transform child_effect = (Instantiate(_activityBar.transform.parent.Find("Effect").gameObject) as GameObject).transform;
+                Transform child_effect = Instantiate(_activityBar.transform.parent.Find("Effect").gameObject).transform;
                 child_effect.parent = t;
                 child_effect.localPosition = new Vector3();
                 child_effect.gameObject.SetActive(true);
             }
             else if (t.gameObject.name == "IIUGame" && EngineManager.GetInstance().IsFBOpen())
             {
-                Transform child_effect = (Instantiate(_activityBar.transform.parent.Find("Effect").gameObject) as GameObject).transform;
+                Transform child_effect = Instantiate(_activityBar.transform.parent.Find("Effect").gameObject).transform;
                 child_effect.parent = t;
                 child_effect.localPosition = new Vector3();
                 child_effect.gameObject.SetActive(true);

@@ -94,7 +94,7 @@ public class MineBattleScene : PvpBattleSceneBase
 			// their mutual targeting.
 			for(int i = 0; i < _alliesCount; i++)
 			{
-				PlayerRole tmp = (_playerList[i] as PlayerRole);
+				PlayerRole tmp = _playerList[i];
 				tmp.AI.BeHit(tempRole, tmp, 1, AttackSpecial.NORMAL);
 				tempRole.AI.BeHit(tmp, tempRole, 1, AttackSpecial.NORMAL);
 			}
@@ -215,6 +215,6 @@ public class MineBattleScene : PvpBattleSceneBase
 	private void OnBattleEndBack(object proto)
 	{
 		sc_mine_rob_battle_end_back back = proto as sc_mine_rob_battle_end_back;
-		WindowManager.GetInstance().AddWindow("AsynchResultWin",new object[]{back.result, (int)0, back.reward_list});
+		WindowManager.GetInstance().AddWindow("AsynchResultWin",new object[]{back.result, 0, back.reward_list});
 	}
 }

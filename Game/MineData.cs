@@ -121,7 +121,7 @@ public class MineData {
         if(msg.result) {
             OpponentHeroDate.GetInstence().OpponentPlayerNam = _enemyMine.PlayerName;
             // hp_ratio is a percentage, e.g. 75 becomes 0.75.
-            GameData.OFFLINE_DATA.HpRatio = (float)msg.hp_ratio * 0.01f;
+            GameData.OFFLINE_DATA.HpRatio = msg.hp_ratio * 0.01f;
             OpponentHeroDate.GetInstence().Enemies = msg.heroes;
             // Uses the squad saved by SendEnterBattle and the HP table from the latest enemy
             // snapshot.

@@ -54,19 +54,19 @@ public class MineFlyTextData
 		// the template's icon and text unchanged.
 		if(_type == 3)
 		{
-			(unit.transform.Find("Icon") as Transform).GetComponent<UISprite>().spriteName = "Gold";
+			unit.transform.Find("Icon").GetComponent<UISprite>().spriteName = "Gold";
 			unit.GetComponent<UILabel>().text = string.Format("+{0:0}", _value);
 		}
 		// 钻石
 		else if(_type == 4)
 		{
-			(unit.transform.Find("Icon") as Transform).GetComponent<UISprite>().spriteName = "Diamond";
+			unit.transform.Find("Icon").GetComponent<UISprite>().spriteName = "Diamond";
 			unit.GetComponent<UILabel>().text = string.Format("+{0:0}", _value);
 		}
 		// 精炼点数
 		else if(_type == 13)
 		{
-			(unit.transform.Find("Icon") as Transform).GetComponent<UISprite>().spriteName = "SkillPoint";
+			unit.transform.Find("Icon").GetComponent<UISprite>().spriteName = "SkillPoint";
 			unit.GetComponent<UILabel>().text = string.Format("+{0:0.0}", _value);
 		}
 

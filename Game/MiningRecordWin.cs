@@ -51,7 +51,7 @@ public class MiningRecordWin : MonoBehaviour {
 		System.TimeSpan st = System.DateTime.UtcNow - new System.DateTime(1970, 1, 1);
 		// Adding 60 seconds rounds up, so a raid 30 s ago reads 1 minute. 60 minutes and more show
 		// whole hours.
-		int minute = (int)((st.TotalSeconds - (double)record.rob_time + 60.0d) / 60.0);
+		int minute = (int)((st.TotalSeconds - record.rob_time + 60.0d) / 60.0);
 		if(minute >= 60)
 			time = string.Format("{0}小时前", (minute/60).ToString());
 		else

@@ -40,9 +40,9 @@ public class MiningStateWin : MonoBehaviour
 		UIEventListener.Get(transform.Find("Background/ButtonClose").gameObject).onClick = OnExit;
 
 		_infoBar = transform.Find("Background/Content/InfoBar").gameObject;
-		_textAll = (_infoBar.transform.Find("TextAll") as Transform).GetComponent<UILabel>();
-		_textPerHour = (_infoBar.transform.Find("TextPerHour") as Transform).GetComponent<UILabel>();
-		_textTime = (_infoBar.transform.Find("TextTime") as Transform).GetComponent<UILabel>();
+		_textAll = _infoBar.transform.Find("TextAll").GetComponent<UILabel>();
+		_textPerHour = _infoBar.transform.Find("TextPerHour").GetComponent<UILabel>();
+		_textTime = _infoBar.transform.Find("TextTime").GetComponent<UILabel>();
 
 		_guardPoints = new List<GuardPoint>();
 		for(int i=1; i<4; ++i)

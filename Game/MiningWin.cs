@@ -56,19 +56,19 @@ public class MiningWin : MonoBehaviour
 		UIEventListener.Get(transform.Find("ButtonExit").gameObject).onClick = OnExit;
 		UIEventListener.Get(transform.Find("ButtonSearch").gameObject).onClick = OnSearch;
 
-		_searchCost = (transform.Find("ButtonSearch/TextGold") as Transform).GetComponent<UILabel>();
-		_energy = (transform.Find("VigourBar/Text") as Transform).GetComponent<UILabel>();
-		_energyRecovery = (transform.Find("VigourBar/Time") as Transform).GetComponent<UILabel>();
-		_textSearch = (transform.Find("ButtonSearch/Text") as Transform).GetComponent<UISprite>();
+		_searchCost = transform.Find("ButtonSearch/TextGold").GetComponent<UILabel>();
+		_energy = transform.Find("VigourBar/Text").GetComponent<UILabel>();
+		_energyRecovery = transform.Find("VigourBar/Time").GetComponent<UILabel>();
+		_textSearch = transform.Find("ButtonSearch/Text").GetComponent<UISprite>();
 
 		_timeBar = transform.Find("TimeBar").gameObject;
-		_timeBarNumber1 = (_timeBar.transform.Find("Number1") as Transform).GetComponent<UISprite>();
-		_timeBarNumber2 = (_timeBar.transform.Find("Number2") as Transform).GetComponent<UISprite>();
+		_timeBarNumber1 = _timeBar.transform.Find("Number1").GetComponent<UISprite>();
+		_timeBarNumber2 = _timeBar.transform.Find("Number2").GetComponent<UISprite>();
 
 		_flyTextUnit = transform.Find("TextReward").gameObject;
 
-		_leftCloud = (transform.Find("Cloud/LeftCloud") as Transform).GetComponent<TweenPosition>();
-		_rightCloud = (transform.Find("Cloud/RightCloud") as Transform).GetComponent<TweenPosition>();
+		_leftCloud = transform.Find("Cloud/LeftCloud").GetComponent<TweenPosition>();
+		_rightCloud = transform.Find("Cloud/RightCloud").GetComponent<TweenPosition>();
 
 		_mineIcons = new List<MineIcon>();
 		for(int i=1; i<5; ++i)

@@ -199,7 +199,7 @@ public class MiraculousCompoundController : ControllerBase
             UpdateFurnace();
 
             //神装
-            MiraculousEquip equip = GameData.BAG_DATA.MiraBag.GetItemsById((int)result.reward_list[0].content).Find(i => i.Strengthen == (long)result.strengthen_lv);
+            MiraculousEquip equip = GameData.BAG_DATA.MiraBag.GetItemsById((int)result.reward_list[0].content).Find(i => i.Strengthen == result.strengthen_lv);
             if (equip != null)
             {
                 _mono.SetResultItem(equip);

@@ -277,7 +277,7 @@ public class MobaBattleScene : NormalBattleScene
 		// Each soul point is worth 1% on four stats. The old coefficient is removed before the new
 		// one is added, so the bonus is replaced rather than stacked. For example, going from 30
 		// to 45 points removes 0.30 and adds 0.45.
-		float num2 = 0.01f * (float)_team.SoulPoint;
+		float num2 = 0.01f * _team.SoulPoint;
 		if (_team.SoulPoint > 0)
 		{
 			foreach (PlayerRole playerRole in _playerList)
@@ -290,7 +290,7 @@ public class MobaBattleScene : NormalBattleScene
 		}
 		int soulPoint = _team.SoulPoint;
 		_team.SoulPoint = Math.Min(100, _team.SoulPoint + num);
-		num2 = 0.01f * (float)_team.SoulPoint;
+		num2 = 0.01f * _team.SoulPoint;
 		foreach (PlayerRole playerRole2 in _playerList)
 		{
 			playerRole2.Attack.AddCoeff(num2);
@@ -342,7 +342,7 @@ public class MobaBattleScene : NormalBattleScene
 		int num = (int)(_sceneInfo2.revive_time[0] + (float)(_sceneInfo2.revive_time[1] * ((int)(Time.time - _enterTime) / 60)));
 		if (role.Camp == 1)
 		{
-			_mobaBattleController.SetReviveTime(Time.time + (float)num);
+			_mobaBattleController.SetReviveTime(Time.time + num);
 			_mobaBattleController.AddKilling(2, 1);
 		}
 		else
@@ -627,7 +627,7 @@ public class MobaBattleScene : NormalBattleScene
         }
         foreach (PlayerRole playerRole3 in this._enemyPlayerList)
         {
-            if (playerRole3.CanSwap() && (float)playerRole3.Hp / (float)playerRole3.HpMax.Value > 0.3f)
+            if (playerRole3.CanSwap() && playerRole3.Hp / (float)playerRole3.HpMax.Value > 0.3f)
             {
                 return true;
             }
@@ -646,7 +646,7 @@ public class MobaBattleScene : NormalBattleScene
         {
             // Chooses the swappable hero with the highest HP ratio. This can be the current hero,
             // and the swap is then refused by EnemyCanSwap rules only if it is called separately.
-            if (playerRole2.CanSwap() && (playerRole == null || (float)playerRole.Hp / (float)playerRole.HpMax.Value < (float)playerRole2.Hp / (float)playerRole2.HpMax.Value))
+            if (playerRole2.CanSwap() && (playerRole == null || playerRole.Hp / (float)playerRole.HpMax.Value < playerRole2.Hp / (float)playerRole2.HpMax.Value))
             {
                 playerRole = playerRole2;
             }

@@ -37,9 +37,9 @@ public class MobaPlayerAI : PlayerAI
         {
             case 0:	// wait
             case 3:	// movtowards
-                // The float casts matter: integer division would give 0 for any HP below max, so
+                // The float cast matters: integer division would give 0 for any HP below max, so
                 // every unit would retreat once hurt at all.
-                if ((float)_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
+                if (_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
                 {
                     // The retreat check runs before any target or skill logic in every combat
                     // state, so low HP always wins over attacking.
@@ -51,7 +51,7 @@ public class MobaPlayerAI : PlayerAI
                 }
                 break;
             case 1:	// attack start
-                if ((float)_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
+                if (_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
                 {
                     nextState = 5;
                 }
@@ -65,7 +65,7 @@ public class MobaPlayerAI : PlayerAI
                 }
                 break;
             case 2:	// attack
-                if ((float)_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
+                if (_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
                 {
                     nextState = 5;
                 }
@@ -92,7 +92,7 @@ public class MobaPlayerAI : PlayerAI
                 // Leaving retreat needs 90% HP, well above a typical escape fraction, so a unit
                 // hovering near the threshold does not flip between states every frame. Example:
                 // escape 0.3, HP back to 0.5 still stays in retreat.
-                if ((float)_role.Hp / (float)_role.HpMax.Value >= 0.9f)//撤退
+                if (_role.Hp / (float)_role.HpMax.Value >= 0.9f)//撤退
                 {
                     nextState = 0;
                 }

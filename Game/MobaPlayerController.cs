@@ -40,7 +40,7 @@ public class MobaPlayerController : PlayerController
         }
         // Below half health the auto-controlled hero swaps out when the battle scene allows it,
         // and skips ordering for this tick.
-        if ((float)this._role.Hp / (float)this._role.HpMax.Value < 0.5f && (MyScene.GetInstance().NowBattleScene as MobaBattleScene).EnemyCanSwap(0))
+        if (this._role.Hp / (float)this._role.HpMax.Value < 0.5f && (MyScene.GetInstance().NowBattleScene as MobaBattleScene).EnemyCanSwap(0))
         {
             (MyScene.GetInstance().NowBattleScene as MobaBattleScene).EnemyAutoSwap();
             return;

@@ -58,7 +58,7 @@ public class MonsterRole : RoleBase
 		set {
 			if (_bloodBar == null)
 			{
-				_bloodBar = new ParticleProgressBar(this, (ParticleProgressBarType)((Camp == 1) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR));
+				_bloodBar = new ParticleProgressBar(this, (Camp == 1) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR);
 			}
 			base.Hp = value;
 		}

@@ -346,7 +346,7 @@ public class MyBattleData
             if (item.tuitu_id == id && GameConfig.base_tuitu.ContainsKey(id))
             {
                 _unit_of_base_tuitu temp = GameConfig.base_tuitu[id];
-                return (int)(temp.requires["times"] - (int)item.times);
+                return temp.requires["times"] - (int)item.times;
             }
         }
         if (GameConfig.base_tuitu.ContainsKey(id))

@@ -111,7 +111,7 @@ public class MyPlayer
 
         // The cap only limits the extrapolated value in SkillPoint; the raw _skill_point from the
         // server is never clamped here.
-        _maxSkillPoint = (float)proto.max_skill_point;
+        _maxSkillPoint = proto.max_skill_point;
     }
 
     private void OnUpdateBaseInfo(object msg)
@@ -144,11 +144,11 @@ public class MyPlayer
         _level = (int) proto.level;
         // Indexes the table directly, so a level missing from player_level_upgrade throws here,
         // before the guarded lookups for max energy and hero level with fallbacks of 5 and 10.
-        _maxExp = ((Dictionary<object, _unit_of_player_level_upgrade>) GameConfig.player_level_upgrade)[_level].upgrade_exp;
+        _maxExp = GameConfig.player_level_upgrade[_level].upgrade_exp;
         _icon = proto.icon;
         _user = StringUtils.toUtf8(proto.user);
-        _max_energy = ((Dictionary<object, _unit_of_player_level_upgrade>) GameConfig.player_level_upgrade).ContainsKey(_level) ? ((Dictionary<object, _unit_of_player_level_upgrade>) GameConfig.player_level_upgrade)[_level].max_energy : 5;
-        _hero_max_level = ((Dictionary<object, _unit_of_player_level_upgrade>) GameConfig.player_level_upgrade).ContainsKey(_level) ? ((Dictionary<object, _unit_of_player_level_upgrade>) GameConfig.player_level_upgrade)[_level].hero_max_level : 10;
+        _max_energy = GameConfig.player_level_upgrade.ContainsKey(_level) ? GameConfig.player_level_upgrade[_level].max_energy : 5;
+        _hero_max_level = GameConfig.player_level_upgrade.ContainsKey(_level) ? GameConfig.player_level_upgrade[_level].hero_max_level : 10;
         if (_hasTips)
         {
             _levelUp = new LevelUp(oldLevel, _level, oldEnergy, _energy, oldMaxEnergy, _max_energy, oldMaxLevel, _hero_max_level);

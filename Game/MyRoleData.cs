@@ -232,7 +232,7 @@ public class MyRoleData
         
         Dictionary<int, DataRole> ungetDict = new Dictionary<int, DataRole>();
         // ungetRoleDict的初始化
-        foreach (KeyValuePair<object, _unit_of_hero_category> pair in (Dictionary<object, _unit_of_hero_category>)GameConfig.hero_category)
+        foreach (KeyValuePair<object, _unit_of_hero_category> pair in GameConfig.hero_category)
         {
             int heroId = pair.Value.target_hero_id;
             DataRole role = new DataRole(heroId);

@@ -310,7 +310,7 @@ public class MyShopData
 
         // Each entry replaces the whole stored record for its goods id. Goods that are missing
         // from the message keep their earlier discount, because nothing is ever removed.
-        foreach (unit_shop_items_discount item in (resultMsg as sc_shop_items_discount).unit_shop_items_discount_s)
+        foreach (unit_shop_items_discount item in resultMsg.unit_shop_items_discount_s)
         {
             if (_shopDiscoutItemDic.ContainsKey(item.goods_id))
             {
@@ -545,7 +545,7 @@ public class MyShopData
                     // These timers are never stored or removed, so each state change adds another
                     // callback. An earlier timer can still fire after a later message has moved
                     // the close time.
-                    new Timer((float)shopMsg.activation_count_down, OnMysteryShopTimer);
+                    new Timer(shopMsg.activation_count_down, OnMysteryShopTimer);
 
                     _isActiveMysteryShop = false;
                     _isInitedMysteryShop = true;
@@ -566,7 +566,7 @@ public class MyShopData
 
                         MysteryShopActiveState = (int)shopMsg.activation_flag;
                         MysteryShopCloseTimeMilli = Time.realTimeMilli + shopMsg.activation_count_down * 1000;
-                        new Timer((float)shopMsg.activation_count_down, OnMysteryShopTimer);
+                        new Timer(shopMsg.activation_count_down, OnMysteryShopTimer);
 
                         if (_isActiveMysteryShop)
                         {
@@ -588,7 +588,7 @@ public class MyShopData
                 {
                     FieldShopActiveState = (int)shopMsg.activation_flag;
                     FieldShopCloseTimeMilli = Time.realTimeMilli + shopMsg.activation_count_down * 1000;
-                    new Timer((float)shopMsg.activation_count_down, OnFieldShopTimer);
+                    new Timer(shopMsg.activation_count_down, OnFieldShopTimer);
 
                     _isActiveFieldShop = false;
                     _isInitedFieldShop = true;
@@ -604,7 +604,7 @@ public class MyShopData
 
                         FieldShopActiveState = (int)shopMsg.activation_flag;
                         FieldShopCloseTimeMilli = Time.realTimeMilli + shopMsg.activation_count_down * 1000;
-                        new Timer((float)shopMsg.activation_count_down, OnFieldShopTimer);
+                        new Timer(shopMsg.activation_count_down, OnFieldShopTimer);
 
                         if (_isActiveFieldShop)
                         {

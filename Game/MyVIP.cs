@@ -148,7 +148,7 @@ public class MyVIP
 
         // The server sends need_time in seconds, and it is stored in milliseconds. For example, 60
         // becomes 60000.
-        _onlineBonusTime = rep.need_time * (uint)1000;
+        _onlineBonusTime = rep.need_time * 1000;
         _onlineBonusReward = rep.reward_list;
 
         // This is the baseline for the elapsed-time subtraction in OnlineBonusTime.

@@ -771,7 +771,7 @@ public class NormalBattleScene : SceneBase
             {
                 // With no id given, a swap is allowed only if some hero can swap and has more than
                 // 30% HP. For example, 300 of 1000 HP does not qualify.
-                if (tmpRole.CanSwap() && (float)tmpRole.Hp / (float)tmpRole.HpMax.Value > 0.3f)
+                if (tmpRole.CanSwap() && tmpRole.Hp / (float)tmpRole.HpMax.Value > 0.3f)
                     return true;
             }
         }
@@ -790,8 +790,8 @@ public class NormalBattleScene : SceneBase
                 // The swappable hero with the highest HP fraction is chosen. On equal fractions
                 // the first in list order is kept, because the comparison is strict.
                 if (roleMaxLifePercentage == null
-                    || (float)roleMaxLifePercentage.Hp / (float)roleMaxLifePercentage.HpMax.Value
-                    < (float)player.Hp / (float)player.HpMax.Value)
+                    || roleMaxLifePercentage.Hp / (float)roleMaxLifePercentage.HpMax.Value
+                    < player.Hp / (float)player.HpMax.Value)
                 {
                     roleMaxLifePercentage = player;
                 }

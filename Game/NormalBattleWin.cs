@@ -317,7 +317,7 @@ public class NormalBattleWin : MonoBehaviour
                 allStar += 3;
             }
         }
-        this._chestBar.SetInfo(this._controller.NowSection, (float)allGetStar / (float)allStar);
+        this._chestBar.SetInfo(this._controller.NowSection, allGetStar / (float)allStar);
     }
 
     void onToggleLeft(GameObject button)

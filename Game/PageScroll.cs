@@ -256,7 +256,7 @@ public class PageScroll : MonoBehaviour
 
         isDragging = true;
         // Drag is measured in pages, not pixels: delta.y divided by PageSize.
-        axis = (float) (-1*dragSpeedRate*delta.y/ PageSize*30);
+        axis = -1*dragSpeedRate*delta.y/ PageSize*30;
     }
 
     void Update()

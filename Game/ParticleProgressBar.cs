@@ -146,10 +146,10 @@ public class ParticleProgressBar
         _partSys.transform.parent = _roleObj.GameView.transform;
         ResetPosition();
 
-        _sha = GameObject.Instantiate(_shader) as Shader;
+        _sha = GameObject.Instantiate(_shader);
         // Each bar gets its own copy of the texture because BarLoader writes pixels into it. A
         // shared texture would show every bar's fill at once.
-        _texture = GameObject.Instantiate(_formalEmptyTexture) as Texture2D;
+        _texture = GameObject.Instantiate(_formalEmptyTexture);
         _partSys.renderer.material.shader = _sha;
         _partSys.renderer.material.mainTexture = _texture;
 

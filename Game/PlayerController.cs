@@ -297,7 +297,7 @@ public class PlayerController : Controller<PlayerRole>
         }
         // Below 30% health in auto battle, a swap is tried before any order, e.g. 290 of 1000 HP
         // gives 0.29.
-        if (_battleWinCon.AutoBattle && (float)_role.Hp / (float)_role.HpMax.Value < 0.3)
+        if (_battleWinCon.AutoBattle && _role.Hp / (float)_role.HpMax.Value < 0.3)
         {
             if (MyScene.GetInstance().NowBattleScene.CanSwap(0))
             {

@@ -177,7 +177,7 @@ public class PlayerInfoWin : MonoBehaviour {
 		// One point per newline-separated privilege; the Y step depends on how many lines that
 		// entry wraps to.
 		for (int i = 0; i < privileges.Length; ++i) {
-			GameObject point = (GameObject)NGUITools.AddChild(_privilegeContent, _pointUnit);
+			GameObject point = NGUITools.AddChild(_privilegeContent, _pointUnit);
 			_points.Add(point);
 			point.transform.localPosition = new Vector3(relatedX, relatedY, 0);
 			int length = 0;

@@ -249,7 +249,7 @@ public class PlayerRole : RoleBase
 		base.InitializeGameObject(modelName);
 		if(_data!=null && _data.talents!=null && _data.talents.Count>0)
 		{
-            _talentElf = new TalentElf(GameView, Id, _modelName, (int)_data.talents[0], ((_unit_of_heroes)GameData.heroes[(int)_data.id]).category);
+            _talentElf = new TalentElf(GameView, Id, _modelName, (int)_data.talents[0], GameData.heroes[(int)_data.id].category);
 		}
 	}
 
@@ -267,7 +267,7 @@ public class PlayerRole : RoleBase
 			}
 
 			string key = modelName.Split ('-') [0];
-			_unit_of_art_roles info = (_unit_of_art_roles)GameData.art_roles [key];
+			_unit_of_art_roles info = GameData.art_roles [key];
 			int index = 0;
 			foreach (string strengthenEffect in info.max_strengthen_effects) {
 				Transform effTrans = _hangTrans[info.max_strengthen_effect_points [index]];
@@ -354,7 +354,7 @@ public class PlayerRole : RoleBase
 
 		foreach(uint talent in data.talents)
 		{
-			_skillIds.Add(((_unit_of_items)GameData.items[(int)talent]).skills[0] * 1000);
+			_skillIds.Add(GameData.items[(int)talent].skills[0] * 1000);
 		}
 		// The fourth entry is the ult only when the list holds exactly four ids after extra and
 		// talent skills are added; otherwise the ult is -1.
@@ -392,7 +392,7 @@ class TitleAttribute
     {
         if (id != 0)
         {
-            _attr = ((_unit_of_title)GameData.title[(int)id]).attributes;
+            _attr = GameData.title[(int)id].attributes;
             _hp = _attr.ContainsKey("hp") ? (uint)_attr["hp"].value : 0;
             _attack = _attr.ContainsKey("att") ? (uint)_attr["att"].value : 0;
             _armor =  _attr.ContainsKey("arm") ? _attr["arm"].value : 0;

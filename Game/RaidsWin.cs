@@ -62,7 +62,7 @@ public class RaidsWin : MonoBehaviour {
 				_newShowTimer._active = false;
 			return;
 		}
-		GameObject m_raidsItem = (GameObject)NGUITools.AddChild(_gridList.gameObject, _raidsItem);
+		GameObject m_raidsItem = NGUITools.AddChild(_gridList.gameObject, _raidsItem);
 		GameObject m_tips = m_raidsItem.transform.Find("RewardList/Tips").gameObject;
 		// Zero-padded names keep entries sorted correctly by the grid, e.g. RaidsItem03 before
 		// RaidsItem10.

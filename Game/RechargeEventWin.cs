@@ -41,7 +41,7 @@ public class RechargeEventWin : MonoBehaviour
         _thisAngle = CameraUtils.ThisAngle;
         CameraUtils.AdjustUIModleCamera(CameraUtils.ANGLE2);
         GameObject mainScene = MyResourceManager.GetInstance().GetResource("Windows/FirstRechargeScene.prefab") as GameObject;
-        _mainScene = UnityEngine.Object.Instantiate(mainScene) as GameObject;
+        _mainScene = UnityEngine.Object.Instantiate(mainScene);
         _role = _mainScene.transform.Find("Role").gameObject;
     }
 

@@ -46,7 +46,7 @@ public class ReincarnationResultWin:MonoBehaviour {
         CameraUtils.AdjustUIModleCamera(CameraUtils.ANGLE7);
         // The scene prefab is instantiated here and destroyed in onClose, so this window owns it.
         GameObject obj = (GameObject)MyResourceManager.GetInstance().GetResource("Windows/ReincarnationScene.prefab");
-        _mainScene = Instantiate(obj) as GameObject;
+        _mainScene = Instantiate(obj);
         _effect = _mainScene.transform.Find("4009").gameObject;
     }
     /// <summary>

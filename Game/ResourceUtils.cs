@@ -35,7 +35,7 @@ public static class ResourceUtils{
 		{
 			// A talent's asset set comes from the first skill of its item, and that id is used as
 			// stored, without dividing by 1000.
-			int skillId = (int)GameConfig.items[(int)talent].skills[0];
+			int skillId = GameConfig.items[(int)talent].skills[0];
 			GetAssetsForSkill(list,skillId);
 			
 			string key = keyHead+"."+skillId;

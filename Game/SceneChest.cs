@@ -162,9 +162,9 @@ public class SceneChest
 		_flyTextObj = NGUITools.AddChild(ControlerManager.GetControler("FlutterWord").MonoObject);
 		_flyTextSprite = _flyTextObj.AddComponent<UISprite>();
 		if(_type == "A106") {
-			IconUtils.SetIcon(_flyTextSprite, (GameConfig.heroes[_id] as _unit_of_heroes).icon, false);
+			IconUtils.SetIcon(_flyTextSprite, GameConfig.heroes[_id].icon, false);
 		}else {
-			IconUtils.SetIcon(_flyTextSprite, (GameConfig.items[_id] as _unit_of_items).icon, false);
+			IconUtils.SetIcon(_flyTextSprite, GameConfig.items[_id].icon, false);
 		}
 		_flyTextSprite.width = 60;
 		_flyTextSprite.height = 60;

@@ -25,7 +25,7 @@ public class SceneController : MonoBehaviour {
         while (time < 10) {
             try {
                 time++;
-                GameObject obj = (GameObject)(GameObject)Instantiate(MyResourceManager.GetInstance().GetResource("CSGo/UI-Camera.prefab"),
+                GameObject obj = (GameObject)Instantiate(MyResourceManager.GetInstance().GetResource("CSGo/UI-Camera.prefab"),
                                                                     new Vector3(0f, -15f, 0f), Quaternion.identity);
                 obj.name = "UI Effect Camera";
                 Camera cam = obj.GetComponent<Camera>();
@@ -34,7 +34,7 @@ public class SceneController : MonoBehaviour {
                 cam.cullingMask = 393216;
                 cam.depth = 2;
 
-                _UICamObject = (GameObject)(GameObject)Instantiate(MyResourceManager.GetInstance().GetResource("CSGo/UI-Camera.prefab"),
+                _UICamObject = (GameObject)Instantiate(MyResourceManager.GetInstance().GetResource("CSGo/UI-Camera.prefab"),
                                                                     new Vector3(0f, -15f, 0f), Quaternion.identity);
                 _UICamObject.name = "UI-Camera";
                 _uiCam = _UICamObject.GetComponent<Camera>();

@@ -499,15 +499,15 @@ public class ShopWin : MonoBehaviour
     /// </summary>
     public void UpdateDiamondCost(shop_item_flag flag)
     {
-        if (_stuGold != null && _stuGold.Data.id == (long)flag.goods_id)
+        if (_stuGold != null && _stuGold.Data.id == flag.goods_id)
         {
             _stuGold.UpdateFlagState(flag);
         }
-        else if (_stuDiamond != null && _stuDiamond.Data.id == (long)flag.goods_id)
+        else if (_stuDiamond != null && _stuDiamond.Data.id == flag.goods_id)
         {
             _stuDiamond.UpdateFlagState(flag);
         }
-        else if (_stuEquip != null && _stuEquip.Data.id == (long)flag.goods_id)
+        else if (_stuEquip != null && _stuEquip.Data.id == flag.goods_id)
         {
             _stuEquip.UpdateFlagState(flag);
         }

@@ -74,7 +74,7 @@ public class ShowManyRecruit : MonoBehaviour
 		string str;
 		if (GameData.SHOP_DATA.GetItemTimerList.ContainsKey(_cruitItem.id))
 		{
-			if (GameData.SHOP_DATA.GetItemTimerList[(int)_cruitItem.id].NextUseTime > 0)
+			if (GameData.SHOP_DATA.GetItemTimerList[_cruitItem.id].NextUseTime > 0)
 			{
 				str = GameData.SHOP_DATA.GetItemTimerList[_cruitItem.id].NextUseTime.ToTimeFormatHHMMSS();
 			}
@@ -94,7 +94,7 @@ public class ShowManyRecruit : MonoBehaviour
 		string str;
 		if (GameData.SHOP_DATA.GetItemTimerList.ContainsKey(_cruitItem.id))
 		{
-			if (GameData.SHOP_DATA.GetItemTimerList[(int)_cruitItem.id].BalanceTimeM3 > 0)
+			if (GameData.SHOP_DATA.GetItemTimerList[_cruitItem.id].BalanceTimeM3 > 0)
 			{
 				str = GameData.SHOP_DATA.GetItemTimerList[_cruitItem.id].BalanceTimeM3.ToTimeFormatHHMMSS();
 			}

@@ -73,7 +73,7 @@ public class SkillBeHitDecortator : SkillDecorator {
             Dictionary<string, BuffVO> rs = skillConfig.be_hit_gain_rival;
 			if(rs!=null)
 			{
-				Status.ChangeStatusAll(rs,Role,attacker as RoleBase,this);
+				Status.ChangeStatusAll(rs,Role,attacker,this);
 			}
 			
             rs = skillConfig.be_hit_gain;

@@ -19,7 +19,7 @@ using UnityEngine;
 		public override void Init()
 		{
 			base.Init();
-			_maxDamage = GameConfig.skills[(int)Id].other_params[0];
+			_maxDamage = GameConfig.skills[Id].other_params[0];
 			_total_damage = _maxDamage;
 			_role.BeHitPreFunc += BeHitPreFunc;
 		}

@@ -35,7 +35,7 @@ using UnityEngine;
 		
 		private void ToMySelf(object obj)
 		{
-			_unit_of_skills us = GameConfig.skills[(int)Id];
+			_unit_of_skills us = GameConfig.skills[Id];
 			// Heal is other_params[2] plus other_params[3] times max HP; example: 50 + 0.1 × 1000
 			// = 150. Needs at least four params, so length above 3 is checked.
 			if(us.other_params.Length > 3)

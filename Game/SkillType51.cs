@@ -12,17 +12,17 @@ using UnityEngine;
 			base.Init();
 			// Execute when HP is at or under a flat value, or, if other_params[1] exists, at or
 			// under that fraction of max HP instead; example: 300/1000 = 0.3.
-			bool flag = _target.Hp <= GameConfig.skills[(int)Id].other_params[0];
-			if(GameConfig.skills[(int)Id].other_params.Length > 1)
+			bool flag = _target.Hp <= GameConfig.skills[Id].other_params[0];
+			if(GameConfig.skills[Id].other_params.Length > 1)
 			{
-				flag = (float)_target.Hp/(float)_target.HpMax.Value <= GameConfig.skills[(int)Id].other_params[1];
+				flag = _target.Hp/(float)_target.HpMax.Value <= GameConfig.skills[Id].other_params[1];
 			}
 			if(flag)
 			{
 				int effectId = 0;
-				if(GameConfig.skills[(int)Id].effect_target.Length > 0)
+				if(GameConfig.skills[Id].effect_target.Length > 0)
 				{
-					effectId = GameConfig.skills[(int)Id].effect_target[0];
+					effectId = GameConfig.skills[Id].effect_target[0];
 				}
 				// Deals damage equal to the target's remaining HP.
 				Status.ChangeStatus(new StatusVO("ah", _role, new BuffVO(_target.Hp,0,0, 0,effectId), _target, this));

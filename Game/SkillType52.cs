@@ -105,7 +105,7 @@ using UnityEngine;
 		/// </summary>
 		public override void Init()
 		{
-			_hp_percent = GameConfig.skills[(int)Id].other_params[0];
+			_hp_percent = GameConfig.skills[Id].other_params[0];
 			_role._hpEvent += HpEvent;
 		}
 		
@@ -117,7 +117,7 @@ using UnityEngine;
 		
 		private void HpEvent(ObjectBase body)
 		{
-			if((float)_role.Hp/(float)_role.HpMax.Value <= _hp_percent){
+			if(_role.Hp/(float)_role.HpMax.Value <= _hp_percent){
 				// Trigger below the threshold, but at zero HP only when the threshold is 0 and the
 				// role is not in fake death.
 				if(_role.Hp != 0 || _hp_percent == 0){
@@ -148,7 +148,7 @@ using UnityEngine;
 		public override void Init()
 		{
 			base.Init();
-			_hp_percent = GameConfig.skills[(int)Id].other_params[0];
+			_hp_percent = GameConfig.skills[Id].other_params[0];
 			buffHandler();
 		}
 		
@@ -194,7 +194,7 @@ using UnityEngine;
 			if(_target == null){
 				return;
 			}
-			_unit_of_skills us = GameConfig.skills[(int)Id];
+			_unit_of_skills us = GameConfig.skills[Id];
 			if(us.other_params == null || us.other_params.Length == 0){
 				return;
 			}
@@ -213,7 +213,7 @@ using UnityEngine;
 					float hp = _hp_percent * _target.Hp;
 					hp = Mathf.Min(hp,_role.HpMax.Value*4);
 					Status.ChangeStatus(new StatusVO("hp_max", _role, new BuffVO(hp,0,_time), null, this));
-					Status.ChangeStatus(new StatusVO("ah", _role, new BuffVO((int)_target.Hp), _target, this));
+					Status.ChangeStatus(new StatusVO("ah", _role, new BuffVO(_target.Hp), _target, this));
 					PlayTargetEffect(_target);
 					return;
 				}
@@ -253,11 +253,11 @@ using UnityEngine;
 		public override void Init()
 		{
 			base.Init();
-			_maxDamage = GameConfig.skills[(int)Id].other_params[0];
+			_maxDamage = GameConfig.skills[Id].other_params[0];
 			// Capacity is other_params[0] plus other_params[2] times caster max HP;
 			// other_params[1], if set, is the duration.
-			if(GameConfig.skills[(int)Id].other_params.Length > 2){
-				_maxDamage += GameConfig.skills[(int)Id].other_params[2] * _role.HpMax.Value;
+			if(GameConfig.skills[Id].other_params.Length > 2){
+				_maxDamage += GameConfig.skills[Id].other_params[2] * _role.HpMax.Value;
 			}
 			_total_damage = _maxDamage;
 			
@@ -265,8 +265,8 @@ using UnityEngine;
 			// The caster is added at once rather than waiting for a collider enter.
 			TriggerEnter(_role);
 			
-			if(GameConfig.skills[(int)Id].other_params.Length > 1){
-				_timer = new Timer(GameConfig.skills[(int)Id].other_params[1],TimeEnd,1,false);
+			if(GameConfig.skills[Id].other_params.Length > 1){
+				_timer = new Timer(GameConfig.skills[Id].other_params[1],TimeEnd,1,false);
 			}
 		}
 		
@@ -408,7 +408,7 @@ using UnityEngine;
 				if(_target.Camp != _role.Camp){
 					UpdateTarget(_target,false);
 					// Against an enemy the caster heals by the target's missing HP.
-					Status.ChangeStatus(new StatusVO("ahp", _role, new BuffVO((int)(_target.HpMax.Value-_target.Hp)), null, this));
+					Status.ChangeStatus(new StatusVO("ahp", _role, new BuffVO(_target.HpMax.Value-_target.Hp), null, this));
 				}
 			}
 		}
@@ -479,7 +479,7 @@ using UnityEngine;
 			base.Init();
 			// Fake death lets HP reach zero without dying, so Revive can restore it after _time.
 			SetFalseDie();
-			_time = GameConfig.skills[(int)Id].other_params[0];
+			_time = GameConfig.skills[Id].other_params[0];
 			CreatCollider();
 			_role._hpEvent += HpEvent;
 		}
@@ -524,7 +524,7 @@ using UnityEngine;
 			_delayTimer._active = false;
 			_delayTimer = null;
 			_preReviveTime = Time.time;
-			new Timer(GameConfig.skills[(int)Id].cd,SetFalseDie,1,true);
+			new Timer(GameConfig.skills[Id].cd,SetFalseDie,1,true);
 		}
 		
 		public override void PlayMyEffect()
@@ -577,7 +577,7 @@ using UnityEngine;
 		public override void Init()
 		{
 			base.Init();
-			_time = GameConfig.skills[(int)Id].other_params[0];
+			_time = GameConfig.skills[Id].other_params[0];
 			if(_target.ImmuneAllAttack > 0)//免疫所有的打断闪烁
 			{
 				(ControlerManager.GetControler("FlutterWord") as FlutterWordController).CreateFlyText(_target,FlyTextPiecer.NumbersType.IMMUNEALL,0);
@@ -803,7 +803,7 @@ using UnityEngine;
 		public override void Init()
 		{
 			base.Init();
-			_unit_of_skills _us = GameConfig.skills[(int)Id];
+			_unit_of_skills _us = GameConfig.skills[Id];
 			_extraDamage = _us.other_params[0];
 			_signDamage = _us.other_params[1];
 			_role.AttackFunc += AttackFunc;

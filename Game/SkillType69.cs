@@ -21,7 +21,7 @@ public class SkillType69 : SkillTypeMany
             // Only a MoreAttackBUFF result is configured; anything else is left untouched.
             MoreAttackBUFF sb = (MoreAttackBUFF)Status.ChangeStatus(
                 new StatusVO("more_attack", _role, new BuffVO(0, 0, GameConfig.skills[Id].other_params[2]),
-                _role, this)) as MoreAttackBUFF;
+                _role, this));
 
             if (sb != null)
             {
@@ -43,7 +43,7 @@ public class SkillType69 : SkillTypeMany
         {
             MoreAttackBUFF sb = (MoreAttackBUFF)Status.ChangeStatus(
                 new StatusVO("more_attack", _role, new BuffVO(0, 0, GameConfig.skills[Id].other_params[2]),
-                roleBase, this)) as MoreAttackBUFF;
+                roleBase, this));
 
             if (sb != null)
             {

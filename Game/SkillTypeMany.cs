@@ -68,7 +68,7 @@ public class SkillTypeMany : SkillBase
                     if (GameConfig.effects[effectId].type == 1)
                     {
                         EffectShowBase buffEffect = EffectManager.CreateEffect(effectId, null,
-                           _activePosition) as EffectShowBase;
+                           _activePosition);
                         if (GameConfig.effects[effectSrcs[i]].time == 0)
                         {
                             _effects.Add(buffEffect);
@@ -141,12 +141,12 @@ public class SkillTypeMany : SkillBase
             if (_areaTarget == _role)
             {
                 _prognosisEffect = EffectManager.CreateEffect(effectId, _role,
-                        new Vector3()) as EffectShowBase;
+                        new Vector3());
             }
             else
             {
                 _prognosisEffect = EffectManager.CreateEffect(effectId, null,
-                        _activePosition) as EffectShowBase;
+                        _activePosition);
             }
 
             float[] area = GameConfig.skills[Id].area;  

@@ -114,7 +114,7 @@ public class StrengthenWin : MonoBehaviour
 
         // Page count rounds up. For example, 13 heroes at 12 per page gives 2 pages; an empty list
         // gives 0.
-        _maxPage = (int)Mathf.Ceil(((float)NowInfo.Count / (float)_itemCount));
+        _maxPage = (int)Mathf.Ceil((NowInfo.Count / (float)_itemCount));
         _pages = SpriteR.Find("PagesPanel/Pages").gameObject.AddComponent<PageScroll>();
         _pages.Initialize<HeroIcon>(_controller.NowPage, 338, _maxPage, SetPageIndex, updatePage);
 
@@ -128,7 +128,7 @@ public class StrengthenWin : MonoBehaviour
     {
         SoundManager.GetInstance().PlaySound("CSSound/Other/button-click.mp3");
         _nowInfo = GetRoleList(button.name);
-        MaxPage = (int)Mathf.Ceil(((float)NowInfo.Count / (float)_itemCount));
+        MaxPage = (int)Mathf.Ceil((NowInfo.Count / (float)_itemCount));
         // Switching tabs resets to page 1 on both the controller and the scroller so the page
         // label and content agree.
         _controller.NowPage = 1;
@@ -323,7 +323,7 @@ public class StrengthenWin : MonoBehaviour
         _textGold.text = _goldCost.ToString();
         // Exp2 covers half the bar at most per point total. For example, Exp2 50 of 100 points
         // fills 0.25, shown as 25%.
-        _IntegrationBar.value = (float)role.Exp2 / (float)GameConfig.hero_strengthen[_controller.Role.StrengthenLevel].point / 2f;
+        _IntegrationBar.value = role.Exp2 / (float)GameConfig.hero_strengthen[_controller.Role.StrengthenLevel].point / 2f;
         _textValue.text = (int)(_IntegrationBar.value * 100) + "%";
         _mainCard.SetInfo(_controller.Role);
         UpdateLucky();
@@ -339,7 +339,7 @@ public class StrengthenWin : MonoBehaviour
         _mainPoint = GameConfig.hero_strengthen[_controller.Role.StrengthenLevel].point;//主英雄强化等级对应强化积分
         // The luck bonus is half of Exp2 as a share of the level's points. For example, 30 of 100
         // gives 15%. Fractions below 1 are floored to 1 and the value is capped at 100.
-        double lucky = (float)_controller.Role.Exp2 / _mainPoint * 0.5 * 100;
+        double lucky = _controller.Role.Exp2 / _mainPoint * 0.5 * 100;
         _lucky = (int)lucky;
         if (lucky < 1 && lucky > 0)
         {
@@ -413,7 +413,7 @@ public class StrengthenWin : MonoBehaviour
                     // after.
                     NowInfo.Remove(NowInfo[i]);
 
-                    MaxPage = (int)Mathf.Ceil(((float)NowInfo.Count / (float)_itemCount));
+                    MaxPage = (int)Mathf.Ceil((NowInfo.Count / (float)_itemCount));
                     _pages.RefreshAll();
                     return;
                 }

@@ -102,12 +102,12 @@ public class SyncPvpAI : PlayerAI
                 {
                     foreach (ObjectBase target in targetList)
                     {
-                        int canSkill = (int)this._role.CanSkill(skillId, target, _targetVector);
+                        int canSkill = this._role.CanSkill(skillId, target, _targetVector);
                         // Any result of 0 or 1 counts as usable; a higher bit rejects the target.
                         // The first enemy in list order that passes is returned.
                         if ((canSkill & ~1) == 0)
                         {
-                            return (ObjectBase)target;
+                            return target;
                         }
                     }
                 }

@@ -60,7 +60,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
         sc_battle_begin msg = proto as sc_battle_begin;
         // left_time is integer-divided by 1000 before the float cast, so fractional seconds are
         // dropped: 119900 becomes 119, not 119.9.
-        _timeLimit = (float)(msg.left_time / 1000);
+        _timeLimit = msg.left_time / 1000;
         StartCount();
     }
 

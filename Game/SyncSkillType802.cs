@@ -319,7 +319,7 @@ public class SyncSkillType802 : SkillTypeMany
     {
         if (_otherEffects != null && _otherEffects.Count > 0)
         {
-            (_otherEffects[0] as EffectShowBase).Destroy();
+            _otherEffects[0].Destroy();
             _otherEffects.RemoveAt(0);
         }
     }
@@ -347,7 +347,7 @@ public class SyncSkillType802 : SkillTypeMany
         {
             while (_otherEffects.Count > 0)
             {
-                (_otherEffects[0] as EffectShowBase).Destroy();
+                _otherEffects[0].Destroy();
                 _otherEffects.RemoveAt(0);
             }
         }

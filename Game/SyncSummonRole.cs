@@ -17,7 +17,7 @@ class  SyncSummonRole : SummonRole
 		if (pinfo != null)
 		{
 			Uuid = pinfo.monster_uuid;
-			_hpMax.Base = (float)pinfo.hp;
+			_hpMax.Base = pinfo.hp;
 			Hp = (int)pinfo.hp;
 			AttSpeed.Base = pinfo.att_speed;
 			Speed.Base = pinfo.speed;

@@ -60,7 +60,7 @@ public class DailyController : ControllerBase
         UnityEngine.Debug.LogError(msg.result);
         if (msg.result == 0)
         {
-            TipsUtils.ShowItemTips(msg.rewards,(List<pb_reward_info_1_d>)null,(TipsCallBack)null,"恭喜你获得了");
+            TipsUtils.ShowItemTips(msg.rewards,null,null,"恭喜你获得了");
         }
        
     }

@@ -44,9 +44,9 @@ public class TreasureWin : MonoBehaviour
 
         Transform left = transform.Find("SpriteLeft/Background");
         Transform right = transform.Find("SpriteRight/Background");
-        _toggleLeft = transform.Find("SpriteLeft/ButtonPanel/ToggleLeft").gameObject as GameObject;
+        _toggleLeft = transform.Find("SpriteLeft/ButtonPanel/ToggleLeft").gameObject;
         UIEventListener.Get(_toggleLeft).onClick = OnPageClick;
-        _toggleRight = transform.Find("SpriteLeft/ButtonPanel/ToggleRight").gameObject as GameObject;
+        _toggleRight = transform.Find("SpriteLeft/ButtonPanel/ToggleRight").gameObject;
         UIEventListener.Get(_toggleRight).onClick = OnPageClick;
         UIEventListener.Get(transform.Find("SpriteRight/ButtonClose").gameObject).onClick = OnClose;
 

@@ -105,7 +105,7 @@ public class UpdateUtils : MonoBehaviour {
 		if(uiProgressBar!=null){
 			// num starts at -1 and is incremented first, so the first call shows 0; the bar reaches 1 when
 			// num equals the count.
-			uiProgressBar.value=(float)num/(float)CopyVersion.Count;
+			uiProgressBar.value=num/(float)CopyVersion.Count;
 		}
 		//资源完成
 		if(num>=CopyVersion.Count){

@@ -134,7 +134,7 @@ namespace TrickShotElement
             {
                 Vector3 newPos;
                 float newFOV;
-                float percent = (float)deltaTime / (float)_length;
+                float percent = deltaTime / (float)_length;
                 switch (_mode)
                 {
                     case 0:
