@@ -14,7 +14,6 @@ public static class MathUtils {
 
     public static float ReservedDecimal(float num,int count) {
         int val = (int)(num * Mathf.Pow(10, count));
-        float n = val / Mathf.Pow(10, count);
-        return n;
+        return val / Mathf.Pow(10, count);
     }
 }

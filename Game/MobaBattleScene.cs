@@ -527,56 +527,47 @@ public class MobaBattleScene : NormalBattleScene
         int[] camp_ids = this._sceneInfo.camp_ids;
         for (int i = 0; i < camp_ids.Length; i++)
         {
-            int id = camp_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id);
+            ResourceUtils.GetAssetsForMonster(list, camp_ids[i]);
         }
         int[] enemy_camp_ids = this._sceneInfo.enemy_camp_ids;
         for (int i = 0; i < enemy_camp_ids.Length; i++)
         {
-            int id2 = enemy_camp_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id2);
+            ResourceUtils.GetAssetsForMonster(list, enemy_camp_ids[i]);
         }
         int[] tower_ids = this._sceneInfo.tower_ids;
         for (int i = 0; i < tower_ids.Length; i++)
         {
-            int id3 = tower_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id3);
+            ResourceUtils.GetAssetsForMonster(list, tower_ids[i]);
         }
         int[] enemy_tower_ids = this._sceneInfo.enemy_tower_ids;
         for (int i = 0; i < enemy_tower_ids.Length; i++)
         {
-            int id4 = enemy_tower_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id4);
+            ResourceUtils.GetAssetsForMonster(list, enemy_tower_ids[i]);
         }
         int[] creep_ids = this._sceneInfo.creep_ids;
         for (int i = 0; i < creep_ids.Length; i++)
         {
-            int id5 = creep_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id5);
+            ResourceUtils.GetAssetsForMonster(list, creep_ids[i]);
         }
         int[] enemy_creep_ids = this._sceneInfo.enemy_creep_ids;
         for (int i = 0; i < enemy_creep_ids.Length; i++)
         {
-            int id6 = enemy_creep_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id6);
+            ResourceUtils.GetAssetsForMonster(list, enemy_creep_ids[i]);
         }
         int[] high_creep_ids = this._sceneInfo.high_creep_ids;
         for (int i = 0; i < high_creep_ids.Length; i++)
         {
-            int id7 = high_creep_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id7);
+            ResourceUtils.GetAssetsForMonster(list, high_creep_ids[i]);
         }
         int[] enemy_high_creep_ids = this._sceneInfo.enemy_high_creep_ids;
         for (int i = 0; i < enemy_high_creep_ids.Length; i++)
         {
-            int id8 = enemy_high_creep_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id8);
+            ResourceUtils.GetAssetsForMonster(list, enemy_high_creep_ids[i]);
         }
         int[] enemy_heros_ids = this._sceneInfo.enemy_heros_ids;
         for (int i = 0; i < enemy_heros_ids.Length; i++)
         {
-            int id9 = enemy_heros_ids[i];
-            ResourceUtils.GetAssetsForMonster(list, id9);
+            ResourceUtils.GetAssetsForMonster(list, enemy_heros_ids[i]);
         }
         return list;
     }

@@ -199,8 +199,7 @@ public class MyCampaignData
     public int GetCapaignLeftTime(int id)
     {
         pb_campaign_status item = GetCampaignForId(id);
-        int timeWait = (int)item.left_time - (int)((Time.realTimeMilli - _campaignStatusStartTime[item]) / 1000);
-        return timeWait;
+        return (int)item.left_time - (int)((Time.realTimeMilli - _campaignStatusStartTime[item]) / 1000);
     }
 
     public DataRole GetFightByIndex(int id, int index)

@@ -248,8 +248,7 @@ public class MyChat
     private string ChatUnitToString(ChatUnit unit)
     {
         //类型分割符 名字 模型 时间 内容
-        string text = unit.Type.ToString() + UNIT_SPLIT + unit.PlayerName + UNIT_SPLIT + unit.PlayerIcon + UNIT_SPLIT + unit.SpeakTime + UNIT_SPLIT + unit.Words + UNIT_SPLIT + unit.JobId.ToString() + UNIT_SPLIT + unit.Title + UNIT_SPLIT + unit.SoundId ;
-        return text;
+        return unit.Type.ToString() + UNIT_SPLIT + unit.PlayerName + UNIT_SPLIT + unit.PlayerIcon + UNIT_SPLIT + unit.SpeakTime + UNIT_SPLIT + unit.Words + UNIT_SPLIT + unit.JobId.ToString() + UNIT_SPLIT + unit.Title + UNIT_SPLIT + unit.SoundId ;
     }
 
     /// <summary>

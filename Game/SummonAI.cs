@@ -51,17 +51,13 @@ public class SummonAI : MonsterAI
     //召唤物永远跟着主人，主人死亡则原地不动
     protected Vector3 GetNextPatrolPoint()
     {
-        Vector3 v;
-
         // If the master is dead or inactive, the pet holds its current position.
         if (_master.isDeadOrInactive)
         {
-            v = _role.GameView.transform.position;
-            return v;
+            return _role.GameView.transform.position;
         }
         
-        v = _master.GameView.transform.position;
-        return v;
+        return _master.GameView.transform.position;
     }
 
     protected override void UpdateState(int state)

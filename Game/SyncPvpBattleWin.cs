@@ -393,8 +393,7 @@ public class SyncPvpBattleWin : MonoBehaviour
     {
         // The skill button names "Skill1".."Skill4" map to indices 0..3 here, and that index is
         // used directly into _skills.
-        int width = int.Parse(name.Substring(5, 1)) - 1;
-        return width;
+        return int.Parse(name.Substring(5, 1)) - 1;
     }
 
     public void SwitchOwnRoleUI(sc_battle_self_switch_hero msg)

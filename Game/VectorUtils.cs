@@ -98,13 +98,11 @@ public class VectorUtils
     /// </summary>
     static public Vector2 ConvertAngleDistanceToPos2D(Vector2 angleDis)
     {
-        Vector2 pos = new Vector2((float)Math.Sin(angleDis.x) * angleDis.y, (float)Math.Cos(angleDis.x) * angleDis.y);
-        return pos;
+        return new Vector2((float)Math.Sin(angleDis.x) * angleDis.y, (float)Math.Cos(angleDis.x) * angleDis.y);
     }
 
     static public Vector3 ConvertAngleDistanceToPos(Vector3 angleDis)
     {
-        Vector3 pos = new Vector3((float)Math.Sin(angleDis.x) * angleDis.z, angleDis.y, (float)Math.Cos(angleDis.x) * angleDis.z);
-        return pos;
+        return new Vector3((float)Math.Sin(angleDis.x) * angleDis.z, angleDis.y, (float)Math.Cos(angleDis.x) * angleDis.z);
     }
 }
