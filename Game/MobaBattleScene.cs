@@ -97,10 +97,10 @@ public class MobaBattleScene : NormalBattleScene
 		// Yaw from the fountain-to-enemy-fountain direction, converted from radians to degrees
 		// plus a 90 degree offset; the enemy side faces the opposite way, so its yaw is 180
 		// degrees more.
-		float num = VectorUtils.ConvertPositionToAngleDistance2D(_facing).x * 180f / (float)Math.PI + 90f;
-		_eulerAngles = new Vector3(0f, num);
+		float yaw = VectorUtils.ConvertPositionToAngleDistance2D(_facing).x * 180f / (float)Math.PI + 90f;
+		_eulerAngles = new Vector3(0f, yaw);
 		_enemyFacing = -_facing;
-		_enemyEulerAngles = new Vector3(0f, num + 180f);
+		_enemyEulerAngles = new Vector3(0f, yaw + 180f);
 	}
 
 	protected void GenerateTower()
@@ -182,18 +182,18 @@ public class MobaBattleScene : NormalBattleScene
 	{
 		// Each wave raises the creep level by one, so wave n spawns at grow level n.
 		_creepLevel++;
-		int[] array;
+		int[] creepIds;
 		// A side gets its high creeps once every camp on the opposing side is dead. An empty camp
 		// list counts as all destroyed.
 		if (_enemyTeam.AllCampDestroyed)
 		{
-			array = _sceneInfo.high_creep_ids;
+			creepIds = _sceneInfo.high_creep_ids;
 		}
 		else
 		{
-			array = _sceneInfo.creep_ids;
+			creepIds = _sceneInfo.creep_ids;
 		}
-		Vector3 zero = Vector3.zero;
+		Vector3 spawnPosition = Vector3.zero;
 		Vector3 onePoints = VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_fountain_position);
 		// Every creep in the wave gets the same offset: the facing direction scaled by the 2D
 		// distance from the first spawn point to the enemy fountain. Each creep's destination is
@@ -202,25 +202,25 @@ public class MobaBattleScene : NormalBattleScene
 		onePoints = _facing.normalized * VectorUtils.Distance2D(VectorUtils.ConvertFloatsToVector3(_sceneInfo.creep_positions[0]), onePoints);
 		for (int i = 0; i < _sceneInfo.creep_positions.Length; i++)
 		{
-			zero = VectorUtils.ConvertFloatsToVector3(_sceneInfo.creep_positions[i]);
-			// array[i] follows the spawn-point index, so each creep id array must be at least as
+			spawnPosition = VectorUtils.ConvertFloatsToVector3(_sceneInfo.creep_positions[i]);
+			// creepIds[i] follows the spawn-point index, so each creep id array must be at least as
 			// long as its spawn-position array.
-			_team.Creeps.Add(AddCreep(zero, array[i], 5f, 1, _creepLevel, _eulerAngles, zero + onePoints));
+			_team.Creeps.Add(AddCreep(spawnPosition, creepIds[i], 5f, 1, _creepLevel, _eulerAngles, spawnPosition + onePoints));
 		}
 		if (_team.AllCampDestroyed)
 		{
-			array = _sceneInfo.enemy_high_creep_ids;
+			creepIds = _sceneInfo.enemy_high_creep_ids;
 		}
 		else
 		{
-			array = _sceneInfo.enemy_creep_ids;
+			creepIds = _sceneInfo.enemy_creep_ids;
 		}
 		onePoints = VectorUtils.ConvertFloatsToVector3(_sceneInfo.fountain_position);
 		onePoints = _enemyFacing.normalized * VectorUtils.Distance2D(VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_creep_positions[0]), onePoints);
 		for (int i = 0; i < _sceneInfo.enemy_creep_positions.Length; i++)
 		{
-			zero = VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_creep_positions[i]);
-			_enemyTeam.Creeps.Add(AddCreep(zero, array[i], 5f, 2, _creepLevel, _enemyEulerAngles, zero + onePoints));
+			spawnPosition = VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_creep_positions[i]);
+			_enemyTeam.Creeps.Add(AddCreep(spawnPosition, creepIds[i], 5f, 2, _creepLevel, _enemyEulerAngles, spawnPosition + onePoints));
 		}
 	}
 
@@ -261,42 +261,42 @@ public class MobaBattleScene : NormalBattleScene
 		{
 			return;
 		}
-		int num = 0;
+		int soulGain = 0;
 		if (body is PlayerRole)
 		{
-			num = _sceneInfo2.soul_hero;
+			soulGain = _sceneInfo2.soul_hero;
 		}
 		else if (body is Tower)
 		{
-			num = _sceneInfo2.soul_building;
+			soulGain = _sceneInfo2.soul_building;
 		}
 		else
 		{
-			num = _sceneInfo2.soul_creep;
+			soulGain = _sceneInfo2.soul_creep;
 		}
 		// Each soul point is worth 1% on four stats. The old coefficient is removed before the new
 		// one is added, so the bonus is replaced rather than stacked. For example, going from 30
 		// to 45 points removes 0.30 and adds 0.45.
-		float num2 = 0.01f * _team.SoulPoint;
+		float soulCoeff = 0.01f * _team.SoulPoint;
 		if (_team.SoulPoint > 0)
 		{
 			foreach (PlayerRole playerRole in _playerList)
 			{
-				playerRole.Attack.RemoveCoeff(num2);
-				playerRole.Armor.RemoveCoeff(num2);
-				playerRole.MagicAttack.RemoveCoeff(num2);
-				playerRole.MagicDefence.RemoveCoeff(num2);
+				playerRole.Attack.RemoveCoeff(soulCoeff);
+				playerRole.Armor.RemoveCoeff(soulCoeff);
+				playerRole.MagicAttack.RemoveCoeff(soulCoeff);
+				playerRole.MagicDefence.RemoveCoeff(soulCoeff);
 			}
 		}
 		int soulPoint = _team.SoulPoint;
-		_team.SoulPoint = Math.Min(100, _team.SoulPoint + num);
-		num2 = 0.01f * _team.SoulPoint;
-		foreach (PlayerRole playerRole2 in _playerList)
+		_team.SoulPoint = Math.Min(100, _team.SoulPoint + soulGain);
+		soulCoeff = 0.01f * _team.SoulPoint;
+		foreach (PlayerRole playerRole in _playerList)
 		{
-			playerRole2.Attack.AddCoeff(num2);
-			playerRole2.Armor.AddCoeff(num2);
-			playerRole2.MagicAttack.AddCoeff(num2);
-			playerRole2.MagicDefence.AddCoeff(num2);
+			playerRole.Attack.AddCoeff(soulCoeff);
+			playerRole.Armor.AddCoeff(soulCoeff);
+			playerRole.MagicAttack.AddCoeff(soulCoeff);
+			playerRole.MagicDefence.AddCoeff(soulCoeff);
 		}
 		// Chests are granted for the soul points actually gained after clamping: going from 95 to
 		// a raw 110 yields 5.
@@ -339,10 +339,10 @@ public class MobaBattleScene : NormalBattleScene
 		// Revive delay is the base time plus the step time for each full minute since entering the
 		// scene. For example, with revive_time [5, 2] and 3.5 minutes elapsed, the delay is 5 + 2
 		// * 3 = 11 seconds.
-		int num = (int)(_sceneInfo2.revive_time[0] + (float)(_sceneInfo2.revive_time[1] * ((int)(Time.time - _enterTime) / 60)));
+		int reviveDelay = (int)(_sceneInfo2.revive_time[0] + (float)(_sceneInfo2.revive_time[1] * ((int)(Time.time - _enterTime) / 60)));
 		if (role.Camp == 1)
 		{
-			_mobaBattleController.SetReviveTime(Time.time + num);
+			_mobaBattleController.SetReviveTime(Time.time + reviveDelay);
 			_mobaBattleController.AddKilling(2, 1);
 		}
 		else
@@ -352,7 +352,7 @@ public class MobaBattleScene : NormalBattleScene
 			_mobaBattleController.AddKilling(1, 1);
 		}
 		// Revival brings back the dead hero's whole camp list, not just the one hero.
-		new ReviveHero(role as MobaPlayer, num, GetRoleList(role as PlayerRole));
+		new ReviveHero(role as MobaPlayer, reviveDelay, GetRoleList(role as PlayerRole));
 		_mobaBattleController.ObjectDestroy(role);
 	}
 
@@ -372,10 +372,10 @@ public class MobaBattleScene : NormalBattleScene
 		// clears _buff.
 		if (_buff == null)
 		{
-			int num = _sceneInfo2.buff_effect[UnityEngine.Random.Range(0, _sceneInfo2.buff_effect.Length)];
+			int buffId = _sceneInfo2.buff_effect[UnityEngine.Random.Range(0, _sceneInfo2.buff_effect.Length)];
 			// The spawn point is picked from the first two entries of buff_point; Random.Range
 			// with int arguments excludes the upper bound.
-			_buff = new SceneBuff(VectorUtils.ConvertFloatsToVector3(_sceneInfo2.buff_point[UnityEngine.Random.Range(0, 2)]), GameConfig.moba_buff[num].buff_effect_id, GameConfig.moba_buff[num].buff, PickupBuff);
+			_buff = new SceneBuff(VectorUtils.ConvertFloatsToVector3(_sceneInfo2.buff_point[UnityEngine.Random.Range(0, 2)]), GameConfig.moba_buff[buffId].buff_effect_id, GameConfig.moba_buff[buffId].buff, PickupBuff);
 		}
 	}
 
@@ -434,12 +434,12 @@ public class MobaBattleScene : NormalBattleScene
 				item.Controller._animations.Action = "Attidle";
 			}
 		}
-		foreach (SummonRole item2 in _summonList)
+		foreach (SummonRole summon in _summonList)
 		{
-			if (!item2.isDead && item2.GameView != null)
+			if (!summon.isDead && summon.GameView != null)
 			{
-				item2.Active = false;
-				item2.NavMeshA.SetDestination(item2.GameView.transform.position);
+				summon.Active = false;
+				summon.NavMeshA.SetDestination(summon.GameView.transform.position);
 			}
 		}
 	}
@@ -602,11 +602,11 @@ public class MobaBattleScene : NormalBattleScene
         if (roleId != 0)
         {
             PlayerRole playerRole = null;
-            foreach (PlayerRole playerRole2 in this._enemyPlayerList)
+            foreach (PlayerRole enemy in this._enemyPlayerList)
             {
-                if (playerRole2.Id == roleId)
+                if (enemy.Id == roleId)
                 {
-                    playerRole = playerRole2;
+                    playerRole = enemy;
                     break;
                 }
             }
@@ -616,9 +616,9 @@ public class MobaBattleScene : NormalBattleScene
             }
             return false;
         }
-        foreach (PlayerRole playerRole3 in this._enemyPlayerList)
+        foreach (PlayerRole enemy in this._enemyPlayerList)
         {
-            if (playerRole3.CanSwap() && playerRole3.Hp / (float)playerRole3.HpMax.Value > 0.3f)
+            if (enemy.CanSwap() && enemy.Hp / (float)enemy.HpMax.Value > 0.3f)
             {
                 return true;
             }
@@ -633,13 +633,13 @@ public class MobaBattleScene : NormalBattleScene
             return;
         }
         PlayerRole playerRole = null;
-        foreach (PlayerRole playerRole2 in this._enemyPlayerList)
+        foreach (PlayerRole enemy in this._enemyPlayerList)
         {
             // Chooses the swappable hero with the highest HP ratio. This can be the current hero,
             // and the swap is then refused by EnemyCanSwap rules only if it is called separately.
-            if (playerRole2.CanSwap() && (playerRole == null || playerRole.Hp / (float)playerRole.HpMax.Value < playerRole2.Hp / (float)playerRole2.HpMax.Value))
+            if (enemy.CanSwap() && (playerRole == null || playerRole.Hp / (float)playerRole.HpMax.Value < enemy.Hp / (float)enemy.HpMax.Value))
             {
-                playerRole = playerRole2;
+                playerRole = enemy;
             }
         }
         if (playerRole != null)
@@ -651,11 +651,11 @@ public class MobaBattleScene : NormalBattleScene
     protected bool EnemySwap(int roleId)
     {
         PlayerRole playerRole = null;
-        foreach (PlayerRole playerRole2 in this._enemyPlayerList)
+        foreach (PlayerRole enemy in this._enemyPlayerList)
         {
-            if (playerRole2.Id == roleId && !playerRole2.isDead)
+            if (enemy.Id == roleId && !enemy.isDead)
             {
-                playerRole = playerRole2;
+                playerRole = enemy;
             }
         }
         if (playerRole != null)
@@ -674,41 +674,41 @@ public class MobaBattleScene : NormalBattleScene
             {
                 if (roleBase != null && !roleBase.isDeadOrInactive)
                 {
-                    float num = VectorUtils.Distance2D(this._enemyPlayerRole.GameView.transform.position, roleBase.GameView.transform.position);
+                    float distance = VectorUtils.Distance2D(this._enemyPlayerRole.GameView.transform.position, roleBase.GameView.transform.position);
                     MonsterRole monsterRole;
-                    PlayerRole playerRole3;
+                    PlayerRole targetPlayer;
                     if (roleBase is MonsterRole && !(roleBase is Tower))
                     {
                         monsterRole = (roleBase as MonsterRole);
-                        if (monsterRole.Controller._jumping || num - (float)this._enemyPlayerRole.Radius.Value - roleBase.Radius.Value >= SceneConstant.IMPULSE_RADIUS)
+                        if (monsterRole.Controller._jumping || distance - (float)this._enemyPlayerRole.Radius.Value - roleBase.Radius.Value >= SceneConstant.IMPULSE_RADIUS)
                         {
                             // This is break, not continue. GetEnemies sorts by distance, so the
                             // first enemy outside the impulse radius ends the loop for everything
                             // further away. A jumping unit also ends the loop.
                             break;
                         }
-                        Vector3 vector = Vector3.Normalize(roleBase.GameView.transform.position - this._enemyPlayerRole.GameView.transform.position);
-                        vector.y = 0f;
-                        monsterRole.Controller.Push(vector * SceneConstant.IMPULSE_SPEED, SceneConstant.IMPULSE_DISTANCE);
+                        Vector3 pushDirection = Vector3.Normalize(roleBase.GameView.transform.position - this._enemyPlayerRole.GameView.transform.position);
+                        pushDirection.y = 0f;
+                        monsterRole.Controller.Push(pushDirection * SceneConstant.IMPULSE_SPEED, SceneConstant.IMPULSE_DISTANCE);
                         monsterRole.AI.BeHit(this._enemyPlayerRole, roleBase, 0f, AttackSpecial.NORMAL);
                         // A non-tower monster within the hero radius plus its Vd gets a second
                         // BeHit call.
-                        if (num < (float)this._enemyPlayerRole.Radius.Value + monsterRole.Vd)
+                        if (distance < (float)this._enemyPlayerRole.Radius.Value + monsterRole.Vd)
                         {
                             monsterRole.AI.BeHit(this._enemyPlayerRole, roleBase, 0f, AttackSpecial.NORMAL);
                         }
                     }
                     else if (roleBase is PlayerRole)
                     {
-                        playerRole3 = (roleBase as PlayerRole);
-                        if (playerRole3.Controller._jumping || num - (float)this._enemyPlayerRole.Radius.Value - roleBase.Radius.Value >= SceneConstant.IMPULSE_RADIUS)
+                        targetPlayer = (roleBase as PlayerRole);
+                        if (targetPlayer.Controller._jumping || distance - (float)this._enemyPlayerRole.Radius.Value - roleBase.Radius.Value >= SceneConstant.IMPULSE_RADIUS)
                         {
                             break;
                         }
-                        Vector3 vector2 = Vector3.Normalize(roleBase.GameView.transform.position - this._enemyPlayerRole.GameView.transform.position);
-                        vector2.y = 0f;
-                        playerRole3.Controller.Push(vector2 * SceneConstant.IMPULSE_SPEED, SceneConstant.IMPULSE_DISTANCE);
-                        playerRole3.AI.BeHit(this._enemyPlayerRole, roleBase, 0f, AttackSpecial.NORMAL);
+                        Vector3 pushDirection = Vector3.Normalize(roleBase.GameView.transform.position - this._enemyPlayerRole.GameView.transform.position);
+                        pushDirection.y = 0f;
+                        targetPlayer.Controller.Push(pushDirection * SceneConstant.IMPULSE_SPEED, SceneConstant.IMPULSE_DISTANCE);
+                        targetPlayer.AI.BeHit(this._enemyPlayerRole, roleBase, 0f, AttackSpecial.NORMAL);
                     }
                 }
             }
