@@ -79,8 +79,8 @@ public class MainWin : MonoBehaviour
 
             UIEventListener.Get(trans.gameObject).onClick = onMainClick;
             Transform text = trans.Find("Text");
-            UISprite sprite1 = text.GetComponent<UISprite>();
-            sprite1.spriteName = _mainIcon[i - 1] + "Text";
+            UISprite textSprite = text.GetComponent<UISprite>();
+            textSprite.spriteName = _mainIcon[i - 1] + "Text";
             Transform icon = trans.Find("Icon");
             UISprite sprite = icon.GetComponent<UISprite>();
             sprite.spriteName = _mainIcon[i - 1] + "Icon";

@@ -68,7 +68,7 @@ public class MiraculousAttribute : MonoBehaviour
         // player's roles.
         _textHero.text = "[f5d892]使用者：[-][fff8da]" + (_controller.Equip.EquipedUuid == string.Empty ? "无" : GameData.MY_ROLE_DATA.GetRoleByUuid(_controller.Equip.EquipedUuid).Name) + "[-]";//使用者
 
-        string str = string.Empty;
+        string attributeText = string.Empty;
         int strengthen = _controller.Equip.Strengthen;
         // Strengthen level indexes the strengthen table directly, so every possible level needs an
         // entry.
@@ -80,10 +80,10 @@ public class MiraculousAttribute : MonoBehaviour
             int value = Mathf.RoundToInt(kv.Value);
             // The green bonus is the base value times (grow - 1); for example a value of 100 with
             // grow 1.25 shows "(+25)".
-            string str1 = "[a6e542](+" + Mathf.RoundToInt(value * (miraculousStrengthn.grow - 1f)) + ")[-]\n";
-            str += "[fff9d5]" + key + " " + value.ToString() + "[-]" + str1;
+            string add = "[a6e542](+" + Mathf.RoundToInt(value * (miraculousStrengthn.grow - 1f)) + ")[-]\n";
+            attributeText += "[fff9d5]" + key + " " + value.ToString() + "[-]" + add;
         }
-        _textProperty.text = str;
+        _textProperty.text = attributeText;
         _textDesc.text = _controller.Equip.Desc;
         string ctrl = string.Empty;
         string tips = string.Empty;

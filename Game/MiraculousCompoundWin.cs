@@ -291,28 +291,28 @@ public class MiraculousCompoundWin : MonoBehaviour
         }
         itemIcon.SetInfo(_item.Id, _item.Strengthen);
         contentTransform.Find("TextName").GetComponent<UILabel>().text = _item.Name;//神装名字
-        string str = string.Empty;
+        string typeName = string.Empty;
         switch (_item.Type-111)
         { 
             case 0:
-                str = "武器";
+                typeName = "武器";
                 break;
             case 1:
-                str = "饰品";
+                typeName = "饰品";
                 break;
             case 2:
-                str = "防具";
+                typeName = "防具";
                 break;
             case 3:
-                str = "鞋子";
+                typeName = "鞋子";
                 break;
 
         }
-        contentTransform.Find("TextType").GetComponent<UILabel>().text = "[f5d892]装备类型：[-][fff8da]" + str + "[-]";//神装类别
+        contentTransform.Find("TextType").GetComponent<UILabel>().text = "[f5d892]装备类型：[-][fff8da]" + typeName + "[-]";//神装类别
         // A freshly forged item has no owner yet, so "none" is shown directly.
         contentTransform.Find("TextHero").GetComponent<UILabel>().text = "[f5d892]使用者：[-][fff8da]无[-]";//使用者
 
-        string str1 = string.Empty;
+        string attributeText = string.Empty;
         int strengthen = _item.Strengthen;
         _unit_of_miraculous_strengthen miraculousStrengthn = GameConfig.miraculous_strengthen[strengthen];
 
@@ -320,10 +320,10 @@ public class MiraculousCompoundWin : MonoBehaviour
         {
             string key = StringUtils.ConvertAttributes(kv.Key);
             int value = Mathf.RoundToInt(kv.Value);
-            string str2 = "[a6e542](+" + Mathf.RoundToInt(value * (miraculousStrengthn.grow - 1f)) + ")[-]\n";
-            str1 += "[fff9d5]" + key + " " + value.ToString() + "[-]" + str2;
+            string add = "[a6e542](+" + Mathf.RoundToInt(value * (miraculousStrengthn.grow - 1f)) + ")[-]\n";
+            attributeText += "[fff9d5]" + key + " " + value.ToString() + "[-]" + add;
         }
-        contentTransform.Find("AttributeBar/TextAttribute").GetComponent<UILabel>().text = str1;
+        contentTransform.Find("AttributeBar/TextAttribute").GetComponent<UILabel>().text = attributeText;
         contentTransform.Find("TextDesc").GetComponent<UILabel>().text = _item.Desc;
     }
 

@@ -58,14 +58,14 @@ public class MonsterController : Controller<MonsterRole>
         {
             this._role.AI.UpdateCurrentState();
             this.UpdateOrder();
-            bool flag = false;
+            bool noTarget = false;
             if (this._order._target == null)
             {
-                flag = true;
+                noTarget = true;
             }
             // UpdateOrder has already replaced _order, so this check sees the new target. The
             // alert here fires only after UpdateOrder.
-            if (flag && this._order._target != null && this._isShowWarning)
+            if (noTarget && this._order._target != null && this._isShowWarning)
             {
                 EffectManager.CreateEffect(5010, this._role, default(UnityEngine.Vector3), null, -2f);
             }
@@ -86,16 +86,16 @@ public class MonsterController : Controller<MonsterRole>
             this._order = new ControllerInput("move_behavior", null, this.getChaosPostion(), 0, 0);
             return;
         }
-        bool flag = false;
+        bool noTarget = false;
         // This records whether the monster had no target before asking the AI, so the alert fires
         // only when a target is newly acquired.
         if (this._order._target == null)
         {
-            flag = true;
+            noTarget = true;
         }
         this._role.AI.UpdateCurrentState();
         this._order = this._role.AI.GetAICommand();
-        if (flag && this._order._target != null && this._isShowWarning)
+        if (noTarget && this._order._target != null && this._isShowWarning)
         {
             EffectManager.CreateEffect(5010, this._role, default(UnityEngine.Vector3), null, -2f);
         }

@@ -27,9 +27,9 @@ public class OutputWin : MonoBehaviour {
         UIEventListener.Get(_output.Find("Source/Output/ButtonBar/ButtonReturn").gameObject).onClick = OnClose;
         UIEventListener.Get(_output.Find("Mask").gameObject).onClick = OnClose;
 
-        Transform num = _output.Find("Source/Output/TextNum");
-        if (num != null)
-            _textNum = num.GetComponent<UILabel>();
+        Transform textNum = _output.Find("Source/Output/TextNum");
+        if (textNum != null)
+            _textNum = textNum.GetComponent<UILabel>();
     }
 	void Start () {
         UpdateOutput(_controller.Role);

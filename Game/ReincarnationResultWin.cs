@@ -118,8 +118,8 @@ public class ReincarnationResultWin:MonoBehaviour {
         int star = Mathf.Min(6, _role.Star);
         for (int i = star; i > 0; i--)
         {
-            // Each Invoke fires ShowOneStar once, 0.2 seconds apart, and the shared counter num
-            // decides which slot each call fills.
+            // Each Invoke fires ShowOneStar once, 0.2 seconds apart, and the shared counter
+            // _shownStars decides which slot each call fills.
             Invoke("ShowOneStar", 0.2f*(i - 1));
         }
 
@@ -129,11 +129,11 @@ public class ReincarnationResultWin:MonoBehaviour {
     /// Counts the stars already shown, from 1 to the shown total; it is never reset, so ShowStar
     /// should run only once per window.
     /// </summary>
-    private int num;
+    private int _shownStars;
 
     private void ShowOneStar()
     {
-        num++;
+        _shownStars++;
         int star = Mathf.Min(6, _role.Star);
         // The remainder is 1 for an odd shown count, which decides whether the row is centred on a
         // star or between two stars.
@@ -141,21 +141,21 @@ public class ReincarnationResultWin:MonoBehaviour {
         GameObject obj = null;
         // For stars 7 to 12 the first Star-6 slots use RecruitStar1; above 12, slots after the
         // first Star-12 use RecruitStar1 and the first Star-12 use RecruitStar2.
-        if ((_role.Star > 6) && (_role.Star < 13) && (num <= _role.Star - 6)
+        if ((_role.Star > 6) && (_role.Star < 13) && (_shownStars <= _role.Star - 6)
             ||
-            (_role.Star > 12) && (num > _role.Star - 12))
+            (_role.Star > 12) && (_shownStars > _role.Star - 12))
         {
             obj = Instantiate(MyResourceManager.GetInstance().GetResource("Effect/RecruitStar1.prefab")) as GameObject;
 
         }
-        if ((_role.Star > 12) && (num <= _role.Star - 12))
+        if ((_role.Star > 12) && (_shownStars <= _role.Star - 12))
         {
             obj = Instantiate(MyResourceManager.GetInstance().GetResource("Effect/RecruitStar2.prefab")) as GameObject;
 
         }
         // For 6 stars or fewer every slot uses the plain star; for stars 7 to 12 the later slots
         // use it too. These checks can overwrite obj, and the last match wins.
-        if (_role.Star < 7 || (_role.Star > 6) && (num > _role.Star - 6))
+        if (_role.Star < 7 || (_role.Star > 6) && (_shownStars > _role.Star - 6))
         {
             obj = Instantiate(MyResourceManager.GetInstance().GetResource("Effect/RecruitStar.prefab")) as GameObject;
 
@@ -166,9 +166,9 @@ public class ReincarnationResultWin:MonoBehaviour {
             return;
         }
         float distance = 70.0f;
-        // Slots are 70 units apart and centred. For 5 stars, num 1 to 5 gives -140, -70, 0, 70,
-        // 140. For 6 stars it gives -175 to 175 in steps of 70.
-        int move = (int) (distance*(num - star/2 - length));
+        // Slots are 70 units apart and centred. For 5 stars, _shownStars 1 to 5 gives -140, -70,
+        // 0, 70, 140. For 6 stars it gives -175 to 175 in steps of 70.
+        int move = (int) (distance*(_shownStars - star/2 - length));
         if (length == 0)
         {
             move -= (int) distance/2;

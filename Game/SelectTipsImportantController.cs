@@ -21,7 +21,7 @@ public class SelectTipsImportantController : SelectTipsController
     {
         // The window is created before the new prompt is queued, so its getters must not be read
         // during base.Create.
-        bool flag = base.Create();
+        bool created = base.Create();
         bool containFlag = false;
         foreach (ImportantTipsUnit i in _tipsQueue)
         {
@@ -36,7 +36,7 @@ public class SelectTipsImportantController : SelectTipsController
         {
             _tipsQueue.Enqueue(new ImportantTipsUnit(_tips, _textTrue, _textFalse, _tipsCallBack));
         }
-        return flag;
+        return created;
     }
     public override void Dispose()
     {

@@ -12,12 +12,12 @@ using UnityEngine;
 			base.Init();
 			// Execute when HP is at or under a flat value, or, if other_params[1] exists, at or
 			// under that fraction of max HP instead; example: 300/1000 = 0.3.
-			bool flag = _target.Hp <= GameConfig.skills[Id].other_params[0];
+			bool execute = _target.Hp <= GameConfig.skills[Id].other_params[0];
 			if(GameConfig.skills[Id].other_params.Length > 1)
 			{
-				flag = _target.Hp/(float)_target.HpMax.Value <= GameConfig.skills[Id].other_params[1];
+				execute = _target.Hp/(float)_target.HpMax.Value <= GameConfig.skills[Id].other_params[1];
 			}
-			if(flag)
+			if(execute)
 			{
 				int effectId = 0;
 				if(GameConfig.skills[Id].effect_target.Length > 0)

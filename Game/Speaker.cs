@@ -78,9 +78,9 @@ public class Speaker
         }
         Debug.Log("PlaySound length:" + data.Length);
         // Playback assumes mono at 8000 Hz, matching how StartSpeak records.
-        AudioClip value = Speaker.BytesToAudioClip(data, 1, 8000, false, 1);
+        AudioClip clip = Speaker.BytesToAudioClip(data, 1, 8000, false, 1);
         AudioSource audio = GetAudioSource();
-        audio.clip = value;
+        audio.clip = clip;
         audio.Play();
     }
 
@@ -130,40 +130,40 @@ public class Speaker
         float[] data = new float[length * clip.channels];
         clip.GetData(data, 0);
 
-        byte[] data1 = new byte[length * clip.channels];
+        byte[] bytes = new byte[length * clip.channels];
         for (int i = 0; i < data.Length; i++)
         {
             // Maps a sample in [-1, 1] to one byte. -1 gives -1, clamped to 0; 0 gives 127; 1
             // gives 255.
             float value = data[i] * 128;
-            int value1 = Mathf.RoundToInt(value);
-            value1 += 127;
-            if (value1 < 0)
+            int byteValue = Mathf.RoundToInt(value);
+            byteValue += 127;
+            if (byteValue < 0)
             {
-                value1 = 0;
+                byteValue = 0;
             }
-            if (value1 > 255)
+            if (byteValue > 255)
             {
-                value1 = 255;
+                byteValue = 255;
             }
-            data1[i] = (byte)value1;
+            bytes[i] = (byte)byteValue;
         }
-        return data1;
+        return bytes;
     }
 
     public static AudioClip BytesToAudioClip(byte[] data, int channels, int frequency, bool threedimensional, float gain)
     {
-        float[] data1 = new float[data.Length];
-        for (int i = 0; i < data1.Length; i++)
+        float[] samples = new float[data.Length];
+        for (int i = 0; i < samples.Length; i++)
         {
             int value = data[i];
             // Inverse of AudioClipToBytes: 127 gives 0, 255 gives 1, and 0 gives about -0.99.
             value -= 127;
-            data1[i] = ((float)value / 128) * gain;
+            samples[i] = ((float)value / 128) * gain;
         }
         // The clip length is per channel, so it is the byte count divided by channels.
-        AudioClip value1 = AudioClip.Create("clip", data.Length / channels, channels, frequency, threedimensional, false);
-        value1.SetData(data1, 0);
-        return value1;
+        AudioClip audioClip = AudioClip.Create("clip", data.Length / channels, channels, frequency, threedimensional, false);
+        audioClip.SetData(samples, 0);
+        return audioClip;
     }
 }

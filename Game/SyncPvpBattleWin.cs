@@ -349,13 +349,13 @@ public class SyncPvpBattleWin : MonoBehaviour
             NGUITools.SetActive(_skillButton[i], false);
         }
         
-        int width = 0;
+        int index = 0;
         foreach (var skill in _skills)
         {
-            NGUITools.SetActive(_skillButton[width], true);
-            IconUtils.SetIcon(_skillsIcon[width], GameConfig.skills[skill._skillId].icon);
-            skill._indexInIcon = width;
-            width++;
+            NGUITools.SetActive(_skillButton[index], true);
+            IconUtils.SetIcon(_skillsIcon[index], GameConfig.skills[skill._skillId].icon);
+            skill._indexInIcon = index;
+            index++;
         }
     }
 
@@ -1025,8 +1025,8 @@ public class SyncPassiveSkillIcons
 		{
             // The "PassiveSkill" prefix is 12 characters, so "PassiveSkill3" maps to index 2 into
             // _skills; the names are set in the constructor.
-            int width = int.Parse(button.name.Substring(12)) - 1;
-            SyncBattleWinSkill battleWinSkill = _skills[width];
+            int index = int.Parse(button.name.Substring(12)) - 1;
+            SyncBattleWinSkill battleWinSkill = _skills[index];
             TipsUtils.ShowEventTips(GameConfig.skills[battleWinSkill._skillId].tips, new Vector3(0, -15.5f));
 		}
 		else

@@ -113,7 +113,7 @@ public static class TipsUtils
     {
         // Rewards shown in the list. When finalItems is given, this holds the converted entries
         // instead of the raw ones.
-        List<pb_reward_info> temp = new List<pb_reward_info>();
+        List<pb_reward_info> shownItems = new List<pb_reward_info>();
         int showHero = 0;
         // -1 is passed on to the hero window when no converted item count applies.
         int heroCount = -1;
@@ -134,10 +134,10 @@ public static class TipsUtils
                     foreach(var reward in finalItems[i].pb_reward_info_s)
                         Debug.LogError(reward.content);
                 }
-                var temp2 = finalItems[i].pb_reward_info_s[0];
+                var finalItem = finalItems[i].pb_reward_info_s[0];
                 // The reward is added before the hero check, so the continue below never drops it
                 // from the list.
-                temp.Add(temp2);
+                shownItems.Add(finalItem);
 
                 //如果是英雄碎片可能会合成英雄的道具
                 if (!find && items[i].type == (uint)RewardCommon.Reward_Type.HERO)
@@ -152,9 +152,9 @@ public static class TipsUtils
                     int count = -1;
                     // When the hero came out as an item, its converted amount goes to the hero
                     // window. Otherwise it stays -1.
-                    if(temp2.type == (uint)RewardCommon.Reward_Type.ITEM)
+                    if(finalItem.type == (uint)RewardCommon.Reward_Type.ITEM)
                     {
-                        count = (int)temp2.num;
+                        count = (int)finalItem.num;
                     }
                     showHero = heroId;
                     heroCount = count;
@@ -180,13 +180,13 @@ public static class TipsUtils
                 }
             }
             // This shares the caller's list instead of copying it.
-            temp = items;
+            shownItems = items;
         }
         ItemTipsController controller = (ItemTipsController)ControlerManager.GetControler("ItemTipsWin");
         // The other reward source is cleared so values from an earlier call are not shown together
         // with these.
         controller.Rewards = new RewardItem[]{};
-        controller.Items = temp;
+        controller.Items = shownItems;
         controller.TipsCallBack = tipsCallBack;
         controller.Title = tips;
 
@@ -210,13 +210,13 @@ public static class TipsUtils
     /// </summary>
     public static void ShowItemTips(RewardItem[] rewards, RewardItem[][] finalRewards, GameEvent.TipsCallBack tipsCallBack = null, string tips = "恭喜你获得了")
     {
-        List<RewardItem> temp;
+        List<RewardItem> shownRewards;
         int showHero = 0;
         int heroCount = -1;
 
         if (finalRewards != null)
         {
-            temp = new List<RewardItem>();
+            shownRewards = new List<RewardItem>();
             //此段代码是为了解决hero碎片存在概率的方法
             bool find = false;//防止出现多个hero时，只视图读取第一个的错误
             // finalRewards must line up with rewards: at least rewards.Length rows, each with at
@@ -229,10 +229,10 @@ public static class TipsUtils
                     foreach (var reward in finalRewards[i])
                         Debug.LogError(reward.item_id);
                 }
-                var temp2 = finalRewards[i][0];
+                var finalReward = finalRewards[i][0];
                 // The reward is added before the hero check, so the continue below keeps it in the
                 // list.
-                temp.Add(temp2);
+                shownRewards.Add(finalReward);
 
                 //如果是英雄碎片可能会合成英雄的道具
                 if (!find && rewards[i].item_type == "hero")
@@ -243,9 +243,9 @@ public static class TipsUtils
                         continue;
                     }
                     int count = -1;
-                    if (temp2.item_type == "item")
+                    if (finalReward.item_type == "item")
                     {
-                        count = temp2.item_count;
+                        count = finalReward.item_count;
                     }
                     showHero = heroId;
                     heroCount = count;
@@ -270,12 +270,12 @@ public static class TipsUtils
             }
             // The rewards are copied into a new list, so the caller's array is not shared with the
             // controller.
-            temp = new List<RewardItem>(rewards);
+            shownRewards = new List<RewardItem>(rewards);
         }
         ItemTipsController controller = (ItemTipsController)ControlerManager.GetControler("ItemTipsWin");
         // The pb list is emptied so only the RewardItem array is displayed.
         controller.Items = new List<pb_reward_info>();
-        controller.Rewards = temp.ToArray();
+        controller.Rewards = shownRewards.ToArray();
         controller.TipsCallBack = tipsCallBack;
         controller.Title = tips;
 
