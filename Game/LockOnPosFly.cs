@@ -19,7 +19,7 @@ public class LockOnPosFly : WindowFly
         else
             _time = time;
 
-        mt = new Vector2();
+        _moved = new Vector2();
 	}
 
     public override void Start()

@@ -15,7 +15,7 @@ public class SkillBase
     protected bool _ended;
     protected List<EffectShowBase> _effects = new List<EffectShowBase>();
     protected ArrayList _attackBack;
-    protected float lg;
+    protected float _skillDelay;
     protected float _action;
     
     protected bool _isOpen;
@@ -37,7 +37,7 @@ public class SkillBase
         // field is set.
         _unit_of_skills tmpModel = GameConfig.skills[skillId];
         _active = tmpModel.active;
-        lg = tmpModel.delay;
+        _skillDelay = tmpModel.delay;
 
         _action = tmpModel.action;
         _canBeCut = tmpModel.can_be_stop == 1;
@@ -258,7 +258,7 @@ public class SkillBase
     }
     public virtual float Delay
     {
-        get { return lg; }
+        get { return _skillDelay; }
     }
     public virtual float Action
     {

@@ -129,7 +129,7 @@ using UnityEngine;
 		private Vector3 _startPosition;
 		public SkillType5011(int skillId,RoleBase role,RoleBase target):base(skillId,role,target)
 		{
-			lg = 0.3f;
+			_skillDelay = 0.3f;
 			UpdateMe();
 		}
 		

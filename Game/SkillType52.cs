@@ -383,7 +383,7 @@ using UnityEngine;
 				player.GameView.SetActive(false);
 				
 				PlayTargetEffect(_target);
-				_keepEffectBar = _target.AddKeepEffect(_action - lg);
+				_keepEffectBar = _target.AddKeepEffect(_action - _skillDelay);
 			}
 			
 		}

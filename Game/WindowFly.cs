@@ -9,7 +9,7 @@ public class WindowFly : FlyTextBase
 	protected Vector2 _speedDirection;
 	protected float _speed;
 	protected float _distance;
-	protected Vector2 mt;
+	protected Vector2 _moved;
 
 	public WindowFly (GameObject gameObj, Vector3 origin, float time = -1, Vector2 speedDirection = new Vector2 (), float distance = 0) : base(gameObj)
 	{
@@ -24,7 +24,7 @@ public class WindowFly : FlyTextBase
 		else
 			_time = time;
 
-        mt = new Vector2();
+        _moved = new Vector2();
 	}
 
     public override void Start()
@@ -40,7 +40,7 @@ public class WindowFly : FlyTextBase
 		{
 			if (_distance > _speed * deltaTime)
 			{
-                mt += _speedDirection * deltaTime;
+                _moved += _speedDirection * deltaTime;
 				_distance -= _speed * deltaTime;
 			}
 			else
@@ -48,10 +48,10 @@ public class WindowFly : FlyTextBase
 				// The last step is shortened so the text stops exactly at the set distance and
 				// does not overshoot.
 				deltaTime = _distance / _speed;
-                mt += _speedDirection * deltaTime;
+                _moved += _speedDirection * deltaTime;
 				_distance = 0;
 			}
 		}
-		_gameObj.transform.position = new Vector3 (_origin.x + mt.x, _origin.y + mt.y);
+		_gameObj.transform.position = new Vector3 (_origin.x + _moved.x, _origin.y + _moved.y);
     }
 }
