@@ -349,13 +349,13 @@ public class SyncPvpBattleWin : MonoBehaviour
             NGUITools.SetActive(_skillButton[i], false);
         }
         
-        int width = 0;
+        int index = 0;
         foreach (var skill in _skills)
         {
-            NGUITools.SetActive(_skillButton[width], true);
-            IconUtils.SetIcon(_skillsIcon[width], GameConfig.skills[skill._skillId].icon);
-            skill._indexInIcon = width;
-            width++;
+            NGUITools.SetActive(_skillButton[index], true);
+            IconUtils.SetIcon(_skillsIcon[index], GameConfig.skills[skill._skillId].icon);
+            skill._indexInIcon = index;
+            index++;
         }
     }
 
@@ -393,8 +393,7 @@ public class SyncPvpBattleWin : MonoBehaviour
     {
         // The skill button names "Skill1".."Skill4" map to indices 0..3 here, and that index is
         // used directly into _skills.
-        int width = int.Parse(name.Substring(5, 1)) - 1;
-        return width;
+        return int.Parse(name.Substring(5, 1)) - 1;
     }
 
     public void SwitchOwnRoleUI(sc_battle_self_switch_hero msg)
@@ -1026,8 +1025,8 @@ public class SyncPassiveSkillIcons
 		{
             // The "PassiveSkill" prefix is 12 characters, so "PassiveSkill3" maps to index 2 into
             // _skills; the names are set in the constructor.
-            int width = int.Parse(button.name.Substring(12)) - 1;
-            SyncBattleWinSkill battleWinSkill = _skills[width];
+            int index = int.Parse(button.name.Substring(12)) - 1;
+            SyncBattleWinSkill battleWinSkill = _skills[index];
             TipsUtils.ShowEventTips(GameConfig.skills[battleWinSkill._skillId].tips, new Vector3(0, -15.5f));
 		}
 		else
