@@ -102,7 +102,7 @@ public class AdjustLineupWin : MonoBehaviour {
         _nowInfo = GetDataList(0);
 
         // Page count rounds up at 18 per page, so 37 heroes give 3 pages.
-        _maxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        _maxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
 
         _pages = mbottom.Find("Content/PagesPanel/Pages").gameObject.AddComponent<PageScroll>();
         _pages.Initialize<HeroIcon>(_controller.NowPage, 338, _maxPage, SetPageIndex, updatePage);
@@ -119,7 +119,7 @@ public class AdjustLineupWin : MonoBehaviour {
         int nowType = int.Parse(button.name.Substring(6));
         _nowInfo = GetDataList(nowType);
         // The page is reset to 1 for the new filter before every tile is refreshed.
-        MaxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        MaxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         _controller.NowPage = 1;
         _pages.NowPage = 1;
         _pages.RefreshAll(-1);

@@ -33,10 +33,10 @@ public class AttributeInfo : MonoBehaviour
 		this._textDesc.text = GameConfig.hero_category[this._role.Category].desc;
 		_unit_of_heroes _unit_of_heroes = GameConfig.heroes[this._role.Id];
 		string text = string.Empty;
-		text = text + "[ffae00]生命：[-]" + this.GetDescrib("生命：", (float)this._role.Hp, (float)_unit_of_heroes.hp_grow) + "[-]\n";
-		text = text + "[ffae00]攻击：[-]" + this.GetDescrib("攻击：", (float)this._role.Attack, (float)_unit_of_heroes.att_grow) + "[-]\n";
-		text = text + "[ffae00]护甲：[-]" + this.GetDescrib("护甲：", this._role.Armor, (float)_unit_of_heroes.arm_grow) + "[-]\n";
-		text = text + "[ffae00]法强：[-]" + this.GetDescrib("法强：", this._role.Magic, (float)_unit_of_heroes.ma_grow) + "[-]\n";
+		text = text + "[ffae00]生命：[-]" + this.GetDescrib("生命：", this._role.Hp, _unit_of_heroes.hp_grow) + "[-]\n";
+		text = text + "[ffae00]攻击：[-]" + this.GetDescrib("攻击：", this._role.Attack, _unit_of_heroes.att_grow) + "[-]\n";
+		text = text + "[ffae00]护甲：[-]" + this.GetDescrib("护甲：", this._role.Armor, _unit_of_heroes.arm_grow) + "[-]\n";
+		text = text + "[ffae00]法强：[-]" + this.GetDescrib("法强：", this._role.Magic, _unit_of_heroes.ma_grow) + "[-]\n";
 
 		text = text + "[fff9d5]法防：[-]" + this.GetDescrib("法防：", this._role.MagicDefense, _unit_of_heroes.md_grow) + "[-]\n";
 		text = text + "[fff9d5]闪避率：[-]" + this.GetDescrib("闪避率：", this._role.Dodge, _unit_of_heroes.dod_grow) + "[-]\n";

@@ -224,7 +224,7 @@ public class BattleResultWin : MonoBehaviour
                 break;
             case 6:
                 // The 3 is passed as the SystemCtrlWin open argument.
-                WindowManager.GetInstance().PushWindow("SystemCtrlWin", new object[] { (int)3 });
+                WindowManager.GetInstance().PushWindow("SystemCtrlWin", new object[] { 3 });
                 OnClose();
                 break;
             case 7:

@@ -588,7 +588,7 @@ public class BattleWin : MonoBehaviour
         for (int i = 0; i < roleCount; i++)
         {
             // HP fraction for each portrait bar. For example, 450/1000 gives a fill of 0.45.
-            _blood[i].fillAmount = (float)_player[i].Hp / (float)_player[i].HpMax.Value;
+            _blood[i].fillAmount = _player[i].Hp / (float)_player[i].HpMax.Value;
         }
 
         for(int i=1; i<roleCount; i++)

@@ -206,8 +206,8 @@ public class BuyTipsWin : MonoBehaviour
                 // set here are recomputed in the shared block below.
                 listCount = GetTimes(GameConfig.times_skill_point);
                 expendList = GameConfig.times_skill_point;
-                _cost = (int)GameConfig.times_skill_point[listCount].price;
-                numberValue = (int)GameConfig.times_skill_point[listCount].num;
+                _cost = GameConfig.times_skill_point[listCount].price;
+                numberValue = GameConfig.times_skill_point[listCount].num;
 				break;
 			case VIPType.MMShop:
 				expendList = GameConfig.times_shop_zhongli;
@@ -248,8 +248,8 @@ public class BuyTipsWin : MonoBehaviour
                 {
                     // Past the table: every purchase costs the -1 price, e.g. price 50 with
                     // BuyTimes 3 gives 150.
-                    _cost = (int)(expendList[-1].price * Controller.BuyTimes);
-                    numberValue = (int)(expendList[-1].num * Controller.BuyTimes);
+                    _cost = expendList[-1].price * Controller.BuyTimes;
+                    numberValue = expendList[-1].num * Controller.BuyTimes;
                 }
                 else
                 {
@@ -259,13 +259,13 @@ public class BuyTipsWin : MonoBehaviour
                     {
                         if (expendList.ContainsKey(listCount + j))
                         {
-                            _cost += (int)(expendList[listCount + j].price);
-                            numberValue += (int)(expendList[listCount + j].num);
+                            _cost += expendList[listCount + j].price;
+                            numberValue += expendList[listCount + j].num;
                         }
                         else
                         {
-                            _cost += (int)(expendList[-1].price);
-                            numberValue += (int)(expendList[-1].num);
+                            _cost += expendList[-1].price;
+                            numberValue += expendList[-1].num;
                         }
                     }
                 }

@@ -94,7 +94,7 @@ public class CampaignFightWin : MonoBehaviour {
         Transform trans = transform.Find("SpriteTop");
         _nowInfo = GetDataList(0);
         // Page count from 18 items per page, e.g. 37 heroes gives 3 pages; 0 heroes gives 0.
-        _maxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        _maxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         _pages = trans.Find("Content/PagesPanel/Pages").gameObject.AddComponent<PageScroll>();
         // Set after _pages exists, since the MaxPage setter writes into _pages.
         _pages.Initialize<HeroIcon>(_controller.NowPage, 338, _maxPage, SetPageIndex, updatePage);
@@ -119,7 +119,7 @@ public class CampaignFightWin : MonoBehaviour {
         }
         _nowType = type;
         _nowInfo = GetDataList(type);
-        MaxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        MaxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         _controller.NowPage = 1;
         _pages.NowPage = 1;
         _pages.RefreshAll();

@@ -10,7 +10,7 @@ public class CampaignInfiniteBattleScene: InfiniteBattleSceneBase
 	public CampaignInfiniteBattleScene(int id) : base(id) {
 		_campaignType = MyCampaign.Instance.Type;
 		// time_limit is configured in minutes; stored as seconds.
-		_timeLimit = (GameConfig.base_campaign[MyCampaign.Instance.CampaignId] as _unit_of_base_campaign).time_limit * 60;
+		_timeLimit = GameConfig.base_campaign[MyCampaign.Instance.CampaignId].time_limit * 60;
 	}
 	
 	#region 时间
@@ -41,7 +41,7 @@ public class CampaignInfiniteBattleScene: InfiniteBattleSceneBase
 		cs_campaign_kill_monster proto = new cs_campaign_kill_monster();
 		proto.id = (uint)role.Id;
 		if(role is MonsterRole) {
-			int cls = (GameConfig.monsters[(role as MonsterRole).MonsterId] as _unit_of_monsters).cls;
+			int cls = GameConfig.monsters[(role as MonsterRole).MonsterId].cls;
 			proto.type = (uint)(cls+1);
 		}else if(role is ChestObject) {
 			// Type numbering: monster class plus 1, chests 3. Other roles send type 0.
@@ -56,8 +56,8 @@ public class CampaignInfiniteBattleScene: InfiniteBattleSceneBase
 	
 	protected override PlayerRole addPlayer(hero data) { // 加hero
 		// 这里要判断不同星级的技能
-		if((GameConfig.base_campaign[MyCampaign.Instance.CampaignId] as _unit_of_base_campaign).skill.Length >= data.star) {
-			_playerRole = new PlayerRole(new Vector3(200,1000,200), MaxRoleId, data, Vector3.zero, false, (GameConfig.base_campaign[MyCampaign.Instance.CampaignId] as _unit_of_base_campaign).skill[(int)data.star - 1] * 1000, GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id);
+		if(GameConfig.base_campaign[MyCampaign.Instance.CampaignId].skill.Length >= data.star) {
+			_playerRole = new PlayerRole(new Vector3(200,1000,200), MaxRoleId, data, Vector3.zero, false, GameConfig.base_campaign[MyCampaign.Instance.CampaignId].skill[(int)data.star - 1] * 1000, GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id);
 		}else {
 			_playerRole = new PlayerRole(new Vector3(200,1000,200), MaxRoleId, data, Vector3.zero, false, 0, GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id);
 		}

@@ -280,7 +280,7 @@ public class ChatWin : MonoBehaviour
         else
             color = OtherColor;
 
-        GameObject go = (GameObject)UnityEngine.Object.Instantiate(_chatItem);
+        GameObject go = UnityEngine.Object.Instantiate(_chatItem);
         go.transform.parent = _bigGridList.transform;
         go.transform.localScale = _chatItem.transform.localScale;
 
@@ -370,7 +370,7 @@ public class ChatWin : MonoBehaviour
         else
             color = OtherColor;
 
-        GameObject go = (GameObject)UnityEngine.Object.Instantiate(_chatItem);
+        GameObject go = UnityEngine.Object.Instantiate(_chatItem);
         go.transform.parent = _smallGridList.transform;
         go.transform.localScale = _chatItem.transform.localScale;
 

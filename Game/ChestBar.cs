@@ -95,8 +95,8 @@ internal class ChestBar : MonoBehaviour
         base.transform.GetComponent<UISprite>().width = (int) num;
         // Chests sit at their share of the highest threshold along a 630-wide bar; thresholds 10,
         // 20, 30 put them at 210, 420 and 630.
-        this._chest1.localPosition = new Vector3(((float) this._chestStar[0]) / ((float) this._chestStar[2]) * num, this._chest1.localPosition.y, this._chest1.localPosition.z);
-        this._chest2.localPosition = new Vector3(((float) this._chestStar[1]) / ((float) this._chestStar[2]) * num, this._chest2.localPosition.y, this._chest2.localPosition.z);
+        this._chest1.localPosition = new Vector3(this._chestStar[0] / ((float) this._chestStar[2]) * num, this._chest1.localPosition.y, this._chest1.localPosition.z);
+        this._chest2.localPosition = new Vector3(this._chestStar[1] / ((float) this._chestStar[2]) * num, this._chest2.localPosition.y, this._chest2.localPosition.z);
         this._chest3.localPosition = new Vector3(num, this._chest3.localPosition.y, this._chest3.localPosition.z);
         // Each star label is centred between the previous chest (or 0) and its own chest, shifted
         // 10 right; with chests at 210 and 420 the labels are at 115 and 325.

@@ -32,7 +32,7 @@ public class ConsumeUnit : MonoBehaviour {
 		_role = role;
 		// MaxExp must be non-zero; the integer values are cast to float so that, for example,
 		// 30/120 gives 0.25 instead of 0.
-		_curRate = (float)role.Exp / (float)role.MaxExp;
+		_curRate = role.Exp / (float)role.MaxExp;
 		_curLv = role.Level;
 		// 经验条及等级
 		_expBar.SetInfo(ExpBar.Type.Normal, (int)role.Exp,(int)role.MaxExp);
@@ -61,7 +61,7 @@ public class ConsumeUnit : MonoBehaviour {
 		// Number of levels gained since the last update, passed to the bar along with the old and
 		// new fill fractions.
 		int curRate = role.Level - _curLv;
-		float newRate = (float)role.Exp / (float)role.MaxExp;
+		float newRate = role.Exp / (float)role.MaxExp;
 		Debug.Log(_curRate+" "+newRate+" "+curRate);
 		_expBar.SetInfo(ExpBar.Type.IncRate,_curRate,newRate,curRate);
 		// Stores the new state so a later update animates from here.

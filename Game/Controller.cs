@@ -114,7 +114,7 @@ public class Controller<T> where T : RoleBase
         this._attackSpace = this._role.AttSpeed.Value;
         // One attack cycle covers every attack point. For example, an attack interval of 0.8 with
         // 2 points fits the "attack" clip into 1.6 seconds.
-        this.CalActionSpeed(this._animations.animation["attack"], this._attackSpace * (float)this._role.AttackPointCount);
+        this.CalActionSpeed(this._animations.animation["attack"], this._attackSpace * this._role.AttackPointCount);
     }
 
     public float MoveSpeed
@@ -700,7 +700,7 @@ public class Controller<T> where T : RoleBase
                                     {
                                         this._attackActionLength = this._attackSpace;
                                     }
-                                    this.CalActionSpeed(animationState, this._attackActionLength * (float)this._role.AttackPointCount);
+                                    this.CalActionSpeed(animationState, this._attackActionLength * this._role.AttackPointCount);
                                     if (this._role.SwordLight != null)
                                     {
                                         this._role.SwordLight.EffPart.SetSpeed(animationState.speed);

@@ -203,7 +203,7 @@ public class CrusadeMainWin : MonoBehaviour {
     /// 根据距离获取坐标位置
     /// </summary>
     private Vector3 GetFlagPosition(int distance) {
-        float __distance = (float)distance / _conversionRatio;
+        float __distance = distance / _conversionRatio;
         float _preDistance = 0.0f;
         float _subDistance = 0.0f;
         Vector3 point = Points[0];

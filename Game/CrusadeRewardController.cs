@@ -34,7 +34,7 @@ public class CrusadeRewardController : ControllerBase
         // Only result 1 shows the received items.
         if (drawReward.result == 1)
         {
-            TipsUtils.ShowItemTips(drawReward.reward_list, (List<network.pb_reward_info_1_d>)null, (GameEvent.TipsCallBack)null, "恭喜你获得了");
+            TipsUtils.ShowItemTips(drawReward.reward_list, null, null, "恭喜你获得了");
         }
     }
 

@@ -282,12 +282,12 @@ public class MiraculousEquip : IComparable
                 _attr = new Dictionary<string, float>();
                 foreach (string key in _itemConf.attributes.Keys)
                 {
-                    if ((float)_itemConf.attributes[key].value > 0)
+                    if (_itemConf.attributes[key].value > 0)
                     {
-                        _attr[key] = (float)_itemConf.attributes[key].value;
-                    }else if ((float)_itemConf.attributes[key].percent > 0)
+                        _attr[key] = _itemConf.attributes[key].value;
+                    }else if (_itemConf.attributes[key].percent > 0)
                     {
-                        _attr[key] = (float)_itemConf.attributes[key].percent;
+                        _attr[key] = _itemConf.attributes[key].percent;
                     }
                 }
             }

@@ -80,7 +80,7 @@ public class EliteBattleWin : MonoBehaviour
         }
         int num2 = this._controller.SectionIdList.IndexOf(this._controller.NowPoints);
         // Stages from the fifth onward scroll the map to the right half.
-        this._map.localPosition = new Vector3((float)((num2 < 4) ? -467 : -900), 258f, 0f);
+        this._map.localPosition = new Vector3((num2 < 4) ? -467 : -900, 258f, 0f);
         this.setButtonEnabled();
     }
 
@@ -104,7 +104,7 @@ public class EliteBattleWin : MonoBehaviour
         for (int i = 0; i < this._itemList.Count; i++)
         {
             _unit_of_base_tuitu tuitu = this._controller.InfoList[i];
-            this._itemList[i].transform.localPosition = new Vector3((float)numArray[i, 0], (float)numArray[i, 1], 0f);
+            this._itemList[i].transform.localPosition = new Vector3(numArray[i, 0], numArray[i, 1], 0f);
             // The pointer marks the guide stage, or the newest reachable stage when no guide point
             // is set, and stays hidden while the "JingYing" guide is active.
             if ((tuitu.id == this._controller.GuidePoints) || ((this._controller.GuidePoints == 0) && (tuitu.id == this._controller.MaxPoints)))

@@ -253,7 +253,7 @@ public class EnchantsPanel : MonoBehaviour
 			foreach (var value in _nowItem.Attributes.Keys)
 			{
 				// 读取强化表中的属性 * (现在强化等级 - 之前强化等级) * （装备属性 + 精炼属性）
-                float attr = GameConfig.equip_levelup_attr[dr.Type * 1000 + (int)dr.Phase].attr[value] * (_level - _oldLevel) * _nowItem.Attributes[value];
+                float attr = GameConfig.equip_levelup_attr[dr.Type * 1000 + dr.Phase].attr[value] * (_level - _oldLevel) * _nowItem.Attributes[value];
 				string resultString = Math.Round(attr, 2).ToString();
 
 				// Attributes below 1 are treated as ratios and shown as percent, so 0.05 shows as

@@ -250,7 +250,7 @@ public class EquipWin : MonoBehaviour
             _unit_of_equip_levelup_attr equip_levelup_attr = GameConfig.equip_levelup_attr[_role.Type * 1000 + _role.Phase];
             // The bonus is the table factor times the enchant level times the base value, e.g. 0.1
             // * 3 * 50 = 15.
-            newValue = equip_levelup_attr.attr[name] * (float)_role.EnchantInfo[_index - 1].level * _item.Attributes[name];
+            newValue = equip_levelup_attr.attr[name] * _role.EnchantInfo[_index - 1].level * _item.Attributes[name];
 			
 			string oldValueStr	= oldValue.ToString();
 			string newValueStr	= System.Math.Round(newValue, 2).ToString();

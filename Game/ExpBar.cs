@@ -197,11 +197,11 @@ public class ExpBar : MonoBehaviour
 	{
 		// max defaults to 1, so with the default the value is used directly as the rate; a max of
 		// 0 gives an infinite or NaN value.
-		_expBar.value = (float)value / (float)max;
+		_expBar.value = value / (float)max;
 		
 		if (_textPercent != null)
 		{
-			_textPercent.text = (int)((float)value / (float)max * 100) + "%";
+			_textPercent.text = (int)(value / (float)max * 100) + "%";
 		}
 		
 		if (_textValue != null)
@@ -364,7 +364,7 @@ public class ExpBar : MonoBehaviour
 					expMaxTo = GameConfig.equip_levelup_base[lvTo].exp;
 				}
 				
-				SetEndState((float)expTo / (float)expMaxTo, lvTo - lvFrom, expTo, expMaxTo);
+				SetEndState(expTo / (float)expMaxTo, lvTo - lvFrom, expTo, expMaxTo);
 				return;
 			}
 			
@@ -383,7 +383,7 @@ public class ExpBar : MonoBehaviour
 					expMaxTo = GameConfig.equip_levelup_base[lvTo].exp;
 				}
 				
-				SetEndState((float)expTo / (float)expMaxTo, lvTo - lvFrom, expTo, expMaxTo);
+				SetEndState(expTo / (float)expMaxTo, lvTo - lvFrom, expTo, expMaxTo);
 				return;
 			}
 			
@@ -461,7 +461,7 @@ public class ExpBar : MonoBehaviour
 					expMaxTo = GameConfig.equip_levelup_base[lvTo].exp;
 				}
 				
-				SetEndState((float)expTo / (float)expMaxTo, lvTo - lvFrom, expTo, expMaxTo);
+				SetEndState(expTo / (float)expMaxTo, lvTo - lvFrom, expTo, expMaxTo);
 				return;
 			}
 			

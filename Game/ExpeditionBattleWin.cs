@@ -330,7 +330,7 @@ public class ExpeditionBattleWin : BattleWin
 
         foreach( ExpeditionPlayer role in _expeditionPlayer)
         {
-            _reserveHps[i].fillAmount = (float)role.Hp / (float)role.HpMax.Value;
+            _reserveHps[i].fillAmount = role.Hp / (float)role.HpMax.Value;
             ++i;
         }
     }
@@ -401,7 +401,7 @@ public class ExpeditionBattleWin : BattleWin
         {
             if ( r==role)
             {
-                _blood[i].fillAmount = (float)role.Hp / (float)role.HpMax.Value;
+                _blood[i].fillAmount = role.Hp / (float)role.HpMax.Value;
                 _blooLablesForRole[i].text = role.Hp + "/" + role.HpMax.Value;
                 break;
             }
@@ -413,7 +413,7 @@ public class ExpeditionBattleWin : BattleWin
     {
         // Throws KeyNotFoundException if the role was never placed in a slot.
         int idx = _reserveRoleToIndex[role];
-        _reserveHps[idx].fillAmount = (float)role.Hp / (float)role.HpMax.Value;
+        _reserveHps[idx].fillAmount = role.Hp / (float)role.HpMax.Value;
         _reserveHpLabels[idx].text = (role.Hp * 100 / role.HpMax.Value) + "%";
         if ( role.isReallyDead )
         {

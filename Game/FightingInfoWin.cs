@@ -295,7 +295,7 @@ public class FightingInfoWin : MonoBehaviour
         // it counts as not yet cleared.
         if (_info.requires.ContainsKey("pass_tuitu_id") && _info.requires["pass_tuitu_id"] > GameData.BATTLE_DATA.NormalId)
         {
-            TipsUtils.ShowTextTips(string.Format("必须先通关普通副本[ff0000]{0}[-]", GameConfig.base_tuitu[(int)(_info.requires["pass_tuitu_id"])].name));
+            TipsUtils.ShowTextTips(string.Format("必须先通关普通副本[ff0000]{0}[-]", GameConfig.base_tuitu[_info.requires["pass_tuitu_id"]].name));
             return;
         }
 

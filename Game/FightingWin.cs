@@ -98,7 +98,7 @@ public class FightingWin : MonoBehaviour
 		_hints = new List<GameObject>();
 		for (int i = 0; i < SceneConstant.MAX_BATTLE_ROLE; i++)
 		{
-			GameObject iconEffectLight = Instantiate(_heroHint) as GameObject;
+			GameObject iconEffectLight = Instantiate(_heroHint);
 			iconEffectLight.transform.parent = hintBox;
 			// Each hint is placed over the matching "Now" anchor of the page control, so _pages
 			// must be initialised before this loop.

@@ -87,7 +87,7 @@ public class FirstRechargeWin : MonoBehaviour
 
         // This scene instance is owned by the window and is destroyed in OnDestroy.
         GameObject prefab = MyResourceManager.GetInstance().GetResource("Windows/FirstRechargeScene.prefab") as GameObject;
-        _mainScene = Instantiate(prefab) as GameObject;
+        _mainScene = Instantiate(prefab);
         _role = _mainScene.transform.Find("Role").gameObject;
 
         _toggles = new Dictionary<uint, UIToggle>();

@@ -115,7 +115,7 @@ public class FlutterWordController : ControllerBase {
             _fw = fw;
             // The delay is the queued time minus now. It is always positive here, because the
             // caller only queues when the slot lies in the future.
-            new Timer(time - Time.time, (TimerEvent) this.CreateFlyText, 0, true);
+            new Timer(time - Time.time, this.CreateFlyText, 0, true);
         }
         private void CreateFlyText() {
             _fw.CreateFlyText(_rb, _type, _damage);
@@ -136,7 +136,7 @@ public class FlutterWordController : ControllerBase {
             _type = type;
             _damage = damage;
             _fw = fw;
-            new Timer(time - Time.time, (TimerEvent)this.CreateFlyText, 0, true);
+            new Timer(time - Time.time, this.CreateFlyText, 0, true);
         }
         private void CreateFlyText() {
             _fw.CreateAttributeFlyText(_rb, _type, _damage);

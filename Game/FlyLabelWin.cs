@@ -36,7 +36,7 @@ public class FlyLabelWin : MonoBehaviour {
         foreach(string txt in text)
         {
             i++;
-            GameObject go = (GameObject)Instantiate(_res);
+            GameObject go = Instantiate(_res);
             go.transform.parent = _myTransform;
             go.transform.localPosition = pos;
             go.transform.localScale = Vector3.one;

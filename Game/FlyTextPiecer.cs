@@ -261,7 +261,7 @@ public class FlyTextPiecer
     public static Texture2D CreateTexture(int width, int height, out int x, out int y)
     {
         int flag = (int)(System.Math.Log(width - 1) / System.Math.Log(2) + 1);
-        Texture2D tex = Object.Instantiate(_formalEmptyTextures[flag - 5]) as Texture2D;
+        Texture2D tex = Object.Instantiate(_formalEmptyTextures[flag - 5]);
         x = (tex.width - width) / 2;
         // Vertical centering always uses a height of 32, whatever the requested height is.
         y = (tex.height - MIN_WIDTH) / 2;
@@ -370,7 +370,7 @@ public class FlyTextPiecer
                 return null;
         }
         // Each text gets its own material clone so its texture does not replace the shared one.
-        Material mat = Object.Instantiate(_mat) as Material;
+        Material mat = Object.Instantiate(_mat);
         mat.mainTexture = tex;
         ParticleSystem ps = go.GetComponent<ParticleSystem>();
         ps.renderer.material = mat;
@@ -448,7 +448,7 @@ public class FlyTextPiecer
         go = Object.Instantiate(MyResourceManager.GetInstance().GetResource("Effect/MonsterDamage.prefab")) as GameObject;
         startSize = 0.002f * tex.width;
 
-        Material mat = Object.Instantiate(_mat) as Material;
+        Material mat = Object.Instantiate(_mat);
         mat.mainTexture = tex;
         ParticleSystem ps = go.GetComponent<ParticleSystem>();
         ps.renderer.material = mat;

@@ -207,7 +207,7 @@ public class FurnaceWin : MonoBehaviour {
 
 
         // Gold cost is looked up for the target rank, one above the current rank.
-        if (NowStar > 0) _textGold.text = ((_unit_of_mobs_upgrade_star)GameConfig.mobs_upgrade_star[NowStar + 1]).gold.ToString();
+        if (NowStar > 0) _textGold.text = GameConfig.mobs_upgrade_star[NowStar + 1].gold.ToString();
 
         // An empty furnace clears the locked rank and un-dims every card below six stars.
         if (NowDict.Count == 0)
@@ -254,7 +254,7 @@ public class FurnaceWin : MonoBehaviour {
 
         if (NowDict.Count == 4)
         {
-            _unit_of_mobs_upgrade_star goldConfigData = (_unit_of_mobs_upgrade_star) GameConfig.mobs_upgrade_star[NowStar + 1];
+            _unit_of_mobs_upgrade_star goldConfigData = GameConfig.mobs_upgrade_star[NowStar + 1];
             if (GameUtils.CheckCondition(goldConfigData.gold, 1, true))
             {
                 isFusioning = true;

@@ -99,9 +99,9 @@ public class GameInfoWin : MonoBehaviour
     {
         // Picks a random tip Id from the list in config entry 1. Range with ints excludes the
         // upper bound.
-        int randomIndex = Random.Range(0, ((_unit_of_loading_tip_config)GameConfig.loading_tip_config[1]).param.Length);
-        int config_id = ((_unit_of_loading_tip_config)GameConfig.loading_tip_config[1]).param[randomIndex];
-        uiLabel2.text = ((_unit_of_loading_tip)GameConfig.loading_tip[config_id]).content;
+        int randomIndex = Random.Range(0, GameConfig.loading_tip_config[1].param.Length);
+        int config_id = GameConfig.loading_tip_config[1].param[randomIndex];
+        uiLabel2.text = GameConfig.loading_tip[config_id].content;
     }
 
     private void Complete()

@@ -47,7 +47,7 @@ public class GoldCritExchangeItem : MonoBehaviour
 
         // A buy count missing from the table falls back to the -1 entry.
         int temp = GameConfig.times_gold.ContainsKey((int)info.buy_times) ? (int)info.buy_times : -1;
-        _textDiamond.text = ((times_unit)GameConfig.times_gold[temp]).price.ToString();
+        _textDiamond.text = GameConfig.times_gold[temp].price.ToString();
         _textGold.text = info.num.ToString();
         if(_textCrit!=null)
         {

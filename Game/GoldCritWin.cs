@@ -81,8 +81,8 @@ public class GoldCritWin : MonoBehaviour
         for (int i = useCount; i < useCount + _nowCount; i++)
         {
             int temp = GameConfig.times_gold.ContainsKey(i + 1) ? i + 1 : -1;
-            _allDiamond += ((times_unit)GameConfig.times_gold[temp]).price;
-            allGold += ((times_unit)GameConfig.times_gold[temp]).num;
+            _allDiamond += GameConfig.times_gold[temp].price;
+            allGold += GameConfig.times_gold[temp].num;
         }
 
         _textDiamond.text = _allDiamond.ToString();

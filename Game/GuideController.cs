@@ -36,7 +36,7 @@ public class GuideController : ControllerBase {
     /// the loading callback.
     /// </summary>
     protected override void LoadResourceComplete() {
-        new Timer(0.0f, (TimerEvent)base.LoadResourceComplete, 0, true);
+        new Timer(0.0f, base.LoadResourceComplete, 0, true);
     }
 
     protected override void Init() {

@@ -41,7 +41,7 @@ public class GuildBattleWin : MonoBehaviour
         GuildTuituData tuituData = GameData.MY_GUILD.GuildTuitu;
         // Config rows are keyed 90000 plus the boss level; a level with no row will fail the
         // lookup.
-        int boss = GameConfig.guild_battle[(int)(90000 + tuituData.BossLevel)].boss_id;
+        int boss = GameConfig.guild_battle[90000 + tuituData.BossLevel].boss_id;
         _textName.text = string.Format("[ffeba7]BOSS名称：[-]{0}", GameConfig.monsters[boss].name);
         _textLevel.text = string.Format("[ffeba7]BOSS等级：[-]{0}", tuituData.BossLevel);
         _textHp.text = string.Format("[ffeba7]BOSS生命：[-]{0}/{1}", tuituData.BossHpReal, tuituData.BossHpMax);

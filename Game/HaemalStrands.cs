@@ -19,7 +19,7 @@ public class HaemalStrands : MonoBehaviour {
     private int _lastWidth=-1;
 
     public void Start() {
-        GameObject prefabObj = (GameObject)Instantiate(MyResourceManager.GetInstance().GetResource("Effect/HaemalStrand.prefab") as GameObject);
+        GameObject prefabObj = Instantiate(MyResourceManager.GetInstance().GetResource("Effect/HaemalStrand.prefab") as GameObject);
         // Materials are copied before the prefab instance is destroyed, so each unit gets its own
         // materials.
         _mat_bg = new Material(prefabObj.GetComponent<MeshRenderer>().materials[0]);
@@ -49,7 +49,7 @@ public class HaemalStrands : MonoBehaviour {
 
     public void ConverTexture(ObjectBase rb) {
         // 白色不变，绿色头顶，黑色铺底色
-        int width = (int)Mathf.Round((float)_role.Hp / (float)_role.HpMax.Value * 104);
+        int width = (int)Mathf.Round(_role.Hp / (float)_role.HpMax.Value * 104);
         // Skips the costly texture rebuild when the pixel width has not changed.
         if (_lastWidth == width) {
             return;

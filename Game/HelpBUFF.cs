@@ -30,7 +30,7 @@ public class HelpBUFF: BUFFBase
         foreach (RoleBase role in others) {
             // Example: 300/1000 = 0.3 beats 400/1000 = 0.4. Inactive or dead friends are never
             // picked.
-            if (role.Active && !role.isDead && (float)role.Hp / (float)role.HpMax.Value < (float)minRole.Hp / (float)minRole.HpMax.Value)
+            if (role.Active && !role.isDead && role.Hp / (float)role.HpMax.Value < minRole.Hp / (float)minRole.HpMax.Value)
                 minRole = role;
         }
         

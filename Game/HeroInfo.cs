@@ -40,7 +40,7 @@ public class HeroInfo : MonoBehaviour
 		{
 			// The ratio is capped at 1, e.g. 10/20 shows 0.5, while 30/20 and 50/20
 			// both show 1.
-			_soulStoneBar.value = (float)curCount / (float)needCount <= 1? (float)curCount / (float)needCount : 1;
+			_soulStoneBar.value = curCount / (float)needCount <= 1? curCount / (float)needCount : 1;
 			_soulStoneText.text = curCount + "/" + needCount;
 		}
 		else

@@ -575,7 +575,7 @@ public class HeroInfoWin : MonoBehaviour
     public void ShowEffect(Transform parent, Vector3 point)
     {
         SoundManager.GetInstance().PlaySound("CSSound/Other/equip-on.mp3");
-        GameObject effect = Instantiate(_wearEquipEffect) as GameObject;
+        GameObject effect = Instantiate(_wearEquipEffect);
         Transform trans = effect.transform;
         // The effect is parented to the slot so it moves with it, and it is destroyed after one
         // second whatever its own length.
@@ -717,7 +717,7 @@ public class HeroInfoWin : MonoBehaviour
         // reply is handled without checking its contents.
         if (reply.result == 0)
         {
-            GameObject effect = Instantiate(_itemUseEffect) as GameObject;
+            GameObject effect = Instantiate(_itemUseEffect);
             Transform trans = effect.transform;
             // Layer 17 and the 320 scale fit the particle prefab into the UI under the hero icon.
             ExtensionMethod.ChangeChildrenLayer(trans, 17);

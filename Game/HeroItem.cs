@@ -333,7 +333,7 @@ public class HeroItem : MonoBehaviour
 				{
 					// The fill is capped at 1. For example, 7/10 fills 0.7, while 15/10 and 25/10
 					// both fill 1.
-					_soulStoneExpSlider.value = (float)count / (float)soulStoneCost <= 1 ? (float)count / (float)soulStoneCost : 1f;
+					_soulStoneExpSlider.value = count / (float)soulStoneCost <= 1 ? count / (float)soulStoneCost : 1f;
 					if (_soulStoneExpText != null)
 					{
 						_soulStoneExpText.text = count < soulStoneCost ? (count + "/" + soulStoneCost) : "点击召唤";

@@ -40,8 +40,8 @@ public class HeroRebornTipsWin : MonoBehaviour {
 
 				// Result ids are Category × 100 + flag × 6, and the next id; e.g. category 12,
 				// flag 1 gives 1206 and 1207.
-				int id1 = (int)heroRebornController.CurrentHero.Category * 100 + (int)protoData.flag * 6;
-				int id2 = (int)heroRebornController.CurrentHero.Category * 100 + (int)protoData.flag * 6 + 1;
+				int id1 = heroRebornController.CurrentHero.Category * 100 + (int)protoData.flag * 6;
+				int id2 = heroRebornController.CurrentHero.Category * 100 + (int)protoData.flag * 6 + 1;
 				WindowManager.GetInstance().AddWindow("ReincarnationResultWin", new object[] { id1, id2, "" });
 				// The reward list is kept on the controller only when the server sent one.
 				if (protoData.list != null) {

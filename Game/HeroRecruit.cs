@@ -52,7 +52,7 @@ public class HeroRecruit : MonoBehaviour
         _thisAngle = CameraUtils.ThisAngle;//备份这个场景的相机位置
         CameraUtils.AdjustUIModleCamera(CameraUtils.ANGLE7);
         GameObject resource = MyResourceManager.GetInstance().GetResource("Windows/ReincarnationScene.prefab") as GameObject;
-        _mainScene = Instantiate(resource) as GameObject;
+        _mainScene = Instantiate(resource);
     }
 
     void Start()

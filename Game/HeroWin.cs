@@ -39,7 +39,7 @@ public class HeroWin : MonoBehaviour
         _nowInfo = GetDataList(_nowType);
         // The page count is rounded up. For example, 13 heroes gives 3 pages. An empty list gives
         // 0.
-        _maxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        _maxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
 
         _pages = background.Find("Content/PagesPanel/Pages").gameObject.AddComponent<PageScroll>();
         _pages.Initialize<HeroItem>(_controller.NowPage, 430, _maxPage, SetPageIndex, updatePage);
@@ -61,7 +61,7 @@ public class HeroWin : MonoBehaviour
         // that number. Button0 is the "all" tab.
         _nowType = int.Parse(button.name.Substring(6));
         _nowInfo = GetDataList(_nowType);
-        MaxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        MaxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         // Switching tabs always returns to page 1 so the old page index cannot exceed the new
         // MaxPage.
         _controller.NowPage = 1;
@@ -72,7 +72,7 @@ public class HeroWin : MonoBehaviour
     public void UpdateHeroList()
     {
         _nowInfo = GetDataList(_nowType);
-        MaxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        MaxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         _pages.RefreshAll();
     }
 

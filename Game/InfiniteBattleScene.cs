@@ -308,11 +308,11 @@ public class InfiniteBattleScene : InfiniteBattleSceneBase
         {
             if (GameData.INFINITE_DATA.HeroHps.ContainsKey(player.UUID))
             {
-                GameData.INFINITE_DATA.HeroHps[player.UUID] = (uint)((float)player.Hp / (float)player.HpMax.Value * 1000f);
+                GameData.INFINITE_DATA.HeroHps[player.UUID] = (uint)(player.Hp / (float)player.HpMax.Value * 1000f);
             }
             else
             {
-                GameData.INFINITE_DATA.HeroHps.Add(player.UUID, (uint)((float)player.Hp / (float)player.HpMax.Value * 1000f));
+                GameData.INFINITE_DATA.HeroHps.Add(player.UUID, (uint)(player.Hp / (float)player.HpMax.Value * 1000f));
             }
         }
 

@@ -317,7 +317,7 @@ public class InfiniteFightingWin : MonoBehaviour
 		// Blanks any icons beyond the list length when it is shorter than MAX_INFINITE_ROLE.
 		for (int i = list.Count; i < SceneConstant.MAX_INFINITE_ROLE; i++)
 		{
-			((HeroIcon)_iconList[i]).SetInfo((DataRole)null);
+			_iconList[i].SetInfo((DataRole)null);
 		}
 	}
 

@@ -97,7 +97,7 @@ public class InfinitePropertyAdd : MonoBehaviour {
 			// the percentage, e.g. +5% costs 15 stars.
 			int val =GameConfig.base_challenge[_level_id + 1].extra_buff[i];
 			_additionList[i].text = "+" + val + "%";
-			_needList[i].text = string.Format("×{0}", ((int)(val * 3)).ToString());
+			_needList[i].text = string.Format("×{0}", (val * 3).ToString());
 			// Only the first four icon names can be chosen, because types range from 1 to 4.
 			_iconList[i].spriteName = _attrIcon[_buff_type[i]-1];
 		}

@@ -86,7 +86,7 @@ public class InfiniteSaveWin : MonoBehaviour
     {
         _nowInfo = GetDataList(0);
         // Page count rounds up. For example, 30 heroes make 3 pages. With no heroes it is 0.
-        _maxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        _maxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         
         _pages = _showhero.Find("SpriteTop/Content/PagesPanel/Pages").gameObject.AddComponent<PageScroll>();
         // 304 is passed to PageScroll unchanged.
@@ -185,7 +185,7 @@ public class InfiniteSaveWin : MonoBehaviour
 		
 		// Always opens on the full hero list at page 1, no matter which filter was used last time.
 		_nowInfo = GetDataList(0);
-		_pages.MaxPage = _maxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+		_pages.MaxPage = _maxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
 		_pages.NowPage = _nowPage = 1;
 		_pages.RefreshAll(-1);
 		
@@ -336,7 +336,7 @@ public class InfiniteSaveWin : MonoBehaviour
         // type. Button0 shows all heroes.
         int ty = int.Parse(button.name.Substring(6));
         _nowInfo = GetDataList(ty);
-        _pages.MaxPage = _maxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        _pages.MaxPage = _maxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         _pages.NowPage = _nowPage = 1;
         _pages.RefreshAll(-1);
     }

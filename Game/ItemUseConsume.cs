@@ -38,7 +38,7 @@ public class ItemUseConsume : MonoBehaviour {
         _mark = System.DateTime.Now.ToString();
 
         // Page count rounds up, so 13 heroes at 6 per page give 3 pages.
-        _maxPage = (int)Mathf.Ceil((float)GameData.MY_ROLE_DATA.HeroList.Count / (float)_pageCount);
+        _maxPage = (int)Mathf.Ceil(GameData.MY_ROLE_DATA.HeroList.Count / (float)_pageCount);
         Transform mpages = this.transform.Find("Background/Content");
         _pages = mpages.Find("PagesPanel/Pages").gameObject.AddComponent<PageScroll>();
         _pages.Initialize<ConsumeUnit>(1, 430, _maxPage, SetPageIndex, updatePage);

@@ -283,10 +283,10 @@ public class LevelBattleScene : NormalBattleScene
 
 		if(_nextSceneId != 0)
 		{
-            Debug.Log("Dead Rate: " + (float)_monsterDead / (float)_monsterSum);
+            Debug.Log("Dead Rate: " + _monsterDead / (float)_monsterSum);
             // With a next scene, the door opens once at least 60% of monsters are dead, e.g. 6 of
             // 10; _doorOpened keeps it from opening twice.
-            if ((float)_monsterDead / (float)_monsterSum >= 0.6 && (!_doorOpened))
+            if (_monsterDead / (float)_monsterSum >= 0.6 && (!_doorOpened))
 			{
 				DoorOpen();
 			}
