@@ -603,8 +603,7 @@ public class AsynchPvpBattleWin : BattleWin {
 
     protected override int GetSkillIndexByName(string name) {
         // Takes the digit after "Skill", so "Skill3" gives index 2.
-        int idx = int.Parse(name.Substring(5, 1)) - 1;
-        return idx;
+        return int.Parse(name.Substring(5, 1)) - 1;
     }
 
     public override void QuickBattle() {

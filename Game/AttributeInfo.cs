@@ -54,8 +54,7 @@ public class AttributeInfo : MonoBehaviour
 	{
 		string text = string.Empty;
 		string text2 = string.Empty;
-		string text3 = type;
-		switch (text3)
+		switch (type)
 		{
 		case "生命：":
 		case "攻击：":

@@ -22,7 +22,6 @@ public class BattleCountController : ControllerBase {
     /// </summary>
     public void StartCount()
     {
-        GameObject obj = _mono_object;
-        obj.GetComponent<BattleCountWin>().StartCount();
+        _mono_object.GetComponent<BattleCountWin>().StartCount();
     }
 }

@@ -479,8 +479,7 @@ public class BattleWin : MonoBehaviour
     {
         // Skill objects are named "SkillN", so the character at offset 5 is the digit N. Skill1
         // maps to index 0.
-        int index = int.Parse(name.Substring(5, 1)) - 1;
-        return index;
+        return int.Parse(name.Substring(5, 1)) - 1;
     }
 
     public void ChangeRoleUI(int id)

@@ -216,7 +216,6 @@ public class CampaignResultWin : UnityEngine.MonoBehaviour
 	protected void CloseAndExit(bool result)
 	{
 		WindowManager.GetInstance().RemoveWindow ("CampaignResultWin");
-		NormalBattleScene h = MyScene.GetInstance().NowBattleScene;
-		h.ExitToMain(false);
+		MyScene.GetInstance().NowBattleScene.ExitToMain(false);
 	}
 }

@@ -722,8 +722,7 @@ public class HeroInfoWin : MonoBehaviour
             // Layer 17 and the 320 scale fit the particle prefab into the UI under the hero icon.
             ExtensionMethod.ChangeChildrenLayer(trans, 17);
             trans.parent = transform.Find("SpriteRight/Background/InfoBar/HeroIcon");
-            Vector3 v = Vector3.zero;
-            trans.localPosition = v;
+            trans.localPosition = Vector3.zero;
             trans.localScale = new Vector3(320, 320, 320);
             Destroy(effect, 1f);
         }
