@@ -99,10 +99,10 @@ public class HonorShopWin : MonoBehaviour {
 		DataItem item = new DataItem((int)_itemList[index-1].Data.reward_info.content);
 		SoundManager.GetInstance().PlaySound("CSSound/Other/tips-shown.mp3");
 		item.Count = _itemList[index-1].Data.reward_info.num;
-		string item2 = "Honor";
-		int data = (int)_itemList[index-1].Data.cost_num;
+		string currencyName = "Honor";
+		int cost = (int)_itemList[index-1].Data.cost_num;
 		// Argument order passed to ItemBuyInfoWin: 5, shop item id, the item with its count,
 		// currency name, price.
-		WindowManager.GetInstance().OpenWindow("ItemBuyInfoWin",new object[]{5, (int)(_itemList[index-1].Data.id),item,item2,data});
+		WindowManager.GetInstance().OpenWindow("ItemBuyInfoWin",new object[]{5, (int)(_itemList[index-1].Data.id),item,currencyName,cost});
 	}
 }

@@ -119,8 +119,8 @@ public class InfiniteShopWin : MonoBehaviour
         //设置要购买的道具为当前点击的道具
         dataItem.Count = _itemList[index - 1].Data.reward_info.num;
         string infoType = "Exploit";
-        // cost_num is passed to the buy window in the position named ownNum.
-        int ownNum = (int)_itemList[index - 1].Data.cost_num;
-        WindowManager.GetInstance().OpenWindow("ItemBuyInfoWin", 6, (int)_itemList[index - 1].Data.id, dataItem, infoType, ownNum);
+        // cost_num is passed to the buy window as the price.
+        int cost = (int)_itemList[index - 1].Data.cost_num;
+        WindowManager.GetInstance().OpenWindow("ItemBuyInfoWin", 6, (int)_itemList[index - 1].Data.id, dataItem, infoType, cost);
     }
 }
