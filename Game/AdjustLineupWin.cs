@@ -244,8 +244,8 @@ public class AdjustLineupWin : MonoBehaviour {
         if (onPress) {
             // Reads the digits after "IconLock", so IconLock4 gives 4; any other slot number shows
             // the 5th slot message.
-            int num = int.Parse(button.name.Substring(8));
-            if (num == 4) {
+            int slotNumber = int.Parse(button.name.Substring(8));
+            if (slotNumber == 4) {
                 TipsUtils.ShowEventTips(string.Format("军团等级达到10级后开啟第4个出战位"), new Vector3(0, -15, 0), 0);
             } else {
                 TipsUtils.ShowEventTips(string.Format("军团等级达到15级后开啟第5个出战位"), new Vector3(0, -15, 0), 0);

@@ -20,11 +20,11 @@ public class AttributeInfo : MonoBehaviour
 
 	private void Awake()
 	{
-		Transform transform = base.transform.Find("SubPanel");
-		this._textDesc = transform.Find("TextDesc").GetComponent<UILabel>();
-		this._textAttribute = transform.Find("Attribute/TextAttribute").GetComponent<UILabel>();
-		UIButton component = transform.Find("ButtonForum").GetComponent<UIButton>();
-		EventDelegate.Add(component.onClick, new EventDelegate.Callback(this.OnForum));
+		Transform subPanel = base.transform.Find("SubPanel");
+		this._textDesc = subPanel.Find("TextDesc").GetComponent<UILabel>();
+		this._textAttribute = subPanel.Find("Attribute/TextAttribute").GetComponent<UILabel>();
+		UIButton forumButton = subPanel.Find("ButtonForum").GetComponent<UIButton>();
+		EventDelegate.Add(forumButton.onClick, new EventDelegate.Callback(this.OnForum));
 	}
 
 	private void Start()
@@ -52,95 +52,95 @@ public class AttributeInfo : MonoBehaviour
 
 	private string GetDescrib(string type, float baseProperty, float growProperty)
 	{
-		string text = string.Empty;
-		string text2 = string.Empty;
+		string baseText = string.Empty;
+		string growText = string.Empty;
 		switch (type)
 		{
 		case "生命：":
 		case "攻击：":
-			text = "[f6c94f]" + (int)baseProperty + "[-]";
+			baseText = "[f6c94f]" + (int)baseProperty + "[-]";
 			// A zero growth omits the bracketed suffix entirely, so heroes without growth show
 			// only the base value.
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
 			}
 			break;
 		case "护甲：":
-			text = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
+			baseText = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
 			}
 			break;
 		case "法强：":
-			text = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
+			baseText = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
 			}
 			break;
 		case "法防：":
-			text = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
+			baseText = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
 			}
 			break;
 		case "闪避率：":
 		case "暴击率：":
 			// Both rates are stored at five points per percent; for example, 75 shows 15.0%.
-			text = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty / 5f, 1) + "%[-]";
+			baseText = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty / 5f, 1) + "%[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty / 5f, 1));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty / 5f, 1));
 			}
 			break;
 		case "抗暴：":
 			// Shown at 0.0005 per point; for example, 400 shows 0.20.
-			text = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty * 0.0005f, 2) + "[-]";
+			baseText = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty * 0.0005f, 2) + "[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
 			}
 			break;
 		case "暴击倍数：":
 			// Shown as a multiplier of 1 plus 0.0005 per point; for example, 1000 points shows
 			// 1.50. The growth suffix omits the leading 1.
-			text = "[ffffff]" + MathUtils.ReservedDecimal(1f + baseProperty * 0.0005f, 2) + "[-]";
+			baseText = "[ffffff]" + MathUtils.ReservedDecimal(1f + baseProperty * 0.0005f, 2) + "[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
 			}
 			break;
 		case "神圣攻击：":
-			text = "[ffffff]" + (int)baseProperty + "[-]";
+			baseText = "[ffffff]" + (int)baseProperty + "[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
 			}
 			break;
 		case "移动速度：":
 			// Stored speed is scaled by 0.04 to metres per second; for example, 150 shows 6.0m/s.
-			text = "[ffffff]" + MathUtils.ReservedDecimal(0.04f * baseProperty, 1) + "m/s[-]";
+			baseText = "[ffffff]" + MathUtils.ReservedDecimal(0.04f * baseProperty, 1) + "m/s[-]";
 			if (growProperty != 0f)
 			{
-				text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(0.04f * growProperty, 1));
+				growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(0.04f * growProperty, 1));
 			}
 			break;
 		case "攻击间隔：":
 			// Base is shown as 18 divided by the stored value, so a larger stored value means a
 			// shorter interval; a base of 0 gives infinity.
-			text = "[ffffff]" + MathUtils.ReservedDecimal(18f / baseProperty, 2) + "s[-]";
+			baseText = "[ffffff]" + MathUtils.ReservedDecimal(18f / baseProperty, 2) + "s[-]";
 			if (growProperty != 0f)
 			{
 				// This suffix is a fixed string and ignores the growth value; only whether it is
 				// nonzero matters.
-				text2 = "[ef720c]（-0.006）[-]";
+				growText = "[ef720c]（-0.006）[-]";
 			}
 			break;
 		}
-		return text + text2;
+		return baseText + growText;
 	}
 
 	public void SetInfo(DataRole role)

@@ -132,16 +132,16 @@ public class BattleWin : MonoBehaviour
         _autoSkillNotice = _myTransform.Find("AutoSkillNotice").gameObject;
 
         _infoBar = _myTransform.Find("InfoBar").gameObject;
-        Transform text = _infoBar.transform.Find("TimeBar/Text");
-        _textTime = text.GetComponent<UILabel>();
+        Transform timeText = _infoBar.transform.Find("TimeBar/Text");
+        _textTime = timeText.GetComponent<UILabel>();
         _stars = _infoBar.transform.Find("TimeBar/Stars").gameObject;
-        _textTimeHeartBeat = text.GetComponent<TweenScale>();
+        _textTimeHeartBeat = timeText.GetComponent<TweenScale>();
         _startHeartBeat = false;
 
-        Transform text2 = _infoBar.transform.Find("ChestBar/Text");
-        _textChest = text2.GetComponent<UILabel>();
-        _tweenChest = text2.GetComponent<TweenScale>();
-        _chestPos = text2.position;
+        Transform chestText = _infoBar.transform.Find("ChestBar/Text");
+        _textChest = chestText.GetComponent<UILabel>();
+        _tweenChest = chestText.GetComponent<TweenScale>();
+        _chestPos = chestText.position;
         _tweenChest.enabled = false;
         _chestCount = 0;
         _textChest.text = "0";

@@ -47,7 +47,7 @@ public class CampaignFightWin : MonoBehaviour {
         _controller = ControlerManager.GetControler("CampaignFightWin") as CampaignFightController;
         // Dif is 1-based, so Dif - 1 indexes the group's dup_id_list.
         _fightType = GameConfig.base_campaign[GameConfig.base_campaign_group[_controller.Type].dup_id_list[_controller.Dif - 1]].requires_hero_cls;
-        Transform transform = this.transform.Find("SpriteBottom");
+        Transform bottomTrans = this.transform.Find("SpriteBottom");
         Transform topTrans = this.transform.Find("SpriteTop");
 
 
@@ -64,12 +64,12 @@ public class CampaignFightWin : MonoBehaviour {
         _iconList = new List<HeroIcon>();
         for (int i = 0; i < SceneConstant.MAX_CAMPAIGN_ROLE; i++)
         {
-            HeroIcon heroIcon = transform.Find("Content/RoleList/HeroIcon" + (i + 1)).gameObject.AddComponent<HeroIcon>();
+            HeroIcon heroIcon = bottomTrans.Find("Content/RoleList/HeroIcon" + (i + 1)).gameObject.AddComponent<HeroIcon>();
             _iconList.Add(heroIcon);
         }
 
         _chosenIcon = MyResourceManager.GetInstance().GetResource("Windows/Unit/HeroChosen.prefab") as GameObject;
-        _buttonOk = transform.Find("Content/ButtonMakeSure").gameObject;
+        _buttonOk = bottomTrans.Find("Content/ButtonMakeSure").gameObject;
         UIEventListener.Get(_buttonOk).onClick = onMakeSure;
     }
 
@@ -139,8 +139,8 @@ public class CampaignFightWin : MonoBehaviour {
         for (int i = 0; i < _itemCount; i++)
         {
             // Index into the filtered list, e.g. page 2, slot 0 gives 18.
-            int num = (page - 1) * _itemCount + i;
-            bool isAct = _nowInfo.Count > num;
+            int listIndex = (page - 1) * _itemCount + i;
+            bool isAct = _nowInfo.Count > listIndex;
             itemList[i].SetActive(isAct);
             if (isAct)
             {
@@ -150,18 +150,18 @@ public class CampaignFightWin : MonoBehaviour {
 					NGUITools.Destroy(_chosenList[hi.Role.Uuid]);
 					_chosenList.Remove(hi.Role.Uuid);
 				}
-				hi.SetInfo(_nowInfo[num], OnItemClick);
-				if (_fightingList.Contains(_nowInfo[num].Uuid))
+				hi.SetInfo(_nowInfo[listIndex], OnItemClick);
+				if (_fightingList.Contains(_nowInfo[listIndex].Uuid))
                 {
-				    if (!_chosenList.ContainsKey(_nowInfo[num].Uuid))
+				    if (!_chosenList.ContainsKey(_nowInfo[listIndex].Uuid))
                     {
 					    GameObject cho = NGUITools.AddChild(itemList[i], _chosenIcon);
 					    cho.transform.localPosition = new Vector3(2, 0, 0);
-					    _chosenList.Add(_nowInfo[num].Uuid, cho);
+					    _chosenList.Add(_nowInfo[listIndex].Uuid, cho);
 				    }
                     else
                     {
-					    GameObject cho = _chosenList[_nowInfo[num].Uuid];
+					    GameObject cho = _chosenList[_nowInfo[listIndex].Uuid];
 					    // A marker that already exists is moved onto this icon, not duplicated.
 					    cho.transform.parent = itemList[i].transform;
 					    cho.transform.localPosition = new Vector3(2, 0, 0);

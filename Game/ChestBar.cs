@@ -90,19 +90,19 @@ internal class ChestBar : MonoBehaviour
 
     private void Adjust()
     {
-        float num = 630f;
-        float num2 = 10f;
-        base.transform.GetComponent<UISprite>().width = (int) num;
+        float barWidth = 630f;
+        float starOffset = 10f;
+        base.transform.GetComponent<UISprite>().width = (int) barWidth;
         // Chests sit at their share of the highest threshold along a 630-wide bar; thresholds 10,
         // 20, 30 put them at 210, 420 and 630.
-        this._chest1.localPosition = new Vector3(this._chestStar[0] / ((float) this._chestStar[2]) * num, this._chest1.localPosition.y, this._chest1.localPosition.z);
-        this._chest2.localPosition = new Vector3(this._chestStar[1] / ((float) this._chestStar[2]) * num, this._chest2.localPosition.y, this._chest2.localPosition.z);
-        this._chest3.localPosition = new Vector3(num, this._chest3.localPosition.y, this._chest3.localPosition.z);
+        this._chest1.localPosition = new Vector3(this._chestStar[0] / ((float) this._chestStar[2]) * barWidth, this._chest1.localPosition.y, this._chest1.localPosition.z);
+        this._chest2.localPosition = new Vector3(this._chestStar[1] / ((float) this._chestStar[2]) * barWidth, this._chest2.localPosition.y, this._chest2.localPosition.z);
+        this._chest3.localPosition = new Vector3(barWidth, this._chest3.localPosition.y, this._chest3.localPosition.z);
         // Each star label is centred between the previous chest (or 0) and its own chest, shifted
         // 10 right; with chests at 210 and 420 the labels are at 115 and 325.
-        this._star1.localPosition = new Vector3((this._chest1.localPosition.x / 2f) + num2, this._star1.localPosition.y, this._star1.localPosition.z);
-        this._star2.localPosition = new Vector3(((this._chest2.localPosition.x - this._chest1.localPosition.x) / 2f) + this._chest1.localPosition.x + num2, this._star2.localPosition.y, this._star2.localPosition.z);
-        this._star3.localPosition = new Vector3(((this._chest3.localPosition.x - this._chest2.localPosition.x) / 2f) + this._chest2.localPosition.x + num2, this._star3.localPosition.y, this._star3.localPosition.z);
+        this._star1.localPosition = new Vector3((this._chest1.localPosition.x / 2f) + starOffset, this._star1.localPosition.y, this._star1.localPosition.z);
+        this._star2.localPosition = new Vector3(((this._chest2.localPosition.x - this._chest1.localPosition.x) / 2f) + this._chest1.localPosition.x + starOffset, this._star2.localPosition.y, this._star2.localPosition.z);
+        this._star3.localPosition = new Vector3(((this._chest3.localPosition.x - this._chest2.localPosition.x) / 2f) + this._chest2.localPosition.x + starOffset, this._star3.localPosition.y, this._star3.localPosition.z);
         this.AdjustChest(this._chest1.gameObject, 0);
         this.AdjustChest(this._chest2.gameObject, 1);
         this.AdjustChest(this._chest3.gameObject, 2);

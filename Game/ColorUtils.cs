@@ -166,31 +166,31 @@ public static class ColorUtils
     /// gives "B223EE".
     /// </summary>
     static private string ColorToStr(Color32 color) {
-        string[] strstr = new string[]{"0","1","2","3","4","5","6","7","8","9","A","B","C","D","E","F"};
+        string[] hexDigits = new string[]{"0","1","2","3","4","5","6","7","8","9","A","B","C","D","E","F"};
 
 		string str="";
 		int i=color.r;
 		int j=i%16;
 		
-		string str1=strstr[j] ;
+		string lowDigit=hexDigits[j] ;
 		// After taking the low digit j, (i - j) / 16 is the high digit, e.g. 0xB2 = 178 gives 2
 		// then 11, "B2".
 		j=(i-j)/16;
-		str=str+strstr[j]+str1;
+		str=str+hexDigits[j]+lowDigit;
 		
 		i=color.g;
 		j=i%16;
 		
-		str1=strstr[j] ;
+		lowDigit=hexDigits[j] ;
 		j=(i-j)/16;
-		str=str+strstr[j]+str1;
+		str=str+hexDigits[j]+lowDigit;
 		
 		i=color.b;
 		j=i%16;
 		
-		str1=strstr[j] ;
+		lowDigit=hexDigits[j] ;
 		j=(i-j)/16;
-		str=str+strstr[j]+str1;
+		str=str+hexDigits[j]+lowDigit;
         return str;
     }
 }

@@ -228,8 +228,8 @@ public class Controller<T> where T : RoleBase
         {
             // Gravity is applied half before the move and half after it. This gives a midpoint
             // estimate of the fall over the frame.
-            float num = deltaTime * SceneConstant.GRAVITY;
-            this._vectSpeed.y -= num / 2f;
+            float gravityStep = deltaTime * SceneConstant.GRAVITY;
+            this._vectSpeed.y -= gravityStep / 2f;
             try
             {
                 this._role.CharController.Move(this._vectSpeed * deltaTime);
@@ -265,7 +265,7 @@ public class Controller<T> where T : RoleBase
             }
             else
             {
-                this._vectSpeed.y -= num / 2f;
+                this._vectSpeed.y -= gravityStep / 2f;
             }
         }
         if (this._pushDistance > 0f)
@@ -436,17 +436,17 @@ public class Controller<T> where T : RoleBase
     {
         if (this._role.NavMeshA.enabled)
         {
-            UnityEngine.Vector3 vector2 = (vector - this._role.GameView.transform.position).normalized;
+            UnityEngine.Vector3 direction = (vector - this._role.GameView.transform.position).normalized;
             // This is the number of unit steps back toward the role that can be tried. The XZ
             // distance is divided by the XZ length of the unit direction.
-            int num = (int)(VectorUtils.Distance2D(vector, this._role.GameView.transform.position) / VectorUtils.Distance2D(vector2, new UnityEngine.Vector3(0f, vector2.y, 0f)));
+            int steps = (int)(VectorUtils.Distance2D(vector, this._role.GameView.transform.position) / VectorUtils.Distance2D(direction, new UnityEngine.Vector3(0f, direction.y, 0f)));
             UnityEngine.NavMeshHit navMeshHit;
             // The target is stepped back toward the role until a navmesh point lies within 1 unit
             // of it, or until the steps run out.
-            while (!UnityEngine.NavMesh.SamplePosition(vector, out navMeshHit, 1f, 1) && num > 0)
+            while (!UnityEngine.NavMesh.SamplePosition(vector, out navMeshHit, 1f, 1) && steps > 0)
             {
-                vector -= vector2;
-                num--;
+                vector -= direction;
+                steps--;
             }
             // The agent is turned off during the teleport so that it does not drag the transform
             // back to its old navmesh position.
@@ -500,26 +500,26 @@ public class Controller<T> where T : RoleBase
         {
             return;
         }
-        UnityEngine.Vector3 vector = position - transform.position;
-        UnityEngine.Quaternion to = UnityEngine.Quaternion.LookRotation(vector);
-        float num = UnityEngine.Quaternion.Angle(transform.rotation, to);
-        if (num == 0f)
+        UnityEngine.Vector3 direction = position - transform.position;
+        UnityEngine.Quaternion to = UnityEngine.Quaternion.LookRotation(direction);
+        float angle = UnityEngine.Quaternion.Angle(transform.rotation, to);
+        if (angle == 0f)
         {
             return;
         }
         // The turn rate scales inversely with the remaining angle, so every turn takes roughly
         // equal time. A 500 over angle factor above 1 snaps directly to the target.
-        float num2 = 500f / num * this._deltaTime;
-        if (num2 >= 1f)
+        float turnFraction = 500f / angle * this._deltaTime;
+        if (turnFraction >= 1f)
         {
-            num2 = 1f;
+            turnFraction = 1f;
             transform.rotation = to;
         }
         else
         {
             try
             {
-                transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, to, num2);
+                transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, to, turnFraction);
             }
             catch (Exception)
             {
@@ -638,7 +638,7 @@ public class Controller<T> where T : RoleBase
 
     protected virtual void BehaviorUpdate()
     {
-        string text = string.Empty;
+        string action = string.Empty;
         if (!(this._order._behavior == "idle_behavior"))
         {
             if (!(this._order._behavior == "move_behavior"))
@@ -649,10 +649,10 @@ public class Controller<T> where T : RoleBase
                     {
                         // If the target position cannot be read, the large default distance makes
                         // the role run instead of attack.
-                        float num = 10000f;
+                        float distance = 10000f;
                         try
                         {
-                            num = VectorUtils.Distance2D(this._gameObject.transform.position, this._order._target.GameView.transform.position);
+                            distance = VectorUtils.Distance2D(this._gameObject.transform.position, this._order._target.GameView.transform.position);
                         }
                         catch (Exception ex)
                         {
@@ -670,22 +670,22 @@ public class Controller<T> where T : RoleBase
                         }
                         // The distance is measured edge to edge, so large bodies attack from
                         // farther away.
-                        num -= this._role.Radius.Value + (this._order._target != null ? this._order._target.Radius.Value : 0f);
-                        float num2 = Time.time;
+                        distance -= this._role.Radius.Value + (this._order._target != null ? this._order._target.Radius.Value : 0f);
+                        float now = Time.time;
                         // A role already attacking stays in place within one extra unit until its
                         // cooldown ends. This stops it from jittering between Run and Attack at
                         // the range limit.
-                        if (num <= this._role.AttRadius.Value || (num <= this._role.AttRadius.Value + 1f && num2 < this._nextAttackTime))
+                        if (distance <= this._role.AttRadius.Value || (distance <= this._role.AttRadius.Value + 1f && now < this._nextAttackTime))
                         {
                             if (this._role.CannotAttack > 0)
                             {
-                                text = "Idle";
+                                action = "Idle";
                             }
                             else if (this._order._target != null && this._order._target.Hp > 0)
                             {
                                 // A new swing starts only after the previous hit has landed, or
                                 // when no attack animation is in progress.
-                                if (num2 >= this._realNextAttackTime && ("Attack" != this._animations.Action || this._nextAttackTime == this._realNextAttackTime))
+                                if (now >= this._realNextAttackTime && ("Attack" != this._animations.Action || this._nextAttackTime == this._realNextAttackTime))
                                 {
                                     this._attackSpace = this._role.AttSpeed.Value;
                                     UnityEngine.AnimationState animationState = this._animations.animation["attack"];
@@ -705,26 +705,26 @@ public class Controller<T> where T : RoleBase
                                     {
                                         this._role.SwordLight.EffPart.SetSpeed(animationState.speed);
                                     }
-                                    this._nextAttackTime = num2 + this._attackSpace;
-                                    text = "Attack";
+                                    this._nextAttackTime = now + this._attackSpace;
+                                    action = "Attack";
                                 }
                                 this.SmoothRotate(this._order._targetPosition);
                             }
-                            else if (num2 > this._realNextAttackTime - this._attackSpace + this._attackActionLength)
+                            else if (now > this._realNextAttackTime - this._attackSpace + this._attackActionLength)
                             {
-                                text = "Idle";
+                                action = "Idle";
                             }
                         }
                         else
                         {
-                            text = "Run";
+                            action = "Run";
                         }
                     }
                     else if (this._order._behavior == "skill_behavior")
                     {
                         if (this._role.CannotSkill > 0)
                         {
-                            text = "Run";
+                            action = "Run";
                         }
                         else
                         {
@@ -738,7 +738,7 @@ public class Controller<T> where T : RoleBase
                                 }
                                 else
                                 {
-                                    text = "Run";
+                                    action = "Run";
                                 }
                             }
                             if (this._role.LastSkill != null && this._order._target != null)
@@ -757,7 +757,7 @@ public class Controller<T> where T : RoleBase
                 }
                 else
                 {
-                    text = "RunDirect";
+                    action = "RunDirect";
                     this.SmoothRotate(this._order._targetPosition + this._gameObject.transform.position);
                 }
             }
@@ -765,35 +765,35 @@ public class Controller<T> where T : RoleBase
             {
                 if (VectorUtils.SamePositionOnXZ(this._gameObject.transform.position, this._order._targetPosition))
                 {
-                    text = "Idle";
+                    action = "Idle";
                 }
                 else
                 {
-                    text = "Run";
+                    action = "Run";
                 }
             }
         }
         else
         {
-            text = "Idle";
+            action = "Idle";
         }
         // The hit reaction overrides every other choice. While it plays, the root and shake rules
         // below are skipped.
         if (this._role.NeedBeHitAction)
         {
-            text = "Hit";
+            action = "Hit";
         }
         else
         {
-            if (text == "Run" || text == "RunDirect")
+            if (action == "Run" || action == "RunDirect")
             {
                 if (this._role.CannotMove > 0)
                 {
-                    text = "Idle";
+                    action = "Idle";
                 }
                 else if (this._dash)
                 {
-                    text = "Dash";
+                    action = "Dash";
                 }
             }
             if (this._role.BodyShakeTime > Time.time)
@@ -808,9 +808,9 @@ public class Controller<T> where T : RoleBase
             }
         }
         // An empty result leaves the current animation playing.
-        if (text.Length > 0)
+        if (action.Length > 0)
         {
-            this._animations.Action = text;
+            this._animations.Action = action;
         }
     }
 
@@ -830,23 +830,23 @@ public class Controller<T> where T : RoleBase
         {
             // Skill IDs above 2000000000 are reduced by that amount before the thousands group is
             // used to look up the animation.
-            int num = (skillOrder._skillId <= 2000000000) ? skillOrder._skillId : (skillOrder._skillId - 2000000000);
-            string text;
+            int skillId = (skillOrder._skillId <= 2000000000) ? skillOrder._skillId : (skillOrder._skillId - 2000000000);
+            string clipName;
             UnityEngine.AnimationState animationState;
-            if (this._role.ArtInfo.skill_action.ContainsKey(num / 1000))
+            if (this._role.ArtInfo.skill_action.ContainsKey(skillId / 1000))
             {
-                text = this._role.ArtInfo.skill_action[num / 1000];
-                animationState = this._animations.animation[text];
+                clipName = this._role.ArtInfo.skill_action[skillId / 1000];
+                animationState = this._animations.animation[clipName];
             }
             else
             {
                 // When no mapping exists, the role falls back to the generic "attack01" clip.
-                text = "attack01";
+                clipName = "attack01";
                 animationState = this._animations.animation["attack01"];
             }
             try
             {
-                if (this._animations.WrapModes[text] == UnityEngine.WrapMode.Once)
+                if (this._animations.WrapModes[clipName] == UnityEngine.WrapMode.Once)
                 {
                     // A one-shot clip is stretched to the skill's action time. A looping clip only
                     // follows the battle speed.
@@ -861,7 +861,7 @@ public class Controller<T> where T : RoleBase
             {
                 UnityEngine.Debug.LogException(exception);
             }
-            this._animations.Action = text;
+            this._animations.Action = clipName;
             this.Action();
         }
         else

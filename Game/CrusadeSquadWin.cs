@@ -166,17 +166,17 @@ public class CrusadeSquadWin : MonoBehaviour {
 				{
 					if(!_chosenList.ContainsKey(_nowInfo[listIndex].Uuid))
 					{
-						GameObject item2 = NGUITools.AddChild(itemList[i], _chosenIcon);
-						item2.transform.localPosition = new Vector3(2, 0, 0);
-						_chosenList.Add(_nowInfo[listIndex].Uuid, item2);
+						GameObject marker = NGUITools.AddChild(itemList[i], _chosenIcon);
+						marker.transform.localPosition = new Vector3(2, 0, 0);
+						_chosenList.Add(_nowInfo[listIndex].Uuid, marker);
 					}
 					else
 					{
 						// Reuses the existing marker by reparenting it onto the icon that now
 						// shows this hero.
-						GameObject item2 = _chosenList[_nowInfo[listIndex].Uuid];
-						item2.transform.parent = itemList[i].transform;
-						item2.transform.localPosition = new Vector3(2, 0, 0);
+						GameObject marker = _chosenList[_nowInfo[listIndex].Uuid];
+						marker.transform.parent = itemList[i].transform;
+						marker.transform.localPosition = new Vector3(2, 0, 0);
 					}
 				}
 			}
@@ -241,9 +241,9 @@ public class CrusadeSquadWin : MonoBehaviour {
 		
 		// The marker is added before the hero is put in a slot. The count check above guarantees a
 		// free slot exists.
-		GameObject item2 = NGUITools.AddChild(item, _chosenIcon);
-		item2.transform.localPosition = new Vector3(2, 0, 0);
-		_chosenList.Add(role.Uuid, item2);
+		GameObject marker = NGUITools.AddChild(item, _chosenIcon);
+		marker.transform.localPosition = new Vector3(2, 0, 0);
+		_chosenList.Add(role.Uuid, marker);
 
 		for(int i = 0; i < _maxCount; i++)
 		{
@@ -336,7 +336,7 @@ public class CrusadeSquadWin : MonoBehaviour {
 		}
 		else if(count < _maxCount)
 		{
-			int num = 0;
+			int availableCount = 0;
 			foreach(DataRole role in GameData.MY_ROLE_DATA.HeroList)
 			{
 				// Counts living, qualified heroes. The player is asked to confirm only when enough
@@ -345,9 +345,9 @@ public class CrusadeSquadWin : MonoBehaviour {
 				{
 					continue;
 				}
-				num++;
+				availableCount++;
 			}
-			if(num >= _maxCount)
+			if(availableCount >= _maxCount)
 			{
 				TipsUtils.ShowSelectTips(string.Format("队伍出战不足{0}人，是否继续战斗", _maxCount), StartAndFight, "好的", "取消");
 			}

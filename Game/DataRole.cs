@@ -473,96 +473,96 @@ public class DataRole : IComparable
 
     private string GetDescrib(string type, float baseProperty, float growProperty)
     {
-        string text1 = string.Empty;
-        string text2 = string.Empty;
+        string baseText = string.Empty;
+        string growText = string.Empty;
 
         // type must match one of the labels exactly; any other text gives an empty string.
         switch (type)
         {
             case "生命：":
             case "攻击：":
-                text1 = "[f6c94f]" + (int)baseProperty + "[-]";
+                baseText = "[f6c94f]" + (int)baseProperty + "[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
                 }
                 break;
             case "护甲：":
-                text1 = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
+                baseText = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
                 }
                 break;
             case "法强：":
-                text1 = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
+                baseText = "[f6c94f]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
                 }
                 break;
             case "法防：":
-                text1 = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
+                baseText = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty, 1) + "[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 2));
                 }
                 break;
             case "闪避率：":
             case "暴击率：":
                 // The raw value is shown divided by 5 as a percent, e.g. 250 shows as 50%.
-                text1 = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty / 5, 1) + "%[-]";
+                baseText = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty / 5, 1) + "%[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty / 5, 1));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty / 5, 1));
                 }
                 break;
             case "抗暴：":
                 // Toughness and crit use 0.0005 per point; crit multiplier adds a base of 1, so
                 // 1000 shows as 1.5.
-                text1 = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty * 0.0005f, 2) + "[-]";
+                baseText = "[ffffff]" + MathUtils.ReservedDecimal(baseProperty * 0.0005f, 2) + "[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
                 }
                 break;
             case "暴击倍数：":
-                text1 = "[ffffff]" + MathUtils.ReservedDecimal(1 + baseProperty * 0.0005f, 2) + "[-]";
+                baseText = "[ffffff]" + MathUtils.ReservedDecimal(1 + baseProperty * 0.0005f, 2) + "[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty * 0.0005f, 2));
                 }
                 break;
             case "神圣攻击：":
-                text1 = "[ffffff]" + (int)baseProperty + "[-]";
+                baseText = "[ffffff]" + (int)baseProperty + "[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(growProperty, 1));
                 }
                 break;
             case "移动速度：":
                 // Speed is shown at 0.04 m/s per point, e.g. 150 shows 6.0m/s.
-                text1 = "[ffffff]" + MathUtils.ReservedDecimal(0.04f * baseProperty, 1) + "m/s[-]";
+                baseText = "[ffffff]" + MathUtils.ReservedDecimal(0.04f * baseProperty, 1) + "m/s[-]";
                 if (growProperty != 0)
                 {
-                    text2 = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(0.04f * growProperty, 1));
+                    growText = string.Format("[ef720c]（{0}）[-]", MathUtils.ReservedDecimal(0.04f * growProperty, 1));
                 }
                 break;
             case "攻击间隔：":
                 // The interval is 18 divided by the stored speed, so zero attack speed gives
                 // infinity.
-                text1 = "[ffffff]" + MathUtils.ReservedDecimal(18.0f / baseProperty, 2) + "s[-]";
+                baseText = "[ffffff]" + MathUtils.ReservedDecimal(18.0f / baseProperty, 2) + "s[-]";
                 if (growProperty != 0)
                 {
                     // The growth text here is a fixed string and ignores growProperty's value.
-                    text2 = "[ef720c]（-0.006）[-]";
+                    growText = "[ef720c]（-0.006）[-]";
                 }
                 break;
             default:
                 break;
         }
 
-        return text1 + text2;
+        return baseText + growText;
     }
 }
 

@@ -78,9 +78,9 @@ public class EliteBattleWin : MonoBehaviour
             this.UpdateInfo();
             this._map.localPosition = new Vector3(-467f, 258f, 0f);
         }
-        int num2 = this._controller.SectionIdList.IndexOf(this._controller.NowPoints);
+        int pointIndex = this._controller.SectionIdList.IndexOf(this._controller.NowPoints);
         // Stages from the fifth onward scroll the map to the right half.
-        this._map.localPosition = new Vector3((num2 < 4) ? -467 : -900, 258f, 0f);
+        this._map.localPosition = new Vector3((pointIndex < 4) ? -467 : -900, 258f, 0f);
         this.setButtonEnabled();
     }
 
@@ -100,11 +100,11 @@ public class EliteBattleWin : MonoBehaviour
         // key.
         this._textTitle.text = string.Format("第{0}章  {1}", StringUtils.NumberToStr(this._controller.NowSection % 100), GameConfig.chapter[this._controller.NowSection].name);
         this._pointEffect.SetActive(false);
-        int[,] numArray = this.GetPos(this._controller.NowSection);
+        int[,] positions = this.GetPos(this._controller.NowSection);
         for (int i = 0; i < this._itemList.Count; i++)
         {
             _unit_of_base_tuitu tuitu = this._controller.InfoList[i];
-            this._itemList[i].transform.localPosition = new Vector3(numArray[i, 0], numArray[i, 1], 0f);
+            this._itemList[i].transform.localPosition = new Vector3(positions[i, 0], positions[i, 1], 0f);
             // The pointer marks the guide stage, or the newest reachable stage when no guide point
             // is set, and stays hidden while the "JingYing" guide is active.
             if ((tuitu.id == this._controller.GuidePoints) || ((this._controller.GuidePoints == 0) && (tuitu.id == this._controller.MaxPoints)))
@@ -117,12 +117,12 @@ public class EliteBattleWin : MonoBehaviour
                 }
             }
             // Only boss stages, or stages at or beyond the max point, take clicks here.
-            bool flag = GameData.BATTLE_DATA.IsBossPoints(tuitu.id) || (tuitu.id >= this._controller.MaxPoints);
-            this._itemList[i].GetComponent<BoxCollider>().enabled = flag;
-            Transform transform = this._itemList[i].transform.Find("Border");
-            if (transform)
+            bool clickable = GameData.BATTLE_DATA.IsBossPoints(tuitu.id) || (tuitu.id >= this._controller.MaxPoints);
+            this._itemList[i].GetComponent<BoxCollider>().enabled = clickable;
+            Transform border = this._itemList[i].transform.Find("Border");
+            if (border)
             {
-                transform.GetComponent<Animation>().enabled = tuitu.id == this._controller.MaxPoints;
+                border.GetComponent<Animation>().enabled = tuitu.id == this._controller.MaxPoints;
             }
             if (tuitu.repeat)
             {
@@ -166,31 +166,31 @@ public class EliteBattleWin : MonoBehaviour
         this._toggleLeft.SetActive((this._controller.NowSection % 100) > 1);
         this._toggleRight.SetActive((this._controller.NowSection % 100) < this._controller.SectionList.Count);
         // Three chapters share one map atlas: chapters 1-3 use Map1, 4-6 Map2, and so on.
-        int num = ((this._controller.NowSection % 100) - 1) / 3 + 1;
+        int mapNumber = ((this._controller.NowSection % 100) - 1) / 3 + 1;
         // Loading is asynchronous, so the background sprite is set in LoadComplete after
         // UpdateInfo has placed the icons.
-        MyResourceManager.GetInstance().LoadResources("Windows/Map/Map" + num + "Atlas.prefab", "SectionMap" + num, new MyResourceManager.LoadResourceComplete(this.LoadComplete));
-        if (!this._controller.ResDict.ContainsKey(num))
+        MyResourceManager.GetInstance().LoadResources("Windows/Map/Map" + mapNumber + "Atlas.prefab", "SectionMap" + mapNumber, new MyResourceManager.LoadResourceComplete(this.LoadComplete));
+        if (!this._controller.ResDict.ContainsKey(mapNumber))
         {
-            this._controller.ResDict.Add(num, "Windows/Map/Map" + num + ".prefab");
+            this._controller.ResDict.Add(mapNumber, "Windows/Map/Map" + mapNumber + ".prefab");
         }
         this.UpdateInfo();
     }
 
     private void LoadComplete()
     {
-        int num = ((this._controller.NowSection % 100) - 1) / 3 + 1;
-        UIAtlas component = ((GameObject) MyResourceManager.GetInstance().GetResource("Windows/Map/Map" + num + "Atlas.prefab")).GetComponent<UIAtlas>();
-        this._mapBg.atlas = component;
+        int mapNumber = ((this._controller.NowSection % 100) - 1) / 3 + 1;
+        UIAtlas atlas = ((GameObject) MyResourceManager.GetInstance().GetResource("Windows/Map/Map" + mapNumber + "Atlas.prefab")).GetComponent<UIAtlas>();
+        this._mapBg.atlas = atlas;
         this._mapBg.spriteName = "Map" + (this._controller.NowSection % 100);
     }
 
     private void onItemClick(GameObject button)
     {
         SoundManager.GetInstance().PlaySound("CSSound/Other/tuitu-button.mp3", false);
-        int num = int.Parse(button.name.Substring(4));
+        int itemIndex = int.Parse(button.name.Substring(4));
         int key = 0;
-        key = this._controller.SectionIdList[num];
+        key = this._controller.SectionIdList[itemIndex];
         _unit_of_base_tuitu tuitu = this._controller.InfoList[this._controller.SectionIdList.IndexOf(key)];
         // Result codes: 0 opens the stage, 1 needs the previous stage cleared, 2 needs a player
         // level, 3 needs a normal stage cleared.

@@ -491,10 +491,10 @@ public class ActiveSkillMiniIcons
 
         // Arrays are sized from ActiveSkillIds but filled by filtering SkillIds through the
         // config; the two counts must agree or the writes run past the end.
-        int num = player.ActiveSkillIds.Count;
-        _activeObjs = new GameObject[num];
-        _skills = new BattleWinSkill[num];
-        _cds = new UISprite[num];
+        int skillCount = player.ActiveSkillIds.Count;
+        _activeObjs = new GameObject[skillCount];
+        _skills = new BattleWinSkill[skillCount];
+        _cds = new UISprite[skillCount];
 
         UISprite parentIcon = parent.GetComponent<UISprite>();
         GameObject pfb = MyResourceManager.GetInstance().GetResource("Windows/Unit/ActiveSkillMini.prefab") as GameObject;

@@ -41,30 +41,30 @@ public class GuildCreateWin : MonoBehaviour
     {
         SoundManager.GetInstance().PlaySound("CSSound/Other/button-click.mp3");
 
-        // flag goes to the server as cost_type: 1 for gold, 2 for diamonds; cost is the kind
+        // costType goes to the server as cost_type: 1 for gold, 2 for diamonds; cost is the kind
         // handed to CheckCondition. Any other button name leaves both at 0.
-        uint flag = 0;
+        uint costType = 0;
         int cost = 0;
         switch (button.name)
         {
             case "ButtonGold":
-                flag = 1;
+                costType = 1;
                 cost = 1;
                 break;
             case "ButtonDiamond":
-                flag = 2;
+                costType = 2;
                 cost = 4;
                 break;
         }
 
         // Only the base_guild entry with key 1 is used for the price.
-        if (GameUtils.CheckCondition(flag == 1 ? GameConfig.base_guild[1].gold : GameConfig.base_guild[1].diamond,
+        if (GameUtils.CheckCondition(costType == 1 ? GameConfig.base_guild[1].gold : GameConfig.base_guild[1].diamond,
             cost))
         {
             network.cs_guild_create prop = new network.cs_guild_create();
 			prop.guild_name = _textName.value.Trim();
             prop.camp = 1;
-            prop.cost_type = flag;
+            prop.cost_type = costType;
             // The window closes only in the send callback, not right after sending.
             SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_GUILD_CREATE, prop, this.CallBack);
         }

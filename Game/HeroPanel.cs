@@ -25,11 +25,11 @@ public class HeroPanel : MonoBehaviour
     {
         if (GameData.MY_ROLE_DATA.HeroList != null)
         {
-            int num = GameData.MY_ROLE_DATA.HeroList.Count;
+            int heroCount = GameData.MY_ROLE_DATA.HeroList.Count;
             // Old entries are cleared first, so the grid is not doubled.
             _herosGrid.transform.RemoveChildren();
             _herosGrid.maxPerLine = 5;
-            for (int i = 0; i < num; ++i)
+            for (int i = 0; i < heroCount; ++i)
             {
                 HeroSelectable selectable = NGUITools.AddChild(_herosGrid.gameObject, _heroIconPref).AddComponent<HeroSelectable>();
                 selectable.SetInfo(GameData.MY_ROLE_DATA.HeroList[i], OnHeroSelected);

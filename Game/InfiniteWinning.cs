@@ -115,19 +115,19 @@ public class InfiniteWinning : MonoBehaviour
 
         List<pb_reward_info> rewards = mainController.GetRewards();
         // Only five reward slots exist; extra rewards are not shown.
-        int num = Mathf.Min(rewards.Count, 5);
-        for (int i = 0; i < num; ++i)
+        int shownCount = Mathf.Min(rewards.Count, 5);
+        for (int i = 0; i < shownCount; ++i)
         {
 			_rewardList[i].SetInfo(rewards[i]);
         }
 
         // Shifts the row left by 50 per extra icon to centre it; e.g. 3 icons move it to x = -100.
-        rewardList.localPosition = new Vector3(-50 * (num - 1), -140.0f, 0.0f);
-        for (int i = num; i < 5; ++i)
+        rewardList.localPosition = new Vector3(-50 * (shownCount - 1), -140.0f, 0.0f);
+        for (int i = shownCount; i < 5; ++i)
         {
             _rewardList[i].gameObject.SetActive(false);
         }
-        rewardList.localPosition = new Vector3(-50 * (num - 1), -121.0f, 0.0f);
+        rewardList.localPosition = new Vector3(-50 * (shownCount - 1), -121.0f, 0.0f);
 
         // Cleared after display so the next result screen does not repeat these rewards.
         GameData.INFINITE_DATA.ClearExtraReward();

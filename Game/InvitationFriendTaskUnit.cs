@@ -68,12 +68,12 @@ public class InvitationFriendTaskUnit : MonoBehaviour
 
         _textTarget.text = _desc;
 
-        int num = REWARD_SHOWED_NUM;
+        int shownCount = REWARD_SHOWED_NUM;
         // With fewer rewards than slots, the unused slots keep their prefab active state.
-        if(num > _rewards.Count)
-            num = _rewards.Count;
+        if(shownCount > _rewards.Count)
+            shownCount = _rewards.Count;
 
-        for(int i = 0; i < num; i++)
+        for(int i = 0; i < shownCount; i++)
         {
             SetIcon(_rewardIconList[i], _rewards[i]);
             _rewardLabelList[i].text = string.Format("×{0}", _rewards[i].num);
