@@ -149,9 +149,9 @@ public class AdjustLineupWin : MonoBehaviour {
                     // A hero still fighting gets a new marker only if it has none; an existing
                     // marker is moved onto this tile.
                     if (!_chosenList.ContainsKey(_nowInfo[mIndex].Uuid)) {
-                        GameObject ochsone = NGUITools.AddChild(itemList[i], _chosenIcon);
-                        ochsone.transform.localPosition = new Vector3(2, 0, 0);
-                        _chosenList.Add(_nowInfo[mIndex].Uuid, ochsone);
+                        GameObject marker = NGUITools.AddChild(itemList[i], _chosenIcon);
+                        marker.transform.localPosition = new Vector3(2, 0, 0);
+                        _chosenList.Add(_nowInfo[mIndex].Uuid, marker);
                     } else {
                         GameObject lastOne = _chosenList[_nowInfo[mIndex].Uuid];
                         lastOne.transform.parent = itemList[i].transform;
@@ -192,9 +192,9 @@ public class AdjustLineupWin : MonoBehaviour {
                 }
             }
             SoundManager.GetInstance().LoadAndPlayRoleSounds(role.Asset);
-            GameObject ochsone = NGUITools.AddChild(item, _chosenIcon);
-            ochsone.transform.localPosition = new Vector3(2, 0, 0);
-            _chosenList.Add(role.Uuid, ochsone);
+            GameObject marker = NGUITools.AddChild(item, _chosenIcon);
+            marker.transform.localPosition = new Vector3(2, 0, 0);
+            _chosenList.Add(role.Uuid, marker);
             // The new hero fills the first empty slot, so removed positions are reused before
             // later ones.
             for (int i = 0; i < _fightingList.Count; i++) {

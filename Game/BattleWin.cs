@@ -446,14 +446,14 @@ public class BattleWin : MonoBehaviour
 
     public class SkillTextShow
     {
-        public Timer t;
+        public Timer timer;
         public int skillId;
         public bool showing;
 
         public SkillTextShow(float delay, int SkillId)
         {
             this.skillId = SkillId;
-            t = new Timer(delay, Show, 0, true);
+            timer = new Timer(delay, Show, 0, true);
             showing = false;
         }
 
@@ -471,7 +471,7 @@ public class BattleWin : MonoBehaviour
             }
             showing = false;
             // The timer is switched off so Show cannot run after the press has ended.
-            this.t._active = false;
+            this.timer._active = false;
         }
     }
 
