@@ -530,9 +530,9 @@ public class AsynchPvpBattleWin : BattleWin {
             return;
         }
 
-        int itl = _skills.Count;
+        int skillCount = _skills.Count;
 
-        for (int i = 0; i < itl; i ++) {
+        for (int i = 0; i < skillCount; i ++) {
             BattleWinSkill skill = _skills[i];
             // Remaining cooldown is the skill cooldown minus the time since its last use; with an
             // 8 s cooldown used 3 s ago, 5 s remain and fill is 0.625.

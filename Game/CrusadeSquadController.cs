@@ -165,7 +165,7 @@ public class CrusadeSquadController : ControllerBase {
 
             case SquadType.GuildTuitu:
                 GameData.MY_GUILD.GuildTuitu.SetFightHero(_mono.FightingList);
-                cs_guild_tuitu_enter euff = new cs_guild_tuitu_enter();
+                cs_guild_tuitu_enter request = new cs_guild_tuitu_enter();
                 hero_in_war winfo;
                 uint j = 1;
                 // Unlike the expedition branch, empty slots are sent here too, with an empty uuid.
@@ -173,9 +173,9 @@ public class CrusadeSquadController : ControllerBase {
                     winfo = new hero_in_war();
                     winfo.pos = j++;
                     winfo.uuid = uuid;
-                    euff.heros.Add(winfo);
+                    request.heros.Add(winfo);
                 }
-                SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_GUILD_TUITU_ENTER, euff);
+                SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_GUILD_TUITU_ENTER, request);
                 break;
 
             default:

@@ -84,21 +84,21 @@ public class DataRole : IComparable
             {
                 // 100 stands for a uuid not found in FightDict, placing it after every listed
                 // slot.
-                var ii = 100;
-                var jj = 100;
+                var mySlot = 100;
+                var otherSlot = 100;
                 foreach (var item in fightDict)
                 {
                     if (item.Value == this.Uuid)
                     {
-                        ii = item.Key;
+                        mySlot = item.Key;
                     }
                     if (item.Value == role.Uuid)
                     {
-                        jj = item.Key;
+                        otherSlot = item.Key;
                     }
                 }
 
-                ret = ii.CompareTo(jj);
+                ret = mySlot.CompareTo(otherSlot);
                 if (ret != 0)
                 {
                     return ret;

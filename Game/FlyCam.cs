@@ -13,10 +13,10 @@ public class FlyCam : MonoBehaviour {
             Vector3 temp = this.transform.InverseTransformPoint(new Vector3(WaypointCam.waypoints[currentWaypoint].position.x,WaypointCam.waypoints[currentWaypoint].position.y,WaypointCam.waypoints[currentWaypoint].position.z));
  
             //显示位置
-            Vector3 tempd = new Vector3(WaypointCam.waypoints[currentWaypoint].position.x,WaypointCam.waypoints[currentWaypoint].position.y,WaypointCam.waypoints[currentWaypoint].position.z);
+            Vector3 waypointPos = new Vector3(WaypointCam.waypoints[currentWaypoint].position.x,WaypointCam.waypoints[currentWaypoint].position.y,WaypointCam.waypoints[currentWaypoint].position.z);
  
             //获取旋转信息
-            Quaternion wantedRotation = Quaternion.LookRotation(tempd - this.transform.position);
+            Quaternion wantedRotation = Quaternion.LookRotation(waypointPos - this.transform.position);
             // Turns a fraction of the remaining angle each frame (about 1/60 at rotateSpeed 1 and
             // 60 fps), so it eases in.
             this.transform.rotation = Quaternion.Slerp(this.transform.rotation,wantedRotation, Time.deltaTime * rotateSpeed);

@@ -126,10 +126,10 @@ public class FurnaceWin : MonoBehaviour {
             // The prefix is 6 minus star, so once the grid sorts by name, higher-star cards come
             // first.
             item.name = "Mobs" + (6 - role.Star) + role.Id;
-            FurnaceItem juage = item.AddComponent<FurnaceItem>();
-            _itemList.Add(juage);
-            juage.SetInfo(role, pair.Value);
-            juage.Win = this;
+            FurnaceItem furnaceItem = item.AddComponent<FurnaceItem>();
+            _itemList.Add(furnaceItem);
+            furnaceItem.SetInfo(role, pair.Value);
+            furnaceItem.Win = this;
         }
 
         _gridList.repositionNow = true;

@@ -11,7 +11,7 @@ public class ItemUnit : MonoBehaviour {
     UILabel _iconCount;
     UISprite _iconIcon;
     GameObject _iconSign;
-    GameObject _difineFlag;
+    GameObject _selectedFlag;
     DataItem _data;
     GameObject _canCompound;
     UISprite _typeBorder;
@@ -21,7 +21,7 @@ public class ItemUnit : MonoBehaviour {
         _iconIcon = this.transform.Find("ItemIcon").GetComponent<UISprite>();
         _iconCount = this.transform.Find("ItemCount").GetComponent<UILabel>();
         _iconSign = this.transform.Find("ItemSign").gameObject;
-        _difineFlag = this.transform.Find("Selected").gameObject;
+        _selectedFlag = this.transform.Find("Selected").gameObject;
 
         _canCompound = this.transform.Find("CanCompound").gameObject;
         UIEventListener.Get(this.transform.gameObject).onClick = OnItemClick;
@@ -83,7 +83,7 @@ public class ItemUnit : MonoBehaviour {
 
     public bool Selected {
         set {
-            _difineFlag.SetActive(value);
+            _selectedFlag.SetActive(value);
         }
     }
  }
