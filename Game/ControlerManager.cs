@@ -267,9 +267,9 @@ public class ControlerManager
             {
                 continue;
             }
-            // Only controllers that report IsOpenedOring are disposed, so windows never created
+            // Only controllers that report IsOpenedOrOpening are disposed, so windows never created
             // are left untouched.
-            if (item.Value.IsOpenedOring())
+            if (item.Value.IsOpenedOrOpening())
             {
                 item.Value.Dispose();
             }

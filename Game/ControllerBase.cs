@@ -91,7 +91,7 @@ public class ControllerBase : IController
         return _mono_object != null;
     }
 
-    public bool IsOpenedOring()
+    public bool IsOpenedOrOpening()
     {
         return _mono_object != null || (_loading && !_disposed);
     }

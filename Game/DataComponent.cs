@@ -53,11 +53,11 @@ public class DataComponent
     /// <summary>
     /// Depth-first walk. Leaves do nothing unless a subclass overrides this method.
     /// </summary>
-    public virtual void Ergodic()
+    public virtual void Traverse()
     {
         foreach (object key in _components.Keys)
         {
-            _components[key].Ergodic();
+            _components[key].Traverse();
         }
     }
 

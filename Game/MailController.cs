@@ -43,7 +43,7 @@ public class MailController : ControllerBase
     private void UserMailReceiveReply(object msg)
     {
         TipsUtils.HideWaitWin("cs_user_mail_draw_request");
-        if (!ControlerManager.GetControler("MailInforWin").IsOpenedOring())
+        if (!ControlerManager.GetControler("MailInforWin").IsOpenedOrOpening())
         {
             sc_mail_draw_reply res = (sc_mail_draw_reply)msg;
             if (res.result != 0)

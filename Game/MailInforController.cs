@@ -53,7 +53,7 @@ public class MailInforController : ControllerBase
     {
         _showedMailList.Add((DataSystemMail)obj[0]);
 
-        if (_shopCtrlr.IsOpenedOring())
+        if (_shopCtrlr.IsOpenedOrOpening())
         {
             if (_showedNum == 0)
             {
@@ -62,7 +62,7 @@ public class MailInforController : ControllerBase
             }
             _showedNum++;
         }
-        else if (_reincarnationResultCtrlr.IsOpenedOring())
+        else if (_reincarnationResultCtrlr.IsOpenedOrOpening())
         {
             if (_showedNum == 0)
             {
@@ -71,7 +71,7 @@ public class MailInforController : ControllerBase
             }
             _showedNum++;
         }
-        else if (IsOpenedOring())
+        else if (IsOpenedOrOpening())
         {
             _showedNum++;
         }

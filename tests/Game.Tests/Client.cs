@@ -144,7 +144,7 @@ public static class Client
         Login(user, "secret");
         WaitFor("MainWin(Clone)", 30);
         // The sign-in window the city opens by itself (SignInController.LoginOpen) is closed.
-        if (ControlerManager.GetControler("SignInWin").IsOpenedOring()) Click("SignInWin(Clone)/Background/ButtonClose");
+        if (ControlerManager.GetControler("SignInWin").IsOpenedOrOpening()) Click("SignInWin(Clone)/Background/ButtonClose");
         return user;
     }
 }
