@@ -102,7 +102,7 @@ public class AdjustLineupWin : MonoBehaviour {
         _nowInfo = GetDataList(0);
 
         // Page count rounds up at 18 per page, so 37 heroes give 3 pages.
-        _maxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        _maxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
 
         _pages = mbottom.Find("Content/PagesPanel/Pages").gameObject.AddComponent<PageScroll>();
         _pages.Initialize<HeroIcon>(_controller.NowPage, 338, _maxPage, SetPageIndex, updatePage);
@@ -119,7 +119,7 @@ public class AdjustLineupWin : MonoBehaviour {
         int nowType = int.Parse(button.name.Substring(6));
         _nowInfo = GetDataList(nowType);
         // The page is reset to 1 for the new filter before every tile is refreshed.
-        MaxPage = (int)Mathf.Ceil((float)_nowInfo.Count / (float)_itemCount);
+        MaxPage = (int)Mathf.Ceil(_nowInfo.Count / (float)_itemCount);
         _controller.NowPage = 1;
         _pages.NowPage = 1;
         _pages.RefreshAll(-1);
@@ -149,9 +149,9 @@ public class AdjustLineupWin : MonoBehaviour {
                     // A hero still fighting gets a new marker only if it has none; an existing
                     // marker is moved onto this tile.
                     if (!_chosenList.ContainsKey(_nowInfo[mIndex].Uuid)) {
-                        GameObject ochsone = NGUITools.AddChild(itemList[i], _chosenIcon);
-                        ochsone.transform.localPosition = new Vector3(2, 0, 0);
-                        _chosenList.Add(_nowInfo[mIndex].Uuid, ochsone);
+                        GameObject marker = NGUITools.AddChild(itemList[i], _chosenIcon);
+                        marker.transform.localPosition = new Vector3(2, 0, 0);
+                        _chosenList.Add(_nowInfo[mIndex].Uuid, marker);
                     } else {
                         GameObject lastOne = _chosenList[_nowInfo[mIndex].Uuid];
                         lastOne.transform.parent = itemList[i].transform;
@@ -192,9 +192,9 @@ public class AdjustLineupWin : MonoBehaviour {
                 }
             }
             SoundManager.GetInstance().LoadAndPlayRoleSounds(role.Asset);
-            GameObject ochsone = NGUITools.AddChild(item, _chosenIcon);
-            ochsone.transform.localPosition = new Vector3(2, 0, 0);
-            _chosenList.Add(role.Uuid, ochsone);
+            GameObject marker = NGUITools.AddChild(item, _chosenIcon);
+            marker.transform.localPosition = new Vector3(2, 0, 0);
+            _chosenList.Add(role.Uuid, marker);
             // The new hero fills the first empty slot, so removed positions are reused before
             // later ones.
             for (int i = 0; i < _fightingList.Count; i++) {
@@ -244,8 +244,8 @@ public class AdjustLineupWin : MonoBehaviour {
         if (onPress) {
             // Reads the digits after "IconLock", so IconLock4 gives 4; any other slot number shows
             // the 5th slot message.
-            int num = int.Parse(button.name.Substring(8));
-            if (num == 4) {
+            int slotNumber = int.Parse(button.name.Substring(8));
+            if (slotNumber == 4) {
                 TipsUtils.ShowEventTips(string.Format("军团等级达到10级后开啟第4个出战位"), new Vector3(0, -15, 0), 0);
             } else {
                 TipsUtils.ShowEventTips(string.Format("军团等级达到15级后开啟第5个出战位"), new Vector3(0, -15, 0), 0);

@@ -132,16 +132,16 @@ public class BattleWin : MonoBehaviour
         _autoSkillNotice = _myTransform.Find("AutoSkillNotice").gameObject;
 
         _infoBar = _myTransform.Find("InfoBar").gameObject;
-        Transform text = _infoBar.transform.Find("TimeBar/Text");
-        _textTime = text.GetComponent<UILabel>();
+        Transform timeText = _infoBar.transform.Find("TimeBar/Text");
+        _textTime = timeText.GetComponent<UILabel>();
         _stars = _infoBar.transform.Find("TimeBar/Stars").gameObject;
-        _textTimeHeartBeat = text.GetComponent<TweenScale>();
+        _textTimeHeartBeat = timeText.GetComponent<TweenScale>();
         _startHeartBeat = false;
 
-        Transform text2 = _infoBar.transform.Find("ChestBar/Text");
-        _textChest = text2.GetComponent<UILabel>();
-        _tweenChest = text2.GetComponent<TweenScale>();
-        _chestPos = text2.position;
+        Transform chestText = _infoBar.transform.Find("ChestBar/Text");
+        _textChest = chestText.GetComponent<UILabel>();
+        _tweenChest = chestText.GetComponent<TweenScale>();
+        _chestPos = chestText.position;
         _tweenChest.enabled = false;
         _chestCount = 0;
         _textChest.text = "0";
@@ -446,14 +446,14 @@ public class BattleWin : MonoBehaviour
 
     public class SkillTextShow
     {
-        public Timer t;
+        public Timer timer;
         public int skillId;
         public bool showing;
 
         public SkillTextShow(float delay, int SkillId)
         {
             this.skillId = SkillId;
-            t = new Timer(delay, Show, 0, true);
+            timer = new Timer(delay, Show, 0, true);
             showing = false;
         }
 
@@ -471,7 +471,7 @@ public class BattleWin : MonoBehaviour
             }
             showing = false;
             // The timer is switched off so Show cannot run after the press has ended.
-            this.t._active = false;
+            this.timer._active = false;
         }
     }
 
@@ -479,8 +479,7 @@ public class BattleWin : MonoBehaviour
     {
         // Skill objects are named "SkillN", so the character at offset 5 is the digit N. Skill1
         // maps to index 0.
-        int index = int.Parse(name.Substring(5, 1)) - 1;
-        return index;
+        return int.Parse(name.Substring(5, 1)) - 1;
     }
 
     public void ChangeRoleUI(int id)
@@ -588,7 +587,7 @@ public class BattleWin : MonoBehaviour
         for (int i = 0; i < roleCount; i++)
         {
             // HP fraction for each portrait bar. For example, 450/1000 gives a fill of 0.45.
-            _blood[i].fillAmount = (float)_player[i].Hp / (float)_player[i].HpMax.Value;
+            _blood[i].fillAmount = _player[i].Hp / (float)_player[i].HpMax.Value;
         }
 
         for(int i=1; i<roleCount; i++)

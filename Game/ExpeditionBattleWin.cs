@@ -330,7 +330,7 @@ public class ExpeditionBattleWin : BattleWin
 
         foreach( ExpeditionPlayer role in _expeditionPlayer)
         {
-            _reserveHps[i].fillAmount = (float)role.Hp / (float)role.HpMax.Value;
+            _reserveHps[i].fillAmount = role.Hp / (float)role.HpMax.Value;
             ++i;
         }
     }
@@ -401,7 +401,7 @@ public class ExpeditionBattleWin : BattleWin
         {
             if ( r==role)
             {
-                _blood[i].fillAmount = (float)role.Hp / (float)role.HpMax.Value;
+                _blood[i].fillAmount = role.Hp / (float)role.HpMax.Value;
                 _blooLablesForRole[i].text = role.Hp + "/" + role.HpMax.Value;
                 break;
             }
@@ -413,7 +413,7 @@ public class ExpeditionBattleWin : BattleWin
     {
         // Throws KeyNotFoundException if the role was never placed in a slot.
         int idx = _reserveRoleToIndex[role];
-        _reserveHps[idx].fillAmount = (float)role.Hp / (float)role.HpMax.Value;
+        _reserveHps[idx].fillAmount = role.Hp / (float)role.HpMax.Value;
         _reserveHpLabels[idx].text = (role.Hp * 100 / role.HpMax.Value) + "%";
         if ( role.isReallyDead )
         {
@@ -491,10 +491,10 @@ public class ActiveSkillMiniIcons
 
         // Arrays are sized from ActiveSkillIds but filled by filtering SkillIds through the
         // config; the two counts must agree or the writes run past the end.
-        int num = player.ActiveSkillIds.Count;
-        _activeObjs = new GameObject[num];
-        _skills = new BattleWinSkill[num];
-        _cds = new UISprite[num];
+        int skillCount = player.ActiveSkillIds.Count;
+        _activeObjs = new GameObject[skillCount];
+        _skills = new BattleWinSkill[skillCount];
+        _cds = new UISprite[skillCount];
 
         UISprite parentIcon = parent.GetComponent<UISprite>();
         GameObject pfb = MyResourceManager.GetInstance().GetResource("Windows/Unit/ActiveSkillMini.prefab") as GameObject;
