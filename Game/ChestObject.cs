@@ -52,7 +52,7 @@ public class ChestObject : ObjectBase {
 		AddClickArea();
 		_gameView.AddComponent<BaseData>()._objBase = this;
 		// Layer 8 is the same layer used for monsters, so chests are picked and hit like enemies.
-		_gameView.layer = 8;
+		_gameView.layer = Layers.Monster_Layer;
 		_active = true;
 	}
 

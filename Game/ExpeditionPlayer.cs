@@ -26,7 +26,7 @@ public class ExpeditionPlayer : PlayerRole {
 			_data = data;
 			_gameView = new GameObject("Player" + Id);
 			_gameView.transform.position = _bornPlace;
-			_gameView.layer = 9;
+			_gameView.layer = Layers.Player_Layer;
 			_ai = new ExpeditionPlayerAI(this);
 			Active = true;
 			_skillPublicCd = 3;

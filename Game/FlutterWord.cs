@@ -50,7 +50,7 @@ public class FlutterWord : MonoBehaviour
 		{
 			return;
 		}
-		par.gameObject.layer = 13;
+		par.gameObject.layer = Layers.UI;
 		if (type == FlyTextPiecer.NumbersType.ATTACK)
 		{
 			// Attack numbers start at half the unit's height; every other type starts at the top
@@ -79,7 +79,7 @@ public class FlutterWord : MonoBehaviour
 		{
 			return;
 		}
-		par.gameObject.layer = 13;
+		par.gameObject.layer = Layers.UI;
 		FlyTextManager.AddFlyText(new BloodAndAttrFly(par, rb.GameView, new Vector3(0, rb.Height.Value / 2, 0)));
 	}
 
@@ -122,7 +122,7 @@ public class FlutterWord : MonoBehaviour
 	public void ShowRoleName(RoleBase rb, string roleName, Color color, Color effectColor)
 	{
 		var go = new GameObject();
-		go.layer = 13;
+		go.layer = Layers.UI;
 		var labe = go.AddComponent<UILabel>();
 		labe.color = color;
 		var content = roleName;
@@ -142,7 +142,7 @@ public class FlutterWord : MonoBehaviour
 	public void CreateCoinAndExp(Vector3 pos, int coin, int exp, int chest)
 	{
 		var go = new GameObject();
-		go.layer = 13;
+		go.layer = Layers.UI;
 		go.transform.parent = transform;
 		var imgGo = NGUITools.AddChild(go);
 		var image = imgGo.AddComponent<UISprite>();
@@ -154,7 +154,7 @@ public class FlutterWord : MonoBehaviour
 		image.transform.localPosition = new Vector3(-15, 22, 0);
 
 		var coinGo = new GameObject();
-		coinGo.layer = 13;
+		coinGo.layer = Layers.UI;
 		var labeGo = coinGo.AddComponent<UILabel>();
 		labeGo.color = Color.yellow;
 		var content = "+ " + coin.ToString();
@@ -175,7 +175,7 @@ public class FlutterWord : MonoBehaviour
 		image.transform.localPosition = new Vector3(-15, 0, 0);
 
 		coinGo = new GameObject();
-		coinGo.layer = 13;
+		coinGo.layer = Layers.UI;
 		labeGo = coinGo.AddComponent<UILabel>();
 		labeGo.color = Color.yellow;
 		// Shows "+ 1" for any positive chest count.

@@ -720,7 +720,7 @@ public class HeroInfoWin : MonoBehaviour
             GameObject effect = Instantiate(_itemUseEffect) as GameObject;
             Transform trans = effect.transform;
             // Layer 17 and the 320 scale fit the particle prefab into the UI under the hero icon.
-            ExtensionMethod.ChangeChildrenLayer(trans, 17);
+            ExtensionMethod.ChangeChildrenLayer(trans, Layers.UIEffect);
             trans.parent = transform.Find("SpriteRight/Background/InfoBar/HeroIcon");
             Vector3 v = Vector3.zero;
             trans.localPosition = v;

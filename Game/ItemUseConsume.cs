@@ -180,7 +180,7 @@ public class ItemUseConsume : MonoBehaviour {
         if (_mark == resp.request_mark && resp.result == 0) {
             GameObject effect = GameObject.Instantiate(MyResourceManager.GetInstance().GetResource("Effect/4005.prefab")) as GameObject;
             Transform tran = effect.transform;
-            tran.ChangeChildrenLayer(17);
+            tran.ChangeChildrenLayer(Layers.UIEffect);
             // The effect is parented to the hero tile, moved 125 units left, scaled up to 320 and
             // removed after one second.
             tran.parent = _useExpGo.transform;

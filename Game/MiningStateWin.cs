@@ -202,7 +202,7 @@ public class MiningStateWin : MonoBehaviour
 	{
 		// Layer 21 is applied to the whole subtree, because Unity layers are set per GameObject
 		// and are not inherited.
-		father.gameObject.layer = 21;
+		father.gameObject.layer = Layers.UIFrontEffect;
 
 		foreach(Transform child in father)
 		{

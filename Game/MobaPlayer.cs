@@ -23,7 +23,7 @@ public class MobaPlayer : PlayerRole {
 			GenerateHeroData(data);
 			InitializeBase();
 			_gameView.AddComponent<BaseData>()._objBase = this;						//装备BaseData组件
-			_gameView.layer = 9;													//指定player层
+			_gameView.layer = Layers.Player_Layer;													//指定player层
 			_gameView.transform.position = _bornPlace;								//指定出生地
 			_gameView.transform.eulerAngles = _bornEulerAngles;
 			InitializeGameObject(_modelName);										//生成gameObject对象
@@ -59,7 +59,7 @@ public class MobaPlayer : PlayerRole {
 			//生成基础属性
 			InitializeBase();
 			_gameView.AddComponent<BaseData>()._objBase = this;						//装备BaseData组件
-			_gameView.layer = 9;													//指定player层
+			_gameView.layer = Layers.Player_Layer;													//指定player层
 			_gameView.transform.position = _bornPlace;								//指定出生地
 			_gameView.transform.eulerAngles = _bornEulerAngles;
 			InitializeGameObject(_modelName);										//生成gameObject对象

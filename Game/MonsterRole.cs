@@ -322,7 +322,7 @@ public class MonsterRole : RoleBase
 		InitializeGameObject(_modelName);
 		AddClickArea();
 		_gameView.AddComponent<BaseData>()._objBase = this;
-		_gameView.layer = 8;
+		_gameView.layer = Layers.Monster_Layer;
 		GenerateController();
 		if (_bossType == 1)
 		{

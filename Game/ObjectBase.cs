@@ -540,7 +540,7 @@ public class ObjectBase
         }
 
 		// The view moves to layer 15 before Dispose clears all event listeners.
-		_gameView.layer=15;
+		_gameView.layer=Layers.DeadBody;
         Dispose();
 	}
 
@@ -623,7 +623,7 @@ public class ObjectBase
 		GameObject oriArea=MyResourceManager.GetInstance().GetResource("CSGo/ClickArea.prefab") as GameObject;
 		_clickArea=UnityEngine.Object.Instantiate(oriArea,_bornPlace,oriArea.transform.rotation) as GameObject;
 		_clickArea.name="ClickArea";
-		_clickArea.layer=16;
+		_clickArea.layer=Layers.ClickMonster;
 		_clickArea.transform.localScale=new Vector3(Radius.Value*2+1,Radius.Value*2+1,Height.Value);
 		_clickArea.transform.parent=_gameView.transform;
 		// The click area is enabled only for camp 2.

@@ -331,7 +331,7 @@ public class PlayerController : Controller<PlayerRole>
         {
             // Layer 16 holds roles; only non-camp-1 units that can be targeted become attack
             // targets.
-            if (hitInfo.collider.gameObject.layer == 16) //role layer
+            if (hitInfo.collider.gameObject.layer == Layers.ClickMonster) //role layer
             {
                 ObjectBase objBase = hitInfo.collider.gameObject.transform.parent.GetComponent<BaseData>()._objBase;
                 if (objBase.Camp != 1 && objBase.CanBeTarget)
@@ -340,12 +340,12 @@ public class PlayerController : Controller<PlayerRole>
                     hasCommand = true;
                 }
             }
-            else if (hitInfo.collider.gameObject.layer == 14)
+            else if (hitInfo.collider.gameObject.layer == Layers.Block)
             {
                 _role.AI.SetPlayerInput(new PlayerAIInput(null, hitInfo.point, 0));
                 hasCommand = true;
             }
-            else if (Physics.Raycast(ray, out hitInfo, 20, 1 << 14))
+            else if (Physics.Raycast(ray, out hitInfo, 20, 1 << Layers.Block))
             {
                 Debug.Log(hitInfo);
                 _role.AI.SetPlayerInput(new PlayerAIInput(null, hitInfo.point, 0));

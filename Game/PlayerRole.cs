@@ -45,7 +45,7 @@ public class PlayerRole : RoleBase
             InitializeBase();
 
             _gameView.AddComponent<BaseData>()._objBase = this;
-            _gameView.layer = 9;
+            _gameView.layer = Layers.Player_Layer;
             _gameView.transform.position = _bornPlace;
             _gameView.transform.eulerAngles = _bornEulerAngles;
             InitializeGameObject(_modelName);

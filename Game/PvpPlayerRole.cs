@@ -49,7 +49,7 @@ public class PvpPlayerRole : PlayerRole
 			_gameView = new GameObject("Enemy" + Id);
 		}
 		_gameView.transform.position = _bornPlace;
-		_gameView.layer = 9;
+		_gameView.layer = Layers.Player_Layer;
 		_controlling = type == 1;
 		_isMainHero = type > 0;
 		if (_controlling == true)

@@ -75,7 +75,7 @@ public class SixRecruitWin : MonoBehaviour
         if (_nowIndex < _count)
         {
             GameObject cardObj = NGUITools.AddChild(_content.gameObject, _effect);
-            cardObj.transform.ChangeChildrenLayer(17);
+            cardObj.transform.ChangeChildrenLayer(Layers.UIEffect);
             // Each card flies for 0.6 s to its slot; the next card starts only when the previous
             // reveal finishes.
             TweenPosition tween = TweenPosition.Begin(cardObj, 0.6f, _iconList[_nowIndex].transform.localPosition);

@@ -30,7 +30,7 @@ public class SyncPvpRole : PlayerRole
 		_hp.Value = (int)(data.hp - data.mp);	// 英雄当前的hp在现有协议的数据放置中由血量与蓝量相加得来，所以此处应有个逆运算来得到血量
 		// 初始化游戏导入体
 		_gameView.AddComponent<BaseData>()._objBase = this;
-		_gameView.layer = 9;
+		_gameView.layer = Layers.Player_Layer;
 		_gameView.transform.position = _bornPlace;
 		_gameView.transform.eulerAngles = _bornEulerAngles;
 		InitializeGameObject(_modelName);

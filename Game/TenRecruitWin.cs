@@ -82,7 +82,7 @@ public class TenRecruitWin : MonoBehaviour
         if (_nowIndex < 10)
         {
             GameObject cardObj = NGUITools.AddChild(_content.gameObject, _effect);
-            cardObj.transform.ChangeChildrenLayer(17);
+            cardObj.transform.ChangeChildrenLayer(Layers.UIEffect);
             TweenPosition tween = TweenPosition.Begin(cardObj, 0.6f, _iconList[_nowIndex].transform.localPosition);
             EventDelegate.Add(tween.onFinished, new EventDelegate.Callback(OnEffectFinished));
         }

@@ -84,7 +84,7 @@ public class TreasureBox : MonoBehaviour
         _boxTrans = (UnityEngine.Object.Instantiate(MyResourceManager.GetInstance().GetResource("Effect/4011.prefab")) as GameObject).transform;
         // The box goes on layer 17 and the card on layer 21, which keeps each effect on its own
         // render layer.
-        _boxTrans.ChangeChildrenLayer(17);
+        _boxTrans.ChangeChildrenLayer(Layers.UIEffect);
         _boxTrans.parent = transform;
         _boxTrans.localPosition = Vector3.zero;
         _boxTrans.localScale = Vector3.one;
@@ -102,7 +102,7 @@ public class TreasureBox : MonoBehaviour
 
         SoundManager.GetInstance().PlaySound("CSSound/Other/card-revolve.mp3", false);
         _cardTrans = (UnityEngine.Object.Instantiate(MyResourceManager.GetInstance().GetResource("Effect/4017.prefab")) as GameObject).transform;
-        _cardTrans.ChangeChildrenLayer(21);
+        _cardTrans.ChangeChildrenLayer(Layers.UIFrontEffect);
         _cardTrans.parent = transform;
         _cardTrans.localPosition = Vector3.zero;
         _cardTrans.localScale = Vector3.one;
