@@ -150,7 +150,7 @@ public class AsynchPvpBattleWin : BattleWin {
         // Camp 1 is the local side; every other camp goes to the enemy list. Both sides report
         // health changes to the same handler.
         foreach (PlayerRole item in MyScene.GetInstance().NowBattleScene.PlayerList) {
-            if (item.Camp != 1) {
+            if (item.Camp != Camps.PLAYER) {
                 item._hpEvent += CheckRoleHpAndActiveDangerEffect;
                 _enemy.Add(item);
                 enemy_idx++;
@@ -234,7 +234,7 @@ public class AsynchPvpBattleWin : BattleWin {
 
             // PlayerList is read in order with its own index, so local heroes are expected first;
             // an enemy at that position leaves the slot empty without advancing.
-            if (MyScene.GetInstance().NowBattleScene.PlayerList[role_idx].Camp == 1) {
+            if (MyScene.GetInstance().NowBattleScene.PlayerList[role_idx].Camp == Camps.PLAYER) {
 
                 DataRole role = GameData.MY_ROLE_DATA.GetRoleByUuid(MyScene.GetInstance().NowBattleScene.PlayerList[role_idx].UUID);
 
@@ -400,7 +400,7 @@ public class AsynchPvpBattleWin : BattleWin {
 
         // A reserve is a living hero at index 3 or above; ready stays 0 when none is found, since
         // 0 can never be a reserve index.
-        if (target.Camp == 1) {
+        if (target.Camp == Camps.PLAYER) {
 
             for (int i = 3; i < _player.Count; i++) {
                 if (_player[i].isDead == false) {

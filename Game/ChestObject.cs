@@ -7,7 +7,7 @@ using UnityEngine;
 public class ChestObject : ObjectBase {
 	protected int _chestId;
 
-	public ChestObject(Vector3 position, int id, int monsterId, int camp = 2, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles)
+	public ChestObject(Vector3 position, int id, int monsterId, int camp = Camps.MONSTER, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles)
 	{
 		_camp = camp;
 		_chestId = monsterId;

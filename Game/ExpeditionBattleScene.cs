@@ -599,7 +599,7 @@ public class ExpeditionBattleScene : NormalBattleScene
 
     protected MonsterRole addMonsterInNextStage(Vector3 position,int monsterId,float vd,int aiType, int appearTriggerId = 0, int grow_level = 0, Vector3 eulerAngles = default(Vector3))
     {
-        MonsterRole role = new MonsterRole(position,MaxRoleId,monsterId,vd,aiType,2,grow_level,eulerAngles);
+        MonsterRole role = new MonsterRole(position,MaxRoleId,monsterId,vd,aiType,Camps.MONSTER,grow_level,eulerAngles);
 
         // Bosses hide the normal blood bar and report their HP to the scene.
         if (role.BossType == 1)
@@ -1011,7 +1011,7 @@ public class ExpeditionBattleScene : NormalBattleScene
     }
     public override List<RoleBase> GetFriends(RoleBase role)
     {
-        if (role.Camp == 1)
+        if (role.Camp == Camps.PLAYER)
         {
             List<RoleBase> list = base.GetFriends(role);
             // The allied list also takes bench and overflow heroes.

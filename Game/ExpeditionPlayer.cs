@@ -15,7 +15,7 @@ public class ExpeditionPlayer : PlayerRole {
 
 	public ExpeditionPlayer (Vector3 position, int id, hero data, float cdOffset, ExpeditionRoleData oldData, Vector3 eulerAngles = new Vector3(), uint titleId = 0) : base(id, position, eulerAngles)
 	{
-		_camp = 1;
+		_camp = Camps.PLAYER;
 		_uuid = data.uuid;
 		_titleId = titleId;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class HiddenMonster : MonsterRole {
 	protected bool _isShown;
-	public HiddenMonster(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = 2, int growLevel = 0, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles) {
+	public HiddenMonster(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = Camps.MONSTER, int growLevel = 0, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles) {
 		_camp = camp;
 		_monsterId = monsterId;
 		_growLevel = growLevel;

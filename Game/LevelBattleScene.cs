@@ -382,7 +382,7 @@ public class LevelBattleScene : NormalBattleScene
 			foreach(SummonRole s in _summonList)
 			{
 				// Only camp 1 summons are carried over; others are destroyed with the scene.
-				if(s.Camp == 1)
+				if(s.Camp == Camps.PLAYER)
 				{
 					Object.DontDestroyOnLoad(s.GameView);
 				}

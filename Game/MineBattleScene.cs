@@ -55,7 +55,7 @@ public class MineBattleScene : PvpBattleSceneBase
 			DataRole role = GameData.MY_ROLE_DATA.GetRoleByUuid(_myHeroUuids[i-1]);
 			if(role != null)
 			{
-				tempRole = addPvpPlayer(role.Msg, _playerVectors[_alliesCount + myZero], 1, i == 1? 1 : 0);
+				tempRole = addPvpPlayer(role.Msg, _playerVectors[_alliesCount + myZero], Camps.PLAYER, i == 1? 1 : 0);
 				tempRole.GameView.transform.LookAt(_playerVectors[_alliesCount + myZero] + new Vector3(-1, 0, 0));
 				_alliesCount++;
 				// Only the first three allies are scheduled and camera targets; the highest armor
@@ -113,7 +113,7 @@ public class MineBattleScene : PvpBattleSceneBase
 			
 		}
 		foreach (PlayerRole op in _playerList) {
-			if(op.Camp == 1){
+			if(op.Camp == Camps.PLAYER){
 				op.AI.BeHit (enemyArmorRole, op, 1, AttackSpecial.NORMAL);
 			}
 			if(_hps.ContainsKey(op.UUID))
@@ -155,7 +155,7 @@ public class MineBattleScene : PvpBattleSceneBase
 
 	protected override PvpPlayerRole addPvpPlayer (hero data, Vector3 position, int camp, int type)
 	{
-		PvpPlayerRole role = new PvpPlayerRole(position, MaxRoleId, data, camp, 0, 0, new Vector3(), camp==1?GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id:0);
+		PvpPlayerRole role = new PvpPlayerRole(position, MaxRoleId, data, camp, 0, 0, new Vector3(), camp==Camps.PLAYER?GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id:0);
 		_playerList.Add(role);
 		role.DieFunc += PlayerDie;
 		return role;

@@ -105,27 +105,27 @@ public class MobaBattleScene : NormalBattleScene
 
 	protected void GenerateTower()
 	{
-		_team.Fountain = new Fountain(1, VectorUtils.ConvertFloatsToVector3(_sceneInfo.fountain_position), _sceneInfo.fountain_radius, EnterFountain, ExitFountain);
+		_team.Fountain = new Fountain(Camps.PLAYER, VectorUtils.ConvertFloatsToVector3(_sceneInfo.fountain_position), _sceneInfo.fountain_radius, EnterFountain, ExitFountain);
 		_enemyTeam.Fountain = new Fountain(2, VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_fountain_position), _sceneInfo.enemy_fountain_radius, EnterEnemyFountain, ExitEnemyFountain);
-		_team.Headquarters = AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.headquarters_position), _sceneInfo.headquarters_id, 1, _eulerAngles);
-		_enemyTeam.Headquarters = AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_headquarters_position), _sceneInfo.enemy_headquarters_id, 2, _enemyEulerAngles);
+		_team.Headquarters = AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.headquarters_position), _sceneInfo.headquarters_id, Camps.PLAYER, _eulerAngles);
+		_enemyTeam.Headquarters = AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_headquarters_position), _sceneInfo.enemy_headquarters_id, Camps.MONSTER, _enemyEulerAngles);
 		// Each id array is indexed in parallel with its position array, so a position array
 		// shorter than its id array throws.
 		for (int i = 0; i < _sceneInfo.camp_ids.Length; i++)
 		{
-			_team.Camps.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.camp_positions[i]), _sceneInfo.camp_ids[i], 1, _eulerAngles));
+			_team.Camps.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.camp_positions[i]), _sceneInfo.camp_ids[i], Camps.PLAYER, _eulerAngles));
 		}
 		for (int i = 0; i < _sceneInfo.enemy_camp_ids.Length; i++)
 		{
-			_enemyTeam.Camps.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_camp_positions[i]), _sceneInfo.enemy_camp_ids[i], 2, _enemyEulerAngles));
+			_enemyTeam.Camps.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_camp_positions[i]), _sceneInfo.enemy_camp_ids[i], Camps.MONSTER, _enemyEulerAngles));
 		}
 		for (int i = 0; i < _sceneInfo.tower_ids.Length; i++)
 		{
-			_team.Towers.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.tower_position[i]), _sceneInfo.tower_ids[i], 1, _eulerAngles));
+			_team.Towers.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.tower_position[i]), _sceneInfo.tower_ids[i], Camps.PLAYER, _eulerAngles));
 		}
 		for (int i = 0; i < _sceneInfo.enemy_tower_ids.Length; i++)
 		{
-			_enemyTeam.Towers.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_tower_position[i]), _sceneInfo.enemy_tower_ids[i], 2, _enemyEulerAngles));
+			_enemyTeam.Towers.Add(AddTower(VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_tower_position[i]), _sceneInfo.enemy_tower_ids[i], Camps.MONSTER, _enemyEulerAngles));
 		}
 	}
 
@@ -142,7 +142,7 @@ public class MobaBattleScene : NormalBattleScene
 	protected void TowerDie(ObjectBase objectbase)
 	{
 		_mobaBattleController.ObjectDestroy(objectbase);
-		if (objectbase.Camp == 1)
+		if (objectbase.Camp == Camps.PLAYER)
 		{
 			if (objectbase == _team.Headquarters)
 			{
@@ -205,7 +205,7 @@ public class MobaBattleScene : NormalBattleScene
 			zero = VectorUtils.ConvertFloatsToVector3(_sceneInfo.creep_positions[i]);
 			// array[i] follows the spawn-point index, so each creep id array must be at least as
 			// long as its spawn-position array.
-			_team.Creeps.Add(AddCreep(zero, array[i], 5f, 1, _creepLevel, _eulerAngles, zero + onePoints));
+			_team.Creeps.Add(AddCreep(zero, array[i], 5f, Camps.PLAYER, _creepLevel, _eulerAngles, zero + onePoints));
 		}
 		if (_team.AllCampDestroyed)
 		{
@@ -220,7 +220,7 @@ public class MobaBattleScene : NormalBattleScene
 		for (int i = 0; i < _sceneInfo.enemy_creep_positions.Length; i++)
 		{
 			zero = VectorUtils.ConvertFloatsToVector3(_sceneInfo.enemy_creep_positions[i]);
-			_enemyTeam.Creeps.Add(AddCreep(zero, array[i], 5f, 2, _creepLevel, _enemyEulerAngles, zero + onePoints));
+			_enemyTeam.Creeps.Add(AddCreep(zero, array[i], 5f, Camps.MONSTER, _creepLevel, _enemyEulerAngles, zero + onePoints));
 		}
 	}
 
@@ -246,7 +246,7 @@ public class MobaBattleScene : NormalBattleScene
 	{
 		// Heroes are created far off-map at (200, 1000, 200) and only moved into place when they
 		// are swapped in.
-		MobaPlayer mobaPlayer = new MobaPlayer(new Vector3(200f, 1000f, 200f), MaxRoleId, data, 1, _sceneInfo2.enemy_heros_run, _eulerAngles, false, 0, GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id);
+		MobaPlayer mobaPlayer = new MobaPlayer(new Vector3(200f, 1000f, 200f), MaxRoleId, data, Camps.PLAYER, _sceneInfo2.enemy_heros_run, _eulerAngles, false, 0, GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id);
 		_playerList.Add(mobaPlayer);
 		mobaPlayer.DieFunc = (GameEvent.DieEvent)Delegate.Combine(mobaPlayer.DieFunc, new GameEvent.DieEvent(PlayerDie));
 		// Only local heroes get _killBack, so soul points build up for camp 1 alone.
@@ -340,7 +340,7 @@ public class MobaBattleScene : NormalBattleScene
 		// scene. For example, with revive_time [5, 2] and 3.5 minutes elapsed, the delay is 5 + 2
 		// * 3 = 11 seconds.
 		int num = (int)(_sceneInfo2.revive_time[0] + (float)(_sceneInfo2.revive_time[1] * ((int)(Time.time - _enterTime) / 60)));
-		if (role.Camp == 1)
+		if (role.Camp == Camps.PLAYER)
 		{
 			_mobaBattleController.SetReviveTime(Time.time + (float)num);
 			_mobaBattleController.AddKilling(2, 1);
@@ -349,7 +349,7 @@ public class MobaBattleScene : NormalBattleScene
 		{
 			// A death outside camp 1 counts toward the kill total passed to the result window.
 			_killCount._boss++;
-			_mobaBattleController.AddKilling(1, 1);
+			_mobaBattleController.AddKilling(Camps.PLAYER, 1);
 		}
 		// Revival brings back the dead hero's whole camp list, not just the one hero.
 		new ReviveHero(role as MobaPlayer, num, GetRoleList(role as PlayerRole));
@@ -395,7 +395,7 @@ public class MobaBattleScene : NormalBattleScene
 	public override void CheckMapEnd(RoleBase dyingRole)
 	{
 		base.CheckMapEnd(dyingRole);
-		if (dyingRole.Camp == 1)
+		if (dyingRole.Camp == Camps.PLAYER)
 		{
 			// _battleEnded makes sure only the first headquarters death ends the match. The 1.7
 			// second delay lets the destruction effect play before the result is shown.
@@ -855,12 +855,12 @@ public class MobaBattleScene : NormalBattleScene
 
 	protected void EnterFountain(ObjectBase obj)
 	{
-		EnterFountain(1, obj);
+		EnterFountain(Camps.PLAYER, obj);
 	}
 
 	protected void ExitFountain(ObjectBase obj)
 	{
-		ExitFountain(1, obj);
+		ExitFountain(Camps.PLAYER, obj);
 	}
 
 	protected void EnterEnemyFountain(ObjectBase obj)
@@ -875,7 +875,7 @@ public class MobaBattleScene : NormalBattleScene
 
 	public MobaTeam GetTeam(int camp)
 	{
-		if (camp == 1)
+		if (camp == Camps.PLAYER)
 		{
 			return _team;
 		}
@@ -884,7 +884,7 @@ public class MobaBattleScene : NormalBattleScene
 
 	public List<PlayerRole> GetRoleList(int camp)
 	{
-		if (camp == 1)
+		if (camp == Camps.PLAYER)
 		{
 			return _playerList;
 		}
@@ -893,7 +893,7 @@ public class MobaBattleScene : NormalBattleScene
 
 	public List<PlayerRole> GetRoleList(PlayerRole role)
 	{
-		if (role.Camp == 1)
+		if (role.Camp == Camps.PLAYER)
 		{
 			return _playerList;
 		}

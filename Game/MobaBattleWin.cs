@@ -143,7 +143,7 @@ public class MobaBattleWin : MonoBehaviour
 	public void AddKilling(int camp, int count)
 	{
 		// Camp 1 is the ally team; any other value counts for the enemy.
-		if(camp == 1)
+		if(camp == Camps.PLAYER)
 		{
 			_allyKillCount += count;
 			_allyScore.text = _allyKillCount.ToString();
@@ -173,7 +173,7 @@ public class MobaBattleWin : MonoBehaviour
 		GameObject obj;
 	
 		//Ally
-		MobaTeam team = _nowScene.GetTeam(1);
+		MobaTeam team = _nowScene.GetTeam(Camps.PLAYER);
 		
 			//Headquarter
 			obj = NGUITools.AddChild(_map, _unitAllyHeadquarter);

@@ -28,7 +28,7 @@ public class MobaPlayer : PlayerRole {
 			_gameView.transform.eulerAngles = _bornEulerAngles;
 			InitializeGameObject(_modelName);										//生成gameObject对象
 			// Camp 1 gets the blue bar, every other camp the red one.
-			_bloodBar = new ParticleProgressBar(this, (ParticleProgressBarType)((Camp == 1) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR));
+			_bloodBar = new ParticleProgressBar(this, (ParticleProgressBarType)((Camp == Camps.PLAYER) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR));
 			Controller = new MobaPlayerController(_gameView, this, autoControlling);		//创建新的controller
 			AddModelScale(0.3f);
 			// The hero data constructor takes auto-skill from battle settings; the mirror below
@@ -64,7 +64,7 @@ public class MobaPlayer : PlayerRole {
 			_gameView.transform.eulerAngles = _bornEulerAngles;
 			InitializeGameObject(_modelName);										//生成gameObject对象
 			AddClickArea();
-			_bloodBar = new ParticleProgressBar(this, (ParticleProgressBarType)((Camp == 1) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR));
+			_bloodBar = new ParticleProgressBar(this, (ParticleProgressBarType)((Camp == Camps.PLAYER) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR));
 			Controller = new MobaPlayerController(_gameView, this, autoControlling);		//创建新的controller
 			AddModelScale(0.3f);
 			_ai = new MobaPlayerAI(this, true, escapeCoeff);

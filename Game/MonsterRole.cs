@@ -29,7 +29,7 @@ public class MonsterRole : RoleBase
 	{
 	}
 
-	public MonsterRole(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = 2, int growLevel = 0, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles)
+	public MonsterRole(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = Camps.MONSTER, int growLevel = 0, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles)
 	{
 		_camp = camp;
 		_monsterId = monsterId;
@@ -58,7 +58,7 @@ public class MonsterRole : RoleBase
 		set {
 			if (_bloodBar == null)
 			{
-				_bloodBar = new ParticleProgressBar(this, (ParticleProgressBarType)((Camp == 1) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR));
+				_bloodBar = new ParticleProgressBar(this, (ParticleProgressBarType)((Camp == Camps.PLAYER) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR));
 			}
 			base.Hp = value;
 		}

@@ -352,7 +352,7 @@ public class MyCamera : MonoBehaviour {
             return false;
         }
         // Camp 1 counts as heroes and goes in unconditionally; other camps count as monsters.
-        if (target.Camp == 1) {
+        if (target.Camp == Camps.PLAYER) {
             if (_heroes.Add(target)) {
                 if (addRemoveCallback) {
                     target.DieFunc += this.RemoveTarget;
@@ -379,7 +379,7 @@ public class MyCamera : MonoBehaviour {
         if (target.isDead) {
             return false;
         }
-        if (target.Camp == 1) {
+        if (target.Camp == Camps.PLAYER) {
             if (_heroes.Add(target)) {
                 if (addRemoveCallback) {
                     target.DieFunc += this.RemoveTarget;

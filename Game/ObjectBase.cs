@@ -456,7 +456,7 @@ public class ObjectBase
     public virtual int BeHit(RoleBase attacker, DamageType damageType, float damage, AttackSpecial attackSpecial = AttackSpecial.NORMAL,
                              SkillBase skill = null)
     {
-        FlyTextPiecer.NumbersType type = _camp == 1 ? FlyTextPiecer.NumbersType.HURT_TO_YOU : FlyTextPiecer.NumbersType.HURT;
+        FlyTextPiecer.NumbersType type = _camp == Camps.PLAYER ? FlyTextPiecer.NumbersType.HURT_TO_YOU : FlyTextPiecer.NumbersType.HURT;
         if (damageType == DamageType.MAGIC)
         {
             _flutterWordCon.CreateFlyText(this, type, (int)damage);
@@ -627,7 +627,7 @@ public class ObjectBase
 		_clickArea.transform.localScale=new Vector3(Radius.Value*2+1,Radius.Value*2+1,Height.Value);
 		_clickArea.transform.parent=_gameView.transform;
 		// The click area is enabled only for camp 2.
-		_clickArea.SetActive(_camp==2);
+		_clickArea.SetActive(_camp==Camps.MONSTER);
 	}
 	
 	public virtual void RunInFisrtFrame()

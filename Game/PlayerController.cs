@@ -334,7 +334,7 @@ public class PlayerController : Controller<PlayerRole>
             if (hitInfo.collider.gameObject.layer == Layers.ClickMonster) //role layer
             {
                 ObjectBase objBase = hitInfo.collider.gameObject.transform.parent.GetComponent<BaseData>()._objBase;
-                if (objBase.Camp != 1 && objBase.CanBeTarget)
+                if (objBase.Camp != Camps.PLAYER && objBase.CanBeTarget)
                 {
                     _role.AI.SetPlayerInput(new PlayerAIInput(objBase, objBase.GameView.transform.position, 0));
                     hasCommand = true;

@@ -30,7 +30,7 @@ public class PlayerRole : RoleBase
 
 	public PlayerRole(Vector3 position,int id,hero data, Vector3 eulerAngles=new Vector3(),bool autoControlling=false,int extraSkill=0,uint titleId=0):base(id,position,eulerAngles)
 	{
-		_camp=1;
+		_camp=Camps.PLAYER;
 		_uuid=data.uuid;
 		_gameView=new GameObject("Player"+Id);
 		_data=data;

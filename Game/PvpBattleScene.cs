@@ -149,7 +149,7 @@ public class PvpBattleScene : PvpBattleSceneBase
 
             if( dataRole != null )
             {
-                playerRole = addPvpPlayer( dataRole.Msg, _playerVectors[ _alliesCount + leaderIndexOffset ], 1, i == 1 ? 1 : 0 );
+                playerRole = addPvpPlayer( dataRole.Msg, _playerVectors[ _alliesCount + leaderIndexOffset ], Camps.PLAYER, i == 1 ? 1 : 0 );
 
                 // Each hero faces a point one unit toward negative x, that is, toward the enemy
                 // side.
@@ -250,7 +250,7 @@ public class PvpBattleScene : PvpBattleSceneBase
         // Every ally is provoked against the highest-armor active enemy once all enemies exist.
         foreach( PlayerRole player in _playerList )
         {
-            if( player.Camp == 1 )
+            if( player.Camp == Camps.PLAYER )
             {
                 player.AI.BeHit( leaderEnemyPlayer, player, 1, AttackSpecial.NORMAL );
             }
@@ -268,12 +268,12 @@ public class PvpBattleScene : PvpBattleSceneBase
         {
             // Type 0 means a non-leader and gets no random skill. Only camp 1 carries the local
             // player's chosen title; enemies get 0.
-            player = new PvpPlayerRole( position, MaxRoleId, data, camp, type, 0, new Vector3(), camp == 1 ? GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id : 0 );
+            player = new PvpPlayerRole( position, MaxRoleId, data, camp, type, 0, new Vector3(), camp == Camps.PLAYER ? GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id : 0 );
         }
         else
         {
             // Leaders take _randomSkills[0] for camp 1 and _randomSkills[1] for the enemy.
-            player = new PvpPlayerRole( position, MaxRoleId, data, camp, type, _randomSkills[ camp == 1 ? 0 : 1 ], new Vector3(), camp == 1 ? GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id : 0 );
+            player = new PvpPlayerRole( position, MaxRoleId, data, camp, type, _randomSkills[ camp == Camps.PLAYER ? 0 : 1 ], new Vector3(), camp == Camps.PLAYER ? GameData.PLAYER_DATA.TITLE_DATA.ChosenTitle.id : 0 );
         }
 
         _playerList.Add( player );

@@ -72,7 +72,7 @@ public class PvpBattleSceneBase : NormalBattleScene
         {
             player.InitializeHaloSkill();
 
-            if( player.Camp != 1 )
+            if( player.Camp != Camps.PLAYER )
             {
                 continue;
             }
@@ -92,7 +92,7 @@ public class PvpBattleSceneBase : NormalBattleScene
         {
             player.InitializeHaloSkill();
 
-            if( player.Camp == 1 )
+            if( player.Camp == Camps.PLAYER )
             {
                 continue;
             }
@@ -186,7 +186,7 @@ public class PvpBattleSceneBase : NormalBattleScene
 
             if( dataRole != null )
             {
-                playerRole = addPvpPlayer( dataRole.Msg, _playerVectors[ _alliesCount + leaderIndexOffset ], 1, i == 1 ? 1 : 0 );
+                playerRole = addPvpPlayer( dataRole.Msg, _playerVectors[ _alliesCount + leaderIndexOffset ], Camps.PLAYER, i == 1 ? 1 : 0 );
 
                 playerRole.GameView.transform.LookAt( _playerVectors[ _alliesCount + leaderIndexOffset ] + new Vector3( -1f, 0f, 0f ) );
 
@@ -261,7 +261,7 @@ public class PvpBattleSceneBase : NormalBattleScene
 
         foreach( PlayerRole player in _playerList )
         {
-            if( player.Camp == 1 )
+            if( player.Camp == Camps.PLAYER )
             {
                 player.AI.BeHit( leaderEnemyPlayer, player, 1, AttackSpecial.NORMAL );
             }
@@ -321,7 +321,7 @@ public class PvpBattleSceneBase : NormalBattleScene
             }
         }
 
-        if( role.Camp == 1 )
+        if( role.Camp == Camps.PLAYER )
         {
             _alliesDie++;
 
@@ -329,7 +329,7 @@ public class PvpBattleSceneBase : NormalBattleScene
 
             foreach( PlayerRole player in _playerList )
             {
-                if( player.Camp == 1 && !player.isReallyDead )
+                if( player.Camp == Camps.PLAYER && !player.isReallyDead )
                 {
                     dead++;
                 }
@@ -476,7 +476,7 @@ public class PvpBattleSceneBase : NormalBattleScene
         // earlier one in the list wins.
         foreach( PlayerRole player in _playerBeScheduled )
         {
-            if( player.Camp == 1 )
+            if( player.Camp == Camps.PLAYER )
             {
                 if( gank == null || gank.Hp > player.Hp )
                 {

@@ -40,7 +40,7 @@ public class PvpPlayerRole : PlayerRole
 		}
 		// Must run after max HP is replaced so base setup sees the final value.
 		InitializeBase();
-		if (_camp == 1)
+		if (_camp == Camps.PLAYER)
 		{
 			_gameView = new GameObject("Player" + Id);
 		}
@@ -108,7 +108,7 @@ public class PvpPlayerRole : PlayerRole
 		// Links the view back to this role before the model and health bar are built.
 		_gameView.AddComponent<BaseData>()._objBase = this;
 		InitializeGameObject(_modelName);
-		if (_camp == 1)
+		if (_camp == Camps.PLAYER)
 		{
 			_bloodBar = new ParticleProgressBar(this, ParticleProgressBarType.PLAYERBAR);
 		}

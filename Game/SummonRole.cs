@@ -15,7 +15,7 @@ public class SummonRole : MonsterRole
 	/// summoner must be non-null even though it defaults to null, because its GameView is read
 	/// below.
 	/// </summary>
-	public SummonRole(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = 1, RoleBase summoner = null, float aliveTime = 0, Vector3 eulerAngles = new Vector3())
+	public SummonRole(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = Camps.PLAYER, RoleBase summoner = null, float aliveTime = 0, Vector3 eulerAngles = new Vector3())
 		: base(position, id, monsterId, vd, aiType, camp, 0, eulerAngles)
 	{
 		_masterRole = summoner;
@@ -29,7 +29,7 @@ public class SummonRole : MonsterRole
 		_gameView.transform.rotation = summoner.GameView.transform.rotation;
 		_controller._isShowWarning = false;
 		_isShowGetGold = false;
-		_bloodBar = new ParticleProgressBar(this,camp == 1 ? ParticleProgressBarType.SUMMON_FRIEND : ParticleProgressBarType.SUMMON_ENEMY);
+		_bloodBar = new ParticleProgressBar(this,camp == Camps.PLAYER ? ParticleProgressBarType.SUMMON_FRIEND : ParticleProgressBarType.SUMMON_ENEMY);
 	}
 	
 	public float RestTime

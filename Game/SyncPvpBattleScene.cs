@@ -151,10 +151,10 @@ public class SyncPvpBattleScene : NormalBattleScene {
         Vector3 ownInitPos = GetPlayerInitPosition(GameData.PLAYER_DATA.PlayerUuid);
         Vector3 ownCamera = GetPlayerEulerAngles();
         foreach (hero item in _synData.AllHeroesDic[GameData.PLAYER_DATA.PlayerUuid])
-            AddSynPvpPlayer(item, 1);
+            AddSynPvpPlayer(item, Camps.PLAYER);
         // Camp 1 is the own side; only those roles get halo skills and can become _playerRole.
         foreach (SyncPvpRole role in _playerList) {
-            if (role.Camp != 1)
+            if (role.Camp != Camps.PLAYER)
                 continue;
             role.InitializeHaloSkill();
             if (role.UUID == _synData.MyFightingHeroUuId) {
@@ -441,7 +441,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
         foreach (PlayerRole role in _playerList) {
             // Only a living own hero with the server-given uuid can be switched in; otherwise a
             // tip is shown and state is still reset below.
-            if (role.UUID == msg.hero_uuid && role.Camp == 1 && !role.isDead) {
+            if (role.UUID == msg.hero_uuid && role.Camp == Camps.PLAYER && !role.isDead) {
                 newRole = role;
                 break;
             }
@@ -496,7 +496,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
     public void SwitchEnemyHero(sc_battle_broadcast_switch_hero msg) {
         PlayerRole newRole = null;
         foreach (PlayerRole role in _playerList) {
-            if (role.UUID == msg.leader_hero.uuid && role.Camp != 1 && !role.isDead) {
+            if (role.UUID == msg.leader_hero.uuid && role.Camp != Camps.PLAYER && !role.isDead) {
                 newRole = role;
                 break;
             }
@@ -657,7 +657,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
         }
         foreach (SummonRole role in _summonList) {
             // Only own-side summons are unhooked here.
-            if (role.Camp == 1)
+            if (role.Camp == Camps.PLAYER)
                 role.DieFunc -= SummonDie;
         }
         if (_playerRole != null) {
@@ -683,7 +683,7 @@ public class SyncPvpBattleScene : NormalBattleScene {
         _playerList.Clear();
         foreach (var summon in _summonList) {
             // Only living own-side summons are destroyed here.
-            if (!summon.isDead && summon.Camp == 1) {
+            if (!summon.isDead && summon.Camp == Camps.PLAYER) {
                 summon.Dispose();
                 GameObject.Destroy(summon.GameView);
             }

@@ -145,7 +145,7 @@ public class SyncPvpBattleWin : MonoBehaviour
         
         foreach (PlayerRole player in MyScene.GetInstance().NowBattleScene.PlayerList)
         {
-            if (player.Camp != 1)
+            if (player.Camp != Camps.PLAYER)
             {
                 continue;
             }
@@ -199,7 +199,7 @@ public class SyncPvpBattleWin : MonoBehaviour
         
         foreach (PlayerRole player in MyScene.GetInstance().NowBattleScene.PlayerList)
         {
-            if (player.Camp == 1)
+            if (player.Camp == Camps.PLAYER)
             {
                 continue;
             }				

@@ -18,7 +18,7 @@ public class SyncPvpRole : PlayerRole
 		_camp = camp;
 		_uuid = data.uuid;
 		_data = data;//协议中的hero数据
-		if (_camp == 1)
+		if (_camp == Camps.PLAYER)
 			_gameView = new GameObject("Player" + Id.ToString());
 		else
 			_gameView = new GameObject("Enemy" + Id.ToString());
@@ -37,7 +37,7 @@ public class SyncPvpRole : PlayerRole
 
 		// The blood bar is only created for a hero that is alive when spawned.
 		if (Hp > 0)
-			_bloodBar = new ParticleProgressBar(this,Camp == 1 ? ParticleProgressBarType.PLAYER_FRIEND : ParticleProgressBarType.PLAYER_ENEMY);
+			_bloodBar = new ParticleProgressBar(this,Camp == Camps.PLAYER ? ParticleProgressBarType.PLAYER_FRIEND : ParticleProgressBarType.PLAYER_ENEMY);
 
 		Controller = new SyncPlayerController(_gameView, this, false);
 		_ai = new SyncPvpAI(this, GameData.BATTLE_DATA.AutoSkill);
@@ -220,7 +220,7 @@ public class SyncPvpRole : PlayerRole
 	private void CreateFlutterWord(sc_buff_refresh msg)
 	{
 		// Numbers on camp 1 use the MON style and on other camps the HERO style.
-		FlyTextPiecer.NumbersType damageType = (Camp == 1) ? FlyTextPiecer.NumbersType.MON : FlyTextPiecer.NumbersType.HERO;
+		FlyTextPiecer.NumbersType damageType = (Camp == Camps.PLAYER) ? FlyTextPiecer.NumbersType.MON : FlyTextPiecer.NumbersType.HERO;
 		switch (msg.hit_code)
 		{
 			case enum_skill_code.CRIT:

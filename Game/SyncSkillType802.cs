@@ -32,7 +32,7 @@ public class SyncSkillType802 : SkillTypeMany
         }
         base.Init();
         //初始化jump点
-        string camp = (_role.Camp == 1) ? GameData.PLAYER_DATA.PlayerUuid : SyncPvpData.Instance.EnemyUuId;
+        string camp = (_role.Camp == Camps.PLAYER) ? GameData.PLAYER_DATA.PlayerUuid : SyncPvpData.Instance.EnemyUuId;
         // The key is "<uuid>_<skillId>". It is removed once read, so each cast uses its point list
         // one time only.
         _points = SyncPvpData.Instance.SkillPointsList[camp + "_" + this.Id];

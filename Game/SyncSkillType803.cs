@@ -32,7 +32,7 @@ public class SyncSkillType803 : SkillTypeMany
             return;
         }
         //初始化jump点
-        string camp = (_role.Camp == 1) ? GameData.PLAYER_DATA.PlayerUuid : SyncPvpData.Instance.EnemyUuId;
+        string camp = (_role.Camp == Camps.PLAYER) ? GameData.PLAYER_DATA.PlayerUuid : SyncPvpData.Instance.EnemyUuId;
         _points = SyncPvpData.Instance.SkillPointsList[camp + "_" + this.Id];
         SyncPvpData.Instance.SkillPointsList.Remove(camp + "_" + this.Id);
 

@@ -9,7 +9,7 @@ class  SyncSummonRole : SummonRole
 	private pb_monster_info _info = null;                   // 同步怪物信息
 	public string Uuid;
 
-	public SyncSummonRole(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = 1, RoleBase summoner = null, float aliveTime = 0, pb_monster_info pinfo = null)
+	public SyncSummonRole(Vector3 position, int id, int monsterId, float vd, int aiType = 0, int camp = Camps.PLAYER, RoleBase summoner = null, float aliveTime = 0, pb_monster_info pinfo = null)
 		: base(position, id, monsterId, vd, aiType, camp, summoner, aliveTime)
 	{
 		// Runs after the base constructor, so these server values win. With a null pinfo, Uuid

@@ -10,7 +10,7 @@ public class Tower : MonsterRole
 	/// <summary>
 	/// 建筑物
 	/// </summary>
-	public Tower(Vector3 position, int id, int monsterId, int camp = 2, int growLevel = 0, Vector3 eulerAngles = new Vector3())
+	public Tower(Vector3 position, int id, int monsterId, int camp = Camps.MONSTER, int growLevel = 0, Vector3 eulerAngles = new Vector3())
 		: base(position, id, monsterId, 0, 0, camp, growLevel, eulerAngles)
 	{
 		_viewDistance.SetActive(false);
