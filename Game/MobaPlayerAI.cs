@@ -20,7 +20,7 @@ public class MobaPlayerAI : PlayerAI
     protected override void BeginState(int state)
     {
         base.BeginState(state);
-        if (state == 5)
+        if (state == SM_STATE_MOVE_AUTO)
         {
             // Target is cleared and the destination set so movement heads home instead of chasing;
             // the flag marks the vector as a real destination.
@@ -35,25 +35,25 @@ public class MobaPlayerAI : PlayerAI
         int nextState;
         switch (state)
         {
-            case 0:	// wait
-            case 3:	// movtowards
+            case SM_STATE_IDLE:	// wait
+            case SM_STATE_MOVE:	// movtowards
                 // The float casts matter: integer division would give 0 for any HP below max, so
                 // every unit would retreat once hurt at all.
                 if ((float)_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
                 {
                     // The retreat check runs before any target or skill logic in every combat
                     // state, so low HP always wins over attacking.
-                    nextState = 5;
+                    nextState = SM_STATE_MOVE_AUTO;
                 }
                 else
                 {
                     nextState = GetNextStateAuto();
                 }
                 break;
-            case 1:	// attack start
+            case SM_STATE_ATTACK:	// attack start
                 if ((float)_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
                 {
-                    nextState = 5;
+                    nextState = SM_STATE_MOVE_AUTO;
                 }
                 else if (_target == null || _target.isDeadOrInactiveOrHiding || !_role.InAttackRange(_target))
                 {
@@ -61,17 +61,17 @@ public class MobaPlayerAI : PlayerAI
                 }
                 else
                 {
-                    nextState = CalculateSkillStateAuto(1);
+                    nextState = CalculateSkillStateAuto(SM_STATE_ATTACK);
                 }
                 break;
-            case 2:	// attack
+            case SM_STATE_SKILL:	// attack
                 if ((float)_role.Hp / (float)_role.HpMax.Value < _escapeCoeff)//撤退
                 {
-                    nextState = 5;
+                    nextState = SM_STATE_MOVE_AUTO;
                 }
                 else if (_skillId != 0)
                 {
-                    nextState = CalculateSkillStateAuto(2);
+                    nextState = CalculateSkillStateAuto(SM_STATE_SKILL);
                 }
                 else if (_skillOnGoing == 0)
                 {
@@ -79,7 +79,7 @@ public class MobaPlayerAI : PlayerAI
                 }
                 else
                 {
-                    nextState = 2;
+                    nextState = SM_STATE_SKILL;
                     _target = GetATargetAuto();
                     if (_target == null)
                     {
@@ -88,21 +88,21 @@ public class MobaPlayerAI : PlayerAI
                     }
                 }
                 break;
-            case 5://撤退
+            case SM_STATE_MOVE_AUTO://撤退
                 // Leaving retreat needs 90% HP, well above a typical escape fraction, so a unit
                 // hovering near the threshold does not flip between states every frame. Example:
                 // escape 0.3, HP back to 0.5 still stays in retreat.
                 if ((float)_role.Hp / (float)_role.HpMax.Value >= 0.9f)//撤退
                 {
-                    nextState = 0;
+                    nextState = SM_STATE_IDLE;
                 }
                 else
                 {
-                    nextState = 5;
+                    nextState = SM_STATE_MOVE_AUTO;
                 }
                 break;
             default:
-                nextState = 0;
+                nextState = SM_STATE_IDLE;
                 break;
         }
         

@@ -107,7 +107,7 @@ public class MonsterAI : RoleAI<MonsterRole>
         {
             _skillId = 0;
             _skillIndex++;
-            return (state == 2) ? 0 : state;
+            return (state == SM_STATE_SKILL) ? SM_STATE_IDLE : state;
         }
         
         if (SkillManager.Need(_skillId) == SkillManager.NeedEnum.target)
@@ -117,42 +117,42 @@ public class MonsterAI : RoleAI<MonsterRole>
             {
                 _skillId = 0;
                 _skillIndex++;
-                return (state == 2) ? 0 : state;
+                return (state == SM_STATE_SKILL) ? SM_STATE_IDLE : state;
             }
             else if ((canSkill & SkillManager.CanSkillCode.targetOutOfDistance) != 0)
             {
                 _skillId = 0;
                 _skillIndex++;
-                return (state == 2) ? 0 : state;
+                return (state == SM_STATE_SKILL) ? SM_STATE_IDLE : state;
             }
         }
 
         // Marks the skill as running; state 2 stays until _skillOnGoing returns to 0.
         _skillOnGoing = _skillId;
-        return 2;
+        return SM_STATE_SKILL;
     }
 
     protected override void BeginState(int state)
     {
         switch (state)
         {
-            case 0:
+            case SM_STATE_IDLE:
                 // Waits a random 1 to 3 seconds before patrolling so monsters spawned together do
                 // not move in step.
                 _nextGetPatrolTime = Time.time + UnityEngine.Random.Range(1f, 3f);
                 _targetVector = _role.BornPlace;
                 break;
-            case 3:
+            case SM_STATE_MOVE:
                 _target = null;
                 _targetVector = _role.GetNextPatrolPoint();
                 break;
-            case 1:
+            case SM_STATE_ATTACK:
                 // State 1 is only entered with a target set, so _target is assumed non-null here.
                 _targetVector = _target.GameView.transform.position;
                 //进入战斗状态时调用
                 _role.ResetSkillPublicCD();
                 break;
-            case 2:				// 攻击
+            case SM_STATE_SKILL:				// 攻击
                 break;
             default:
                 break;
@@ -179,7 +179,7 @@ public class MonsterAI : RoleAI<MonsterRole>
 
         switch (state)
         {
-            case 0:// wait
+            case SM_STATE_IDLE:// wait
                 if (_target == null)
                 {
                     _target = GetATarget();
@@ -187,18 +187,18 @@ public class MonsterAI : RoleAI<MonsterRole>
 
                 if (_target != null)
                 {
-                    nextState = 1;
+                    nextState = SM_STATE_ATTACK;
                 }
                 else if (_nextGetPatrolTime < Time.time)
                 {
-                    nextState = 3;
+                    nextState = SM_STATE_MOVE;
                 }
                 else
                 {
-                    nextState = 0;
+                    nextState = SM_STATE_IDLE;
                 }
                 break;
-            case 3://wander
+            case SM_STATE_MOVE://wander
                 if (_target == null)
                 {
                     _target = GetATarget();
@@ -206,19 +206,19 @@ public class MonsterAI : RoleAI<MonsterRole>
 
                 if (_target != null)
                 {
-                    nextState = 1;
+                    nextState = SM_STATE_ATTACK;
                 }
                 else
                 {
-                    nextState = 3;
+                    nextState = SM_STATE_MOVE;
                     //检查是否走到头，是的话重新设置
                     if (VectorUtils.SamePositionOnXZ(_role.GameView.transform.position, _targetVector))
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                     }
                 }
                 break;
-            case 1:// attack start
+            case SM_STATE_ATTACK:// attack start
                 if (_target != null)//看不到目标则找下一个目标
                 {
                     // A monster with base speed 0 cannot chase, so it drops a target as soon as
@@ -235,19 +235,19 @@ public class MonsterAI : RoleAI<MonsterRole>
 
                     if (_target != null)//找到目标
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else//目标不合法或者丢失了
                     {
-                        nextState = 3;
+                        nextState = SM_STATE_MOVE;
                     }
                 }
                 else
                 {
-                    nextState = CalculateSkillState(1);
+                    nextState = CalculateSkillState(SM_STATE_ATTACK);
                 }
                 break;
-            case 2:	// attack
+            case SM_STATE_SKILL:	// attack
                 if (_skillId != 0)
                 {
                     nextState = CalculateSkillState(state);
@@ -258,16 +258,16 @@ public class MonsterAI : RoleAI<MonsterRole>
                     {
                         if (_target != null)
                         {
-                            nextState = 1;
+                            nextState = SM_STATE_ATTACK;
                         }
                         else
                         {
-                            nextState = 3;
+                            nextState = SM_STATE_MOVE;
                         }
                     }
                     else
                     {
-                        nextState = 2;
+                        nextState = SM_STATE_SKILL;
                         // While a skill is still running, the target is re-picked so the next
                         // attack starts on a valid enemy.
                         _target = GetATarget();
@@ -275,7 +275,7 @@ public class MonsterAI : RoleAI<MonsterRole>
                 }
                 break;
             default:
-                nextState = 0;
+                nextState = SM_STATE_IDLE;
                 break;
         }
 

@@ -57,7 +57,7 @@ public class PlayerAI : RoleAI<PlayerRole>
         _skillId = 0;
         _targetVector = _role.GameView.transform.position;
         // Assigned directly rather than through SetState, so BeginState for wait does not run.
-        _currentState = 0;
+        _currentState = SM_STATE_IDLE;
     }
 		
     public virtual void SetPlayerInput(PlayerAIInput input)
@@ -178,7 +178,7 @@ public class PlayerAI : RoleAI<PlayerRole>
         if ((canSkill & (SkillManager.CanSkillCode.outOfCD | SkillManager.CanSkillCode.noEnoughMp | SkillManager.CanSkillCode.localCD)) != 0)
         {
             _skillId = 0;
-            return (state == 2) ? 0 : state;
+            return (state == SM_STATE_SKILL) ? SM_STATE_IDLE : state;
         }
 
         // 没有目标或者超出释放距离
@@ -211,7 +211,7 @@ public class PlayerAI : RoleAI<PlayerRole>
                     {
                         Debug.LogWarning("无法选取合法目标");
                         _skillId = 0;
-                        return (state == 2) ? 0 : state;
+                        return (state == SM_STATE_SKILL) ? SM_STATE_IDLE : state;
                     }
                     _targetVector = _target.GameView.transform.position;
                 }
@@ -225,32 +225,32 @@ public class PlayerAI : RoleAI<PlayerRole>
                     TipsUtils.ShowEventTips("不能对当前目标释放技能");
                 }
                 _skillId = 0;
-                return (state == 2) ? 0 : state;
+                return (state == SM_STATE_SKILL) ? SM_STATE_IDLE : state;
             }
         }
         _skillOnGoing = _skillId;
-        return 2;
+        return SM_STATE_SKILL;
     }
 
     protected override void BeginState(int state)
     {
         switch (state)
         {
-            case 0: // wait
+            case SM_STATE_IDLE: // wait
                 _hasAPlaceToGo = false;
                 _target = null;
                 // Entering wait or move forgets every known enemy, so targets must be seen or hit
                 // again.
                 _targetsInHD.Clear();
                 break;
-            case 3: // movtowards
+            case SM_STATE_MOVE: // movtowards
                 _target = null;
                 _targetsInHD.Clear();
                 break;
-            case 1: // attack start
+            case SM_STATE_ATTACK: // attack start
                 _hasAPlaceToGo = false;
                 break;
-            case 2: // attack
+            case SM_STATE_SKILL: // attack
                 _hasAPlaceToGo = false;
                 _skillOnGoing = _skillId;
                 break;
@@ -266,7 +266,7 @@ public class PlayerAI : RoleAI<PlayerRole>
         int nextState;
         switch (state)
         {
-            case 0: 
+            case SM_STATE_IDLE: 
                 // wait
                 if (_role.Controller.UsingStick)
                 {
@@ -276,7 +276,7 @@ public class PlayerAI : RoleAI<PlayerRole>
                     }
                     else if (_target != null && TargetInAttackRangeAndNotCanStartAttack(_target))
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else if (_stick.x != 0 || _stick.y != 0)
                     {
@@ -292,29 +292,29 @@ public class PlayerAI : RoleAI<PlayerRole>
                         {
                             if (_target != null)
                             {
-                                nextState = 1;
+                                nextState = SM_STATE_ATTACK;
                             }
                             else if (_hasAPlaceToGo)
                             {
-                                nextState = 3;
+                                nextState = SM_STATE_MOVE;
                             }
                             else
                             {
-                                nextState = 0;
+                                nextState = SM_STATE_IDLE;
                             }
                         }
                     }
                     else if (_target != null)
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else if (_hasAPlaceToGo)
                     {
-                        nextState = 3;
+                        nextState = SM_STATE_MOVE;
                     }
                     else
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                     }
                 }
                 else 
@@ -325,28 +325,28 @@ public class PlayerAI : RoleAI<PlayerRole>
                     }
                     else if (_target != null)
                     {
-                        nextState = 1; //当有攻击目标时转为攻击开始
+                        nextState = SM_STATE_ATTACK; //当有攻击目标时转为攻击开始
                     }
                     else if (_targetVector.y != INVALID_Y && _hasAPlaceToGo)
                     {
-                        nextState = 3;
+                        nextState = SM_STATE_MOVE;
                     }
                     else
                     {
                         _target = GetATarget();
                         if (_target != null)
                         {
-                            nextState = 1;
+                            nextState = SM_STATE_ATTACK;
                         }
                         else
                         {
-                            nextState = 0;
+                            nextState = SM_STATE_IDLE;
                         }
                     }
                 }
                 
                 break;
-            case 3:	// movtowards
+            case SM_STATE_MOVE:	// movtowards
             case 4:
                 // 按住摇杆时计算移动的终点
                 if (_role.Controller.UsingStick)
@@ -357,7 +357,7 @@ public class PlayerAI : RoleAI<PlayerRole>
                     }
                     else if (_target != null && TargetInAttackRangeAndNotCanStartAttack(_target))
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else if (_stick.x != 0 || _stick.y != 0)
                     {
@@ -371,36 +371,36 @@ public class PlayerAI : RoleAI<PlayerRole>
                         {
                             if (_target != null)
                             {
-                                nextState = 1;
+                                nextState = SM_STATE_ATTACK;
                             }
                             else if (_hasAPlaceToGo)
                             {
-                                nextState = 3;
+                                nextState = SM_STATE_MOVE;
                             }
                             else
                             {
-                                nextState = 0;
+                                nextState = SM_STATE_IDLE;
                             }
                         }
                     }
                     else if (_target != null)
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else if (_hasAPlaceToGo)
                     {
-                        nextState = 3;
+                        nextState = SM_STATE_MOVE;
                     }
                     else
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                     }
                 }
                 else
                 {
                     if (_target != null)
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else if (_skillId != 0)
                     {
@@ -410,16 +410,16 @@ public class PlayerAI : RoleAI<PlayerRole>
                     {
                         if (state == 4 || VectorUtils.SamePositionOnXZ(_role.GameView.transform.position, _targetVector))
                         {
-                            nextState = 0;
+                            nextState = SM_STATE_IDLE;
                         }
                         else
                         {
-                            nextState = 3;
+                            nextState = SM_STATE_MOVE;
                         }
                     }
                 }
                 break;
-            case 1:	// attack start
+            case SM_STATE_ATTACK:	// attack start
                 if (_role.Controller.UsingStick)
                 {
                     if (_skillId != 0)
@@ -440,56 +440,56 @@ public class PlayerAI : RoleAI<PlayerRole>
                             {
                                 if (_target != null && !_target.isDeadOrInactiveOrHiding)
                                 {
-                                    nextState = 1;
+                                    nextState = SM_STATE_ATTACK;
                                 }
                                 else if (_hasAPlaceToGo)
                                 {
-                                    nextState = 3;
+                                    nextState = SM_STATE_MOVE;
                                 }
                                 else
                                 {
-                                    nextState = 0;
+                                    nextState = SM_STATE_IDLE;
                                 }
                             }
                         }
                         else if (_target != null && !_target.isDeadOrInactiveOrHiding)
                         {
-                            nextState = 1;
+                            nextState = SM_STATE_ATTACK;
                         }
                         else if (_hasAPlaceToGo)
                         {
-                            nextState = 3;
+                            nextState = SM_STATE_MOVE;
                         }
                         else
                         {
-                            nextState = 0;
+                            nextState = SM_STATE_IDLE;
                         }
                     }
                     else if (_target != null && _target.GameView != null)
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                     }
                 }
                 else
                 {
                     if (_target == null)
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                     }
                     else if (_target.isDeadOrInactiveOrHiding && Time.time > _role.Controller.NextAttackTime)
                     {
                         _target = GetATarget();
                         if (_target != null)
                         {
-                            nextState = 1;
+                            nextState = SM_STATE_ATTACK;
                         }
                         else
                         {
-                            nextState = 0;
+                            nextState = SM_STATE_IDLE;
                             _target = null;
                             // Invalidating the destination stops the wait state from walking to a
                             // stale point.
@@ -502,11 +502,11 @@ public class PlayerAI : RoleAI<PlayerRole>
                     } 
                     else 
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                 }
                 break;
-            case 2:	// attack
+            case SM_STATE_SKILL:	// attack
                 if (_skillId != 0)
                 {
                     nextState = CalculateSkillState(state);
@@ -519,18 +519,18 @@ public class PlayerAI : RoleAI<PlayerRole>
                         {
                             if (!_target.isDeadOrHiding)
                             {
-                                nextState = 1;
+                                nextState = SM_STATE_ATTACK;
                             }
                             else
                             {
                                 _target = GetATarget();
                                 if (_target != null)
                                 {
-                                    nextState = 1;
+                                    nextState = SM_STATE_ATTACK;
                                 }
                                 else
                                 {
-                                    nextState = 0;
+                                    nextState = SM_STATE_IDLE;
                                     _target = null;
                                     _targetVector.y = INVALID_Y;
                                 }
@@ -539,17 +539,17 @@ public class PlayerAI : RoleAI<PlayerRole>
                         else
                         {
                             _target = null;
-                            nextState = 0;
+                            nextState = SM_STATE_IDLE;
                         }
                     }
                     else
                     {
-                        nextState = 2;
+                        nextState = SM_STATE_SKILL;
                     }
                 }
                 break;
             default:  
-                nextState = 0;
+                nextState = SM_STATE_IDLE;
                 break;
         }
 
@@ -612,12 +612,12 @@ public class PlayerAI : RoleAI<PlayerRole>
                         _skillId = skillId;
                         _autoPickSkill = true;
                         int ret = CalculateSkillState(state);
-                        if (ret == 2)
+                        if (ret == SM_STATE_SKILL)
                             return ret;
                     }
                 }
                 _skillId = 0;
-                return (state == 2) ? 0 : state;
+                return (state == SM_STATE_SKILL) ? SM_STATE_IDLE : state;
             }
             else
             {
@@ -629,7 +629,7 @@ public class PlayerAI : RoleAI<PlayerRole>
             int ret = CalculateSkillState(state);
             // A failed queued skill outside attack keeps the current state instead of dropping to
             // wait.
-            if (ret == 0 && state != 2)
+            if (ret == SM_STATE_IDLE && state != SM_STATE_SKILL)
                 return state;
             return ret;
         }
@@ -644,10 +644,10 @@ public class PlayerAI : RoleAI<PlayerRole>
         if (MyScene.GetInstance().NowBattleScene.GetAutoPos(ref _targetVector, _role, ref isDoor))
         {
             _hasAPlaceToGo = true;
-            return 3;
+            return SM_STATE_MOVE;
         }
 		
-        return 0;
+        return SM_STATE_IDLE;
     }
 			
     protected int GetNextStateAuto()
@@ -657,7 +657,7 @@ public class PlayerAI : RoleAI<PlayerRole>
 		if (_forceTarget != null && !_forceTarget.isDeadOrInactiveOrHiding && _forceTarget.GameView != null)
 		{
 			_target = _forceTarget;
-			nextState = 1; 
+			nextState = SM_STATE_ATTACK; 
 		}
 		else
 		{
@@ -670,10 +670,10 @@ public class PlayerAI : RoleAI<PlayerRole>
 			if (_target != null)
 			{
 				// With no destination, or one flagged as a door, any found enemy is attacked.
-				if (nextState == 0 || isDoor)
+				if (nextState == SM_STATE_IDLE || isDoor)
 				{
 					//没有预设目的地，则直接攻击
-					nextState = 1;
+					nextState = SM_STATE_ATTACK;
 				}
 				else
 				{
@@ -683,17 +683,17 @@ public class PlayerAI : RoleAI<PlayerRole>
 					// distance 5, radii 1 and 1, AttRadius 4 gives 3 < 4, so attack.
 					if (distToTarget - _target.Radius.Value - _role.Radius.Value < _role.AttRadius.Value)
 					{
-						nextState = 1;
+						nextState = SM_STATE_ATTACK;
 					}
 
 					//到目的地比攻击敌人离得近则不攻击
 					if (distToTarget < VectorUtils.Distance2D(_targetVector, _role.GameView.transform.position))
 					{
-						nextState = 1;
+						nextState = SM_STATE_ATTACK;
 					}
 				}
 
-				if (nextState != 1)
+				if (nextState != SM_STATE_ATTACK)
 				{
 					// An enemy not worth attacking is dropped so the unit moves on toward its
 					// destination.
@@ -713,24 +713,24 @@ public class PlayerAI : RoleAI<PlayerRole>
         int nextState;
         switch (state)
         {
-            case 0:	// wait
-            case 3:	// movtowards
+            case SM_STATE_IDLE:	// wait
+            case SM_STATE_MOVE:	// movtowards
                 nextState = GetNextStateAuto();
                 break;
-            case 1:	// attack start
+            case SM_STATE_ATTACK:	// attack start
                 if (_target == null || _target.isDeadOrInactiveOrHiding || !_role.InAttackRange(_target))
                 {
                     nextState = GetNextStateAuto();
                 }
                 else
                 {
-                    nextState = CalculateSkillStateAuto(1);
+                    nextState = CalculateSkillStateAuto(SM_STATE_ATTACK);
                 }
                 break;
-            case 2:	// attack
+            case SM_STATE_SKILL:	// attack
                 if (_skillId != 0)
                 {
-                    nextState = CalculateSkillStateAuto(2);
+                    nextState = CalculateSkillStateAuto(SM_STATE_SKILL);
                 }
                 else
                 {
@@ -740,7 +740,7 @@ public class PlayerAI : RoleAI<PlayerRole>
                     }
                     else
                     {
-                        nextState = 2;
+                        nextState = SM_STATE_SKILL;
                         _target = GetATargetAuto();
                         if (_target == null)
                         {
@@ -751,7 +751,7 @@ public class PlayerAI : RoleAI<PlayerRole>
                 }
                 break;
             default:  
-                nextState = 0;
+                nextState = SM_STATE_IDLE;
                 break;
         }
 

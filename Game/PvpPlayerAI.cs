@@ -76,17 +76,17 @@ public class AsyncPvpPlayerAI : PlayerAI
     {
         switch (state)
         {
-            case 0:	// wait
+            case SM_STATE_IDLE:	// wait
                 _hasAPlaceToGo = false;
                 _target = null;
                 break;
-            case 3:	// movtowards
+            case SM_STATE_MOVE:	// movtowards
                 _target = null;
                 break;
-            case 1:	// attack start
+            case SM_STATE_ATTACK:	// attack start
                 _hasAPlaceToGo = false;
                 break;
-            case 2:	// attack
+            case SM_STATE_SKILL:	// attack
                 _hasAPlaceToGo = false;
                 _skillOnGoing = _skillId;
                 break;
@@ -175,7 +175,7 @@ public class AsyncPvpPlayerComAI : AsyncPvpPlayerAI
             _skillId = _role.ActiveSkillIds[_skillIndex];
         }
         state = CalculateSkillState(state);
-        if (state != 2)
+        if (state != SM_STATE_SKILL)
         {
             // Any result other than casting moves on to the next skill, so a skill that cannot be
             // cast does not block the rotation.
@@ -191,32 +191,32 @@ public class AsyncPvpPlayerComAI : AsyncPvpPlayerAI
         int nextState;
         switch (state)
         {
-            case 0:	// wait 当获取到目标时才进行攻击状态
+            case SM_STATE_IDLE:	// wait 当获取到目标时才进行攻击状态
                 if (_skillId != 0)
                 {
                     nextState = CalculateSkillState(state);
                 }
                 else if (_target != null)
                 {
-                    nextState = 1;
+                    nextState = SM_STATE_ATTACK;
                 }
                 else
                 {
                     _target = GetATarget();
                     if (_target != null)
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                     }
                 }
                 break;
-            case 3:	// movtowards
+            case SM_STATE_MOVE:	// movtowards
                 if (_target != null)
                 {
-                    nextState = 1;
+                    nextState = SM_STATE_ATTACK;
                 }
                 else if(_skillId != 0)
                 {
@@ -224,24 +224,24 @@ public class AsyncPvpPlayerComAI : AsyncPvpPlayerAI
                 }
                 else
                 {
-                    nextState = 0; 
+                    nextState = SM_STATE_IDLE; 
                 }
                 break;
-            case 1:	// 攻击开始
+            case SM_STATE_ATTACK:	// 攻击开始
                 if (_target == null)
                 {
-                    nextState = 0;
+                    nextState = SM_STATE_IDLE;
                 }
                 else if (_target.isDeadOrHiding && Time.time > _role.Controller.NextAttackTime)
                 {
                     _target = GetATarget();
                     if (_target != null)
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                         //以防死锁,攻击开始无目标将会将目标点设置为无效
                         _target = null;
                         // Invalid destination stops the unit from locking onto an old point with
@@ -254,7 +254,7 @@ public class AsyncPvpPlayerComAI : AsyncPvpPlayerAI
                     nextState = GetAutoSkillState(state);
                 }
                 break;
-            case 2:	// attack  
+            case SM_STATE_SKILL:	// attack  
                 if (_skillId != 0)
                 {
                     nextState = CalculateSkillState(state);
@@ -267,18 +267,18 @@ public class AsyncPvpPlayerComAI : AsyncPvpPlayerAI
                         {
                             if (!_target.isDeadOrHiding)
                             {
-                                nextState = 1;
+                                nextState = SM_STATE_ATTACK;
                             }
                             else
                             {
                                 _target = GetATarget();
                                 if (_target != null)
                                 {
-                                    nextState = 1;
+                                    nextState = SM_STATE_ATTACK;
                                 }
                                 else
                                 {
-                                    nextState = 0;
+                                    nextState = SM_STATE_IDLE;
                                     //以防死锁
                                     _target = null;
                                     _targetVector.y = INVALID_Y;
@@ -287,18 +287,18 @@ public class AsyncPvpPlayerComAI : AsyncPvpPlayerAI
                         }
                         else
                         {
-                            nextState = 0;
+                            nextState = SM_STATE_IDLE;
                         }   
                     }
                     else
                     {
-                        nextState = 2;
+                        nextState = SM_STATE_SKILL;
                         _target = GetATarget();
                     }
                 }
                 break;
             default:  
-                nextState = 0;
+                nextState = SM_STATE_IDLE;
                 break;
         }
 

@@ -33,16 +33,16 @@ public class SummonAI : MonsterAI
     {
         switch (state)
         {
-            case 0:	// wait
+            case SM_STATE_IDLE:	// wait
                 break;
-            case 3:	// movtowards
+            case SM_STATE_MOVE:	// movtowards
                 _target = null;
                 _targetVector = GetNextPatrolPoint();
                 break;
-            case 1:	// attack start
+            case SM_STATE_ATTACK:	// attack start
                 _targetVector = _target.GameView.transform.position;
                 break;
-            case 2:	// attack
+            case SM_STATE_SKILL:	// attack
                 break;
             default:
                 break;
@@ -89,37 +89,37 @@ public class SummonAI : MonsterAI
         
         switch (state)
         {
-            case 0:	// wait
+            case SM_STATE_IDLE:	// wait
                 // A target is re-picked every frame in wait and move, so a new enemy can take over
                 // from the current one.
                 _target = GetATarget();
 
                 if (_target != null)
                 {
-                    nextState = 1;
+                    nextState = SM_STATE_ATTACK;
                 }
                 else if (distance > _max_range)
                 {
-                    nextState = 3;
+                    nextState = SM_STATE_MOVE;
                 }
                 else
                 {
-                    nextState = 0;
+                    nextState = SM_STATE_IDLE;
                 }
                 break;
-            case 3://wander   //检查是否回到主人身边，是的话停下
+            case SM_STATE_MOVE://wander   //检查是否回到主人身边，是的话停下
                 _target = GetATarget();
 
                 if (_target != null)
                 {
-                    nextState = 1;
+                    nextState = SM_STATE_ATTACK;
                 }
                 else
                 {
-                    nextState = 3;
+                    nextState = SM_STATE_MOVE;
                     if (distance < _max_range)
                     {
-                        nextState = 0;
+                        nextState = SM_STATE_IDLE;
                     }
                     else
                     {
@@ -129,7 +129,7 @@ public class SummonAI : MonsterAI
                     }
                 }
                 break;
-            case 1:	// attack start
+            case SM_STATE_ATTACK:	// attack start
                 if (_target != null)   //看不到目标则找下一个目标
                 {
                     if (_target.isDeadOrInactiveOrHiding)
@@ -144,19 +144,19 @@ public class SummonAI : MonsterAI
 
                     if (_target != null)//找到目标
                     {
-                        nextState = 1;
+                        nextState = SM_STATE_ATTACK;
                     }
                     else//目标不合法或者丢失了
                     {
-                        nextState = 3;
+                        nextState = SM_STATE_MOVE;
                     }
                 }
                 else
                 {
-                    nextState = CalculateSkillState(1);
+                    nextState = CalculateSkillState(SM_STATE_ATTACK);
                 }
                 break;
-            case 2:	// attack  
+            case SM_STATE_SKILL:	// attack  
                 if (_skillId != 0)
                 {
                     nextState = CalculateSkillState(state);
@@ -167,21 +167,21 @@ public class SummonAI : MonsterAI
                     {
                         if (_target != null)
                         {
-                            nextState = 1;
+                            nextState = SM_STATE_ATTACK;
                         }
                         else
                         {
-                            nextState = 3;
+                            nextState = SM_STATE_MOVE;
                         }
                     }
                     else
                     {
-                        nextState = 2;
+                        nextState = SM_STATE_SKILL;
                     }
                 }
                 break;
             default:  
-                nextState = 0;
+                nextState = SM_STATE_IDLE;
                 break;
         }
 

@@ -15,18 +15,18 @@ public class SyncSummonAI : SummonAI
     {
         switch (state)
         {
-            case 0: //发呆
+            case SM_STATE_IDLE: //发呆
                 break;
             // The target is cleared when the summon starts running back, so it returns without
             // chasing.
-            case 3: //跑步(向留己身畔)
+            case SM_STATE_MOVE: //跑步(向留己身畔)
                 _target = null;
                 break;
-            case 1: //战斗
+            case SM_STATE_ATTACK: //战斗
                 // A target must be set before entering state 1, or this dereference fails.
                 _targetVector = _target.GameView.transform.position;
                 break;
-            case 2: //后摇
+            case SM_STATE_SKILL: //后摇
                 break;
         }
     }
@@ -56,40 +56,40 @@ public class SyncSummonAI : SummonAI
         {
             // Idle moves to a fight as soon as any target appears. Otherwise it runs back only
             // when farther than _max_range from the master.
-            case 0:
+            case SM_STATE_IDLE:
                 this._target = GetATarget();
                 if (this._target != null)
                 {
-                    newState = 1;
+                    newState = SM_STATE_ATTACK;
                 }
                 else if (distance > this._max_range)
                 {
-                    newState = 3;
+                    newState = SM_STATE_MOVE;
                 }
                 else
                 {
-                    newState = 0;
+                    newState = SM_STATE_IDLE;
                 }
                 break;
-            case 3:
+            case SM_STATE_MOVE:
                 this._target = GetATarget();
                 if (this._target != null)
                 {
-                    newState = 1;
+                    newState = SM_STATE_ATTACK;
                 }
                 else
                 {
-                    newState = 3;
+                    newState = SM_STATE_MOVE;
                     // Running stops once inside _max_range. A distance exactly equal to it keeps
                     // running in state 3 but keeps idling in state 0, so the two checks do not
                     // flicker.
                     if (distance < this._max_range)
                     {
-                        newState = 0;
+                        newState = SM_STATE_IDLE;
                     }
                 }
                 break;
-            case 1:
+            case SM_STATE_ATTACK:
                 if (this._target != null && this._target.isDeadOrInactiveOrHiding)
                 {
                     this._target = null;
@@ -99,19 +99,19 @@ public class SyncSummonAI : SummonAI
                     this._target = GetATarget();
                     if (this._target != null)
                     {
-                        newState = 1;
+                        newState = SM_STATE_ATTACK;
                     }
                     else
                     {
-                        newState = 3;
+                        newState = SM_STATE_MOVE;
                     }
                 }
                 else
                 {
-                    newState = CalculateSkillState(1);
+                    newState = CalculateSkillState(SM_STATE_ATTACK);
                 }
                 break;
-            case 2:
+            case SM_STATE_SKILL:
                 // A queued skill decides the next state. Otherwise recovery lasts until
                 // _skillOnGoing drops to 0.
                 if (this._skillId != 0)
@@ -122,21 +122,21 @@ public class SyncSummonAI : SummonAI
                 {
                     if (this._target != null)
                     {
-                        newState = 1;
+                        newState = SM_STATE_ATTACK;
                     }
                     else
                     {
-                        newState = 3;
+                        newState = SM_STATE_MOVE;
                     }
                 }
                 else
                 {
-                    newState = 2;
+                    newState = SM_STATE_SKILL;
                 }
                 break;
             // Any unknown state resets to idle.
             default:
-                newState = 0;
+                newState = SM_STATE_IDLE;
                 break;
         }
 

@@ -63,7 +63,7 @@ public class TowerAI : MonsterAI {
 		base.BeginState(state);
 
 		// The hero-defence lock only lasts through the fight state; any other state clears it.
-		if (state != 1)
+		if (state != SM_STATE_ATTACK)
 		{
 			_attackingSomeOneDamageHero = false;
 		}
@@ -81,30 +81,30 @@ public class TowerAI : MonsterAI {
 		int newState;
 		switch (state)
 		{
-		case 0: //发呆
+		case SM_STATE_IDLE: //发呆
 			this._target = GetATarget();
 			if (this._target != null)
 			{
-				newState = 1;
+				newState = SM_STATE_ATTACK;
 			}
 			else
 			{
-				newState = 0;
+				newState = SM_STATE_IDLE;
 			}
 			break;
 		// The tower never moves, so a run state just goes back to idle when no target exists.
-		case 3: //跑步
+		case SM_STATE_MOVE: //跑步
 			this._target = GetATarget();
 			if (this._target != null)
 			{
-				newState = 1;
+				newState = SM_STATE_ATTACK;
 			}
 			else
 			{
-				newState = 0;
+				newState = SM_STATE_IDLE;
 			}
 			break;
-		case 1: //战斗
+		case SM_STATE_ATTACK: //战斗
 			if (this._target != null)
 			{
 				// A target that leaves range is dropped, and the lock is cleared so a new attacker
@@ -121,19 +121,19 @@ public class TowerAI : MonsterAI {
 				this._target = GetATarget();
 				if (this._target != null)
 				{
-					newState = 1;
+					newState = SM_STATE_ATTACK;
 				}
 				else
 				{
-					newState = 0;
+					newState = SM_STATE_IDLE;
 				}
 			}
 			else
 			{
-				newState = 1;
+				newState = SM_STATE_ATTACK;
 			}
 			break;
-		case 2: //后摇
+		case SM_STATE_SKILL: //后摇
 			if (this._skillId != 0)
 			{
 				newState = CalculateSkillState(state);
@@ -143,18 +143,18 @@ public class TowerAI : MonsterAI {
 				
 				if (this._target != null)
 				{
-					newState = 1; //战斗
+					newState = SM_STATE_ATTACK; //战斗
 				}
 				else
 				{
-					newState = 3; //跑步
+					newState = SM_STATE_MOVE; //跑步
 				}
 			}
 			else
 			{
 				// During recovery the target is picked again each update, unless locked onto a hero's
 				// attacker, so the next attack can switch to a better enemy.
-				newState = 2; //后摇
+				newState = SM_STATE_SKILL; //后摇
 				if (!_attackingSomeOneDamageHero)
 				{
 					this._target = GetATarget();
@@ -162,7 +162,7 @@ public class TowerAI : MonsterAI {
 			}
 			break;
 		default:
-			newState = 0;
+			newState = SM_STATE_IDLE;
 			break;
 		}
 		
