@@ -169,7 +169,7 @@ public class InfiniteBattleSceneBase : NormalBattleScene {
     /// stats for the current level, then scale. HP is refilled to the new max afterwards.
     /// </summary>
     private void SetMonsterBaseAttr(MonsterRole role) {
-        if (role.BossType == 0) {
+        if (role.BossType == BossType.NO) {
             role.Attack.Base *= _grow_level;
             role.HpMax.Base *= _grow_level;
             role.Armor.Base *= _grow_level;

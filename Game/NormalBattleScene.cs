@@ -473,7 +473,7 @@ public class NormalBattleScene : SceneBase
         _monsterDead++;
         // BossType 0 counts as a normal kill and any other value counts as a boss. The boss bar is
         // hidden only for type 2, or for any boss in an expedition scene.
-        if ((role as MonsterRole).BossType == 0)
+        if ((role as MonsterRole).BossType == BossType.NO)
         {
             _killCount._normal++;
         }

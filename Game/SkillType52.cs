@@ -593,7 +593,7 @@ using UnityEngine;
 				int monsterId = monster.MonsterId;
 				// BossType 0 or 2 targets are replaced by a summon of the same monster fighting
 				// for the caster for _time, keeping its HP.
-				if(monster.BossType == 0 || monster.BossType == 2){
+				if(monster.BossType == BossType.NO || monster.BossType == 2){
 					if(!_target.isDead){
 						Vector3 forward = _target.GameView.transform.position;
 						var summonRole = MyScene.GetInstance().NowBattleScene.addSummon(forward,monsterId,5f,Role,_time);
