@@ -80,7 +80,7 @@ public class AllStarController : ControllerBase
             // its category and no later hero of that category is listed.
             catagoryList.Add(hero.category);
 
-            if (hero.cls == 4)
+            if (hero.cls == RoleType.MOBS)
             {
                 continue;
             }

@@ -145,7 +145,7 @@ public static class TipsUtils
                     int heroId = (int)items[i].content;
                     // Heroes whose cls is 4 never trigger the reveal. The loop moves on to look
                     // for another hero.
-                    if (GameConfig.heroes[heroId].cls == 4)
+                    if (GameConfig.heroes[heroId].cls == RoleType.MOBS)
                     {
                         continue;
                     }
@@ -171,7 +171,7 @@ public static class TipsUtils
                 //获取英雄id
                 if (items[i].type == (uint)RewardCommon.Reward_Type.HERO)
                 {
-                    if (GameConfig.heroes[(int)items[i].content].cls == 4)
+                    if (GameConfig.heroes[(int)items[i].content].cls == RoleType.MOBS)
                     {
                         continue;
                     }
@@ -238,7 +238,7 @@ public static class TipsUtils
                 if (!find && rewards[i].item_type == "hero")
                 {
                     int heroId = rewards[i].item_id;
-                    if (GameConfig.heroes[heroId].cls == 4)
+                    if (GameConfig.heroes[heroId].cls == RoleType.MOBS)
                     {
                         continue;
                     }
@@ -260,7 +260,7 @@ public static class TipsUtils
                 //获取英雄id
                 if (rewards[i].item_type == "hero")
                 {
-                    if (GameConfig.heroes[rewards[i].item_id].cls == 4)
+                    if (GameConfig.heroes[rewards[i].item_id].cls == RoleType.MOBS)
                     {
                         continue;
                     }

@@ -259,15 +259,15 @@ public class GearTests
         Assert.Equal("1500", Client.Label("FurnaceWin(Clone)/SpriteLeft/Background/GoldBar/Gold"));
         Client.Click("FurnaceWin(Clone)/SpriteLeft/ButtonBar/ButtonFusion");
         Client.WaitFor(list + "Mobs495102");
-        Assert.Single(Me.Heroes.FindAll(h => h.cls == 4));
+        Assert.Single(Me.Heroes.FindAll(h => h.cls == RoleType.MOBS));
         Assert.Equal(20000ul - 1500, Me.Gold);
 
         lock (GameFixture.Server.Lock) foreach (int id in new[] { 95101, 95101, 95201 }) Me.AddHero(id);
         var req = new cs_monster_compound();
-        req.uuid_list.AddRange(Me.Heroes.FindAll(h => h.cls == 4).Select(h => h.uuid));
+        req.uuid_list.AddRange(Me.Heroes.FindAll(h => h.cls == RoleType.MOBS).Select(h => h.uuid));
         SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_MONSTER_COMPOUND, req);
         Assert.True(Client.Until(() => Program.Find(Tip) != null && Client.Label(Tip) == "野怪星级不一致"));
-        Assert.Equal(4, Me.Heroes.FindAll(h => h.cls == 4).Count);
+        Assert.Equal(4, Me.Heroes.FindAll(h => h.cls == RoleType.MOBS).Count);
         Client.Click("TextTips(Clone)/Mask");
         Client.Click("FurnaceWin(Clone)/SpriteRight/ButtonPanel/ButtonClose");
     }
