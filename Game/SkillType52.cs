@@ -206,7 +206,7 @@ using UnityEngine;
 				int monsterId = monster.MonsterId;
 				// For monsters of cls 0 the target is consumed: gains are capped at four times the
 				// caster's attack and max HP, then damage equal to its HP is dealt.
-				if(GameConfig.monsters[monsterId].cls == 0){
+				if(GameConfig.monsters[monsterId].cls == Monster8Type.normal){
 					float att = _att_percent * _target.Hp;
 					att = Mathf.Min(att,_role.Attack.Value*4);
 					Status.ChangeStatus(new StatusVO("att", _role, new BuffVO(att,0,_time), null, this));
