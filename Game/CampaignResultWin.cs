@@ -166,7 +166,7 @@ public class CampaignResultWin : UnityEngine.MonoBehaviour
 		SoundManager.GetInstance().PlaySound("CSSound/Other/button-click.mp3",false);
 
 		// The paid confirmation is only offered when CheckCondition passes.
-		if(GameUtils.CheckCondition(100, 4, true))
+		if(GameUtils.CheckCondition(100, GameUtils.DIAMOND, true))
 		{
 			TipsUtils.ShowSelectTips("是否花费150钻石多抽取一次副本掉落", SelectDouble, "确定", "取消");
 		}

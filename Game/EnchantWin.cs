@@ -627,7 +627,7 @@ public class EnchantWin : MonoBehaviour
             return;
         }
         // Stops here if the player lacks the gold; the materials stay selected.
-        if (!GameUtils.CheckCondition(_goldCost, 1, true))
+        if (!GameUtils.CheckCondition(_goldCost, GameUtils.GOLD, true))
             return;
 
         cs_hero_enchant_request enchantReq = new cs_hero_enchant_request();

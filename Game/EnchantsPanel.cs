@@ -432,7 +432,7 @@ public class EnchantsPanel : MonoBehaviour
 		}
         // The gold check must use the same formula as the cost label so the preview and the check
         // agree.
-        if (!GameUtils.CheckCondition((GetTotalExp() - (int)dr.EnchantInfo[equipController._index - 1].exp) * 10, 1, true))
+        if (!GameUtils.CheckCondition((GetTotalExp() - (int)dr.EnchantInfo[equipController._index - 1].exp) * 10, GameUtils.GOLD, true))
 		{
 			return;
 		}

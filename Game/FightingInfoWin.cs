@@ -337,13 +337,13 @@ public class FightingInfoWin : MonoBehaviour
     {
         // The energy check comes after the attempts check, so a player short on both is offered
         // attempts first.
-        if (!GameUtils.CheckCondition(_energy, 2, false))
+        if (!GameUtils.CheckCondition(_energy, GameUtils.ENERGY, false))
         {
             TipsUtils.ShowBuyTips(VIPType.Energy, "你没有足够的体力,是否花费||cost||购买||num||点体力？\n（今日已购买||times||次）", 0, TipsCallBackForEnter, 1);
             return false;
         }
 
-        if (!GameUtils.CheckCondition(_level, 3, true))
+        if (!GameUtils.CheckCondition(_level, GameUtils.LEVEL, true))
         {
             return false;
         }

@@ -255,7 +255,7 @@ public class FurnaceWin : MonoBehaviour {
         if (NowDict.Count == 4)
         {
             _unit_of_mobs_upgrade_star goldConfigData = (_unit_of_mobs_upgrade_star) GameConfig.mobs_upgrade_star[NowStar + 1];
-            if (GameUtils.CheckCondition(goldConfigData.gold, 1, true))
+            if (GameUtils.CheckCondition(goldConfigData.gold, GameUtils.GOLD, true))
             {
                 isFusioning = true;
                 _effect.Play();

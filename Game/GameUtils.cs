@@ -84,7 +84,7 @@ public static class GameUtils
     /// 检查钻石，体力等等是否满足条件 type : 1为金币，2为体力，3为等级，4为钻石，5为声望值，6为功勋值，7为魔晶，8为公平竞技荣誉值, 9为天梯荣誉值, 10 威望值
     /// showTips : 当它不满足条件的时候是否需要提示
     /// </summary>
-    public static bool CheckCondition(int value, int type = 1, bool showTips = true)
+    public static bool CheckCondition(int value, int type = GOLD, bool showTips = true)
     {
         bool result = false;
         string tips = string.Empty;

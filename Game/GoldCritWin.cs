@@ -114,7 +114,7 @@ public class GoldCritWin : MonoBehaviour
             return;
         }
 
-        if (GameUtils.CheckCondition(_allDiamond, 4, true))
+        if (GameUtils.CheckCondition(_allDiamond, GameUtils.DIAMOND, true))
         {
             GameData.PLAYER_DATA.SendQuickBuy(9, (uint)_nowCount, 0);
 

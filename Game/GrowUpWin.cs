@@ -87,7 +87,7 @@ public class GrowUpWin : MonoBehaviour {
 				return;
 			}
 			
-			if(!GameUtils.CheckCondition(_buyCost, 4, true)) {
+			if(!GameUtils.CheckCondition(_buyCost, GameUtils.DIAMOND, true)) {
 				return;
 			}			
             network.cs_growth_plan_buy cs = new network.cs_growth_plan_buy();

@@ -67,13 +67,13 @@ public class ItemBuyInfoWin:MonoBehaviour{
         // listed here, the lookup throws.
         Dictionary<string, int> _costList = new Dictionary<string, int>
                                                 {
-                                                    {"Diamond", 4},
-                                                    {"Gold", 1},
-                                                    {"Honor", 5},
-                                                    {"Exploit", 6},
-                                                    {"FairHercocredit", 8},
-                                                    {"HighLadderHercocredit", 9},
-                                                    {"Prestige", 10}
+                                                    {"Diamond", GameUtils.DIAMOND},
+                                                    {"Gold", GameUtils.GOLD},
+                                                    {"Honor", GameUtils.HONOR},
+                                                    {"Exploit", GameUtils.MEDAL},
+                                                    {"FairHercocredit", GameUtils.FAIR_HERCOCREDIT},
+                                                    {"HighLadderHercocredit", GameUtils.HIGH_LADDER_HERCOCREDIT},
+                                                    {"Prestige", GameUtils.PRESTIGE}
                                                 };
        
 

@@ -130,7 +130,7 @@ public class MMShopController : ControllerBase
     {
         if (isOK)
         {
-            if (GameUtils.CheckCondition(200, 4, true))
+            if (GameUtils.CheckCondition(200, GameUtils.DIAMOND, true))
             {
                 cs_shop_common_activation msg = new cs_shop_common_activation();
                 msg.shop_flag = 2u;
@@ -144,7 +144,7 @@ public class MMShopController : ControllerBase
     {
         if (isOK)
         {
-            if (GameUtils.CheckCondition(500, 4, true))
+            if (GameUtils.CheckCondition(500, GameUtils.DIAMOND, true))
             {
                 cs_shop_common_activation msg = new cs_shop_common_activation();
                 msg.shop_flag = 3u;

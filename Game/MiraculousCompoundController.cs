@@ -770,7 +770,7 @@ public class MiraculousCompoundController : ControllerBase
         _unit_of_miraculous_compound fru = _nowPhaseFormulas[(int)_nowPhase][0];
         // Request is only sent if the gold check passes. The button is locked until SetResult
         // clears it.
-        if (GameUtils.CheckCondition(fru.cost_gold, 1, true))
+        if (GameUtils.CheckCondition(fru.cost_gold, GameUtils.GOLD, true))
         {
             _mono.SetForbidden(true);
             _isFusioning = true;

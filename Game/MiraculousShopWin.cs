@@ -51,7 +51,7 @@ public class MiraculousShopWin : MonoBehaviour
 
         // The purchase is sent only when the condition check on the offer's cost passes; otherwise
         // nothing is sent and the send flag stays clear.
-        if (GameUtils.CheckCondition(GameData.SHOP_DATA.MiraculousShopInfo.CostNum, 4))
+        if (GameUtils.CheckCondition(GameData.SHOP_DATA.MiraculousShopInfo.CostNum, GameUtils.DIAMOND))
         {
             network.cs_miraculous_shop_buy proto = new network.cs_miraculous_shop_buy();
             proto.shop_id = (uint)GameData.SHOP_DATA.MiraculousShopInfo.ShopId;

@@ -284,7 +284,7 @@ public class ShopWin : MonoBehaviour
                 SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_SHOP_DISCOUNT_BUY_REQUEST, shopRequest);
             }
             else if (GameUtils.CheckCondition(Mathf.Max(stu.Data.gold_cost, stu.Data.diamond_cost),
-                         stu.Data.gold_cost > 0 ? 1 : 4, true))
+                         stu.Data.gold_cost > 0 ? GameUtils.GOLD : GameUtils.DIAMOND, true))
             {
                 cs_shop_discount_buy_request shopRequest = new cs_shop_discount_buy_request();
                 shopRequest.buy_count = 1;
@@ -527,12 +527,12 @@ public class ShopWin : MonoBehaviour
         int costAmount = 0;
         if (GameConfig.shop_items[ssu.ID].diamond_cost > 0)
         {
-            costType = 4;
+            costType = GameUtils.DIAMOND;
             costAmount = GameConfig.shop_items[ssu.ID].diamond_cost;
         }
         else
         {
-            costType = 1;
+            costType = GameUtils.GOLD;
             costAmount = GameConfig.shop_items[ssu.ID].gold_cost;
         }
 
@@ -590,7 +590,7 @@ public class ShopWin : MonoBehaviour
 
         // Cost type 7 is checked against the score currency. shop_flag 6 routes the purchase to
         // the score shop.
-        if (GameUtils.CheckCondition(shopUnit.Cost, 7, true))
+        if (GameUtils.CheckCondition(shopUnit.Cost, GameUtils.SCORE, true))
         {
             cs_shop_common_item_buy bigShopBuy = new cs_shop_common_item_buy();
             bigShopBuy.shop_flag = 6;

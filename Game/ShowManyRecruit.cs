@@ -122,7 +122,7 @@ public class ShowManyRecruit : MonoBehaviour
 			SocketClient.GetInstance().SendProtoMsg(ProtoNameIds.CS_SHOP_DISCOUNT_BUY_REQUEST, msg);		
 			OnClose();
 		}
-		else if (GameUtils.CheckCondition(Mathf.Max(_cruitItem.gold_cost, _cruitItem.diamond_cost), (_cruitItem.gold_cost > 0 ? 1 : 4),true))
+		else if (GameUtils.CheckCondition(Mathf.Max(_cruitItem.gold_cost, _cruitItem.diamond_cost), (_cruitItem.gold_cost > 0 ? GameUtils.GOLD : GameUtils.DIAMOND),true))
 		{
 			cs_shop_discount_buy_request msg = new cs_shop_discount_buy_request();
 			msg.buy_count = 1;
@@ -156,18 +156,18 @@ public class ShowManyRecruit : MonoBehaviour
 		((HeroRecruitController)ControlerManager.GetControler(WindowNames.HeroRecruit)).Type = 4;
 		shop_items_discount_info data = GameData.SHOP_DATA.ShopDiscountItemDic[(uint)_cruitItem.id].shop_items_discount_info_s[0];
 		int tenCost = 0;
-		int tenType = 1;
+		int tenType = GameUtils.GOLD;
 		if (data.gold_cost > 0)
 		{
 			tenCost = (int)data.gold_cost;
-			tenType = 1;
+			tenType = GameUtils.GOLD;
 			if (data.eight_discount_flag != 0)
 				tenCost = tenCost * 4 / 5;
 		}
 		else
 		{
 			tenCost = (int)data.diamond_cost;
-			tenType = 4;
+			tenType = GameUtils.DIAMOND;
 			if (data.eight_discount_flag != 0)
 				tenCost = tenCost * 4 / 5;
 		}

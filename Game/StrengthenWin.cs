@@ -466,7 +466,7 @@ public class StrengthenWin : MonoBehaviour
         }
         // The request is only sent once the gold check passes. The wait window stays until the
         // callback hides it.
-        if (GameUtils.CheckCondition(_goldCost, 1, true))
+        if (GameUtils.CheckCondition(_goldCost, GameUtils.GOLD, true))
         {
             network.cs_hero_strengthen send = new network.cs_hero_strengthen();
             send.uuid_main = _mainUuid;

@@ -123,7 +123,7 @@ public class TenRecruitWin : MonoBehaviour
         ((HeroRecruitController)ControlerManager.GetControler("HeroRecruit")).Type = (int)eHeroRecruitType.HRT_HP;//这里直接影响特写的消耗类型
         shop_items_discount_info costInfo = GameData.SHOP_DATA.ShopDiscountItemDic[(uint)_controller.ItemId].shop_items_discount_info_s[0];
         int monery = 0;
-        int moneryType = 1;
+        int moneryType = GameUtils.GOLD;
         if (costInfo.gold_cost > 0)
         {
             monery = (int)costInfo.gold_cost;

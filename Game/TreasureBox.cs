@@ -147,7 +147,7 @@ public class TreasureBox : MonoBehaviour
             ShopController sc = ControlerManager.GetControler("ShopWin") as ShopController;
             // Gold is checked when gold_cost is positive, otherwise diamonds; the larger of the
             // two costs is the amount checked.
-            if (GameUtils.CheckCondition(Mathf.Max(sc.CurrentItem.gold_cost,sc.CurrentItem.diamond_cost), sc.CurrentItem.gold_cost > 0 ? 1 : 4, true))
+            if (GameUtils.CheckCondition(Mathf.Max(sc.CurrentItem.gold_cost,sc.CurrentItem.diamond_cost), sc.CurrentItem.gold_cost > 0 ? GameUtils.GOLD : GameUtils.DIAMOND, true))
             {
                 network.cs_shop_buy msg = new network.cs_shop_buy();
                 msg.id = (uint)sc.CurrentItem.id;
