@@ -49,7 +49,7 @@ public class BattleControler : ControllerBase
 
     public BattleControler()
     {
-        _waitType = 0;
+        _waitType = WindowManager.eHideNone;
         _windowPath = new string[]{
             "Windows/BattleWin.prefab",
         };

@@ -9,7 +9,7 @@ public class BattlePauseController : ControllerBase {
 
 	public BattlePauseController()
     {
-        _waitType = 0;
+        _waitType = WindowManager.eHideNone;
         _windowPath = new string[]{ 
             "Windows/BattlePauseWin.prefab",
         };

@@ -15,7 +15,7 @@ public class InfoTipsController : ControllerBase
 	private string textFalse;
     public InfoTipsController()
     {
-        _waitType = 0;
+        _waitType = WindowManager.eHideNone;
         // Prefab loaded when the window opens; the window component is attached to it in Init.
         _windowPath = new string[]//必须指出
         {

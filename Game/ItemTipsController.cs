@@ -15,7 +15,7 @@ public class ItemTipsController : ControllerBase
 	private string _title;
     public ItemTipsController()
     {
-        _waitType = 0;
+        _waitType = WindowManager.eHideNone;
         _windowPath = new string[]//必须指出
         {
             "Windows/Tips/ItemTips.prefab",

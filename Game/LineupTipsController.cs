@@ -12,7 +12,7 @@ public class LineupTipsController : ControllerBase
 	public int Type;
     public LineupTipsController()
     {
-        _waitType = 0;
+        _waitType = WindowManager.eHideNone;
         _windowPath = new string[]//必须指出
         {
             "Windows/Tips/LineupTips.prefab",

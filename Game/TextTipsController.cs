@@ -10,7 +10,7 @@ public class TextTipsController : ControllerBase
     private GameEvent.TipsCallBack _tipsCallBack;
     public TextTipsController()
     {
-        _waitType = 0;
+        _waitType = WindowManager.eHideNone;
         _windowPath = new string[]//必须指出
         {
             "Windows/Tips/TextTips.prefab",

@@ -9,7 +9,7 @@ public class UpdateNoticeController : ControllerBase
     private int _vectorTag;
     public UpdateNoticeController()
     {
-        _waitType = 0;
+        _waitType = WindowManager.eHideNone;
         // Changes the base offset, set before Init uses it.
         _vector3.y = 0;
 		_windowPath = new string[]{"Windows/UpdateNoticeWin.prefab"};
