@@ -362,7 +362,7 @@ public class ItemBagWin : MonoBehaviour
         if (item.DirectUse)
         {
             // Type 886 items are blocked once battle 12001 has been counted 10 or more times.
-            if(GameData.Def_Item.Type == 886 && GameData.BATTLE_DATA.GetBattleTimesById(12001) >= 10)
+            if(GameData.Def_Item.Type == 886 && GameData.BATTLE_DATA.GetBattleTimesById(MyBattleData.NIGHTMARE_TUITU_BASE_ID) >= MyBattleData.NIGHTMARE_MAX_TIMES)
             {
                 TipsUtils.ShowTextTips("累加效果已达上限，无法继续使用！");
                 return;
