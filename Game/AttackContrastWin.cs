@@ -199,7 +199,7 @@ public class AttackContrastWin : MonoBehaviour
     {
         if (MyScene.GetInstance().NowBattleScene != null)
         {
-            MyScene.GetInstance().SetScene(new MainScene(1));
+            MyScene.GetInstance().SetScene(new MainScene(MainSceneType.SMELTING));
             WindowManager.GetInstance().CloseWindow(typeof(AttackContrastWin).Name);
         }
         else

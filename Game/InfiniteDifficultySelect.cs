@@ -153,7 +153,7 @@ public class InfiniteDifficultySelect : MonoBehaviour
     {
         // This window is removed before the scene change, and the squad window is closed after it.
         WindowManager.GetInstance().RemoveWindow("InfiniteDifficultySelect");
-        MyScene.GetInstance().SetScene(new MainScene(1));
+        MyScene.GetInstance().SetScene(new MainScene(MainSceneType.SMELTING));
         WindowManager.GetInstance().CloseWindow("CrusadeSquadWin");
     }
 

@@ -11,7 +11,7 @@ public class InfiniteFailure : MonoBehaviour
     {
         // This window is removed before switching scene back to the main scene.
         WindowManager.GetInstance().RemoveWindow("InfiniteFailure");
-        MyScene.GetInstance().SetScene(new MainScene(1));
+        MyScene.GetInstance().SetScene(new MainScene(MainSceneType.SMELTING));
     }
 
     private void OnGoOn(GameObject btn)

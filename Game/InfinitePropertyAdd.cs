@@ -149,7 +149,7 @@ public class InfinitePropertyAdd : MonoBehaviour {
 	private void OnLeaveBattle(GameObject btn)
 	{
 		WindowManager.GetInstance().RemoveWindow("InfinitePropertyAdd");
-		MyScene.GetInstance().SetScene(new MainScene(1));
+		MyScene.GetInstance().SetScene(new MainScene(MainSceneType.SMELTING));
 	}
 
 	private void OnClose(GameObject btn)

@@ -648,7 +648,7 @@ public class NormalBattleScene : SceneBase
             SendExitMsg();
         }
         Debug.Log("Exit to main");
-        MyScene.GetInstance().SetScene(new MainScene(1));
+        MyScene.GetInstance().SetScene(new MainScene(MainSceneType.SMELTING));
     }
     public virtual bool SwapPlayerRole(int roleId)
     {
