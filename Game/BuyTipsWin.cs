@@ -53,7 +53,7 @@ public class BuyTipsWin : MonoBehaviour
 			// Below level 15 the prompt offers a VIP upgrade; at exactly 15 there is nothing to
 			// upgrade to. Above 15 no branch runs, so the label text and _shopping stay at their
 			// defaults (RECHARGE).
-			if(GameData.VIP_DATA.Level < 15)
+			if(GameData.VIP_DATA.Level < MyVIP.MAX_LEVEL)
 			{
 				// Levels 0 and 1 get the "become VIP" wording, higher levels get "upgrade VIP".
 				string keyRed = GameData.VIP_DATA.Level > 1 ? "升级" : "成为";
@@ -119,7 +119,7 @@ public class BuyTipsWin : MonoBehaviour
 				}
 				_shopping = Shopping.RECHARGE;
 			}
-			else if(GameData.VIP_DATA.Level == 15)
+			else if(GameData.VIP_DATA.Level == MyVIP.MAX_LEVEL)
 			{
 				_textTips.text = "购买次数已用完，新的VIP等级暂未开啟！";
 				_shopping = Shopping.DONOTHING;

@@ -95,12 +95,12 @@ public class GoldCritWin : MonoBehaviour
         if (!isEnough)
         {
             // Below VIP 15 the player is offered a recharge. At 15 only a tip is shown.
-            if (GameData.VIP_DATA.Level < 15)
+            if (GameData.VIP_DATA.Level < MyVIP.MAX_LEVEL)
             {
                 string tip = GameData.VIP_DATA.Level > 1 ? "升级" : "成为";
                 TipsUtils.ShowSelectTips(string.Format("金币购买次数不足，是否{0}VIP购买更多次数？", tip), OnSelectBack, "确定", "取消");
             }
-            else if (GameData.VIP_DATA.Level == 15)
+            else if (GameData.VIP_DATA.Level == MyVIP.MAX_LEVEL)
             {
                 TipsUtils.ShowTextTips("购买次数已用完，新的VIP等级暂未开啟！");
                 return;

@@ -76,8 +76,8 @@ public class RechargeWin : MonoBehaviour {
         _infoBar.Find("ExpBar/TextValue").GetComponent<UILabel>().text = GameData.VIP_DATA.Exp + "/" + GameConfig.base_vip[GameData.VIP_DATA.Level].upgrade_exp;
 
         // Level 15 is treated as the cap; the diamond cost and next-level labels are hidden there.
-        _infoBar.Find("Diamond").gameObject.SetActive(GameData.VIP_DATA.Level < 15);
-        if (GameData.VIP_DATA.Level < 15)
+        _infoBar.Find("Diamond").gameObject.SetActive(GameData.VIP_DATA.Level < MyVIP.MAX_LEVEL);
+        if (GameData.VIP_DATA.Level < MyVIP.MAX_LEVEL)
         {
             _infoBar.Find("TextNext").GetComponent<UILabel>().text = "Vip." + (GameData.VIP_DATA.Level + 1);
             _infoBar.Find("TextNeed").GetComponent<UILabel>().text = (GameConfig.base_vip[GameData.VIP_DATA.Level].upgrade_exp - GameData.VIP_DATA.Exp).ToString();

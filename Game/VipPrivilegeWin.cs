@@ -41,7 +41,7 @@ public class VipPrivilegeWin : MonoBehaviour
 		_title.text = string.Format("Vip.{0}等级特权", level);
 		// Hiding the arrows at 0 and 15 keeps OnLeft and OnRight inside the config range.
 		_buttonLeft.SetActive(level > 0);
-		_buttonRight.SetActive(level < 15);
+		_buttonRight.SetActive(level < MyVIP.MAX_LEVEL);
 		_privilege.text = GameConfig.base_vip[level].desc;
 
 		// Number of half-width characters per row: a 300-wide label with font size 20 gives 30.
