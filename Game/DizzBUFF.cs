@@ -17,7 +17,7 @@ public class DizzBUFF : BUFFBase
     protected override void Init()
     {
         // With no effect configured, a default stun effect id is used.
-        if (_effect_id == 0)
+        if (_effect_id == EffectPiecer.NoneEffectId)
         {
             _effect_id = 3004;
         }

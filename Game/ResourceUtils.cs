@@ -135,15 +135,15 @@ public static class ResourceUtils{
 		_unit_of_art_roles unit = GameConfig.art_roles[roleId];
 		
 		// A zero effect id means the role has no such effect.
-		if(unit.ballistic != 0)
+		if(unit.ballistic != EffectPiecer.NoneEffectId)
 		{
 			list.Add(GameConfig.effects[unit.ballistic].asset);
 		}
-		if(unit.hit_effect != 0)
+		if(unit.hit_effect != EffectPiecer.NoneEffectId)
 		{
 			list.Add(GameConfig.effects[unit.hit_effect].asset);
 		}
-		if(unit.sword_light != 0)
+		if(unit.sword_light != EffectPiecer.NoneEffectId)
 		{
 			list.Add(GameConfig.effects[unit.sword_light].asset);
 		}

@@ -902,7 +902,7 @@ public class RoleBase : ObjectBase
 
         // With ballistic 0 the hit lands at once. Otherwise the hit waits for a projectile, which
         // calls Hit when it arrives.
-        if (_ballistic == 0)
+        if (_ballistic == EffectPiecer.NoneEffectId)
         {
             Hit(target);
         }
@@ -1033,7 +1033,7 @@ public class RoleBase : ObjectBase
             }
         }
 
-        if (attackSpecial != AttackSpecial.DODGE && _hitEffect != 0)
+        if (attackSpecial != AttackSpecial.DODGE && _hitEffect != EffectPiecer.NoneEffectId)
         {
             EffectManager.CreateEffect(_hitEffect, target, target.GameView.transform.position + new Vector3(0, target.Height.Value / 2, 0));
         }

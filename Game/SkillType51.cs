@@ -19,7 +19,7 @@ using UnityEngine;
 			}
 			if(flag)
 			{
-				int effectId = 0;
+				int effectId = EffectPiecer.NoneEffectId;
 				if(GameConfig.skills[(int)Id].effect_target.Length > 0)
 				{
 					effectId = GameConfig.skills[(int)Id].effect_target[0];
