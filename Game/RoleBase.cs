@@ -1076,11 +1076,11 @@ public class RoleBase : ObjectBase
             }
             // Return codes follow the list in the summary: 8 means the skill is on cooldown, 16
             // means the role cannot use skills.
-            return 8;
+            return SkillManager.IN_CD;
         }
         else
         {
-            return 16;
+            return SkillManager.CAN_NOT_SKILL;
         }
     }
 

@@ -103,10 +103,10 @@ public class SkillManager
     /// <returns></returns>
     public static int Judge(int skillId, RoleBase role, RoleBase target = null, Vector3 pt = new Vector3())
     {
-        int ret = 0x00;
+        int ret = SKILL_LEGAL;
         if (!GameConfig.skills[skillId].active)
         {
-            return 0x00;
+            return SKILL_LEGAL;
         }
         if (GameConfig.skills[skillId].passivity)
         {

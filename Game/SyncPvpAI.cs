@@ -105,7 +105,7 @@ public class SyncPvpAI : PlayerAI
                         int canSkill = (int)this._role.CanSkill(skillId, target, _targetVector);
                         // Any result of 0 or 1 counts as usable; a higher bit rejects the target.
                         // The first enemy in list order that passes is returned.
-                        if ((canSkill & ~1) == 0)
+                        if ((canSkill & ~SkillManager.CanSkillCode.targetOutOfDistance) == 0)
                         {
                             return (ObjectBase)target;
                         }
