@@ -105,7 +105,7 @@ public class RewardIcon : MonoBehaviour
         switch (type)
         {
             // Literal 1 and 2 match ITEM and HERO.
-            case 1:
+            case ITEM:
                 _unit_of_items info = GameUtils.GetItemByID(id);
                 iconPath = info.icon;
                 // Only item classes 202, 203 and 205 tint the type border with the item colour;
@@ -119,7 +119,7 @@ public class RewardIcon : MonoBehaviour
                 else
                     _typeBorder.color = Color.white;
                 break;
-            case 2:
+            case HERO:
                 iconPath = GameUtils.GetHeroByID(id).icon;
                 star = GameUtils.GetHeroByID(id).star;
                 _name = GameUtils.GetHeroByID(id).name;
