@@ -968,16 +968,16 @@ public class SyncPassiveSkillIcons
 
         // Icons stack down the column in 48-unit steps, the 45 size plus the 3 gap. When the next
         // one would pass the bottom edge, layout starts a new column 48 units further out.
-        int l = -3;
-        int r = widget.height - SIZE - 3;
+        int l = -EDGE;
+        int r = widget.height - SIZE - EDGE;
         int lTrend, rTrend;
         if (mode == Mode.LEFT)
         {
-            lTrend = 3 + widget.width; rTrend = 48;
+            lTrend = EDGE + widget.width; rTrend = 48;
         }
         else
         {
-            lTrend = -48; rTrend = -3 - widget.width;
+            lTrend = -48; rTrend = -EDGE - widget.width;
         }
         int i;
 
@@ -1005,7 +1005,7 @@ public class SyncPassiveSkillIcons
                 }
                 // A new column restarts its bottom at height - EDGE - SIZE, which is the same as
                 // the first column's height - SIZE - 3, since EDGE is 3.
-                l = -3; r = widget.height - EDGE - SIZE;
+                l = -EDGE; r = widget.height - EDGE - SIZE;
             }
             else
             {
