@@ -261,7 +261,7 @@ public class FlyTextPiecer
     public static Texture2D CreateTexture(int width, int height, out int x, out int y)
     {
         int flag = (int)(System.Math.Log(width - 1) / System.Math.Log(2) + 1);
-        Texture2D tex = Object.Instantiate(_formalEmptyTextures[flag - 5]) as Texture2D;
+        Texture2D tex = Object.Instantiate(_formalEmptyTextures[flag - MIN_WIDTH_EX]) as Texture2D;
         x = (tex.width - width) / 2;
         // Vertical centering always uses a height of 32, whatever the requested height is.
         y = (tex.height - MIN_WIDTH) / 2;
