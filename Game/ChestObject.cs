@@ -7,7 +7,7 @@ using UnityEngine;
 public class ChestObject : ObjectBase {
 	protected int _chestId;
 
-	public ChestObject(Vector3 position, int id, int monsterId, int camp = 2, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles)
+	public ChestObject(Vector3 position, int id, int monsterId, int camp = Camps.MONSTER, Vector3 eulerAngles = new Vector3()) : base(id, position, eulerAngles)
 	{
 		_camp = camp;
 		_chestId = monsterId;
@@ -52,7 +52,7 @@ public class ChestObject : ObjectBase {
 		AddClickArea();
 		_gameView.AddComponent<BaseData>()._objBase = this;
 		// Layer 8 is the same layer used for monsters, so chests are picked and hit like enemies.
-		_gameView.layer = 8;
+		_gameView.layer = Layers.Monster_Layer;
 		_active = true;
 	}
 

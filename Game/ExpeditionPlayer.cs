@@ -15,7 +15,7 @@ public class ExpeditionPlayer : PlayerRole {
 
 	public ExpeditionPlayer (Vector3 position, int id, hero data, float cdOffset, ExpeditionRoleData oldData, Vector3 eulerAngles = new Vector3(), uint titleId = 0) : base(id, position, eulerAngles)
 	{
-		_camp = 1;
+		_camp = Camps.PLAYER;
 		_uuid = data.uuid;
 		_titleId = titleId;
 
@@ -26,7 +26,7 @@ public class ExpeditionPlayer : PlayerRole {
 			_data = data;
 			_gameView = new GameObject("Player" + Id);
 			_gameView.transform.position = _bornPlace;
-			_gameView.layer = 9;
+			_gameView.layer = Layers.Player_Layer;
 			_ai = new ExpeditionPlayerAI(this);
 			Active = true;
 			_skillPublicCd = 3;

@@ -23,12 +23,12 @@ public class MobaPlayer : PlayerRole {
 			GenerateHeroData(data);
 			InitializeBase();
 			_gameView.AddComponent<BaseData>()._objBase = this;						//装备BaseData组件
-			_gameView.layer = 9;													//指定player层
+			_gameView.layer = Layers.Player_Layer;													//指定player层
 			_gameView.transform.position = _bornPlace;								//指定出生地
 			_gameView.transform.eulerAngles = _bornEulerAngles;
 			InitializeGameObject(_modelName);										//生成gameObject对象
 			// Camp 1 gets the blue bar, every other camp the red one.
-			_bloodBar = new ParticleProgressBar(this, (Camp == 1) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR);
+			_bloodBar = new ParticleProgressBar(this, (Camp == Camps.PLAYER) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR);
 			Controller = new MobaPlayerController(_gameView, this, autoControlling);		//创建新的controller
 			AddModelScale(0.3f);
 			// The hero data constructor takes auto-skill from battle settings; the mirror below
@@ -59,12 +59,12 @@ public class MobaPlayer : PlayerRole {
 			//生成基础属性
 			InitializeBase();
 			_gameView.AddComponent<BaseData>()._objBase = this;						//装备BaseData组件
-			_gameView.layer = 9;													//指定player层
+			_gameView.layer = Layers.Player_Layer;													//指定player层
 			_gameView.transform.position = _bornPlace;								//指定出生地
 			_gameView.transform.eulerAngles = _bornEulerAngles;
 			InitializeGameObject(_modelName);										//生成gameObject对象
 			AddClickArea();
-			_bloodBar = new ParticleProgressBar(this, (Camp == 1) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR);
+			_bloodBar = new ParticleProgressBar(this, (Camp == Camps.PLAYER) ? ParticleProgressBarType.MOBABLUEBAR : ParticleProgressBarType.MOBAREDBAR);
 			Controller = new MobaPlayerController(_gameView, this, autoControlling);		//创建新的controller
 			AddModelScale(0.3f);
 			_ai = new MobaPlayerAI(this, true, escapeCoeff);

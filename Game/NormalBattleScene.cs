@@ -473,7 +473,7 @@ public class NormalBattleScene : SceneBase
         _monsterDead++;
         // BossType 0 counts as a normal kill and any other value counts as a boss. The boss bar is
         // hidden only for type 2, or for any boss in an expedition scene.
-        if ((role as MonsterRole).BossType == 0)
+        if ((role as MonsterRole).BossType == BossType.NO)
         {
             _killCount._normal++;
         }
@@ -648,7 +648,7 @@ public class NormalBattleScene : SceneBase
             SendExitMsg();
         }
         Debug.Log("Exit to main");
-        MyScene.GetInstance().SetScene(new MainScene(1));
+        MyScene.GetInstance().SetScene(new MainScene(MainSceneType.SMELTING));
     }
     public virtual bool SwapPlayerRole(int roleId)
     {

@@ -40,7 +40,7 @@ public class PvpPlayerRole : PlayerRole
 		}
 		// Must run after max HP is replaced so base setup sees the final value.
 		InitializeBase();
-		if (_camp == 1)
+		if (_camp == Camps.PLAYER)
 		{
 			_gameView = new GameObject("Player" + Id);
 		}
@@ -49,7 +49,7 @@ public class PvpPlayerRole : PlayerRole
 			_gameView = new GameObject("Enemy" + Id);
 		}
 		_gameView.transform.position = _bornPlace;
-		_gameView.layer = 9;
+		_gameView.layer = Layers.Player_Layer;
 		_controlling = type == 1;
 		_isMainHero = type > 0;
 		if (_controlling == true)
@@ -108,7 +108,7 @@ public class PvpPlayerRole : PlayerRole
 		// Links the view back to this role before the model and health bar are built.
 		_gameView.AddComponent<BaseData>()._objBase = this;
 		InitializeGameObject(_modelName);
-		if (_camp == 1)
+		if (_camp == Camps.PLAYER)
 		{
 			_bloodBar = new ParticleProgressBar(this, ParticleProgressBarType.PLAYERBAR);
 		}

@@ -206,7 +206,7 @@ using UnityEngine;
 				int monsterId = monster.MonsterId;
 				// For monsters of cls 0 the target is consumed: gains are capped at four times the
 				// caster's attack and max HP, then damage equal to its HP is dealt.
-				if(GameConfig.monsters[monsterId].cls == 0){
+				if(GameConfig.monsters[monsterId].cls == Monster8Type.normal){
 					float att = _att_percent * _target.Hp;
 					att = Mathf.Min(att,_role.Attack.Value*4);
 					Status.ChangeStatus(new StatusVO("att", _role, new BuffVO(att,0,_time), null, this));
@@ -593,7 +593,7 @@ using UnityEngine;
 				int monsterId = monster.MonsterId;
 				// BossType 0 or 2 targets are replaced by a summon of the same monster fighting
 				// for the caster for _time, keeping its HP.
-				if(monster.BossType == 0 || monster.BossType == 2){
+				if(monster.BossType == BossType.NO || monster.BossType == 2){
 					if(!_target.isDead){
 						Vector3 forward = _target.GameView.transform.position;
 						var summonRole = MyScene.GetInstance().NowBattleScene.addSummon(forward,monsterId,5f,Role,_time);

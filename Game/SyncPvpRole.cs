@@ -18,7 +18,7 @@ public class SyncPvpRole : PlayerRole
 		_camp = camp;
 		_uuid = data.uuid;
 		_data = data;//协议中的hero数据
-		if (_camp == 1)
+		if (_camp == Camps.PLAYER)
 			_gameView = new GameObject("Player" + Id.ToString());
 		else
 			_gameView = new GameObject("Enemy" + Id.ToString());
@@ -30,14 +30,14 @@ public class SyncPvpRole : PlayerRole
 		_hp.Value = (int)(data.hp - data.mp);	// 英雄当前的hp在现有协议的数据放置中由血量与蓝量相加得来，所以此处应有个逆运算来得到血量
 		// 初始化游戏导入体
 		_gameView.AddComponent<BaseData>()._objBase = this;
-		_gameView.layer = 9;
+		_gameView.layer = Layers.Player_Layer;
 		_gameView.transform.position = _bornPlace;
 		_gameView.transform.eulerAngles = _bornEulerAngles;
 		InitializeGameObject(_modelName);
 
 		// The blood bar is only created for a hero that is alive when spawned.
 		if (Hp > 0)
-			_bloodBar = new ParticleProgressBar(this,Camp == 1 ? ParticleProgressBarType.PLAYER_FRIEND : ParticleProgressBarType.PLAYER_ENEMY);
+			_bloodBar = new ParticleProgressBar(this,Camp == Camps.PLAYER ? ParticleProgressBarType.PLAYER_FRIEND : ParticleProgressBarType.PLAYER_ENEMY);
 
 		Controller = new SyncPlayerController(_gameView, this, false);
 		_ai = new SyncPvpAI(this, GameData.BATTLE_DATA.AutoSkill);
@@ -220,7 +220,7 @@ public class SyncPvpRole : PlayerRole
 	private void CreateFlutterWord(sc_buff_refresh msg)
 	{
 		// Numbers on camp 1 use the MON style and on other camps the HERO style.
-		FlyTextPiecer.NumbersType damageType = (Camp == 1) ? FlyTextPiecer.NumbersType.MON : FlyTextPiecer.NumbersType.HERO;
+		FlyTextPiecer.NumbersType damageType = (Camp == Camps.PLAYER) ? FlyTextPiecer.NumbersType.MON : FlyTextPiecer.NumbersType.HERO;
 		switch (msg.hit_code)
 		{
 			case enum_skill_code.CRIT:

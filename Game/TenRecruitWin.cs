@@ -82,7 +82,7 @@ public class TenRecruitWin : MonoBehaviour
         if (_nowIndex < 10)
         {
             GameObject cardObj = NGUITools.AddChild(_content.gameObject, _effect);
-            cardObj.transform.ChangeChildrenLayer(17);
+            cardObj.transform.ChangeChildrenLayer(Layers.UIEffect);
             TweenPosition tween = TweenPosition.Begin(cardObj, 0.6f, _iconList[_nowIndex].transform.localPosition);
             EventDelegate.Add(tween.onFinished, new EventDelegate.Callback(OnEffectFinished));
         }
@@ -123,7 +123,7 @@ public class TenRecruitWin : MonoBehaviour
         ((HeroRecruitController)ControlerManager.GetControler("HeroRecruit")).Type = (int)eHeroRecruitType.HRT_HP;//这里直接影响特写的消耗类型
         shop_items_discount_info costInfo = GameData.SHOP_DATA.ShopDiscountItemDic[(uint)_controller.ItemId].shop_items_discount_info_s[0];
         int monery = 0;
-        int moneryType = 1;
+        int moneryType = GameUtils.GOLD;
         if (costInfo.gold_cost > 0)
         {
             monery = (int)costInfo.gold_cost;
