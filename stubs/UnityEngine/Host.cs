@@ -41,29 +41,6 @@ namespace UnityEngine
 
         public static GameObject[] Roots() { return _roots.FindAll(g => !g._destroyed).ToArray(); }
 
-        public static void Reset()
-        {
-            _scenes.Clear();
-            _art.Clear();
-            // forgotten without callbacks
-            foreach (GameObject go in _roots.ToArray())
-                foreach (Component c in go.GetComponentsInChildren(typeof(Component), true)) { c._destroyed = true; c._gameObject._destroyed = true; }
-            _roots.Clear();
-            _behaviours.Clear();
-            _toStart.Clear();
-            _coroutines.Clear();
-            _invokes.Clear();
-            _movers.Clear();
-            Triggers.Reset();
-            _toDestroy.Clear();
-            _pendingLevel = null;
-            _inFrame = false;
-            Application.loadedLevelName = "";
-            Resources.Forget();
-            PlayerPrefs.Forget();
-            Time.Reset();
-        }
-
         public static void Frame(float deltaTime)
         {
             _inFrame = true;
@@ -200,13 +177,6 @@ namespace UnityEngine
             deltaTime = dt * timeScale;
             time += deltaTime;
             frameCount++;
-        }
-        internal static void Reset()
-        {
-            time = deltaTime = unscaledTime = unscaledDeltaTime = _levelLoadTime = 0f;
-            timeScale = 1f;
-            frameCount = 0;
-            _clock.Restart();
         }
     }
 

@@ -82,7 +82,6 @@ namespace UnityEngine
                 File.WriteAllLines(FilePath, lines);
             }
         }
-        internal static void Forget() { lock (_lock) _prefs = null; }
     }
 
     // No keyboard, mouse or touches: the game's input code runs idle.

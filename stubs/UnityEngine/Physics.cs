@@ -50,8 +50,6 @@ namespace UnityEngine
             foreach (var kv in now) _touching[kv.Key] = kv.Value;
         }
 
-        internal static void Reset() { All.Clear(); _touching.Clear(); }
-
         static void Send(string message, Collider a, Collider b)
         {
             a.gameObject.SendMessage(message, b, SendMessageOptions.DontRequireReceiver);

@@ -149,7 +149,6 @@ namespace UnityEngine
             int dot = s.IndexOf('.');
             return dot > 0 ? s.Substring(0, dot) : s;
         }
-        internal static void Forget() { _loaded.Clear(); }
     }
 
     public static class Caching
