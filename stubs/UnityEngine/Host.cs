@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 
 namespace UnityEngine
 {
@@ -191,17 +190,6 @@ namespace UnityEngine
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-
-        static string UserData()
-        {
-            string path = Path.Combine(Directory.GetCurrentDirectory(), "userData");
-            Directory.CreateDirectory(path);
-            return path;
-        }
-        public static string persistentDataPath { get { return UserData(); } }
-        public static string dataPath { get { return UserData(); } }
-        public static string streamingAssetsPath { get { return UserData(); } }
-        public static string temporaryCachePath { get { return UserData(); } }
 
         public static void LoadLevel(string name) { Host.LoadLevel(name); }
         public static void Quit() { Debug.Log("Application.Quit"); }

@@ -1,7 +1,5 @@
-// Stand-in for the Unity engine: Debug, PlayerPrefs, Input, Screen, SystemInfo, GUI bits, enums and attributes.
+// Stand-in for the Unity engine: Debug, Input, Screen, SystemInfo, GUI bits, enums and attributes.
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -28,60 +26,6 @@ namespace UnityEngine
         public static void LogException(Exception exception, Object context) { Write("Exception: ", exception); }
         public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-    }
-
-    // Kept in userData/PlayerPrefs.txt, one "key<TAB>value" a line (tabs and newlines escaped).
-    public static class PlayerPrefs
-    {
-        static readonly object _lock = new object();
-        static Dictionary<string, string> _prefs;
-
-        static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); } }
-        static Dictionary<string, string> Prefs()
-        {
-            if (_prefs != null) return _prefs;
-            _prefs = new Dictionary<string, string>();
-            if (File.Exists(FilePath))
-                foreach (string line in File.ReadAllLines(FilePath))
-                {
-                    int tab = line.IndexOf('\t');
-                    if (tab > 0) _prefs[Unescape(line.Substring(0, tab))] = Unescape(line.Substring(tab + 1));
-                }
-            return _prefs;
-        }
-        static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r"); }
-        static string Unescape(string s)
-        {
-            var b = new StringBuilder();
-            for (int i = 0; i < s.Length; i++)
-            {
-                if (s[i] != '\\' || i + 1 == s.Length) { b.Append(s[i]); continue; }
-                char c = s[++i];
-                b.Append(c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c);
-            }
-            return b.ToString();
-        }
-        static string Get(string key) { lock (_lock) return Prefs().TryGetValue(key, out string v) ? v : null; }
-        static void Set(string key, string value) { lock (_lock) { Prefs()[key] = value; Save(); } }
-
-        public static int GetInt(string key, int defaultValue = 0) { return int.TryParse(Get(key), out int v) ? v : defaultValue; }
-        public static float GetFloat(string key, float defaultValue = 0f) { return float.TryParse(Get(key), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float v) ? v : defaultValue; }
-        public static string GetString(string key, string defaultValue = "") { return Get(key) ?? defaultValue; }
-        public static void SetInt(string key, int value) { Set(key, value.ToString()); }
-        public static void SetFloat(string key, float value) { Set(key, value.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
-        public static void SetString(string key, string value) { Set(key, value ?? ""); }
-        public static bool HasKey(string key) { return Get(key) != null; }
-        public static void DeleteKey(string key) { lock (_lock) { Prefs().Remove(key); Save(); } }
-        public static void DeleteAll() { lock (_lock) { Prefs().Clear(); Save(); } }
-        public static void Save()
-        {
-            lock (_lock)
-            {
-                var lines = new List<string>();
-                foreach (var kv in Prefs()) lines.Add(Escape(kv.Key) + "\t" + Escape(kv.Value));
-                File.WriteAllLines(FilePath, lines);
-            }
-        }
     }
 
     // No keyboard, mouse or touches: the game's input code runs idle.
