@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: Component and Behaviour.
-using System;
 
 namespace UnityEngine
 {
@@ -12,37 +11,20 @@ namespace UnityEngine
         public bool active { get { return _gameObject.activeSelf; } set { _gameObject.SetActive(value); } }
         public override string name { get { return _gameObject?.name; } set { if (_gameObject != null) _gameObject.name = value; } }
         public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
-        public bool CompareTag(string t) { return _gameObject.tag == t; }
 
         // Called once the component sits on its GameObject (added or cloned), before the lifecycle.
         internal virtual void OnAdded() { }
 
         public T GetComponent<T>() { return _gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return _gameObject.GetComponent(type); }
-        public Component GetComponent(string type) { return _gameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return _gameObject.GetComponents<T>(); }
-        public Component[] GetComponents(Type type) { return _gameObject.GetComponents(type); }
         public T GetComponentInChildren<T>() { return _gameObject.GetComponentInChildren<T>(); }
-        public Component GetComponentInChildren(Type type) { return _gameObject.GetComponentInChildren(type); }
-        public T[] GetComponentsInChildren<T>() { return _gameObject.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return _gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return _gameObject.GetComponentsInChildren(type, includeInactive); }
         public T GetComponentInParent<T>() { return _gameObject.GetComponentInParent<T>(); }
-        public Component GetComponentInParent(Type type) { return _gameObject.GetComponentInParent(type); }
-
-        public void SendMessage(string methodName) { _gameObject.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { _gameObject.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { _gameObject.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { _gameObject.BroadcastMessage(methodName, value, options); }
 
         public Renderer renderer { get { return _gameObject.renderer; } }
         public Animation animation { get { return _gameObject.animation; } }
         public Camera camera { get { return _gameObject.camera; } }
         public Collider collider { get { return _gameObject.collider; } }
-        public Rigidbody rigidbody { get { return _gameObject.rigidbody; } }
-        public AudioSource audio { get { return _gameObject.audio; } }
-        public ParticleSystem particleSystem { get { return _gameObject.particleSystem; } }
-        public ParticleEmitter particleEmitter { get { return _gameObject.particleEmitter; } }
     }
 
     public class Behaviour : Component
@@ -55,7 +37,6 @@ namespace UnityEngine
             get { return _enabled; }
             set { if (_enabled != value) { _enabled = value; Refresh(); } }
         }
-        public bool isActiveAndEnabled { get { return _isOn; } }
 
         // Brings Awake/OnEnable/OnDisable in line with the object's live state.
         internal void Refresh()
