@@ -47,9 +47,7 @@ namespace UnityEngine
         {
             get { return _active && !_destroyed && (transform._parent == null || transform._parent.gameObject.activeInHierarchy); }
         }
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         internal bool IsLive { get { return !transform.root.gameObject._asset && activeInHierarchy; } }
-        public bool isStatic { get; set; }
 
         public void SetActive(bool value)
         {
@@ -65,8 +63,6 @@ namespace UnityEngine
                 if (c is Behaviour b) b.Refresh();
             foreach (Transform child in transform._children.ToArray()) child.gameObject.Activate();
         }
-
-        public bool CompareTag(string t) { return tag == t; }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type)
@@ -94,12 +90,6 @@ namespace UnityEngine
             foreach (Component c in _components)
                 if (type.IsInstanceOfType(c)) return c;
             return _placeholder && CanAdd(type) ? AddComponent(type) : null;
-        }
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in _components)
-                if (c.GetType().Name == type) return c;
-            return null;
         }
         public T[] GetComponents<T>() { return Convert<T>(GetComponents(typeof(T))); }
         public Component[] GetComponents(Type type) { return _components.FindAll(type.IsInstanceOfType).ToArray(); }
@@ -146,14 +136,7 @@ namespace UnityEngine
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-        public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
@@ -162,11 +145,6 @@ namespace UnityEngine
                     if (c is MonoBehaviour mb && !mb._destroyed) received |= mb.Receive(methodName, value);
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-            foreach (Transform child in transform._children.ToArray()) child.gameObject.BroadcastMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
         }
 
         public static GameObject Find(string name)
@@ -195,20 +173,6 @@ namespace UnityEngine
                 if (go != null) return go;
             }
             return null;
-        }
-        public static GameObject FindWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            var list = new List<GameObject>();
-            foreach (GameObject root in Host.Roots())
-                foreach (Transform t in root.GetComponentsInChildren<Transform>())
-                    if (t.gameObject.tag == tag) list.Add(t.gameObject);
-            return list.ToArray();
         }
 
         // Copies src's tree under parent (null: a new scene root); map pairs originals with copies.
