@@ -32,7 +32,6 @@ namespace UnityEngine
         {
             return Clone(original, null, t => { t.position = position; t.rotation = rotation; });
         }
-        public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, null); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null); }
 
         static Object Clone(Object original, Transform parent, Action<Transform> place)
@@ -60,29 +59,12 @@ namespace UnityEngine
             if (obj == null) return;
             Host.QueueDestroy(obj, Time.time + t);
         }
-        public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
         public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { Host.DestroyNow(obj); }
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { Host.DestroyNow(obj); }
 
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.transform.root.gameObject._keepOnLoad = true;
-        }
-
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-        public static Object FindObjectOfType(Type type)
-        {
-            Object[] all = FindObjectsOfType(type);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static Object[] FindObjectsOfType(Type type)
-        {
-            var list = new List<Object>();
-            foreach (GameObject root in Host.Roots())
-                foreach (Component c in root.GetComponentsInChildren(type, false)) list.Add(c);
-            return list.ToArray();
         }
     }
 }
