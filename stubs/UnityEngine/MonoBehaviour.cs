@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         internal bool _started, _startQueued;
         internal MethodInfo _update, _lateUpdate;
-        public bool useGUILayout = true;
 
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         static readonly Dictionary<string, MethodInfo> _methods = new Dictionary<string, MethodInfo>();
@@ -88,15 +87,6 @@ namespace UnityEngine
         }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            MethodInfo m = FindMethod(methodName, -1);
-            if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-            var e = Call(m, m.GetParameters().Length == 0 ? new object[0] : new[] { value }) as IEnumerator;
-            return e == null ? null : StartCoroutine(e, methodName);
-        }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine, null); }
         Coroutine StartCoroutine(IEnumerator routine, string methodName)
         {
             if (routine == null) return null;
@@ -110,9 +100,6 @@ namespace UnityEngine
             c.Step();
             return c;
         }
-        public void StopCoroutine(IEnumerator routine) { Host.StopCoroutines(this, c => c._routine == routine); }
-        public void StopCoroutine(Coroutine routine) { Host.StopCoroutines(this, c => c == routine); }
-        public void StopCoroutine(string methodName) { Host.StopCoroutines(this, c => c._methodName == methodName); }
         public void StopAllCoroutines() { Host.StopCoroutines(this, c => true); }
 
         public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, 0f); }
@@ -122,8 +109,6 @@ namespace UnityEngine
         }
         public void CancelInvoke() { Host._invokes.RemoveAll(i => i.Owner == (object)this); }
         public void CancelInvoke(string methodName) { Host._invokes.RemoveAll(i => i.Owner == (object)this && i.Method == methodName); }
-        public bool IsInvoking() { return Host._invokes.Exists(i => i.Owner == (object)this); }
-        public bool IsInvoking(string methodName) { return Host._invokes.Exists(i => i.Owner == (object)this && i.Method == methodName); }
 
         public static void print(object message) { Debug.Log(message); }
     }
@@ -136,12 +121,10 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { _seconds = seconds; }
     }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
     }
 
     // A running coroutine: steps its IEnumerator when what it last yielded is over.
