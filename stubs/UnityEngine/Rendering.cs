@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: colours, textures, materials, renderers, cameras and particles (values kept, nothing drawn).
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -11,29 +10,12 @@ namespace UnityEngine
         public Color(float r, float g, float b) : this(r, g, b, 1f) { }
         public static Color white { get { return new Color(1, 1, 1); } }
         public static Color black { get { return new Color(0, 0, 0); } }
-        public static Color red { get { return new Color(1, 0, 0); } }
         public static Color green { get { return new Color(0, 1, 0); } }
-        public static Color blue { get { return new Color(0, 0, 1); } }
         public static Color yellow { get { return new Color(1, 0.92156863f, 0.015686275f); } }
-        public static Color cyan { get { return new Color(0, 1, 1); } }
-        public static Color magenta { get { return new Color(1, 0, 1); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
         public static Color grey { get { return gray; } }
-        public static Color clear { get { return new Color(0, 0, 0, 0); } }
-        public static Color Lerp(Color a, Color b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-        }
-        public static Color operator +(Color a, Color b) { return new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a); }
-        public static Color operator -(Color a, Color b) { return new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a); }
-        public static Color operator *(Color a, Color b) { return new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a); }
-        public static Color operator *(Color a, float f) { return new Color(a.r * f, a.g * f, a.b * f, a.a * f); }
-        public static Color operator /(Color a, float f) { return new Color(a.r / f, a.g / f, a.b / f, a.a / f); }
         public static bool operator ==(Color a, Color b) { return a.r == b.r && a.g == b.g && a.b == b.b && a.a == b.a; }
         public static bool operator !=(Color a, Color b) { return !(a == b); }
-        public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
-        public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }
         public override bool Equals(object o) { return o is Color c && this == c; }
         public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() << 2 ^ b.GetHashCode() >> 2 ^ a.GetHashCode() >> 1; }
         public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
@@ -43,8 +25,6 @@ namespace UnityEngine
     {
         public byte r, g, b, a;
         public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        static byte B(float f) { return (byte)Math.Round(Mathf.Clamp01(f) * 255f); }
-        public static implicit operator Color32(Color c) { return new Color32(B(c.r), B(c.g), B(c.b), B(c.a)); }
         public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
         public override string ToString() { return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
     }
@@ -66,29 +46,19 @@ namespace UnityEngine
             _props = new Dictionary<string, object>(source._props);
         }
         public Shader shader { get; set; }
-        public int renderQueue { get; set; } = 2000;
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get; set; }
-        public Vector2 mainTextureScale { get; set; } = Vector2.one;
         public void SetColor(string property, Color c) { _props[property] = c; }
         public Color GetColor(string property) { return _props.TryGetValue(property, out object v) ? (Color)v : Color.white; }
         public void SetTexture(string property, Texture t) { _props[property] = t; }
         public Texture GetTexture(string property) { return _props.TryGetValue(property, out object v) ? (Texture)v : null; }
-        public void SetFloat(string property, float f) { _props[property] = f; }
-        public float GetFloat(string property) { return _props.TryGetValue(property, out object v) ? (float)v : 0f; }
-        public bool HasProperty(string property) { return true; }
     }
 
     public class Texture : Object
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
     }
-    public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum TextureWrapMode { Repeat, Clamp }
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, PVRTC_RGB2 = 30, PVRTC_RGBA2, PVRTC_RGB4, PVRTC_RGBA4, ETC_RGB4 = 34 }
 
     // Keeps its pixels; Apply uploads nothing.
@@ -108,7 +78,6 @@ namespace UnityEngine
         public TextureFormat format { get; private set; }
         public Color GetPixel(int x, int y) { return Pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
         public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) Pixels[y * width + x] = c; }
-        public Color[] GetPixels() { return (Color[])Pixels.Clone(); }
         public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
         {
             var r = new Color[blockWidth * blockHeight];
@@ -116,28 +85,23 @@ namespace UnityEngine
                 for (int i = 0; i < blockWidth; i++) r[j * blockWidth + i] = GetPixel(x + i, y + j);
             return r;
         }
-        public void SetPixels(Color[] colors) { SetPixels(0, 0, width, height, colors); }
         public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
         {
             for (int j = 0; j < blockHeight; j++)
                 for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
         }
         public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
     }
 
     public class Renderer : Component
     {
         Material[] _materials = new Material[0];
         public bool enabled { get; set; } = true;
-        public bool isVisible { get { return false; } }
-        public int sortingOrder { get; set; }
         public Material material
         {
             get { if (_materials.Length == 0) _materials = Blanks(); return _materials[0]; }
             set { if (_materials.Length == 0) _materials = new[] { value }; else _materials[0] = value; }
         }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
         // Missing art: a placeholder's renderer draws with blank materials on blank textures, as
         // many as its art might have (the code reads up to six of one renderer).
         Material[] Blanks()
@@ -157,25 +121,20 @@ namespace UnityEngine
             get { if (_materials.Length == 0) _materials = Blanks(); return _materials; }
             set { _materials = value ?? new Material[0]; }
         }
-        public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
     public class MeshRenderer : Renderer { }
     public class SkinnedMeshRenderer : Renderer { }
     public class ParticleSystemRenderer : Renderer
     {
         public float lengthScale { get; set; } = 2f;
-        public float velocityScale { get; set; }
     }
 
     public class AnimationCurve
     {
         public AnimationCurve() { }
-        public float Evaluate(float time) { return 0f; }
     }
     public class Gradient
     {
-        public Color Evaluate(float time) { return Color.white; }
     }
 
     public class Camera : Behaviour
@@ -188,8 +147,6 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public float depth;
         public int cullingMask = -1;
-        public Color backgroundColor;
-        public CameraClearFlags clearFlags;
         public Rect rect = new Rect(0, 0, 1, 1);
 
         internal override void OnAdded() { _cameras.Add(this); }
@@ -211,7 +168,6 @@ namespace UnityEngine
             }
         }
         public static Camera[] allCameras { get { _cameras.RemoveAll(c => c._destroyed); return _cameras.FindAll(c => c._isOn).ToArray(); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
 
         public float aspect { get { return pixelWidth / (float)pixelHeight; } }
         public int pixelWidth { get { return (int)(Screen.width * rect.width); } }
@@ -239,17 +195,13 @@ namespace UnityEngine
         }
         public Vector3 ScreenToWorldPoint(Vector3 s) { return ViewportToWorldPoint(ScreenToViewportPoint(s)); }
         public Vector3 ScreenToViewportPoint(Vector3 s) { return new Vector3(s.x / pixelWidth, s.y / pixelHeight, s.z); }
-        public Vector3 ViewportToScreenPoint(Vector3 v) { return new Vector3(v.x * pixelWidth, v.y * pixelHeight, v.z); }
         public Ray ScreenPointToRay(Vector3 s)
         {
             Vector3 v = ScreenToViewportPoint(s);
             Vector3 near = ViewportToWorldPoint(new Vector3(v.x, v.y, nearClipPlane)), far = ViewportToWorldPoint(new Vector3(v.x, v.y, nearClipPlane + 1f));
             return new Ray(near, far - near);
         }
-        public Ray ViewportPointToRay(Vector3 v) { return ScreenPointToRay(ViewportToScreenPoint(v)); }
-        public void Render() { }
     }
-    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
 
     public class ParticleSystem : Component
     {
@@ -257,20 +209,12 @@ namespace UnityEngine
         public float startLifetime = 5f;
         public float startDelay;
         public float startSize = 1f;
-        public float startSpeed = 5f;
-        public float startRotation;
-        public Color startColor = Color.white;
         public float emissionRate = 10f;
-        public float duration = 5f;
         public bool loop = true;
-        public bool playOnAwake = true;
         public float playbackSpeed = 1f;
         public ParticleSystemSimulationSpace simulationSpace;
-        public bool enableEmission = true;
         public int maxParticles = 1000;
 
-        public bool isPlaying { get { return _playedAt >= 0 && (loop || Time.time - _playedAt < startDelay + duration + startLifetime); } }
-        public bool isStopped { get { return !isPlaying; } }
         public bool isPaused { get; private set; }
         public void Play() { Play(true); }
         public void Play(bool withChildren)
@@ -285,19 +229,12 @@ namespace UnityEngine
             _playedAt = -1f;
             if (withChildren) foreach (Transform t in transform) foreach (ParticleSystem p in t.gameObject.GetComponentsInChildren<ParticleSystem>(true)) p.Stop(false);
         }
-        public void Pause() { isPaused = true; }
-        public void Clear() { }
         public void Clear(bool withChildren) { }
-        public void Simulate(float t) { }
-        public void Emit(int count) { }
-        public int particleCount { get { return 0; } }
     }
     public enum ParticleSystemSimulationSpace { Local, World }
 
     public class ParticleEmitter : Component
     {
         public bool emit = true;
-        public bool enabled = true;
-        public void ClearParticles() { }
     }
 }
