@@ -10,7 +10,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
         internal override void OnAdded() { Triggers.All.Add(this); }
     }
 
@@ -18,7 +17,7 @@ namespace UnityEngine
     // objects, one at least a trigger and one at least on a Rigidbody (of its object or a parent),
     // not on the same Rigidbody, on layers that meet, get OnTriggerEnter(other) when they start to overlap and
     // OnTriggerExit(other) when they stop. A box (a plain Collider is a unit box) turns with its
-    // object; a sphere, capsule or mesh is an upright cylinder.
+    // object; a sphere or capsule is an upright cylinder.
     internal static class Triggers
     {
         internal static readonly List<Collider> All = new List<Collider>();
@@ -131,25 +130,18 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public int direction { get; set; } = 1;
     }
-    public class MeshCollider : Collider { }
 
     public class Rigidbody : Component
     {
         public bool useGravity { get; set; } = true;
         public bool isKinematic { get; set; }
-        public float mass { get; set; } = 1f;
-        public Vector3 velocity { get; set; }
     }
 
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
-        public float distance { get; set; }
         public Collider collider { get; set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
     // Nothing is there to hit. Layers may be set not to meet (the project's physics settings).
@@ -160,13 +152,7 @@ namespace UnityEngine
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { _ignored[layer1, layer2] = _ignored[layer2, layer1] = ignore; }
         public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return _ignored[layer1, layer2]; }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
     }
 
     [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
@@ -177,11 +163,8 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float height { get; set; } = 2f;
         public float radius { get; set; } = 0.5f;
-        public float slopeLimit { get; set; } = 45f;
-        public float stepOffset { get; set; } = 0.3f;
         public bool isGrounded { get { return true; } }
         public Vector3 velocity { get; private set; }
-        public CollisionFlags collisionFlags { get { return CollisionFlags.Below; } }
 
         public CollisionFlags Move(Vector3 motion)
         {
@@ -189,14 +172,6 @@ namespace UnityEngine
             transform.position += motion;
             velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
             return CollisionFlags.Below;
-        }
-        public bool SimpleMove(Vector3 speed)
-        {
-            if (!enabled) return false;
-            speed.y = 0;
-            transform.position += speed * Time.deltaTime;
-            velocity = speed;
-            return true;
         }
     }
 
@@ -207,14 +182,12 @@ namespace UnityEngine
     {
         public NavMeshPathStatus status { get; internal set; } = NavMeshPathStatus.PathInvalid;
         public Vector3[] corners { get; internal set; } = new Vector3[0];
-        public void ClearCorners() { corners = new Vector3[0]; status = NavMeshPathStatus.PathInvalid; }
     }
 
     public struct NavMeshHit
     {
         public Vector3 position { get; set; }
         public Vector3 normal { get; set; }
-        public float distance { get; set; }
         public bool hit { get; set; }
     }
 
@@ -245,27 +218,15 @@ namespace UnityEngine
         public float stoppingDistance;
         public float radius = 0.5f;
         public float height = 2f;
-        public float baseOffset;
-        public bool autoBraking = true;
         public bool updatePosition = true;
         public bool updateRotation = true;
         public int walkableMask = -1;
         public int areaMask = -1;
-        public int avoidancePriority = 50;
         public ObstacleAvoidanceType obstacleAvoidanceType = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
 
         internal override void OnAdded() { Host._movers.Add(this); _destination = transform.position; }
 
-        public Vector3 destination { get { return _destination; } set { SetDestination(value); } }
         public Vector3 velocity { get; set; }
-        public Vector3 nextPosition { get { return transform.position; } set { } }
-        public Vector3 steeringTarget { get { return destination; } }
-        public bool hasPath { get { return _hasPath; } }
-        public bool pathPending { get { return false; } }
-        public bool isOnNavMesh { get { return true; } }
-        public bool isStopped { get { return _stopped; } set { _stopped = value; } }
-        public NavMeshPathStatus pathStatus { get { return NavMeshPathStatus.PathComplete; } }
-        public float remainingDistance { get { return Vector3.Distance(transform.position, _destination); } }
 
         public bool SetDestination(Vector3 target)
         {
@@ -276,11 +237,7 @@ namespace UnityEngine
         }
         public bool CalculatePath(Vector3 targetPosition, NavMeshPath path) { return NavMesh.CalculatePath(transform.position, targetPosition, areaMask, path); }
         public void Stop() { _stopped = true; velocity = Vector3.zero; }
-        public void Stop(bool stopUpdates) { Stop(); }
-        public void Resume() { _stopped = false; }
-        public void ResetPath() { _hasPath = false; velocity = Vector3.zero; }
         public void Move(Vector3 offset) { transform.position += offset; }
-        public bool Warp(Vector3 position) { transform.position = position; _hasPath = false; return true; }
 
         void IMover.Tick(float dt)
         {
@@ -305,6 +262,5 @@ namespace UnityEngine
     {
         public float radius = 0.5f;
         public float height = 2f;
-        public bool carving;
     }
 }
