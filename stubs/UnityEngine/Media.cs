@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: sound (AudioSource, AudioClip, Microphone), Font, TextAsset and Animation (timed states, nothing played).
+// Stand-in for the Unity engine: sound (AudioSource, AudioClip, Microphone), Font and Animation (timed states, nothing played).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,19 +34,13 @@ namespace UnityEngine
         float _playedAt = -1f;
         public AudioClip clip;
         public float volume = 1f;
-        public float pitch = 1f;
         public bool loop;
-        public bool mute;
-        public bool playOnAwake = true;
 
         public bool isPlaying { get { return _playedAt >= 0 && clip != null && (loop || Time.time - _playedAt < clip.length); } }
-        public float time { get { return isPlaying ? Time.time - _playedAt : 0f; } set { } }
         public void Play() { _playedAt = Time.time; }
-        public void Play(ulong delay) { Play(); }
         public void Stop() { _playedAt = -1f; }
         public void Pause() { _playedAt = -1f; }
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 
     // No recording devices.
@@ -59,17 +53,9 @@ namespace UnityEngine
             return null;
         }
         public static void End(string deviceName) { }
-        public static bool IsRecording(string deviceName) { return false; }
-        public static int GetPosition(string deviceName) { return 0; }
     }
 
     public class Font : Object { }
-
-    public class TextAsset : Object
-    {
-        public string text { get { return ""; } }
-        public byte[] bytes { get { return new byte[0]; } }
-    }
 
     public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
@@ -92,8 +78,6 @@ namespace UnityEngine
         public float length { get; internal set; } = 1f;
         public WrapMode wrapMode { get; set; }
         public bool enabled { get; set; }
-        public float weight { get; set; } = 1f;
-        public int layer { get; set; }
         public AnimationClip clip { get; internal set; }
 
         internal bool Loops { get { WrapMode m = wrapMode == WrapMode.Default ? _owner.wrapMode : wrapMode; return m == WrapMode.Loop || m == WrapMode.PingPong || m == WrapMode.ClampForever; } }
@@ -109,7 +93,6 @@ namespace UnityEngine
             get { return _start < 0 ? 0f : Math.Max(0f, Time.time - _start) * _speed; }
             set { if (_start >= 0) _start = Time.time - (_speed == 0 ? 0 : value / _speed); }
         }
-        public float normalizedTime { get { return length == 0 ? 0 : time / length; } set { time = value * length; } }
         internal float End { get { return Loops ? float.MaxValue : _start + (_speed == 0 ? float.MaxValue : length / Math.Abs(_speed)); } }
     }
 
@@ -120,7 +103,6 @@ namespace UnityEngine
         AnimationClip[] _clips = new AnimationClip[0];
         public WrapMode wrapMode = WrapMode.Default;
         public AnimationClip clip;
-        public bool playAutomatically = true;
 
         // A placeholder model has every state it is asked for, each 1 s long.
         public AnimationState this[string name]
@@ -148,7 +130,6 @@ namespace UnityEngine
             _clips[_clips.Length - 1] = new AnimationClip { name = newName, length = clip.length, wrapMode = clip.wrapMode };
             _states.Remove(newName);
         }
-        public int GetClipCount() { return GetStates().Count; }
         public IEnumerator GetEnumerator() { return GetStates().GetEnumerator(); }
         List<AnimationState> GetStates()
         {
@@ -160,7 +141,6 @@ namespace UnityEngine
         public bool IsPlaying(string name) { return _states.TryGetValue(name, out AnimationState s) && s.Playing; }
 
         public bool Play() { return clip != null && Play(clip.name); }
-        public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
         public bool Play(string animation, PlayMode mode)
         {
@@ -172,8 +152,6 @@ namespace UnityEngine
             return true;
         }
         public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation); }
         public AnimationState PlayQueued(string animation) { return PlayQueued(animation, QueueMode.CompleteOthers); }
         public AnimationState PlayQueued(string animation, QueueMode queue)
         {
@@ -188,8 +166,5 @@ namespace UnityEngine
             return s;
         }
         public void Stop() { foreach (AnimationState s in _states.Values) s._start = -1f; }
-        public void Stop(string name) { if (_states.TryGetValue(name, out AnimationState s)) s._start = -1f; }
-        public void Rewind() { foreach (AnimationState s in _states.Values) if (s._start >= 0) s._start = Time.time; }
-        public void Sample() { }
     }
 }
