@@ -28,7 +28,6 @@ namespace UnityEngine
 
         // An asset bundle: the art is missing, so whatever the read gives, the bundle is a placeholder.
         public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url, null, true); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url, null, true); }
 
         async Task Fetch(byte[] postData)
         {
@@ -61,7 +60,6 @@ namespace UnityEngine
         public string url { get; private set; }
         public bool isDone { get { return _done; } }
         public float progress { get { return _done ? 1f : 0f; } }
-        public int bytesDownloaded { get { return _done && _bytes != null ? _bytes.Length : 0; } }
         public string error { get { return _done ? _error : null; } }
         public byte[] bytes { get { return _done && _bytes != null ? _bytes : new byte[0]; } }
         public string text
@@ -93,9 +91,6 @@ namespace UnityEngine
         internal AssetBundle(string name) { this.name = name; }
 
         public Object mainAsset { get { return _mainAsset ?? (_mainAsset = Keep(GameObject.Placeholder(name))); } }
-        public Object Load(string name) { return Keep(GameObject.Placeholder(Resources.LastSegment(name))); }
-        public Object Load(string name, Type type) { return Keep(Resources.Blank(Resources.LastSegment(name), type)); }
-        public bool Contains(string name) { return true; }
         Object Keep(Object o) { _loaded.Add(o); return o; }
 
         public void Unload(bool unloadAllLoadedObjects)
@@ -122,7 +117,6 @@ namespace UnityEngine
             return o;
         }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-        public static void UnloadAsset(Object asset) { }
 
         internal static Object Blank(string name, Type type)
         {
@@ -155,6 +149,5 @@ namespace UnityEngine
     {
         public static bool enabled { get { return true; } set { } }
         public static bool ready { get { return true; } }
-        public static bool CleanCache() { return true; }
     }
 }
