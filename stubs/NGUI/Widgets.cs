@@ -1,4 +1,4 @@
-// Stand-in for NGUI: widgets (UIRect, UIWidget, UILabel, UISprite, UITexture), UIAtlas, UIPanel, UIRoot.
+// Stand-in for NGUI: widgets (UIRect, UIWidget, UILabel, UISprite), UIAtlas, UIPanel, UIRoot.
 // Widgets keep the values set on them and draw nothing.
 using System.Collections.Generic;
 using UnityEngine;
@@ -83,15 +83,9 @@ public class UISprite : UIWidget
     public float fillAmount { get { return _fillAmount; } set { _fillAmount = Mathf.Clamp01(value); } }
 }
 
-public class UITexture : UIWidget
-{
-    public Texture mainTexture;
-}
-
 public class UISpriteData
 {
     public string name;
-    public int x, y, width, height;
 }
 
 public class UIAtlas : MonoBehaviour
@@ -117,7 +111,6 @@ public class UIPanel : UIRect
     [SerializeField] float _alpha = 1f;
     [SerializeField] Vector4 _clipRange = new Vector4(0f, 0f, 300f, 200f);
     [SerializeField] bool _clipped;
-    public int depth;
     public Vector2 clipOffset;
 
     public override float alpha { get { return _alpha; } set { _alpha = Mathf.Clamp01(value); } }
