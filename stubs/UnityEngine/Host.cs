@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 
 namespace UnityEngine
 {
@@ -40,29 +39,6 @@ namespace UnityEngine
         }
 
         public static GameObject[] Roots() { return _roots.FindAll(g => !g._destroyed).ToArray(); }
-
-        public static void Reset()
-        {
-            _scenes.Clear();
-            _art.Clear();
-            // forgotten without callbacks
-            foreach (GameObject go in _roots.ToArray())
-                foreach (Component c in go.GetComponentsInChildren(typeof(Component), true)) { c._destroyed = true; c._gameObject._destroyed = true; }
-            _roots.Clear();
-            _behaviours.Clear();
-            _toStart.Clear();
-            _coroutines.Clear();
-            _invokes.Clear();
-            _movers.Clear();
-            Triggers.Reset();
-            _toDestroy.Clear();
-            _pendingLevel = null;
-            _inFrame = false;
-            Application.loadedLevelName = "";
-            Resources.Forget();
-            PlayerPrefs.Forget();
-            Time.Reset();
-        }
 
         public static void Frame(float deltaTime)
         {
@@ -188,9 +164,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float smoothDeltaTime { get { return deltaTime; } }
-        public static float timeSinceLevelLoad { get { return time - _levelLoadTime; } }
         public static float realtimeSinceStartup { get { return (float)_clock.Elapsed.TotalSeconds; } }
 
         internal static void Advance(float dt)
@@ -201,46 +174,19 @@ namespace UnityEngine
             time += deltaTime;
             frameCount++;
         }
-        internal static void Reset()
-        {
-            time = deltaTime = unscaledTime = unscaledDeltaTime = _levelLoadTime = 0f;
-            timeScale = 1f;
-            frameCount = 0;
-            _clock.Restart();
-        }
     }
 
     public static class Application
     {
         public static string loadedLevelName { get; internal set; } = "";
         public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
-        public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return false; } }
-        public static string version { get { return "1.0"; } }
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
-        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-
-        static string UserData()
-        {
-            string path = Path.Combine(Directory.GetCurrentDirectory(), "userData");
-            Directory.CreateDirectory(path);
-            return path;
-        }
-        public static string persistentDataPath { get { return UserData(); } }
-        public static string dataPath { get { return UserData(); } }
-        public static string streamingAssetsPath { get { return UserData(); } }
-        public static string temporaryCachePath { get { return UserData(); } }
 
         public static void LoadLevel(string name) { Host.LoadLevel(name); }
         public static void Quit() { Debug.Log("Application.Quit"); }
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
         public static bool HasUserAuthorization(UserAuthorization mode) { return false; }
-        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return new AsyncOperation(); }
     }
 
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
     public enum UserAuthorization { WebCam = 1, Microphone = 2 }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 }
