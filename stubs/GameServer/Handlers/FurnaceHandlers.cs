@@ -29,7 +29,7 @@ namespace GameServer
                 foreach (string uuid in req.uuid_list)
                 {
                     hero h = p.FindHero(uuid);
-                    if (h != null && h.cls == (uint)enum_hero_cls.TREASURE && !mobs.Contains(h)) mobs.Add(h);
+                    if (h != null && h.cls == RoleType.MOBS && !mobs.Contains(h)) mobs.Add(h);
                 }
                 uint star = mobs.Count > 0 ? mobs[0].star : 0;
                 int next = mobs.Count == 4 ? Next(mobs[0], star + 1) : 0;
@@ -53,10 +53,10 @@ namespace GameServer
         private static int Next(hero first, uint star)
         {
             int same = (int)(GameConfig.heroes[(int)first.id].category * 100 + star);
-            if (GameConfig.heroes.ContainsKey(same) && GameConfig.heroes[same].cls == (int)enum_hero_cls.TREASURE) return same;
+            if (GameConfig.heroes.ContainsKey(same) && GameConfig.heroes[same].cls == RoleType.MOBS) return same;
             foreach (_unit_of_heroes row in GameConfig.heroes.Values)
             {
-                if (row.cls == (int)enum_hero_cls.TREASURE && row.star == star) return row.id;
+                if (row.cls == RoleType.MOBS && row.star == star) return row.id;
             }
             return 0;
         }

@@ -207,7 +207,7 @@ namespace GameServer
             _unit_of_hero_strengthen row = h == null ? null : GameConfig.hero_strengthen[(int)h.lv2];
             _unit_of_hero_strengthen next = h == null || !GameConfig.hero_strengthen.ContainsKey((int)h.lv2 + 1) ? null : GameConfig.hero_strengthen[(int)h.lv2 + 1];
             string err = next == null ? "英雄已经最强大了！" : h.phase < next.phase ? "英雄需要升阶后才能继续强化啦！"
-                : subs.Count == 0 || subs.Count > 4 || subs.Exists(m => m == null || m == h || m.cls != (uint)enum_hero_cls.TREASURE) ? "请放入副卡"
+                : subs.Count == 0 || subs.Count > 4 || subs.Exists(m => m == null || m == h || m.cls != RoleType.MOBS) ? "请放入副卡"
                 : !p.PayGold(row.gold) ? "金币不足" : null;
             if (err != null)
             {
@@ -283,7 +283,7 @@ namespace GameServer
                 if (h != null && r.Value.requir[1] == h.star) { row = r.Value; back.flag = (uint)(int)r.Key; }
             }
             int next = h == null ? 0 : GameConfig.heroes[(int)h.id].category * 100 + (int)h.star + 1;
-            back.result = h == null || h.cls == (uint)enum_hero_cls.TREASURE ? 1u : row == null || !GameConfig.heroes.ContainsKey(next) ? 4u
+            back.result = h == null || h.cls == RoleType.MOBS ? 1u : row == null || !GameConfig.heroes.ContainsKey(next) ? 4u
                 : h.lv < row.requir[0] || h.phase < row.requir[2] ? 2u : 0u;
             for (int i = 0; back.result == 0 && i < row.cost_type.Length; i++)
             {
@@ -312,7 +312,7 @@ namespace GameServer
         static string Talent(Player p, string uuid, int itemId, bool choose)
         {
             hero h = p.FindHero(uuid ?? "");
-            if (h == null || h.cls == (uint)enum_hero_cls.TREASURE) return "英雄不存在";
+            if (h == null || h.cls == RoleType.MOBS) return "英雄不存在";
             if (!choose)
             {
                 if (!h.talents.Remove((uint)itemId)) return "英雄没有该天赋";

@@ -297,12 +297,12 @@ namespace GameServer
             return result;
         }
 
-        /// <summary>The first one-star hero of class TREASURE.</summary>
+        /// <summary>The first one-star mob (hero class RoleType.MOBS).</summary>
         private static int GuideTreasure()
         {
             foreach (_unit_of_heroes row in GameConfig.heroes.Values)
             {
-                if (row.cls == (int)enum_hero_cls.TREASURE && row.star == 1) return row.id;
+                if (row.cls == RoleType.MOBS && row.star == 1) return row.id;
             }
             return 0;
         }

@@ -117,7 +117,7 @@ namespace GameServer
         static hero Best(Player p)
         {
             hero best = null;
-            foreach (hero h in p.Heroes) if (h.cls != (uint)enum_hero_cls.TREASURE && (best == null || h.fighting > best.fighting)) best = h;
+            foreach (hero h in p.Heroes) if (h.cls != RoleType.MOBS && (best == null || h.fighting > best.fighting)) best = h;
             return best;
         }
 
@@ -305,7 +305,7 @@ namespace GameServer
         {
             foreach (_unit_of_heroes row in GameConfig.heroes.Values)
             {
-                if (row.cls == (int)enum_hero_cls.TREASURE && row.star == star) return row.id;
+                if (row.cls == RoleType.MOBS && row.star == star) return row.id;
             }
             return 0;
         }
