@@ -144,7 +144,6 @@ namespace UnityEngine
             foreach (GameObject go in Roots())
                 if (!go._keepOnLoad) DestroyNow(go);
             Application.loadedLevelName = name;
-            Time._levelLoadTime = Time.time;
             if (_scenes.TryGetValue(name, out Action build)) build();
             else Debug.LogError("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
         }
@@ -156,7 +155,6 @@ namespace UnityEngine
     public static class Time
     {
         static readonly Stopwatch _clock = Stopwatch.StartNew();
-        internal static float _levelLoadTime;
 
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }

@@ -86,8 +86,7 @@ namespace UnityEngine
             if (m != null && Call(m) is IEnumerator e) StartCoroutine(e);
         }
 
-        public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
-        Coroutine StartCoroutine(IEnumerator routine, string methodName)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) return null;
             if (_gameObject == null || !_gameObject.IsLive)
@@ -95,7 +94,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
                 return null;
             }
-            var c = new Coroutine(this, routine, methodName);
+            var c = new Coroutine(this, routine);
             Host._coroutines.Add(c);
             c.Step();
             return c;
@@ -132,18 +131,16 @@ namespace UnityEngine
     {
         internal readonly MonoBehaviour _owner;
         internal readonly IEnumerator _routine;
-        internal readonly string _methodName;
         internal object _wait;
         Coroutine _waiter;
         internal float _resumeAt;
         internal int _lastFrame;
         internal bool _done;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             _owner = owner;
             _routine = routine;
-            _methodName = methodName;
         }
 
         internal bool Ready
