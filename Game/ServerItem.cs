@@ -50,12 +50,12 @@ public class ServerItem : MonoBehaviour
     }
 
     /// <summary>
-    /// Copies another item's display and connection data, except _serverName; a click on the copy
-    /// passes whatever _serverName it already held.
+    /// Copies another item's display, name and connection data.
     /// </summary>
     public void SetInfo(ServerItem otherItem, SelectOver callBack)
     {
         _id = otherItem._id;
+        _serverName = otherItem._serverName;
         _newTag.enabled = otherItem._newTag.enabled;
         _textName.text = otherItem._textName.text;
         _textName.gameObject.SetActive(true);
