@@ -104,17 +104,20 @@ public class ServerItem : MonoBehaviour
     }
 
     /// <summary>
-    /// This overwrites the global connection settings and the player's server. A blank or
-    /// non-numeric _id, such as on a default item, makes int.Parse throw.
+    /// This overwrites the global connection settings and the player's server. An item with no
+    /// server (a default one, or one never set) only passes the click to its callback.
     /// </summary>
     public void OnItemClick(GameObject button)
     {
-        BaseConfig.IP = _ip;
-        BaseConfig.port = _port;
-        BaseConfig.HttpPort = _httpPort;
-        EngineManager.GetInstance().HasServerId = true;
-        GameData.PLAYER_DATA.ServerId = int.Parse(_id);
-        GameData.PLAYER_DATA.ServerName = _serverName;
+        if (!string.IsNullOrEmpty(_ip))
+        {
+            BaseConfig.IP = _ip;
+            BaseConfig.port = _port;
+            BaseConfig.HttpPort = _httpPort;
+            EngineManager.GetInstance().HasServerId = true;
+            GameData.PLAYER_DATA.ServerId = int.Parse(_id);
+            GameData.PLAYER_DATA.ServerName = _serverName;
+        }
         if (_selectOverCallBack != null)
         {
             _selectOverCallBack(_id, _serverName);

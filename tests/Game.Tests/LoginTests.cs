@@ -77,4 +77,21 @@ public class LoginTests
         Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Select/RecentlyLogin/TextName"));
         Assert.Equal(GameFixture.Server.TcpPort, BaseConfig.port);
     }
+
+    // With no saved server (a first start) the first server is chosen: the login window's row
+    // gives the player its name, and the list's blank "recently" row changes nothing.
+    [Fact]
+    public void FirstStartServerRows()
+    {
+        Client.EnterCity();
+        EngineManager.GetInstance().Message.SetAttribute("serverid", "");
+        Client.ToLogin();
+        Client.Until(() => Program.Find(win + "LoadMask") == null, 10);
+        Client.Click(win + "Select/RecentlyLogin");
+        Assert.Equal(GameServer.Server.ServerName, GameData.PLAYER_DATA.ServerName);
+        Client.Click(win + "ServerList/RecentlyLogin");
+        Assert.Equal(GameFixture.Server.TcpPort, BaseConfig.port);
+        Client.Click(win + "ServerList/SubPanel/GridList/ServerItem(Clone)");
+        Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Select/RecentlyLogin/TextName"));
+    }
 }
