@@ -65,11 +65,9 @@ public class UpdateUtils : MonoBehaviour {
 					// missing files get copied.
 					StartCoroutine(DownLoad(LocalConfigUrl+"version.txt",(localVersion)=>{
 						RemoveVersionFile(localVersion.text,CopyVersion);
-						if(CopyVersion.Count>0){
-							StateFun(1);
-						}else{
-							StateFun(0);
-						}
+						// GameConfig.xml, copied last, is still missing, so a copy that stopped after
+						// every listed file is resumed too.
+						StateFun(1);
 					}));
 				}else if(CopyVersion.Count>0){
 					StateFun(1);
@@ -84,7 +82,7 @@ public class UpdateUtils : MonoBehaviour {
 	/// <summary>
 	/// 拷贝文件,通过循环方式拷贝
 	/// </summary>
-	/// <param name="StateFun"></param>
+	/// <param name="StateFun">0 once every file is copied, 1 if a file failed to load and the copy stopped there</param>
 	public void CopyFile(CheckState StateFun){
 		step=2;
 		if(uiLabel!=null){
@@ -116,6 +114,12 @@ public class UpdateUtils : MonoBehaviour {
 		// The next file starts only from inside this callback, so copying is strictly one file at
 		// a time.
 		StartCoroutine(DownLoad(ClientConfigUrl+file,(w)=>{
+			// A file that failed to load is neither written nor recorded, and the copy stops there:
+			// GameConfig.xml, copied last, stays missing, so the next start copies this file again.
+			if(w.error!=null){
+				DownStateFun(1);
+				return;
+			}
 			FileInfo f=new FileInfo(LocalPath+file);
 			Stream s=f.Create();
 			s.Write(w.bytes,0,w.bytes.Length);

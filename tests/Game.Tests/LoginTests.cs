@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -93,5 +94,38 @@ public class LoginTests
         Assert.Equal(GameFixture.Server.TcpPort, BaseConfig.port);
         Client.Click(win + "ServerList/SubPanel/GridList/ServerItem(Clone)");
         Assert.Equal(GameServer.Server.ServerName, Client.Label(win + "Select/RecentlyLogin/TextName"));
+    }
+
+    // The start's copy of the shipped settings: a GameConfig.xml that fails to load is not
+    // written, and the next start copies it.
+    [Fact]
+    public void CopyOfSettingsResumes()
+    {
+        string settings = EngineManager.SettingsPath + "/", data = EngineManager.DataPath + "/";
+        File.Move(data + "GameConfig.xml", data + "GameConfig.bak");
+        File.Move(settings + "GameConfig.xml", settings + "GameConfig.bak");
+        try
+        {
+            Assert.Equal(1, Copy());
+            Assert.False(File.Exists(data + "GameConfig.xml"));
+            File.Move(settings + "GameConfig.bak", settings + "GameConfig.xml");
+            Assert.Equal(0, Copy());
+            Assert.Equal(File.ReadAllText(settings + "GameConfig.xml"), File.ReadAllText(data + "GameConfig.xml"));
+        }
+        finally
+        {
+            if (File.Exists(settings + "GameConfig.bak")) File.Move(settings + "GameConfig.bak", settings + "GameConfig.xml");
+            File.Move(data + "GameConfig.bak", data + "GameConfig.xml", true);
+        }
+    }
+
+    // UpdateUtils.CheckCopy, then CopyFile if it asks for one: CopyFile's state, or -1 for no copy.
+    static int Copy()
+    {
+        int state = -2;
+        UpdateUtils copy = new UnityEngine.GameObject("Copy").AddComponent<UpdateUtils>();
+        copy.CheckCopy(s => { if (s == 1) copy.CopyFile(c => state = c); else state = -1; });
+        Client.Until(() => state != -2, 10);
+        return state;
     }
 }
