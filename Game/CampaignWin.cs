@@ -26,6 +26,8 @@ public class CampaignWin : MonoBehaviour
 	
 	private int _updateCounter;
 
+	private bool _subPanelMoved;
+
 	protected GameObject _itemUnit;
 	protected GameObject _itemUnit2;
 	protected UILabel _shareTimes;
@@ -132,7 +134,7 @@ public class CampaignWin : MonoBehaviour
 		
 		foreach(var it in _items)
 		{
-			Destroy(it.Value.gameObject);
+			NGUITools.Destroy(it.Value.gameObject);
 		}
 		
 		_items.Clear();
@@ -144,9 +146,14 @@ public class CampaignWin : MonoBehaviour
 		else
 		{
 			 itemUnit = _itemUnit2;
-			_subPanel.transform.localPosition += new Vector3(0, 20);
-			_subPanel.baseClipRegion = new Vector4(_subPanel.baseClipRegion.x, _subPanel.baseClipRegion.y, 
-				_subPanel.baseClipRegion.z, _subPanel.baseClipRegion.w - 40);
+			// Moved and clipped once for the window; a later refresh of the items leaves it.
+			if(!_subPanelMoved)
+			{
+				_subPanelMoved = true;
+				_subPanel.transform.localPosition += new Vector3(0, 20);
+				_subPanel.baseClipRegion = new Vector4(_subPanel.baseClipRegion.x, _subPanel.baseClipRegion.y, 
+					_subPanel.baseClipRegion.z, _subPanel.baseClipRegion.w - 40);
+			}
 		}
 
 		GameObject o;

@@ -54,4 +54,32 @@ public class CampaignTests
         Client.Click(Win + "Background/TitleBar/ButtonClose");
         Client.Until(() => Program.Find("BattleChangeWin(Clone)") == null, 10);
     }
+
+    // The campaign data coming again (as the server sends it after a fight) leaves each window's
+    // list where it stood: category 1's first item, and category 2's sub-panel and its clip (the
+    // window a task or the new-equipment window opens; no group of it is in the tables).
+    [Fact]
+    public void CampaignUpdateKeepsList()
+    {
+        GameServer.Player me = null;
+        Client.EnterCity(p => { me = p; p.Get<SignInState>().Last = DateTime.Today; p.Level = 25; p.NormalId = 30; });
+        Client.Click(Icon + "CampaignWin");
+        Client.Click(Icon + "CampaignWin/SecondChoose(Clone)/0");
+        Vector3 item = Client.WaitFor(Item + "CountDown").transform.parent.localPosition;
+        lock (GameFixture.Server.Lock) CampaignHandlers.SendStatus(me);
+        Client.Frames(1);
+        Assert.Equal(item, Client.WaitFor(Item + "CountDown").transform.parent.localPosition);
+        Client.Click(Win + "Background/TitleBar/ButtonClose");
+        WindowManager.GetInstance().OpenWindow("CampaignWin", 2);
+        UIPanel panel = Client.WaitFor(Win + "Background/Content/SubPanel").GetComponent<UIPanel>();
+        Client.Frames(0.5f);
+        Vector3 at = panel.transform.localPosition;
+        Vector4 clip = panel.baseClipRegion;
+        lock (GameFixture.Server.Lock) CampaignHandlers.SendStatus(me);
+        Client.Frames(1);
+        Assert.Equal(at, panel.transform.localPosition);
+        Assert.Equal(clip, panel.baseClipRegion);
+        Client.Click(Win + "Background/TitleBar/ButtonClose");
+        Client.Until(() => Program.Find("BattleChangeWin(Clone)") == null, 10);
+    }
 }
