@@ -349,9 +349,10 @@ public class MMShopWin : MonoBehaviour
         DataItem itemInfo = new DataItem((int)_itemList[index - 1].Data.reward_info.content);
         SoundManager.GetInstance().PlaySound("CSSound/Other/tips-shown.mp3", false);
         itemInfo.Count = _itemList[index - 1].Data.reward_info.num;
-        // Every cost type other than 1 is passed on as "Gold", even when the cell shows another
-        // currency.
-        string costType = _itemList[index - 1].Data.cost_type == 1 ? "Diamond" : "Gold";
+        // The currency the cell shows (MMItem.SetInfo). Glory (6 and 7) has none in the buy window,
+        // so it and any unlisted type are passed on as "Gold".
+        uint cost = _itemList[index - 1].Data.cost_type;
+        string costType = cost == 1 ? "Diamond" : cost == 3 ? "Honor" : cost == 4 ? "Exploit" : cost == 8 ? "Prestige" : "Gold";
         int price = (int)_itemList[index - 1].Data.cost_num;
 
         // Shop code passed to ItemBuyInfoWin: 2 common, 3 mystery, 4 field.

@@ -137,6 +137,22 @@ public class ShopTests
         Assert.Equal(good.cost_type == 1 ? 1000 - good.cost_num : 20000 - good.cost_num, Server(user, p => good.cost_type == 1 ? (uint)p.Diamond : (uint)p.Gold));
     }
 
+    // A neutral-shop good priced in honor is offered in honor by the buy window, as on its cell.
+    [Fact]
+    public void NeutralShopHonorGood()
+    {
+        string user = Client.EnterCity();
+        lock (GameFixture.Server.Lock)
+        {
+            Player p = GameFixture.Server.Players[user];
+            ShopHandlers.State(p).Shops[1] = ShopHandlers.StarPriced(3, 10);
+            ShopHandlers.SendShop(p, 1);
+        }
+        Client.Click("MainScene2D(Clone)/SubPanel/Background/Icon/MMShopWin");
+        Client.Click("MMShopWin(Clone)/Background/Content/SubPanel/GridList/Item1");
+        Assert.Equal("Honor", Client.WaitFor("ItemBuyInfo(Clone)/Background/Content/GoldBar/Icon").GetComponent<UISprite>().spriteName);
+    }
+
     // A triggered mystery shop opens itself on its page, closing within the hour.
     [Fact]
     public void MysteryShopOpensWhenTriggered()
