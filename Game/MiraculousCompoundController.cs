@@ -214,7 +214,8 @@ public class MiraculousCompoundController : ControllerBase
             if (_nowType == CompoundType.Normal)
             {
                 // On failure in Normal mode, up to five returned pieces go back into furnace slots
-                // 1 to 5 and are taken out of the list counts again.
+                // 1 to 5 and are taken out of the list counts again, and the recipes are narrowed
+                // to them.
                 var loops = result.left_list.Count <= 5 ? result.left_list.Count : 5;
                 for (int i = 0; i < loops; i++)
                 {
@@ -222,9 +223,9 @@ public class MiraculousCompoundController : ControllerBase
                     _nowCompoundDict[i + 1] = uuid;
                     _itemDict[uuid].AmountDecrease(1);
                 }
+                RefreshFormulas();
             }
 
-            RefreshFormulas();
             UpdateFurnace();
             UpdateItemList();
 

@@ -246,6 +246,30 @@ public class GearTests
         Client.Click(win + "SpriteRight/ButtonPanel/ButtonClose");
     }
 
+    // An advanced forge that the dice fail shows the failure.
+    [Fact]
+    public void ForgeAdvancedFailureShown()
+    {
+        _unit_of_miraculous_compound row = GameConfig.miraculous_compound[6];
+        Client.EnterCity(p =>
+        {
+            p.Gold = 100000;
+            foreach (int id in new[] { row.cost_spirit, row.cost_crystal }) Give(p, id, 1);
+            for (int i = 0; i < 4; i++) p.Miraculous.Add(new miraculous { uuid = p.NewUuid("m"), is_equiped = "", id = 1110003, lv = 1 });
+        });
+        Player me = Me;
+        int before = me.Miraculous.Count;
+        Forge("3");
+        const string win = "MiraculousCompoundWin(Clone)/";
+        foreach (string item in new[] { "01", "01", "01", "02", "03", "04" }) Client.Click(win + "SpriteRight/Background/PagesPanel/GridList/" + item);
+        MiraculousHandlers.Dice = new Always(1);
+        Client.Click(win + "SpriteLeft/ButtonBar/ButtonFusion");
+        Assert.True(Client.Until(() => me.Miraculous.Count == before - 1));
+        MiraculousHandlers.Dice = new Random();
+        Assert.True(Client.Until(() => Program.Find(win + "Result/Background/Title").GetComponent<UISprite>().spriteName == "ForgingFailure"), Client.Screen());
+        Client.Click(win + "SpriteRight/ButtonPanel/ButtonClose");
+    }
+
     // Four one-star mobs fuse into a two-star one; mobs of two stars are refused with the
     // client's own message.
     [Fact]
