@@ -25,10 +25,6 @@ public class UpgradeResultController : ControllerBase
 	}
     public override void Dispose()
     {
-        // Always starts login on close, before the _disposed guard, so repeated disposes repeat
-        // it.
-        LoginController lc = (LoginController)ControlerManager.GetControler("LoginWin");
-        lc.StartLoginProgress();
         if (_disposed)
             return;
 
