@@ -51,7 +51,7 @@ public class GuildListController : ControllerBase
     }
 
     /// <summary>
-    /// Shows the server's text for the join request reply. The handler is never removed in Dispose.
+    /// Shows the server's text for the join request reply. The handler is removed in Dispose.
     /// </summary>
     private void OnEnterCallBack(object msg)
     {
@@ -83,6 +83,7 @@ public class GuildListController : ControllerBase
     {
         GameData.MY_GUILD.updateGuildId -= UpdateGuildId;
         GameData.MY_GUILD.updateGuildList -= UpdateGuildList;
+        NetWork.ProtoCallbackMgr.RemoveCallback(ProtoNameIds.SC_GUILD_JOIN_REQUEST_BACK, enterHandler);
         base.Dispose();
     }
 
