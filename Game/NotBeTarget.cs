@@ -1,5 +1,5 @@
 /// <summary>
-/// Removal forces CanBeTarget back to true, even if another source also set it false.
+/// Removal makes the target targetable again only when no other NotBeTarget buff is left on it.
 /// </summary>
 public class NotBeTarget: BUFFBase
 {
@@ -21,6 +21,6 @@ public class NotBeTarget: BUFFBase
             return;
 
         base.DeBuff();
-        _target.CanBeTarget = true;
+        _target.CanBeTarget = !_target.Buffs.Exists(b => b is NotBeTarget);
     }
 }
