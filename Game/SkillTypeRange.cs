@@ -16,11 +16,11 @@ public class SkillTypeRange : SkillTypeEffect
 
     public override void Init()
     {
-        // Read before base.Init, because base.Init can hit targets at once. _myPosition is only
-        // set afterwards, so those hits measure from a zero position.
+        // Read before base.Init, because base.Init can hit targets at once, and those hits
+        // measure from the caster's position.
         _rangePercent = GameConfig.skills[_id].range_percent;
-        base.Init();
         _myPosition = _role.GameView.transform.position;
+        base.Init();
     }
 
     public override void UpdateTarget(RoleBase roleBase, bool palyEffect = true)
