@@ -127,7 +127,6 @@ public class InfiniteBattleSceneBase : NormalBattleScene {
         SetMonsterBaseAttr(monster);
         monster.BeHitFunc += MonsterBeHit;
         monster.Vd = 99f;//刷出来的怪物速度为99
-        _die_refresh_monsters.Add(monster, index);
         _monsterSum++;
         EffectManager.CreateEffect(5032, monster, pos, null, -2);
         // Re-registering makes this monster respawn again on death, so its slot never empties.
