@@ -615,7 +615,7 @@ public class ExpBar : MonoBehaviour
 				
 				if (_starSprite != null)
 				{
-					_starSprite.name = "Star" + (int.Parse(_starSprite.name.Substring(4)) + 1);
+					_starSprite.spriteName = "Star" + (int.Parse(_starSprite.spriteName.Substring(4)) + 1);
 				}
 			}
 			// 计算有误
@@ -679,7 +679,7 @@ public class ExpBar : MonoBehaviour
 				
 				if (_starSprite != null)
 				{
-					_starSprite.name = "Star" + (int.Parse(_starSprite.name.Substring(4)) - 1); 
+					_starSprite.spriteName = "Star" + (int.Parse(_starSprite.spriteName.Substring(4)) - 1); 
 				}
 			}
 			// 计算有误
@@ -899,7 +899,7 @@ public class ExpBar : MonoBehaviour
 			{
 				// Takes only the last character of the sprite name as the star count, so it reads
 				// single digits only, unlike the Substring(4) used while animating.
-				_starSprite.name = "Star" + (int.Parse(_starSprite.name.Substring(_starSprite.name.Length - 1)) + lvChange);
+				_starSprite.spriteName = "Star" + (int.Parse(_starSprite.spriteName.Substring(_starSprite.spriteName.Length - 1)) + lvChange);
 			}
 		}
 		
