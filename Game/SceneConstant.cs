@@ -64,7 +64,7 @@ public class SceneConstant
 		// 2:2, 3:3}.
 		int max = 0; // 计算技能解锁条件
 		for(int i=0; i<10; ++i) {
-			int skillMax = (GameConfig.hero_strengthen[i]).skill_cls.Max();
+			int skillMax = GameConfig.hero_strengthen[i].skill_cls.Max();
 			if(skillMax > max) {
 				max = skillMax;
 				SKILL_OPEN_STRENGTHEN[skillMax] = i;
